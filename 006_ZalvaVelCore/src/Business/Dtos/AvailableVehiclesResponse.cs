@@ -1,0 +1,14 @@
+using Newtonsoft.Json;
+using System.Collections.Generic;
+
+namespace ZalvaVel.Core.Business.Dtos
+{
+    /// <summary>
+    /// Plates available for tracking.
+    /// </summary>
+    public class AvailableVehiclesResponse
+    {
+        [JsonProperty("licenseplates")]
+        public List<string> Vehicles { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+namespace ZalvaVel.Core.Business.Enumerations
+{
+	/// <summary>
+	/// Kinds of record; values run from 0 in declaration order.
+	/// </summary>
+	public enum AxaRecordType
+    {
+        LocationPlate,
+        LoginResponse,
+        Appointment,
+        HomeAssistanceServiceModel,
+        MobilityServiceModel,
+        HealthMember,
+        SOATFormModel,
+        OnlineInspectionModel,
+        /// <summary>
+        /// None is the last value, not 0, so a default-initialized field reads as LocationPlate.
+        /// </summary>
+        None
+    }
+}

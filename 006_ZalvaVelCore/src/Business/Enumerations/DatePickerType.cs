@@ -1,0 +1,11 @@
+namespace ZalvaVel.Core.Business.Enumerations
+{
+    /// <summary>
+    /// Date picker variant, where Default is 0.
+    /// </summary>
+    public enum DatePickerType
+    {
+        Default,
+        ElectedDriver
+    }
+}

@@ -1,0 +1,11 @@
+namespace ZalvaVel.Core.Business.Enumerations
+{
+	/// <summary>
+	/// Help center action, where ReportIssue is 0.
+	/// </summary>
+	public enum HelpCenterType
+	{
+		ReportIssue,
+		SendComment
+	}
+}

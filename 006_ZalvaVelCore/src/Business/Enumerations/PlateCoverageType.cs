@@ -1,0 +1,11 @@
+namespace ZalvaVel.Core.Business.Enumerations
+{
+	/// <summary>
+	/// Plate coverage source, where Policy is 0.
+	/// </summary>
+	public enum PlateCoverageType
+	{
+		Policy,
+		External
+	}
+}

@@ -1,0 +1,16 @@
+using System;
+
+namespace ZalvaVel.Core.Business.Enumerations
+{
+    /// <summary>
+    /// Answer input kind; values run from 0 in declaration order.
+    /// </summary>
+    public enum QuestionItemType
+    {
+        Boolean,
+        SelectList,
+        RadioList,
+        Numeric,
+        Principal
+    }
+}

@@ -1,0 +1,12 @@
+namespace ZalvaVel.Core.Business.Models.Support
+{
+    /// <summary>
+    /// Public fields rather than properties.
+    /// </summary>
+    public class ApplicationAviabilityModel
+    {
+        public bool Enabled;
+        public string ScreenTitle;
+        public string ScreenDescription;
+    }
+}

@@ -1,0 +1,7 @@
+namespace ZalvaVel.Core.Business.Models.Timeline
+{
+    public class TimelineButtonItem: BaseTimelineStepItem
+    {
+        public string BackgroundHexColor { set; get; }
+    }
+}

@@ -1,0 +1,44 @@
+using System.Net.Http;
+using ZalvaVel.Core.Business.Contracts.Repositories.Remote;
+using ZalvaVel.Core.Business.Dtos.UpdatePersonalData;
+using ZalvaVel.Core.Business.Visitors;
+
+namespace ZalvaVel.Core.DataAccess.Repositories.Remote
+{
+    /// <summary>
+    /// Reads and updates personal data against a single fixed person path.
+    /// </summary>
+    public class UpdatePersonalDataRepository: BaseDefaultRepository, IUpdatePersonalDataRepository
+    {
+        /// <summary>
+        /// The person id is fixed in the path, so every read and update goes to this one record.
+        /// </summary>
+        const string updatePersonalDataEndPoint = "persona/15139";
+
+        public UpdatePersonalDataRepository()
+            : base("apigw-appmovil/ms-cliente/")
+        {
+
+        }
+
+        public PersonalData GetPersonalData()
+        {
+            // Assigns the inherited fullUrl field rather than a local variable, so concurrent
+            // calls on one instance share that field.
+            fullUrl = urlHelper.BuildUrl(ProvisionalURLBase, updatePersonalDataEndPoint);
+            var updatePersonalDataRestApi = new RestConsumerJson<object, PersonalData>(httpClientHandlerGeneric, new ManagerTrustHttpJsonResponse<PersonalData>());
+            return updatePersonalDataRestApi.ConsumeRestService(null, fullUrl, HttpMethod.Get);
+        }
+
+        /// <summary>
+        /// A PUT with the whole PersonalData object as the body. The boolean result comes straight
+        /// from the response JSON.
+        /// </summary>
+        public bool UpdatePersonalData(PersonalData personalData)
+        {
+            fullUrl = urlHelper.BuildUrl(ProvisionalURLBase, updatePersonalDataEndPoint);
+            var updatePersonalDataRestApi = new RestConsumerJson<object, bool>(httpClientHandlerGeneric, new ManagerTrustHttpJsonResponse<bool>());
+            return updatePersonalDataRestApi.ConsumeRestService(personalData, fullUrl, HttpMethod.Put);
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using Android.App;
+using Android.Content;
+using Android.Content.PM;
+using Android.Locations;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using ZalvaVel.Core.Business.Dtos.Requests.CrashServiceRequest;
+using ZalvaVel.Core.Business.Models.CrashService;
+using ZalvaVel.Core.Resources;
+using ZalvaVel.Droid.Activities.Assistance.Base;
+using ZalvaVel.Droid.Activities.Navigation;
+using ZalvaVel.Droid.Dialog;
+using ZalvaVel.Droid.Extensions;
+using ZalvaVel.Droid.ViewModels.Assistance.HomeAssistance;
+
+namespace ZalvaVel.Droid.Activities.Assistance
+{
+    [Activity(ScreenOrientation = ScreenOrientation.Portrait, LaunchMode = LaunchMode.SingleTop)]
+    public class CrashAssistanceHomeFormActivity : BaseCrashAssistanceFormActivity
+    {
+        /// <summary>
+        /// The negative button is given by the menu activity's full type name, used as a navigation
+        /// target.
+        /// </summary>
+        protected override string OnNegativeButton => typeof(MainMenuActivity).ToString();
+
+        /// <summary>
+        /// Back closes only this form, with no other handling.
+        /// </summary>
+        protected override void ConfigOnBackPressed() => Finish();
+    }
+}

@@ -1,0 +1,35 @@
+using ZalvaVel.Core.Business.Dtos;
+using ZalvaVel.Core.Business.Dtos.Base;
+using ZalvaVel.Core.Business.Dtos.DriveBetter;
+using ZalvaVel.Core.Business.Managers;
+using ZalvaVel.Droid.ViewModels.Base;
+
+namespace ZalvaVel.Droid.ViewModels.DriveBetter
+{
+    /// <summary>
+    /// Loads driving condition details for the selected plate; SetRequest must run before loading,
+    /// otherwise a null plate is passed on.
+    /// </summary>
+    public class DrivingConditionViewModel : BaseResponseHandler<DrivingIndicatorDetailsResponse>
+    {
+        private readonly DriveBetterManager manager;
+        private LocationPlate selectedPlate;
+
+        public DrivingConditionViewModel()
+        {
+            manager = new DriveBetterManager();
+        }
+
+        public void SetRequest(LocationPlate selectedPlate)
+        {
+            this.selectedPlate = selectedPlate;
+        }
+
+        protected override BaseResponse<DrivingIndicatorDetailsResponse> LoadInBackground()
+        {
+            BaseResponse<DrivingIndicatorDetailsResponse> response =
+                manager.FetchDrivingConditions(selectedPlate);
+            return response;
+        }
+    }
+}
