@@ -72,3 +72,12 @@ if [ -s "$tmp/names" ]; then
   sed 's/^/  /' "$tmp/names"
 fi
 echo "wrote $(pwd)/Resource.designer.cs"
+
+# Every Resource.X.Y the app's code names must now be defined.
+grep -rhoP '(?<![\w.])(?:ZalvaVel\.Droid\.|Droid\.)?(?:Resource|R)\.[A-Z]\w*\.\w+' ../src --include=*.cs \
+  | sed -E 's/^(ZalvaVel\.Droid\.|Droid\.)//; s/^R\./Resource./' | sort -u > "$tmp/used"
+awk '/public partial class/ {c = $4} /public (const|static)/ {n = $0; sub(/ =.*/, "", n); sub(/.* /, "", n); print "Resource." c "." n}' \
+  Resource.designer.cs | sort -u > "$tmp/have"
+missing=$(comm -23 "$tmp/used" "$tmp/have")
+if [ -n "$missing" ]; then echo "used by the code but not defined:"; echo "$missing"; exit 1; fi
+echo "every resource name the code uses is defined"
