@@ -1,0 +1,15 @@
+// Stand-in for android.view.View (Android.Views.View): a plain peer of the Java object; no platform behaviour yet.
+using System;
+using Android.Runtime;
+
+namespace Android.Views
+{
+    [Register("android/view/View", DoNotGenerateAcw = true)]
+    public class View : Java.Lang.Object
+    {
+        protected View(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+    }
+}

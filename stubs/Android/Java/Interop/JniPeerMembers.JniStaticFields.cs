@@ -1,0 +1,66 @@
+// Stand-in for Java.Interop.JniPeerMembers.JniStaticFields: a class's static fields keep what is set on
+// them; an unset field reads as its default value, except constants of the class's own type (see JniHandles).
+using Android.Runtime;
+
+namespace Java.Interop
+{
+    public partial class JniPeerMembers
+    {
+        public sealed class JniStaticFields
+        {
+            readonly JniPeerMembers members;
+
+            internal JniStaticFields(JniPeerMembers members)
+            {
+                this.members = members;
+            }
+
+            object Read(string encodedMember) => JniHandles.ReadField(JniHandles.StaticFields(members.JniPeerTypeName), encodedMember);
+
+            void Write(string encodedMember, object value) => JniHandles.WriteField(JniHandles.StaticFields(members.JniPeerTypeName), encodedMember, value);
+
+            public JniObjectReference GetObjectValue(string encodedMember)
+            {
+                var instance = JniHandles.ReadStaticObject(members.JniPeerTypeName, encodedMember);
+                return new JniObjectReference(JniHandles.NewRef(instance), JniObjectReferenceType.Local);
+            }
+
+            public void SetValue(string encodedMember, JniObjectReference value)
+            {
+                Write(encodedMember, JniHandles.Get(value.Handle));
+            }
+
+            public bool GetBooleanValue(string encodedMember) => JniHandles.ValueOr<bool>(Read(encodedMember));
+
+            public void SetValue(string encodedMember, bool value) => Write(encodedMember, value);
+
+            public sbyte GetSByteValue(string encodedMember) => JniHandles.ValueOr<sbyte>(Read(encodedMember));
+
+            public void SetValue(string encodedMember, sbyte value) => Write(encodedMember, value);
+
+            public char GetCharValue(string encodedMember) => JniHandles.ValueOr<char>(Read(encodedMember));
+
+            public void SetValue(string encodedMember, char value) => Write(encodedMember, value);
+
+            public short GetInt16Value(string encodedMember) => JniHandles.ValueOr<short>(Read(encodedMember));
+
+            public void SetValue(string encodedMember, short value) => Write(encodedMember, value);
+
+            public int GetInt32Value(string encodedMember) => JniHandles.ValueOr<int>(Read(encodedMember));
+
+            public void SetValue(string encodedMember, int value) => Write(encodedMember, value);
+
+            public long GetInt64Value(string encodedMember) => JniHandles.ValueOr<long>(Read(encodedMember));
+
+            public void SetValue(string encodedMember, long value) => Write(encodedMember, value);
+
+            public float GetSingleValue(string encodedMember) => JniHandles.ValueOr<float>(Read(encodedMember));
+
+            public void SetValue(string encodedMember, float value) => Write(encodedMember, value);
+
+            public double GetDoubleValue(string encodedMember) => JniHandles.ValueOr<double>(Read(encodedMember));
+
+            public void SetValue(string encodedMember, double value) => Write(encodedMember, value);
+        }
+    }
+}

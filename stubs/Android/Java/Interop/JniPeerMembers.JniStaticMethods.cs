@@ -1,0 +1,37 @@
+// Stand-in for Java.Interop.JniPeerMembers.JniStaticMethods: static calls run no Java code and answer with
+// the default value of their return type.
+namespace Java.Interop
+{
+    public partial class JniPeerMembers
+    {
+        public sealed class JniStaticMethods
+        {
+            readonly JniPeerMembers members;
+
+            internal JniStaticMethods(JniPeerMembers members)
+            {
+                this.members = members;
+            }
+
+            public unsafe void InvokeVoidMethod(string encodedMember, JniArgumentValue* parameters) { }
+
+            public unsafe bool InvokeBooleanMethod(string encodedMember, JniArgumentValue* parameters) => default(bool);
+
+            public unsafe sbyte InvokeSByteMethod(string encodedMember, JniArgumentValue* parameters) => default(sbyte);
+
+            public unsafe char InvokeCharMethod(string encodedMember, JniArgumentValue* parameters) => default(char);
+
+            public unsafe short InvokeInt16Method(string encodedMember, JniArgumentValue* parameters) => default(short);
+
+            public unsafe int InvokeInt32Method(string encodedMember, JniArgumentValue* parameters) => default(int);
+
+            public unsafe long InvokeInt64Method(string encodedMember, JniArgumentValue* parameters) => default(long);
+
+            public unsafe float InvokeSingleMethod(string encodedMember, JniArgumentValue* parameters) => default(float);
+
+            public unsafe double InvokeDoubleMethod(string encodedMember, JniArgumentValue* parameters) => default(double);
+
+            public unsafe JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters) => default(JniObjectReference);
+        }
+    }
+}
