@@ -1,15 +1,107 @@
-// Stand-in for android.app.Fragment (Android.App.Fragment): a plain peer of the Java object; no platform behaviour yet.
+// Stand-in for android.app.Fragment: a part of an activity with its own view, added through the activity's
+// FragmentManager (from a <fragment> element or a transaction); it is attached, created and given its view.
 using System;
+using Android.Content;
+using Android.OS;
 using Android.Runtime;
+using Android.Views;
 
 namespace Android.App
 {
     [Register("android/app/Fragment", DoNotGenerateAcw = true)]
     public class Fragment : Java.Lang.Object
     {
+        public Fragment()
+        {
+        }
+
         protected Fragment(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
         {
+        }
+
+        public Activity Activity { get; internal set; }
+        public Context Context => Activity;
+        public Bundle Arguments { get; set; }
+        public View View { get; internal set; }
+        public int Id { get; internal set; }
+        public string Tag { get; internal set; }
+        public bool IsAdded => Activity != null;
+        public FragmentManager FragmentManager => Activity?.FragmentManager;
+        public Android.Content.Res.Resources Resources => Activity.Resources;
+
+        public virtual void OnAttach(Context context)
+        {
+        }
+
+        public virtual void OnCreate(Bundle savedInstanceState)
+        {
+        }
+
+        public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
+
+        public virtual void OnViewCreated(View view, Bundle savedInstanceState)
+        {
+        }
+
+        public virtual void OnActivityCreated(Bundle savedInstanceState)
+        {
+        }
+
+        public virtual void OnStart()
+        {
+        }
+
+        public virtual void OnResume()
+        {
+        }
+
+        public virtual void OnPause()
+        {
+        }
+
+        public virtual void OnStop()
+        {
+        }
+
+        public virtual void OnDestroyView()
+        {
+        }
+
+        public virtual void OnDestroy()
+        {
+        }
+
+        public virtual void OnDetach()
+        {
+        }
+
+        // Attaches the fragment to activity and makes its view (in container, when there is one).
+        internal View Create(Activity activity, ViewGroup container)
+        {
+            Activity = activity;
+            OnAttach(activity);
+            OnCreate(null);
+            View = OnCreateView(LayoutInflater.From(activity), container, null);
+            if (View != null)
+                OnViewCreated(View, null);
+            OnActivityCreated(null);
+            OnStart();
+            OnResume();
+            return View;
+        }
+
+        internal void Remove()
+        {
+            OnPause();
+            OnStop();
+            if (View?.Parent is ViewGroup parent)
+                parent.RemoveView(View);
+            OnDestroyView();
+            OnDestroy();
+            OnDetach();
+            View = null;
+            Activity = null;
         }
     }
 }

@@ -1,4 +1,5 @@
-// Stand-in for android.content.DialogInterface (Android.Content.IDialogInterface): the interface as a type only.
+// Stand-in for android.content.DialogInterface (Android.Content.IDialogInterface): a dialog that can be
+// cancelled or dismissed.
 using Android.Runtime;
 
 namespace Android.Content
@@ -6,5 +7,8 @@ namespace Android.Content
     [Register("android/content/DialogInterface", "", "Android.Content.IDialogInterfaceInvoker")]
     public interface IDialogInterface : IJavaObject
     {
+        void Cancel();
+
+        void Dismiss();
     }
 }

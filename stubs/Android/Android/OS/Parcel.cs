@@ -1,5 +1,6 @@
-// Stand-in for android.os.Parcel (Android.OS.Parcel): a plain peer of the Java object; no platform behaviour yet.
+// Stand-in for android.os.Parcel: values written in order and read back in the same order.
 using System;
+using System.Collections.Generic;
 using Android.Runtime;
 
 namespace Android.OS
@@ -7,9 +8,59 @@ namespace Android.OS
     [Register("android/os/Parcel", DoNotGenerateAcw = true)]
     public class Parcel : Java.Lang.Object
     {
+        readonly List<object> values = new List<object>();
+        int position;
+
+        Parcel()
+        {
+        }
+
         protected Parcel(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
         {
         }
+
+        public static Parcel Obtain() => new Parcel();
+
+        public void Recycle()
+        {
+            values.Clear();
+            position = 0;
+        }
+
+        public int DataPosition() => position;
+
+        public void SetDataPosition(int pos) => position = pos;
+
+        public int DataSize() => values.Count;
+
+        internal void WriteValue(object value) => values.Add(value);
+
+        T Next<T>()
+        {
+            if (position >= values.Count)
+                return default(T);
+            var value = values[position++];
+            return value is T t ? t : default(T);
+        }
+
+        public void WriteString(string val) => values.Add(val);
+        public string ReadString() => Next<string>();
+        public void WriteInt(int val) => values.Add(val);
+        public int ReadInt() => Next<int>();
+        public void WriteLong(long val) => values.Add(val);
+        public long ReadLong() => Next<long>();
+        public void WriteDouble(double val) => values.Add(val);
+        public double ReadDouble() => Next<double>();
+        public void WriteFloat(float val) => values.Add(val);
+        public float ReadFloat() => Next<float>();
+        public void WriteByte(sbyte val) => values.Add(val);
+        public sbyte ReadByte() => Next<sbyte>();
+        public void WriteStringArray(string[] val) => values.Add(val);
+        public string[] CreateStringArray() => Next<string[]>();
+        public void WriteBundle(Bundle val) => values.Add(val);
+        public Bundle ReadBundle() => Next<Bundle>();
+        public void WriteParcelable(IParcelable p, [GeneratedEnum] ParcelableWriteFlags parcelableFlags) => values.Add(p);
+        public Java.Lang.Object ReadParcelable(Java.Lang.ClassLoader loader) => Next<IParcelable>() as Java.Lang.Object;
     }
 }

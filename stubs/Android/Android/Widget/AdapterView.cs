@@ -1,21 +1,261 @@
-// Stand-in for android.widget.AdapterView (Android.Widget.AdapterView) and its OnItemClickListener: plain peers; no platform behaviour yet.
+// Stand-in for android.widget.AdapterView: a view whose children are its adapter's item views, made again
+// when the adapter's data changes. A click on a row (PerformItemClick, or the row's own click) raises
+// ItemClick; SetSelection raises ItemSelected.
 using System;
+using Android.Content;
+using Android.Database;
 using Android.Runtime;
+using Android.Util;
+using Android.Views;
 
 namespace Android.Widget
 {
     [Register("android/widget/AdapterView", DoNotGenerateAcw = true)]
-    public class AdapterView : Android.Views.ViewGroup
+    public abstract class AdapterView : ViewGroup
     {
+        public const int InvalidPosition = -1;
+
+        IOnItemClickListener onItemClick;
+        IOnItemSelectedListener onItemSelected;
+        IOnItemLongClickListener onItemLongClick;
+        Observer observer;
+        IAdapter observed;
+
+        protected AdapterView(Context context)
+            : base(context)
+        {
+        }
+
+        protected AdapterView(Context context, IAttributeSet attrs)
+            : base(context, attrs)
+        {
+        }
+
+        protected AdapterView(Context context, IAttributeSet attrs, int defStyleAttr)
+            : base(context, attrs, defStyleAttr)
+        {
+        }
+
         protected AdapterView(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
         {
         }
 
+        internal abstract IAdapter RawAdapter { get; }
+
+        public int Count => RawAdapter?.Count ?? 0;
+
+        public Java.Lang.Object GetItemAtPosition(int position) => RawAdapter?.GetItem(position);
+
+        public long GetItemIdAtPosition(int position) => RawAdapter?.GetItemId(position) ?? long.MinValue;
+
+        public virtual int SelectedItemPosition { get; protected set; } = InvalidPosition;
+
+        public Java.Lang.Object SelectedItem => SelectedItemPosition < 0 ? null : GetItemAtPosition(SelectedItemPosition);
+
+        public long SelectedItemId => SelectedItemPosition < 0 ? long.MinValue : GetItemIdAtPosition(SelectedItemPosition);
+
+        public abstract void SetSelection(int position);
+
+        public View EmptyView { get; set; }
+
+        // Watches the adapter and makes the rows again when its data changes.
+        internal void Watch(IAdapter adapter)
+        {
+            if (observed != null)
+                observed.UnregisterDataSetObserver(observer);
+            observed = adapter;
+            observer ??= new Observer(this);
+            adapter?.RegisterDataSetObserver(observer);
+            Populate();
+        }
+
+        internal virtual void Populate()
+        {
+            RemoveAllViews();
+            var adapter = RawAdapter;
+            if (adapter == null)
+                return;
+            for (int i = 0; i < adapter.Count; i++)
+                AddView(MakeRow(adapter, i));
+        }
+
+        internal View MakeRow(IAdapter adapter, int position)
+        {
+            var row = adapter.GetView(position, null, this);
+            if (!row.HasOnClickListeners) {
+                int p = position;
+                row.Click += (s, e) => PerformItemClick(row, p, adapter.GetItemId(p));
+            }
+            return row;
+        }
+
+        public bool PerformItemClick(View view, int position, long id)
+        {
+            if (onItemClick == null)
+                return false;
+            onItemClick.OnItemClick(this, view, position, id);
+            return true;
+        }
+
+        internal void FireItemSelected(int position)
+        {
+            if (position < 0)
+                onItemSelected?.OnNothingSelected(this);
+            else
+                onItemSelected?.OnItemSelected(this, GetChildAt(0), position, GetItemIdAtPosition(position));
+        }
+
+        public IOnItemClickListener OnItemClickListener {
+            get => onItemClick;
+            set => onItemClick = value;
+        }
+
+        public IOnItemSelectedListener OnItemSelectedListener {
+            get => onItemSelected;
+            set => onItemSelected = value;
+        }
+
+        public void SetOnItemClickListener(IOnItemClickListener listener) => onItemClick = listener;
+
+        public void SetOnItemSelectedListener(IOnItemSelectedListener listener) => onItemSelected = listener;
+
+        public void SetOnItemLongClickListener(IOnItemLongClickListener listener) => onItemLongClick = listener;
+
+        Handlers Events {
+            get {
+                if (!(onItemClick is Handlers h)) {
+                    h = onItemSelected as Handlers ?? new Handlers();
+                    onItemClick = h;
+                }
+                if (onItemSelected != h)
+                    onItemSelected = h;
+                return h;
+            }
+        }
+
+        public event EventHandler<ItemClickEventArgs> ItemClick {
+            add => Events.ItemClick += value;
+            remove => Events.ItemClick -= value;
+        }
+
+        public event EventHandler<ItemSelectedEventArgs> ItemSelected {
+            add => Events.ItemSelected += value;
+            remove => Events.ItemSelected -= value;
+        }
+
+        public event EventHandler<NothingSelectedEventArgs> NothingSelected {
+            add => Events.NothingSelected += value;
+            remove => Events.NothingSelected -= value;
+        }
+
+        sealed class Handlers : Java.Lang.Object, IOnItemClickListener, IOnItemSelectedListener
+        {
+            public event EventHandler<ItemClickEventArgs> ItemClick;
+            public event EventHandler<ItemSelectedEventArgs> ItemSelected;
+            public event EventHandler<NothingSelectedEventArgs> NothingSelected;
+
+            public void OnItemClick(AdapterView parent, View view, int position, long id) => ItemClick?.Invoke(parent, new ItemClickEventArgs(parent, view, position, id));
+
+            public void OnItemSelected(AdapterView parent, View view, int position, long id) => ItemSelected?.Invoke(parent, new ItemSelectedEventArgs(parent, view, position, id));
+
+            public void OnNothingSelected(AdapterView parent) => NothingSelected?.Invoke(parent, new NothingSelectedEventArgs(parent));
+        }
+
+        sealed class Observer : DataSetObserver
+        {
+            readonly AdapterView view;
+
+            public Observer(AdapterView view)
+            {
+                this.view = view;
+            }
+
+            public override void OnChanged() => view.Populate();
+
+            public override void OnInvalidated() => view.Populate();
+        }
+
         [Register("android/widget/AdapterView$OnItemClickListener", "", "Android.Widget.AdapterView/IOnItemClickListenerInvoker")]
         public interface IOnItemClickListener : IJavaObject
         {
-            void OnItemClick(AdapterView parent, Android.Views.View view, int position, long id);
+            void OnItemClick(AdapterView parent, View view, int position, long id);
         }
+
+        [Register("android/widget/AdapterView$OnItemSelectedListener", "", "Android.Widget.AdapterView/IOnItemSelectedListenerInvoker")]
+        public interface IOnItemSelectedListener : IJavaObject
+        {
+            void OnItemSelected(AdapterView parent, View view, int position, long id);
+
+            void OnNothingSelected(AdapterView parent);
+        }
+
+        [Register("android/widget/AdapterView$OnItemLongClickListener", "", "Android.Widget.AdapterView/IOnItemLongClickListenerInvoker")]
+        public interface IOnItemLongClickListener : IJavaObject
+        {
+            bool OnItemLongClick(AdapterView parent, View view, int position, long id);
+        }
+
+        public class ItemClickEventArgs : EventArgs
+        {
+            public ItemClickEventArgs(AdapterView parent, View view, int position, long id)
+            {
+                Parent = parent;
+                View = view;
+                Position = position;
+                Id = id;
+            }
+
+            public AdapterView Parent { get; }
+            public View View { get; }
+            public int Position { get; }
+            public long Id { get; }
+        }
+
+        public class ItemSelectedEventArgs : ItemClickEventArgs
+        {
+            public ItemSelectedEventArgs(AdapterView parent, View view, int position, long id)
+                : base(parent, view, position, id)
+            {
+            }
+        }
+
+        public class NothingSelectedEventArgs : EventArgs
+        {
+            public NothingSelectedEventArgs(AdapterView parent)
+            {
+                Parent = parent;
+            }
+
+            public AdapterView Parent { get; }
+        }
+    }
+
+    [Register("android/widget/AdapterView", DoNotGenerateAcw = true)]
+    public abstract class AdapterView<T> : AdapterView where T : class, IAdapter
+    {
+        protected AdapterView(Context context)
+            : base(context)
+        {
+        }
+
+        protected AdapterView(Context context, IAttributeSet attrs)
+            : base(context, attrs)
+        {
+        }
+
+        protected AdapterView(Context context, IAttributeSet attrs, int defStyleAttr)
+            : base(context, attrs, defStyleAttr)
+        {
+        }
+
+        protected AdapterView(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+
+        public abstract T Adapter { get; set; }
+
+        internal override IAdapter RawAdapter => Adapter;
     }
 }

@@ -1,12 +1,29 @@
-// Stand-in for android.widget.CheckBox (Android.Widget.CheckBox): a plain peer of the Java object; no platform behaviour yet.
+// Stand-in for android.widget.CheckBox: a check box.
 using System;
+using Android.Content;
 using Android.Runtime;
+using Android.Util;
 
 namespace Android.Widget
 {
     [Register("android/widget/CheckBox", DoNotGenerateAcw = true)]
     public class CheckBox : CompoundButton
     {
+        public CheckBox(Context context)
+            : base(context)
+        {
+        }
+
+        public CheckBox(Context context, IAttributeSet attrs)
+            : base(context, attrs)
+        {
+        }
+
+        public CheckBox(Context context, IAttributeSet attrs, int defStyleAttr)
+            : base(context, attrs, defStyleAttr)
+        {
+        }
+
         protected CheckBox(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
         {

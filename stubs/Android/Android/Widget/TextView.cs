@@ -1,15 +1,353 @@
-// Stand-in for android.widget.TextView (Android.Widget.TextView): a plain peer of the Java object; no platform behaviour yet.
+// Stand-in for android.widget.TextView: holds its text (plain or with spans), hint, colour, size, filters
+// and listeners. Setting the text runs the input filters and tells the text watchers; OnEditorAction raises
+// EditorAction as the keyboard's action key does; ClickSpan clicks a clickable span of the text.
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Android.Content.Res;
+using Android.Graphics;
+using Android.Graphics.Drawables;
 using Android.Runtime;
+using Android.Text;
+using Android.Text.Method;
+using Android.Util;
+using Android.Views;
+using Android.Views.InputMethods;
+using Java.Lang;
 
 namespace Android.Widget
 {
     [Register("android/widget/TextView", DoNotGenerateAcw = true)]
-    public class TextView : Android.Views.View
+    public class TextView : View
     {
+        ICharSequence text = new Java.Lang.String("");
+        readonly List<ITextWatcher> watchers = new List<ITextWatcher>();
+        Watcher events;
+        IInputFilter[] filters = new IInputFilter[0];
+        IOnEditorActionListener onEditorAction;
+        ColorStateList textColors = ColorStateList.ValueOf(Color.Black);
+
+        public TextView(Context context)
+            : base(context)
+        {
+        }
+
+        public TextView(Context context, IAttributeSet attrs)
+            : this(context, attrs, 0)
+        {
+        }
+
+        public TextView(Context context, IAttributeSet attrs, int defStyleAttr)
+            : this(context, attrs, defStyleAttr, 0)
+        {
+        }
+
+        public TextView(Context context, IAttributeSet attrs, int defStyleAttr, int defStyleRes)
+            : base(context, attrs, defStyleAttr, defStyleRes)
+        {
+            if (!(attrs is XmlAttributeSet a))
+                return;
+            if (a.Has("maxLength"))
+                filters = new IInputFilter[] { new InputFilterLengthFilter(a.GetInt("maxLength", int.MaxValue)) };
+            if (a.Has("text"))
+                text = new Java.Lang.String(a.GetString("text") ?? "");
+            Hint = a.GetString("hint");
+            var color = a.GetColor("textColor");
+            if (color.HasValue)
+                textColors = ColorStateList.ValueOf(new Color(color.Value));
+            var size = a.GetDimensionSize("textSize", 0);
+            if (size > 0)
+                TextSize = size;
+            InputType = (InputTypes) a.GetInt("inputType", 0);
+        }
+
         protected TextView(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
         {
+        }
+
+        public virtual string Text {
+            get => text.ToString();
+            set => SetText(new Java.Lang.String(value ?? ""));
+        }
+
+        public ICharSequence TextFormatted {
+            get => text;
+            set => SetText(value ?? new Java.Lang.String(""));
+        }
+
+        public IEditable EditableText => new SpannableStringBuilder(text);
+
+        public void SetText(string value) => Text = value;
+
+        public void SetText(int resid) => Text = Context.GetString(resid);
+
+        public void SetText(ICharSequence value, BufferType type) => SetText(value);
+
+        public void SetText(char[] value, int start, int len) => Text = new string(value, start, len);
+
+        public void SetText(ICharSequence value)
+        {
+            value ??= new Java.Lang.String("");
+            foreach (var f in filters) {
+                var filtered = f.FilterFormatted(value, 0, value.Length(), new SpannableString(""), 0, 0);
+                if (filtered != null)
+                    value = filtered;
+            }
+            var old = text;
+            foreach (var w in watchers.ToArray())
+                w.BeforeTextChanged(old, 0, old.Length(), value.Length());
+            text = value;
+            SelectionStart = SelectionEnd = value.Length();
+            foreach (var w in watchers.ToArray())
+                w.OnTextChanged(value, 0, old.Length(), value.Length());
+            if (watchers.Count > 0) {
+                var editable = new SpannableStringBuilder(value);
+                foreach (var w in watchers.ToArray())
+                    w.AfterTextChanged(editable);
+            }
+        }
+
+        public void Append(string value) => Text = Text + value;
+
+        public void Append(ICharSequence value) => Text = Text + value;
+
+        public int Length() => text.Length();
+
+        public int SelectionStart { get; private set; }
+
+        public int SelectionEnd { get; private set; }
+
+        internal void Select(int start, int stop)
+        {
+            if (start < 0 || start > text.Length() || stop < 0 || stop > text.Length())
+                throw new IndexOutOfRangeException("setSpan (" + start + " ... " + stop + ") ends beyond length " + text.Length());
+            SelectionStart = start;
+            SelectionEnd = stop;
+        }
+
+        public string Hint { get; set; }
+
+        public ICharSequence HintFormatted {
+            get => Hint == null ? null : new Java.Lang.String(Hint);
+            set => Hint = value?.ToString();
+        }
+
+        public void SetHint(int resid) => Hint = Context.GetString(resid);
+
+        public string Error { get; set; }
+
+        public void SetError(string error, Drawable icon) => Error = error;
+
+        // Text watchers and the events over them.
+
+        public void AddTextChangedListener(ITextWatcher watcher) => watchers.Add(watcher);
+
+        public void RemoveTextChangedListener(ITextWatcher watcher) => watchers.Remove(watcher);
+
+        Watcher Events {
+            get {
+                if (events == null) {
+                    events = new Watcher(this);
+                    watchers.Add(events);
+                }
+                return events;
+            }
+        }
+
+        public event EventHandler<TextChangedEventArgs> BeforeTextChanged {
+            add => Events.Before += value;
+            remove => Events.Before -= value;
+        }
+
+        public event EventHandler<TextChangedEventArgs> TextChanged {
+            add => Events.Changed += value;
+            remove => Events.Changed -= value;
+        }
+
+        public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged {
+            add => Events.After += value;
+            remove => Events.After -= value;
+        }
+
+        sealed class Watcher : Java.Lang.Object, ITextWatcher
+        {
+            readonly TextView view;
+
+            public Watcher(TextView view)
+            {
+                this.view = view;
+            }
+
+            public event EventHandler<TextChangedEventArgs> Before;
+            public event EventHandler<TextChangedEventArgs> Changed;
+            public event EventHandler<AfterTextChangedEventArgs> After;
+
+            public void BeforeTextChanged(ICharSequence s, int start, int count, int after) => Before?.Invoke(view, new TextChangedEventArgs(s, start, count, after));
+
+            public void OnTextChanged(ICharSequence s, int start, int before, int count) => Changed?.Invoke(view, new TextChangedEventArgs(s, start, before, count));
+
+            public void AfterTextChanged(IEditable s) => After?.Invoke(view, new AfterTextChangedEventArgs(s));
+        }
+
+        public void SetFilters(IInputFilter[] filters) => this.filters = filters ?? new IInputFilter[0];
+
+        public IInputFilter[] GetFilters() => filters;
+
+        // Editor actions (the keyboard's action key).
+
+        public void SetOnEditorActionListener(IOnEditorActionListener l) => onEditorAction = l;
+
+        public event EventHandler<EditorActionEventArgs> EditorAction {
+            add {
+                if (!(onEditorAction is EditorActionHandlers h))
+                    onEditorAction = h = new EditorActionHandlers();
+                h.Action += value;
+            }
+            remove {
+                if (onEditorAction is EditorActionHandlers h)
+                    h.Action -= value;
+            }
+        }
+
+        public virtual void OnEditorAction([GeneratedEnum] ImeAction actionCode)
+        {
+            onEditorAction?.OnEditorAction(this, actionCode, null);
+        }
+
+        sealed class EditorActionHandlers : Java.Lang.Object, IOnEditorActionListener
+        {
+            public event EventHandler<EditorActionEventArgs> Action;
+
+            public bool OnEditorAction(TextView v, ImeAction actionId, KeyEvent e)
+            {
+                var args = new EditorActionEventArgs(true, actionId, e);
+                Action?.Invoke(v, args);
+                return args.Handled;
+            }
+        }
+
+        [Register("android/widget/TextView$OnEditorActionListener", "", "Android.Widget.TextView/IOnEditorActionListenerInvoker")]
+        public interface IOnEditorActionListener : IJavaObject
+        {
+            bool OnEditorAction(TextView v, [GeneratedEnum] ImeAction actionId, KeyEvent e);
+        }
+
+        public class EditorActionEventArgs : EventArgs
+        {
+            public EditorActionEventArgs(bool handled, ImeAction actionId, KeyEvent e)
+            {
+                Handled = handled;
+                ActionId = actionId;
+                Event = e;
+            }
+
+            public bool Handled { get; set; }
+            public ImeAction ActionId { get; }
+            public KeyEvent Event { get; }
+        }
+
+        // Clicks the clickable span at index (in order of position) of the text, as a tap on a link does.
+        public bool ClickSpan(int index)
+        {
+            var spans = (text as SpannableString)?.Spans.Where(s => s.What is Android.Text.Style.ClickableSpan).OrderBy(s => s.Start).ToList();
+            if (spans == null || index < 0 || index >= spans.Count)
+                return false;
+            ((Android.Text.Style.ClickableSpan) spans[index].What).OnClick(this);
+            return true;
+        }
+
+        // Looks.
+
+        public ColorStateList TextColors => textColors;
+
+        public int CurrentTextColor => textColors.DefaultColor;
+
+        public void SetTextColor(Color color) => textColors = ColorStateList.ValueOf(color);
+
+        public void SetTextColor(ColorStateList colors) => textColors = colors;
+
+        public void SetHintTextColor(Color color)
+        {
+        }
+
+        public void SetLinkTextColor(Color color) => LinkTextColor = color;
+
+        public Color LinkTextColor { get; private set; }
+
+        public float TextSize { get; set; } = 28f;
+
+        public void SetTextSize([GeneratedEnum] ComplexUnitType unit, float size) => TextSize = TypedValue.ApplyDimension(unit, size, Resources.DisplayMetrics);
+
+        public Typeface Typeface { get; set; } = Typeface.Default;
+
+        public void SetTypeface(Typeface tf, [GeneratedEnum] TypefaceStyle style) => Typeface = Typeface.Create(tf, style);
+
+        public void SetTypeface(Typeface tf) => Typeface = tf;
+
+        public GravityFlags Gravity { get; set; }
+
+        public IMovementMethod MovementMethod { get; set; }
+
+        public PaintFlags PaintFlags { get; set; }
+
+        public TextPaint Paint { get; } = new TextPaint();
+
+        public InputTypes InputType { get; set; }
+
+        public ImeAction ImeOptions { get; set; }
+
+        public int MaxLines { get; set; } = int.MaxValue;
+
+        public TextUtils.TruncateAt Ellipsize { get; set; }
+
+        public int LineCount => string.IsNullOrEmpty(Text) ? 0 : Text.Split('\n').Length;
+
+        public int TextAppearance { get; private set; }
+
+        public void SetTextAppearance(int resId) => TextAppearance = resId;
+
+        public void SetTextAppearance(Context context, int resId) => TextAppearance = resId;
+
+        public void SetMaxLines(int maxLines) => MaxLines = maxLines;
+
+        public void SetLines(int lines) => MaxLines = lines;
+
+        public void SetSingleLine() => MaxLines = 1;
+
+        public void SetSingleLine(bool singleLine) => MaxLines = singleLine ? 1 : int.MaxValue;
+
+        public void SetAllCaps(bool allCaps)
+        {
+        }
+
+        public void SetTextIsSelectable(bool selectable)
+        {
+        }
+
+        public Drawable[] GetCompoundDrawables() => compound;
+
+        Drawable[] compound = new Drawable[4];
+
+        public int CompoundDrawablePadding { get; set; }
+
+        public void SetCompoundDrawables(Drawable left, Drawable top, Drawable right, Drawable bottom) => compound = new[] { left, top, right, bottom };
+
+        public void SetCompoundDrawablesWithIntrinsicBounds(Drawable left, Drawable top, Drawable right, Drawable bottom) => SetCompoundDrawables(left, top, right, bottom);
+
+        public void SetCompoundDrawablesWithIntrinsicBounds(int left, int top, int right, int bottom)
+        {
+            SetCompoundDrawables(Drawable.FromResource(Context, left), Drawable.FromResource(Context, top), Drawable.FromResource(Context, right), Drawable.FromResource(Context, bottom));
+        }
+
+        public void SetCompoundDrawablesRelativeWithIntrinsicBounds(int start, int top, int end, int bottom) => SetCompoundDrawablesWithIntrinsicBounds(start, top, end, bottom);
+
+        public enum BufferType
+        {
+            Normal = 0,
+            Spannable = 1,
+            Editable = 2,
         }
     }
 }

@@ -1,0 +1,40 @@
+// Stand-in for android.arch.lifecycle.LiveData: a value whose observers are told when it is set.
+using System;
+using System.Collections.Generic;
+using Android.Runtime;
+
+namespace Android.Arch.Lifecycle
+{
+    [Register("android/arch/lifecycle/LiveData", DoNotGenerateAcw = true)]
+    public abstract class LiveData : Java.Lang.Object
+    {
+        readonly List<IObserver> observers = new List<IObserver>();
+        Java.Lang.Object value;
+
+        protected LiveData()
+        {
+        }
+
+        protected LiveData(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+
+        public virtual Java.Lang.Object Value {
+            get => value;
+            protected set {
+                this.value = value;
+                foreach (var o in observers.ToArray())
+                    o.OnChanged(value);
+            }
+        }
+
+        public bool HasObservers => observers.Count > 0;
+
+        public virtual void ObserveForever(IObserver observer) => observers.Add(observer);
+
+        public virtual void RemoveObserver(IObserver observer) => observers.Remove(observer);
+
+        protected virtual void PostValue(Java.Lang.Object value) => Android.App.AppHost.Post(() => Value = value);
+    }
+}

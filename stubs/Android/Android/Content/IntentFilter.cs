@@ -1,0 +1,45 @@
+// Stand-in for android.content.IntentFilter: the actions (and categories) a registered receiver takes.
+using System.Collections.Generic;
+using Android.Runtime;
+
+namespace Android.Content
+{
+    [Register("android/content/IntentFilter", DoNotGenerateAcw = true)]
+    public class IntentFilter : Java.Lang.Object
+    {
+        readonly List<string> actions = new List<string>();
+        readonly List<string> categories = new List<string>();
+
+        public IntentFilter()
+        {
+        }
+
+        public IntentFilter(string action)
+        {
+            AddAction(action);
+        }
+
+        public IntentFilter(string action, string dataType)
+            : this(action)
+        {
+        }
+
+        public void AddAction(string action)
+        {
+            if (!actions.Contains(action))
+                actions.Add(action);
+        }
+
+        public void AddCategory(string category) => categories.Add(category);
+
+        public bool HasAction(string action) => actions.Contains(action);
+
+        public int CountActions() => actions.Count;
+
+        public string GetAction(int index) => actions[index];
+
+        public int Priority { get; set; }
+
+        internal bool Matches(Intent intent) => intent.Action != null && actions.Contains(intent.Action);
+    }
+}

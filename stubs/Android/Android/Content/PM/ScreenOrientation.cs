@@ -1,0 +1,20 @@
+// Stand-in for the ScreenOrientation values (Android.Content.PM.ScreenOrientation).
+namespace Android.Content.PM
+{
+    public enum ScreenOrientation
+    {
+        Unspecified = -1,
+        Landscape = 0,
+        Portrait = 1,
+        User = 2,
+        Behind = 3,
+        Sensor = 4,
+        Nosensor = 5,
+        SensorLandscape = 6,
+        SensorPortrait = 7,
+        ReverseLandscape = 8,
+        ReversePortrait = 9,
+        FullSensor = 10,
+        Locked = 14,
+    }
+}

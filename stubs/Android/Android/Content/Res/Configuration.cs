@@ -1,0 +1,14 @@
+// Stand-in for android.content.res.Configuration: a portrait phone in the app's locale.
+using Android.Runtime;
+
+namespace Android.Content.Res
+{
+    [Register("android/content/res/Configuration", DoNotGenerateAcw = true)]
+    public sealed class Configuration : Java.Lang.Object
+    {
+        public Orientation Orientation { get; set; } = Orientation.Portrait;
+        public float FontScale { get; set; } = 1f;
+        public int ScreenWidthDp { get; set; } = 360;
+        public int ScreenHeightDp { get; set; } = 640;
+    }
+}

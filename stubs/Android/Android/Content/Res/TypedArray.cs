@@ -1,0 +1,100 @@
+// Stand-in for android.content.res.TypedArray: the values of a styleable's attributes on one layout element
+// (read by attribute name from the element; an attribute the element lacks has no value).
+using System;
+using Android.Graphics.Drawables;
+using Android.Runtime;
+using Android.Util;
+
+namespace Android.Content.Res
+{
+    [Register("android/content/res/TypedArray", DoNotGenerateAcw = true)]
+    public class TypedArray : Java.Lang.Object
+    {
+        readonly Resources resources;
+        readonly int[] attrs;
+        readonly XmlAttributeSet set;
+
+        internal TypedArray(Resources resources, int[] attrs, XmlAttributeSet set)
+        {
+            this.resources = resources;
+            this.attrs = attrs ?? Array.Empty<int>();
+            this.set = set;
+        }
+
+        protected TypedArray(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+
+        public int Length() => attrs.Length;
+
+        public int IndexCount => set == null ? 0 : Array.FindAll(attrs, a => Raw(Array.IndexOf(attrs, a)) != null).Length;
+
+        public Resources Resources => resources;
+
+        string Raw(int index)
+        {
+            if (set == null || index < 0 || index >= attrs.Length)
+                return null;
+            var name = ResourceTable.NameOf(attrs[index]);
+            if (name == null)
+                return null;
+            if (ResourceTable.Lookup(attrs[index]).Type == "android:attr")
+                name = char.ToLowerInvariant(name[0]) + name.Substring(1);
+            var raw = set.GetRaw(name);
+            return raw == "@null" ? null : raw;
+        }
+
+        public bool HasValue(int index) => Raw(index) != null;
+
+        public string GetString(int index) => ResourceTable.ResolveString(Raw(index));
+
+        public string GetNonResourceString(int index) => Raw(index);
+
+        public Java.Lang.ICharSequence GetText(int index) => GetString(index) is string s ? new Java.Lang.String(s) : null;
+
+        public int GetResourceId(int index, int defValue)
+        {
+            var id = ResourceTable.IdOfReference(Raw(index));
+            return id == 0 ? defValue : id;
+        }
+
+        public bool GetBoolean(int index, bool defValue)
+        {
+            var v = GetString(index);
+            return v == null ? defValue : v == "true";
+        }
+
+        public int GetInt(int index, int defValue) => int.TryParse(GetString(index), out var n) ? n : defValue;
+
+        public int GetInteger(int index, int defValue) => GetInt(index, defValue);
+
+        public float GetFloat(int index, float defValue) => float.TryParse(GetString(index), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var n) ? n : defValue;
+
+        public int GetColor(int index, int defValue) => ResourceTable.ResolveColor(Raw(index)) ?? defValue;
+
+        public ColorStateList GetColorStateList(int index)
+        {
+            var color = ResourceTable.ResolveColor(Raw(index));
+            return color.HasValue ? ColorStateList.ValueOf(new Android.Graphics.Color(color.Value)) : null;
+        }
+
+        public float GetDimension(int index, float defValue) => ResourceTable.ResolveDimension(Raw(index), resources.DisplayMetrics) ?? defValue;
+
+        public int GetDimensionPixelSize(int index, int defValue) => (int) Math.Round(GetDimension(index, defValue));
+
+        public int GetDimensionPixelOffset(int index, int defValue) => (int) GetDimension(index, defValue);
+
+        public int GetLayoutDimension(int index, int defValue) => set?.GetDimensionSize(ResourceTable.NameOf(attrs[index]), defValue) ?? defValue;
+
+        public Drawable GetDrawable(int index)
+        {
+            var raw = Raw(index);
+            return raw == null ? null : Drawable.FromValue(null, raw);
+        }
+
+        public void Recycle()
+        {
+        }
+    }
+}

@@ -1,0 +1,63 @@
+// Stand-in for android.graphics.Canvas: accepts drawing calls and draws nothing (the stand-in has no screen).
+using Android.Runtime;
+
+namespace Android.Graphics
+{
+    [Register("android/graphics/Canvas", DoNotGenerateAcw = true)]
+    public class Canvas : Java.Lang.Object
+    {
+        int saves;
+
+        public Canvas()
+        {
+        }
+
+        public Canvas(Bitmap bitmap)
+        {
+        }
+
+        public int Save() => ++saves;
+
+        public void Restore()
+        {
+            if (saves > 0)
+                saves--;
+        }
+
+        public void Translate(float dx, float dy)
+        {
+        }
+
+        public void DrawColor(Color color)
+        {
+        }
+
+        public void DrawColor(int color)
+        {
+        }
+
+        public void DrawRect(Rect rect, Paint paint)
+        {
+        }
+
+        public void DrawRect(float left, float top, float right, float bottom, Paint paint)
+        {
+        }
+
+        public void DrawText(string text, float x, float y, Paint paint)
+        {
+        }
+
+        public void DrawBitmap(Bitmap bitmap, float left, float top, Paint paint)
+        {
+        }
+
+        public void DrawLine(float startX, float startY, float stopX, float stopY, Paint paint)
+        {
+        }
+
+        public void DrawCircle(float cx, float cy, float radius, Paint paint)
+        {
+        }
+    }
+}

@@ -1,0 +1,41 @@
+// Stand-in for android.graphics.Paint: drawing settings; text is measured at half the text size per character.
+using Android.Runtime;
+
+namespace Android.Graphics
+{
+    [Register("android/graphics/Paint", DoNotGenerateAcw = true)]
+    public class Paint : Java.Lang.Object
+    {
+        public Paint()
+        {
+        }
+
+        public Paint([GeneratedEnum] PaintFlags flags)
+        {
+            Flags = flags;
+        }
+
+        public PaintFlags Flags { get; set; }
+        public Color Color { get; set; }
+        public float TextSize { get; set; } = 12f;
+        public float StrokeWidth { get; set; }
+        public bool AntiAlias { get; set; }
+        public bool FakeBoldText { get; set; }
+        public bool UnderlineText { get; set; }
+        public Typeface Typeface { get; set; }
+        public Style PaintStyle { get; set; }
+
+        public void SetStyle(Style style) => PaintStyle = style;
+
+        public Typeface SetTypeface(Typeface typeface) => Typeface = typeface;
+
+        public float MeasureText(string text) => (text?.Length ?? 0) * TextSize / 2f;
+
+        public enum Style
+        {
+            Fill = 0,
+            Stroke = 1,
+            FillAndStroke = 2,
+        }
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the ConnectivityType values (Android.Net.ConnectivityType).
+namespace Android.Net
+{
+    public enum ConnectivityType
+    {
+        Mobile = 0,
+        Wifi = 1,
+        Ethernet = 9,
+    }
+}

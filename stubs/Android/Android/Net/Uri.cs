@@ -1,0 +1,195 @@
+// Stand-in for android.net.Uri: a parsed URI string (scheme, authority, path, query, fragment).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Runtime;
+
+namespace Android.Net
+{
+    [Register("android/net/Uri", DoNotGenerateAcw = true)]
+    public abstract class Uri : Java.Lang.Object, IComparable
+    {
+        public static readonly Uri Empty = Parse("");
+
+        protected Uri()
+        {
+        }
+
+        protected Uri(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+
+        public static Uri Parse(string uriString) => new StringUri(uriString ?? throw new ArgumentNullException(nameof(uriString)));
+
+        public static Uri FromFile(Java.IO.File file) => new StringUri("file://" + file.AbsolutePath);
+
+        public static Uri FromParts(string scheme, string ssp, string fragment)
+        {
+            return new StringUri(scheme + ":" + System.Uri.EscapeDataString(ssp ?? "") + (fragment == null ? "" : "#" + fragment));
+        }
+
+        public static Uri WithAppendedPath(Uri baseUri, string pathSegment)
+        {
+            return new StringUri(baseUri.ToString().TrimEnd('/') + "/" + System.Uri.EscapeDataString(pathSegment));
+        }
+
+        public static string Encode(string s) => s == null ? null : System.Uri.EscapeDataString(s);
+
+        public static string Decode(string s) => s == null ? null : System.Uri.UnescapeDataString(s);
+
+        public abstract string Scheme { get; }
+        public abstract string Authority { get; }
+        public abstract string Path { get; }
+        public abstract string Query { get; }
+        public abstract string Fragment { get; }
+        public abstract string SchemeSpecificPart { get; }
+
+        public string EncodedPath => Path;
+        public string EncodedQuery => Query;
+        public string EncodedAuthority => Authority;
+
+        public string Host => Authority?.Split('@').Last().Split(':')[0];
+
+        public int Port => Authority != null && Authority.Contains(':') && int.TryParse(Authority.Split(':').Last(), out var p) ? p : -1;
+
+        public IList<string> PathSegments => (Path ?? "").Split('/', StringSplitOptions.RemoveEmptyEntries).Select(Decode).ToList();
+
+        public string LastPathSegment => PathSegments.LastOrDefault();
+
+        public bool IsAbsolute => Scheme != null;
+
+        public bool IsRelative => Scheme == null;
+
+        public ICollection<string> QueryParameterNames => QueryPairs().Select(p => p.Key).Distinct().ToList();
+
+        public string GetQueryParameter(string key) => QueryPairs().Where(p => p.Key == key).Select(p => p.Value).FirstOrDefault();
+
+        public IList<string> GetQueryParameters(string key) => QueryPairs().Where(p => p.Key == key).Select(p => p.Value).ToList();
+
+        public bool GetBooleanQueryParameter(string key, bool defaultValue)
+        {
+            var v = GetQueryParameter(key);
+            return v == null ? defaultValue : v != "false" && v != "0";
+        }
+
+        IEnumerable<KeyValuePair<string, string>> QueryPairs()
+        {
+            if (string.IsNullOrEmpty(Query))
+                yield break;
+            foreach (var part in Query.Split('&', StringSplitOptions.RemoveEmptyEntries)) {
+                var eq = part.IndexOf('=');
+                var key = Decode(eq < 0 ? part : part.Substring(0, eq));
+                var value = eq < 0 ? "" : Decode(part.Substring(eq + 1).Replace('+', ' '));
+                yield return new KeyValuePair<string, string>(key, value);
+            }
+        }
+
+        public Builder BuildUpon()
+        {
+            var b = new Builder().Scheme(Scheme).EncodedAuthority(Authority).EncodedPath(Path).Fragment(Fragment);
+            b.EncodedQuery(Query);
+            return b;
+        }
+
+        public int CompareTo(object obj) => string.CompareOrdinal(ToString(), obj?.ToString());
+
+        public override bool Equals(object obj) => obj is Uri other && other.ToString() == ToString();
+
+        public override int GetHashCode() => ToString().GetHashCode();
+
+        sealed class StringUri : Uri
+        {
+            readonly string text;
+            readonly string scheme, ssp, authority, path, query, fragment;
+
+            public StringUri(string text)
+            {
+                this.text = text;
+                var rest = text;
+                var hash = rest.IndexOf('#');
+                if (hash >= 0) {
+                    fragment = Decode(rest.Substring(hash + 1));
+                    rest = rest.Substring(0, hash);
+                }
+                var colon = rest.IndexOf(':');
+                var slash = rest.IndexOf('/');
+                if (colon > 0 && (slash < 0 || colon < slash)) {
+                    scheme = rest.Substring(0, colon);
+                    rest = rest.Substring(colon + 1);
+                }
+                ssp = rest;
+                if (scheme != null && !rest.StartsWith("/"))
+                    return;
+                var q = rest.IndexOf('?');
+                if (q >= 0) {
+                    query = rest.Substring(q + 1);
+                    rest = rest.Substring(0, q);
+                }
+                if (rest.StartsWith("//")) {
+                    rest = rest.Substring(2);
+                    var end = rest.IndexOf('/');
+                    authority = end < 0 ? rest : rest.Substring(0, end);
+                    rest = end < 0 ? "" : rest.Substring(end);
+                }
+                path = rest;
+            }
+
+            public override string Scheme => scheme;
+            public override string Authority => authority;
+            public override string Path => path;
+            public override string Query => query;
+            public override string Fragment => fragment;
+            public override string SchemeSpecificPart => ssp;
+
+            public override string ToString() => text;
+        }
+
+        [Register("android/net/Uri$Builder", DoNotGenerateAcw = true)]
+        public sealed class Builder : Java.Lang.Object
+        {
+            string scheme, authority, path = "", query, fragment;
+
+            public Builder Scheme(string value) { scheme = value; return this; }
+            public Builder Authority(string value) { authority = value; return this; }
+            public Builder EncodedAuthority(string value) { authority = value; return this; }
+            public Builder Path(string value) { path = value ?? ""; return this; }
+            public Builder EncodedPath(string value) { path = value ?? ""; return this; }
+            public Builder Fragment(string value) { fragment = value; return this; }
+            public Builder EncodedQuery(string value) { query = value; return this; }
+
+            public Builder AppendPath(string segment)
+            {
+                path = path.TrimEnd('/') + "/" + Encode(segment);
+                return this;
+            }
+
+            public Builder AppendEncodedPath(string segment)
+            {
+                path = path.TrimEnd('/') + "/" + segment;
+                return this;
+            }
+
+            public Builder AppendQueryParameter(string key, string value)
+            {
+                var pair = Encode(key) + "=" + Encode(value);
+                query = string.IsNullOrEmpty(query) ? pair : query + "&" + pair;
+                return this;
+            }
+
+            public Builder ClearQuery() { query = null; return this; }
+
+            public Uri Build()
+            {
+                var p = path;
+                if (authority != null && p.Length > 0 && !p.StartsWith("/"))
+                    p = "/" + p;
+                var text = (scheme == null ? "" : scheme + ":") + (authority == null ? "" : "//" + authority) + p
+                    + (query == null ? "" : "?" + query) + (fragment == null ? "" : "#" + Encode(fragment));
+                return new StringUri(text);
+            }
+
+            public override string ToString() => Build().ToString();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the ParcelFileDescriptor open modes (Android.OS.ParcelFileMode).
+using System;
+
+namespace Android.OS
+{
+    [Flags]
+    public enum ParcelFileMode
+    {
+        ReadOnly = 0x10000000,
+        WriteOnly = 0x20000000,
+        ReadWrite = 0x30000000,
+        Create = 0x08000000,
+        Truncate = 0x04000000,
+        Append = 0x02000000,
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for android.provider.DocumentsContract: a document URI's id (its last path segment).
+using Android.Runtime;
+
+namespace Android.Provider
+{
+    [Register("android/provider/DocumentsContract", DoNotGenerateAcw = true)]
+    public sealed class DocumentsContract : Java.Lang.Object
+    {
+        public static string GetDocumentId(Android.Net.Uri documentUri) => documentUri.LastPathSegment;
+
+        public static bool IsDocumentUri(Android.Content.Context context, Android.Net.Uri uri) => uri?.Scheme == "content";
+    }
+}

@@ -1,0 +1,165 @@
+// Stand-in for android.support.design.widget.Snackbar: a message bar with an optional action. Show prints
+// it ("[snackbar] text [ACTION]") and puts its view (a text and an action button) in the host's windows,
+// where the action can be clicked; short and long ones go after their time on the main loop.
+using System;
+using System.Collections.Generic;
+using Android.App;
+using Android.Content.Res;
+using Android.Graphics;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+
+namespace Android.Support.Design.Widget
+{
+    [Register("android/support/design/widget/Snackbar", DoNotGenerateAcw = true)]
+    public sealed class Snackbar : Java.Lang.Object
+    {
+        public const int LengthIndefinite = -2;
+        public const int LengthShort = -1;
+        public const int LengthLong = 0;
+
+        readonly LinearLayout layout;
+        readonly TextView text;
+        readonly Button action;
+        readonly List<Callback> callbacks = new List<Callback>();
+        bool shown;
+
+        Snackbar(Android.Views.View anchor, string message, int duration)
+        {
+            var context = anchor.Context;
+            layout = new LinearLayout(context) { Orientation = Android.Widget.Orientation.Horizontal, IsWindowRoot = true };
+            text = new TextView(context) { Text = message };
+            action = new Button(context) { Visibility = ViewStates.Gone };
+            layout.AddView(text);
+            layout.AddView(action);
+            Duration = duration;
+        }
+
+        public static Snackbar Make(Android.Views.View view, string text, int duration) => new Snackbar(view, text, duration);
+
+        public static Snackbar Make(Android.Views.View view, Java.Lang.ICharSequence text, int duration) => new Snackbar(view, text?.ToString(), duration);
+
+        public static Snackbar Make(Android.Views.View view, int resId, int duration) => new Snackbar(view, view.Context.GetString(resId), duration);
+
+        public int Duration { get; set; }
+
+        public Android.Views.View View => layout;
+
+        public bool IsShown => shown;
+
+        public Snackbar SetText(string message)
+        {
+            text.Text = message;
+            return this;
+        }
+
+        public Snackbar SetDuration(int duration)
+        {
+            Duration = duration;
+            return this;
+        }
+
+        public Snackbar SetAction(string label, Action<Android.Views.View> listener)
+        {
+            action.Text = label;
+            action.Visibility = string.IsNullOrEmpty(label) || listener == null ? ViewStates.Gone : ViewStates.Visible;
+            action.SetOnClickListener(null);
+            action.Click += (s, e) => {
+                listener?.Invoke(action);
+                Dismiss(1);
+            };
+            return this;
+        }
+
+        public Snackbar SetAction(int resId, Action<Android.Views.View> listener) => SetAction(layout.Context.GetString(resId), listener);
+
+        public Snackbar SetAction(Java.Lang.ICharSequence label, Android.Views.View.IOnClickListener listener) => SetAction(label?.ToString(), v => listener?.OnClick(v));
+
+        public Snackbar SetAction(string label, Android.Views.View.IOnClickListener listener) => SetAction(label, v => listener?.OnClick(v));
+
+        public Snackbar SetActionTextColor(Color color)
+        {
+            action.SetTextColor(color);
+            return this;
+        }
+
+        public Snackbar SetActionTextColor(int color) => SetActionTextColor(new Color(color));
+
+        public Snackbar SetActionTextColor(ColorStateList colors)
+        {
+            action.SetTextColor(colors);
+            return this;
+        }
+
+        public Snackbar AddCallback(Callback callback)
+        {
+            callbacks.Add(callback);
+            return this;
+        }
+
+        public Snackbar RemoveCallback(Callback callback)
+        {
+            callbacks.Remove(callback);
+            return this;
+        }
+
+        public Snackbar SetCallback(Callback callback)
+        {
+            callbacks.Clear();
+            return AddCallback(callback);
+        }
+
+        public void Show()
+        {
+            if (shown)
+                return;
+            shown = true;
+            AppHost.ShowWindow(layout);
+            AppHost.Print("[snackbar] " + text.Text + (action.Visibility == ViewStates.Visible ? " [" + action.Text + "]" : ""));
+            foreach (var c in callbacks.ToArray())
+                c.OnShown(this);
+            if (Duration != LengthIndefinite)
+                AppHost.Post(() => Dismiss(2), Duration == LengthShort ? 1500 : Duration == LengthLong ? 2750 : Duration);
+        }
+
+        public void Dismiss() => Dismiss(3);
+
+        void Dismiss(int @event)
+        {
+            if (!shown)
+                return;
+            shown = false;
+            AppHost.HideWindow(layout);
+            foreach (var c in callbacks.ToArray())
+                c.OnDismissed(this, @event);
+        }
+
+        [Register("android/support/design/widget/Snackbar$Callback", DoNotGenerateAcw = true)]
+        public class Callback : Java.Lang.Object
+        {
+            public const int DismissEventSwipe = 0;
+            public const int DismissEventAction = 1;
+            public const int DismissEventTimeout = 2;
+            public const int DismissEventManual = 3;
+            public const int DismissEventConsecutive = 4;
+
+            public Callback()
+            {
+            }
+
+            protected Callback(IntPtr javaReference, JniHandleOwnership transfer)
+                : base(javaReference, transfer)
+            {
+            }
+
+            public virtual void OnShown(Snackbar sb)
+            {
+            }
+
+            public virtual void OnDismissed(Snackbar transientBottomBar, int @event)
+            {
+            }
+        }
+    }
+}

@@ -1,0 +1,300 @@
+// Stand-in for android.support.design.widget.TabLayout: a row of tabs, each a clickable view. Set up with
+// a ViewPager, it has a tab per page (the adapter's titles); a tab click shows its page, and the page
+// shown selects its tab. Selecting tells the tab listeners.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Android.Content.Res;
+using Android.Graphics;
+using Android.Graphics.Drawables;
+using Android.Runtime;
+using Android.Support.V4.View;
+using Android.Util;
+using Android.Views;
+using Android.Widget;
+
+namespace Android.Support.Design.Widget
+{
+    [Register("android/support/design/widget/TabLayout", DoNotGenerateAcw = true)]
+    public class TabLayout : HorizontalScrollView
+    {
+        public const int ModeScrollable = 0;
+        public const int ModeFixed = 1;
+        public const int GravityFill = 0;
+        public const int GravityCenter = 1;
+
+        readonly List<Tab> tabs = new List<Tab>();
+        readonly List<IOnTabSelectedListener> listeners = new List<IOnTabSelectedListener>();
+        readonly LinearLayout strip;
+        Tab selected;
+        ViewPager pager;
+        PageListener pageListener;
+
+        public TabLayout(Context context)
+            : this(context, null)
+        {
+        }
+
+        public TabLayout(Context context, IAttributeSet attrs)
+            : base(context, attrs)
+        {
+            strip = new LinearLayout(context) { Orientation = Android.Widget.Orientation.Horizontal };
+            AddView(strip);
+        }
+
+        protected TabLayout(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+
+        public int TabCount => tabs.Count;
+
+        public int SelectedTabPosition => selected?.Position ?? -1;
+
+        public int TabMode { get; set; } = ModeFixed;
+
+        public int TabGravity { get; set; }
+
+        public ColorStateList TabTextColors { get; private set; }
+
+        public Tab GetTabAt(int index) => index >= 0 && index < tabs.Count ? tabs[index] : null;
+
+        public Tab NewTab() => new Tab(this);
+
+        public void AddTab(Tab tab) => AddTab(tab, tabs.Count == 0);
+
+        public void AddTab(Tab tab, bool setSelected)
+        {
+            tabs.Add(tab);
+            strip.AddView(tab.View);
+            if (setSelected)
+                SelectTab(tab);
+        }
+
+        public void RemoveAllTabs()
+        {
+            tabs.Clear();
+            strip.RemoveAllViews();
+            selected = null;
+        }
+
+        public void SetTabTextColors(int normalColor, int selectedColor) => TabTextColors = ColorStateList.ValueOf(new Color(normalColor));
+
+        public void SetTabTextColors(ColorStateList textColor) => TabTextColors = textColor;
+
+        public void SetSelectedTabIndicatorColor(int color)
+        {
+        }
+
+        public void AddOnTabSelectedListener(IOnTabSelectedListener listener) => listeners.Add(listener);
+
+        public void RemoveOnTabSelectedListener(IOnTabSelectedListener listener) => listeners.Remove(listener);
+
+        public void ClearOnTabSelectedListeners() => listeners.Clear();
+
+        public event EventHandler<TabSelectedEventArgs> TabSelected {
+            add => listeners.Add(new TabHandler(value, null, null));
+            remove => listeners.RemoveAll(l => l is TabHandler h && h.Selected == value);
+        }
+
+        public event EventHandler<TabUnselectedEventArgs> TabUnselected {
+            add => listeners.Add(new TabHandler(null, value, null));
+            remove => listeners.RemoveAll(l => l is TabHandler h && h.Unselected == value);
+        }
+
+        public event EventHandler<TabReselectedEventArgs> TabReselected {
+            add => listeners.Add(new TabHandler(null, null, value));
+            remove => listeners.RemoveAll(l => l is TabHandler h && h.Reselected == value);
+        }
+
+        internal void SelectTab(Tab tab)
+        {
+            if (tab == selected) {
+                foreach (var l in listeners.ToArray())
+                    l.OnTabReselected(tab);
+                return;
+            }
+            var old = selected;
+            selected = tab;
+            foreach (var t in tabs)
+                t.View.Selected = t == tab;
+            if (old != null)
+                foreach (var l in listeners.ToArray())
+                    l.OnTabUnselected(old);
+            foreach (var l in listeners.ToArray())
+                l.OnTabSelected(tab);
+            if (pager != null && tab.Position != pager.CurrentItem)
+                pager.SetCurrentItem(tab.Position, true);
+        }
+
+        public void SetupWithViewPager(ViewPager viewPager) => SetupWithViewPager(viewPager, true);
+
+        public void SetupWithViewPager(ViewPager viewPager, bool autoRefresh)
+        {
+            if (pager != null && pageListener != null)
+                pager.RemoveOnPageChangeListener(pageListener);
+            pager = viewPager;
+            RemoveAllTabs();
+            if (viewPager?.Adapter == null)
+                return;
+            var adapter = viewPager.Adapter;
+            for (int i = 0; i < adapter.Count; i++)
+                AddTab(NewTab().SetText(adapter.GetPageTitleFormatted(i)?.ToString()), i == viewPager.CurrentItem);
+            viewPager.AddOnPageChangeListener(pageListener = new PageListener(this));
+        }
+
+        sealed class PageListener : Java.Lang.Object, ViewPager.IOnPageChangeListener
+        {
+            readonly TabLayout tabs;
+
+            public PageListener(TabLayout tabs)
+            {
+                this.tabs = tabs;
+            }
+
+            public void OnPageScrollStateChanged(int state)
+            {
+            }
+
+            public void OnPageScrolled(int position, float positionOffset, int positionOffsetPixels)
+            {
+            }
+
+            public void OnPageSelected(int position)
+            {
+                var tab = tabs.GetTabAt(position);
+                if (tab != null && tab != tabs.selected)
+                    tabs.SelectTab(tab);
+            }
+        }
+
+        sealed class TabHandler : Java.Lang.Object, IOnTabSelectedListener
+        {
+            public TabHandler(EventHandler<TabSelectedEventArgs> selected, EventHandler<TabUnselectedEventArgs> unselected, EventHandler<TabReselectedEventArgs> reselected)
+            {
+                Selected = selected;
+                Unselected = unselected;
+                Reselected = reselected;
+            }
+
+            public EventHandler<TabSelectedEventArgs> Selected { get; }
+            public EventHandler<TabUnselectedEventArgs> Unselected { get; }
+            public EventHandler<TabReselectedEventArgs> Reselected { get; }
+
+            public void OnTabSelected(Tab tab) => Selected?.Invoke(tab.Parent, new TabSelectedEventArgs(tab));
+            public void OnTabUnselected(Tab tab) => Unselected?.Invoke(tab.Parent, new TabUnselectedEventArgs(tab));
+            public void OnTabReselected(Tab tab) => Reselected?.Invoke(tab.Parent, new TabReselectedEventArgs(tab));
+        }
+
+        // A tab: its text, icon or custom view, shown by a clickable view in the tab row.
+        [Register("android/support/design/widget/TabLayout$Tab", DoNotGenerateAcw = true)]
+        public sealed class Tab : Java.Lang.Object
+        {
+            readonly FrameLayout frame;
+            readonly TextView label;
+
+            internal Tab(TabLayout parent)
+            {
+                Parent = parent;
+                frame = new FrameLayout(parent.Context);
+                label = new TextView(parent.Context);
+                frame.AddView(label);
+                frame.Click += (s, e) => Select();
+            }
+
+            public TabLayout Parent { get; }
+
+            internal Android.Views.View View => frame;
+
+            public int Position => Parent.tabs.IndexOf(this);
+
+            public bool IsSelected => Parent.selected == this;
+
+            public string Text => label.Text;
+
+            public Java.Lang.ICharSequence TextFormatted => label.TextFormatted;
+
+            public Drawable Icon { get; private set; }
+
+            public Android.Views.View CustomView { get; private set; }
+
+            public Java.Lang.Object Tag { get; set; }
+
+            public Tab SetText(string text)
+            {
+                label.Text = text;
+                return this;
+            }
+
+            public Tab SetText(int resId) => SetText(Parent.Context.GetString(resId));
+
+            public Tab SetIcon(int resId)
+            {
+                Icon = Parent.Context.Resources.GetDrawable(resId);
+                return this;
+            }
+
+            public Tab SetIcon(Drawable icon)
+            {
+                Icon = icon;
+                return this;
+            }
+
+            public Tab SetCustomView(Android.Views.View view)
+            {
+                if (CustomView != null)
+                    frame.RemoveView(CustomView);
+                CustomView = view;
+                label.Visibility = view == null ? ViewStates.Visible : ViewStates.Gone;
+                if (view != null)
+                    frame.AddView(view);
+                return this;
+            }
+
+            public Tab SetCustomView(int layoutResId) => SetCustomView(LayoutInflater.From(Parent.Context).Inflate(layoutResId, frame, false));
+
+            public void Select() => Parent.SelectTab(this);
+        }
+
+        [Register("android/support/design/widget/TabLayout$OnTabSelectedListener", "", "Android.Support.Design.Widget.TabLayout/IOnTabSelectedListenerInvoker")]
+        public interface IOnTabSelectedListener : IJavaObject
+        {
+            void OnTabReselected(Tab tab);
+
+            void OnTabSelected(Tab tab);
+
+            void OnTabUnselected(Tab tab);
+        }
+
+        public class TabSelectedEventArgs : EventArgs
+        {
+            public TabSelectedEventArgs(Tab tab)
+            {
+                Tab = tab;
+            }
+
+            public Tab Tab { get; }
+        }
+
+        public class TabUnselectedEventArgs : EventArgs
+        {
+            public TabUnselectedEventArgs(Tab tab)
+            {
+                Tab = tab;
+            }
+
+            public Tab Tab { get; }
+        }
+
+        public class TabReselectedEventArgs : EventArgs
+        {
+            public TabReselectedEventArgs(Tab tab)
+            {
+                Tab = tab;
+            }
+
+            public Tab Tab { get; }
+        }
+    }
+}

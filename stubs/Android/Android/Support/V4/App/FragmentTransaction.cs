@@ -1,0 +1,48 @@
+// Stand-in for android.support.v4.app.FragmentTransaction: the operations a commit hands to the fragment
+// manager (see BackStackRecord).
+using System;
+using Android.Runtime;
+
+namespace Android.Support.V4.App
+{
+    [Register("android/support/v4/app/FragmentTransaction", DoNotGenerateAcw = true)]
+    public abstract class FragmentTransaction : Java.Lang.Object
+    {
+        public const int TransitNone = 0;
+        public const int TransitFragmentOpen = 4097;
+        public const int TransitFragmentClose = 8194;
+        public const int TransitFragmentFade = 4099;
+
+        protected FragmentTransaction()
+        {
+        }
+
+        protected FragmentTransaction(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+
+        public abstract FragmentTransaction Add(Fragment fragment, string tag);
+        public abstract FragmentTransaction Add(int containerViewId, Fragment fragment);
+        public abstract FragmentTransaction Add(int containerViewId, Fragment fragment, string tag);
+        public abstract FragmentTransaction Replace(int containerViewId, Fragment fragment);
+        public abstract FragmentTransaction Replace(int containerViewId, Fragment fragment, string tag);
+        public abstract FragmentTransaction Remove(Fragment fragment);
+        public abstract FragmentTransaction Hide(Fragment fragment);
+        public abstract FragmentTransaction Show(Fragment fragment);
+        public abstract FragmentTransaction Detach(Fragment fragment);
+        public abstract FragmentTransaction Attach(Fragment fragment);
+        public abstract FragmentTransaction AddToBackStack(string name);
+        public abstract FragmentTransaction DisallowAddToBackStack();
+        public abstract FragmentTransaction SetCustomAnimations(int enter, int exit);
+        public abstract FragmentTransaction SetCustomAnimations(int enter, int exit, int popEnter, int popExit);
+        public abstract FragmentTransaction SetTransition(int transit);
+        public abstract FragmentTransaction SetReorderingAllowed(bool reorderingAllowed);
+        public abstract bool IsEmpty { get; }
+        public abstract bool IsAddToBackStackAllowed { get; }
+        public abstract int Commit();
+        public abstract int CommitAllowingStateLoss();
+        public abstract void CommitNow();
+        public abstract void CommitNowAllowingStateLoss();
+    }
+}

@@ -1,0 +1,94 @@
+// Stand-in for android.support.v7.app.ActionBar: the title bar's title, subtitle, icon and Up button
+// (the host presses Up with AppHost.Up).
+using System;
+using Android.Graphics.Drawables;
+using Android.Runtime;
+using Android.Views;
+
+namespace Android.Support.V7.App
+{
+    [Register("android/support/v7/app/ActionBar", DoNotGenerateAcw = true)]
+    public class ActionBar : Java.Lang.Object
+    {
+        readonly Android.Content.Context context;
+
+        internal ActionBar(Android.Content.Context context)
+        {
+            this.context = context;
+        }
+
+        protected ActionBar(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+
+        public string Title { get; set; }
+        public string Subtitle { get; set; }
+        public bool IsShowing { get; private set; } = true;
+        public bool HomeAsUp { get; private set; }
+        public float Elevation { get; set; }
+        public int Height => 112;
+        public View CustomView { get; private set; }
+        public Drawable Icon { get; private set; }
+        public ActionBarDisplayOptions DisplayOptions { get; set; }
+
+        public Java.Lang.ICharSequence TitleFormatted {
+            get => Title == null ? null : new Java.Lang.String(Title);
+            set => Title = value?.ToString();
+        }
+
+        public void SetTitle(int resId) => Title = context.GetString(resId);
+
+        public void SetSubtitle(int resId) => Subtitle = context.GetString(resId);
+
+        public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) => HomeAsUp = showHomeAsUp;
+
+        public void SetHomeButtonEnabled(bool enabled)
+        {
+        }
+
+        public void SetDisplayShowHomeEnabled(bool showHome)
+        {
+        }
+
+        public void SetDisplayShowTitleEnabled(bool showTitle)
+        {
+        }
+
+        public void SetDisplayShowCustomEnabled(bool showCustom)
+        {
+        }
+
+        public void SetDisplayUseLogoEnabled(bool useLogo)
+        {
+        }
+
+        public void SetCustomView(View view) => CustomView = view;
+
+        public void SetCustomView(int resId) => CustomView = LayoutInflater.From(context).Inflate(resId, null);
+
+        public void SetIcon(int resId) => Icon = context.Resources.GetDrawable(resId);
+
+        public void SetIcon(Drawable icon) => Icon = icon;
+
+        public void SetLogo(int resId)
+        {
+        }
+
+        public void SetHomeAsUpIndicator(int resId)
+        {
+        }
+
+        public void SetHomeAsUpIndicator(Drawable indicator)
+        {
+        }
+
+        public void SetBackgroundDrawable(Drawable d)
+        {
+        }
+
+        public void Show() => IsShowing = true;
+
+        public void Hide() => IsShowing = false;
+    }
+}

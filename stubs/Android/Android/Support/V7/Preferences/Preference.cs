@@ -1,0 +1,183 @@
+// Stand-in for android.support.v7.preference.Preference: a settings row (key, title, summary, icon). A
+// click (PerformClick, or a tap on its row) tells its click listener; its value is kept in the default
+// shared preferences under its key.
+using System;
+using Android.Content;
+using Android.Graphics.Drawables;
+using Android.Runtime;
+using Android.Util;
+
+namespace Android.Support.V7.Preferences
+{
+    [Register("android/support/v7/preference/Preference", DoNotGenerateAcw = true)]
+    public class Preference : Java.Lang.Object
+    {
+        string title, summary;
+        bool enabled = true, visible = true;
+
+        public Preference(Context context)
+            : this(context, null)
+        {
+        }
+
+        public Preference(Context context, IAttributeSet attrs)
+        {
+            Context = context;
+            if (attrs is XmlAttributeSet a) {
+                Key = a.GetString("key");
+                title = a.GetString("title");
+                summary = a.GetString("summary");
+            }
+        }
+
+        protected Preference(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+
+        public Context Context { get; }
+
+        internal PreferenceGroup Parent { get; set; }
+
+        internal PreferenceManager Manager => Parent?.Manager ?? (this as PreferenceScreen)?.OwnManager;
+
+        public string Key { get; set; }
+
+        public string Title { get => title; set { title = value; NotifyChanged(); } }
+
+        public string Summary { get => summary; set { summary = value; NotifyChanged(); } }
+
+        public Java.Lang.ICharSequence TitleFormatted { get => title == null ? null : new Java.Lang.String(title); set => Title = value?.ToString(); }
+
+        public Java.Lang.ICharSequence SummaryFormatted { get => summary == null ? null : new Java.Lang.String(summary); set => Summary = value?.ToString(); }
+
+        public bool Enabled { get => enabled; set { enabled = value; NotifyChanged(); } }
+
+        public bool Visible { get => visible; set { visible = value; NotifyChanged(); } }
+
+        public bool Selectable { get; set; } = true;
+
+        public bool Persistent { get; set; } = true;
+
+        public bool IconSpaceReserved { get; set; }
+
+        public int Order { get; set; }
+
+        public Drawable Icon { get; private set; }
+
+        public IOnPreferenceClickListener OnPreferenceClickListener { get; set; }
+
+        public IOnPreferenceChangeListener OnPreferenceChangeListener { get; set; }
+
+        public void SetIcon(int iconResId) => Icon = Context.Resources.GetDrawable(iconResId);
+
+        public void SetIcon(Drawable icon) => Icon = icon;
+
+        public void SetTitle(int titleResId) => Title = Context.GetString(titleResId);
+
+        public void SetSummary(int summaryResId) => Summary = Context.GetString(summaryResId);
+
+        public event EventHandler<PreferenceClickEventArgs> PreferenceClick {
+            add => OnPreferenceClickListener = new ClickHandler(value);
+            remove => OnPreferenceClickListener = null;
+        }
+
+        public event EventHandler<PreferenceChangeEventArgs> PreferenceChange {
+            add => OnPreferenceChangeListener = new ChangeHandler(value);
+            remove => OnPreferenceChangeListener = null;
+        }
+
+        // A tap on the preference.
+        public virtual void PerformClick()
+        {
+            if (!Enabled || !Selectable)
+                return;
+            OnClick();
+            OnPreferenceClickListener?.OnPreferenceClick(this);
+        }
+
+        protected virtual void OnClick()
+        {
+        }
+
+        protected bool CallChangeListener(Java.Lang.Object newValue) => OnPreferenceChangeListener?.OnPreferenceChange(this, newValue) ?? true;
+
+        protected ISharedPreferences SharedPreferences => Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(Context);
+
+        protected void NotifyChanged() => Manager?.NotifyChanged();
+
+        public override string ToString() => title ?? Key ?? GetType().Name;
+
+        sealed class ClickHandler : Java.Lang.Object, IOnPreferenceClickListener
+        {
+            readonly EventHandler<PreferenceClickEventArgs> handler;
+
+            public ClickHandler(EventHandler<PreferenceClickEventArgs> handler)
+            {
+                this.handler = handler;
+            }
+
+            public bool OnPreferenceClick(Preference preference)
+            {
+                var args = new PreferenceClickEventArgs(true, preference);
+                handler?.Invoke(preference, args);
+                return args.Handled;
+            }
+        }
+
+        sealed class ChangeHandler : Java.Lang.Object, IOnPreferenceChangeListener
+        {
+            readonly EventHandler<PreferenceChangeEventArgs> handler;
+
+            public ChangeHandler(EventHandler<PreferenceChangeEventArgs> handler)
+            {
+                this.handler = handler;
+            }
+
+            public bool OnPreferenceChange(Preference preference, Java.Lang.Object newValue)
+            {
+                var args = new PreferenceChangeEventArgs(true, preference, newValue);
+                handler?.Invoke(preference, args);
+                return args.Handled;
+            }
+        }
+
+        [Register("android/support/v7/preference/Preference$OnPreferenceClickListener", "", "Android.Support.V7.Preferences.Preference/IOnPreferenceClickListenerInvoker")]
+        public interface IOnPreferenceClickListener : IJavaObject
+        {
+            bool OnPreferenceClick(Preference preference);
+        }
+
+        [Register("android/support/v7/preference/Preference$OnPreferenceChangeListener", "", "Android.Support.V7.Preferences.Preference/IOnPreferenceChangeListenerInvoker")]
+        public interface IOnPreferenceChangeListener : IJavaObject
+        {
+            bool OnPreferenceChange(Preference preference, Java.Lang.Object newValue);
+        }
+
+        public class PreferenceClickEventArgs : EventArgs
+        {
+            public PreferenceClickEventArgs(bool handled, Preference preference)
+            {
+                Handled = handled;
+                Preference = preference;
+            }
+
+            public bool Handled { get; set; }
+            public Preference Preference { get; }
+        }
+
+        public class PreferenceChangeEventArgs : EventArgs
+        {
+            public PreferenceChangeEventArgs(bool handled, Preference preference, Java.Lang.Object newValue)
+            {
+                Handled = handled;
+                Preference = preference;
+                NewValue = newValue;
+            }
+
+            public bool Handled { get; set; }
+            public Preference Preference { get; }
+            public Java.Lang.Object NewValue { get; }
+        }
+    }
+}

@@ -1,0 +1,32 @@
+// Stand-in for android.support.v7.widget.AppCompatTextView: a TextView.
+using System;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+
+namespace Android.Support.V7.Widget
+{
+    [Register("android/support/v7/widget/AppCompatTextView", DoNotGenerateAcw = true)]
+    public class AppCompatTextView : Android.Widget.TextView
+    {
+        public AppCompatTextView(Context context)
+            : base(context)
+        {
+        }
+
+        public AppCompatTextView(Context context, IAttributeSet attrs)
+            : base(context, attrs)
+        {
+        }
+
+        public AppCompatTextView(Context context, IAttributeSet attrs, int defStyleAttr)
+            : base(context, attrs, defStyleAttr)
+        {
+        }
+
+        protected AppCompatTextView(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+    }
+}

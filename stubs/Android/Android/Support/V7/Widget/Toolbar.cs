@@ -1,0 +1,52 @@
+// Stand-in for android.support.v7.widget.Toolbar: a bar with a title, subtitle and navigation button.
+using System;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+using Android.Views;
+
+namespace Android.Support.V7.Widget
+{
+    [Register("android/support/v7/widget/Toolbar", DoNotGenerateAcw = true)]
+    public class Toolbar : ViewGroup
+    {
+        public Toolbar(Context context)
+            : base(context)
+        {
+        }
+
+        public Toolbar(Context context, IAttributeSet attrs)
+            : base(context, attrs)
+        {
+            Title = (attrs as XmlAttributeSet)?.GetString("title");
+        }
+
+        protected Toolbar(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+
+        public string Title { get; set; }
+        public string Subtitle { get; set; }
+
+        public event EventHandler<NavigationClickEventArgs> NavigationClick;
+
+        public void SetNavigationIcon(int resId)
+        {
+        }
+
+        public void SetNavigationOnClickListener(IOnClickListener listener) => NavigationClick += (s, e) => listener.OnClick(this);
+
+        public void PerformNavigationClick() => NavigationClick?.Invoke(this, new NavigationClickEventArgs(this));
+
+        public class NavigationClickEventArgs : EventArgs
+        {
+            public NavigationClickEventArgs(View view)
+            {
+                View = view;
+            }
+
+            public View View { get; }
+        }
+    }
+}

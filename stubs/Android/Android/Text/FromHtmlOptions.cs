@@ -1,0 +1,13 @@
+// Stand-in for the FromHtmlOptions values (Android.Text.FromHtmlOptions).
+using System;
+
+namespace Android.Text
+{
+    [Flags]
+    public enum FromHtmlOptions
+    {
+        ModeLegacy = 0,
+        ModeCompact = 63,
+        OptionUseCssColors = 256,
+    }
+}

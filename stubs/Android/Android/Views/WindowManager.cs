@@ -1,0 +1,8 @@
+// Stand-in for the window manager service (Context.WindowService).
+namespace Android.Views
+{
+    internal sealed class WindowManager : Java.Lang.Object, IWindowManager
+    {
+        public Display DefaultDisplay { get; } = new Display();
+    }
+}

@@ -1,0 +1,21 @@
+// Stand-in for android.view.WindowManager$LayoutParams (Android.Views.WindowManagerLayoutParams).
+using Android.Runtime;
+
+namespace Android.Views
+{
+    [Register("android/view/WindowManager$LayoutParams", DoNotGenerateAcw = true)]
+    public class WindowManagerLayoutParams : ViewGroup.LayoutParams
+    {
+        public WindowManagerLayoutParams()
+            : base(MatchParent, MatchParent)
+        {
+        }
+
+        public WindowManagerFlags Flags { get; set; }
+        public GravityFlags Gravity { get; set; }
+        public float DimAmount { get; set; }
+        public SoftInput SoftInputMode { get; set; }
+        public int X { get; set; }
+        public int Y { get; set; }
+    }
+}

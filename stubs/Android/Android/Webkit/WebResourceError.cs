@@ -1,0 +1,12 @@
+// Stand-in for android.webkit.WebResourceError: an error code and description.
+using Android.Runtime;
+
+namespace Android.Webkit
+{
+    [Register("android/webkit/WebResourceError", DoNotGenerateAcw = true)]
+    public class WebResourceError : Java.Lang.Object
+    {
+        public int ErrorCode { get; set; }
+        public string Description { get; set; }
+    }
+}

@@ -1,0 +1,104 @@
+// Stand-in for java.io.File (Java.IO.File): a path on the machine's file system.
+using System;
+using System.IO;
+using System.Linq;
+using Android.Runtime;
+
+namespace Java.IO
+{
+    [Register("java/io/File", DoNotGenerateAcw = true)]
+    public class File : Java.Lang.Object, ISerializable
+    {
+        public static readonly string Separator = "/";
+
+        readonly string path;
+
+        public File(string pathname)
+        {
+            path = pathname ?? throw new ArgumentNullException(nameof(pathname));
+        }
+
+        public File(string parent, string child)
+            : this(parent == null ? child : System.IO.Path.Combine(parent, child))
+        {
+        }
+
+        public File(File parent, string child)
+            : this(parent?.path, child)
+        {
+        }
+
+        protected File(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+
+        public string Path => path;
+        public string Name => System.IO.Path.GetFileName(path.TrimEnd('/'));
+        public string AbsolutePath => System.IO.Path.GetFullPath(path);
+        public File AbsoluteFile => new File(AbsolutePath);
+        public string CanonicalPath => AbsolutePath;
+        public File CanonicalFile => AbsoluteFile;
+        public string Parent => System.IO.Path.GetDirectoryName(AbsolutePath.TrimEnd('/'));
+        public File ParentFile => Parent == null ? null : new File(Parent);
+        public bool IsDirectory => Directory.Exists(path);
+        public bool IsFile => System.IO.File.Exists(path);
+
+        public bool Exists() => IsFile || IsDirectory;
+        public long Length() => IsFile ? new FileInfo(path).Length : 0;
+        public long LastModified() => Exists() ? new DateTimeOffset(System.IO.File.GetLastWriteTimeUtc(path)).ToUnixTimeMilliseconds() : 0;
+        public bool CanRead() => Exists();
+        public bool CanWrite() => Exists();
+
+        public bool Mkdirs()
+        {
+            if (IsDirectory)
+                return false;
+            Directory.CreateDirectory(path);
+            return true;
+        }
+
+        public bool Mkdir() => Mkdirs();
+
+        public bool CreateNewFile()
+        {
+            if (Exists())
+                return false;
+            System.IO.File.WriteAllBytes(path, Array.Empty<byte>());
+            return true;
+        }
+
+        public bool Delete()
+        {
+            if (IsFile)
+                System.IO.File.Delete(path);
+            else if (IsDirectory && !Directory.EnumerateFileSystemEntries(path).Any())
+                Directory.Delete(path);
+            else
+                return false;
+            return true;
+        }
+
+        public File[] ListFiles()
+        {
+            return IsDirectory ? Directory.GetFileSystemEntries(path).OrderBy(p => p).Select(p => new File(p)).ToArray() : null;
+        }
+
+        public static File CreateTempFile(string prefix, string suffix, File directory)
+        {
+            var dir = directory?.AbsolutePath ?? System.IO.Path.GetTempPath();
+            Directory.CreateDirectory(dir);
+            var file = new File(dir, prefix + Guid.NewGuid().ToString("N").Substring(0, 12) + (suffix ?? ".tmp"));
+            file.CreateNewFile();
+            return file;
+        }
+
+        public Android.Net.Uri ToURI() => Android.Net.Uri.FromFile(this);
+
+        public override string ToString() => path;
+
+        public override bool Equals(object obj) => obj is File other && other.AbsolutePath == AbsolutePath;
+
+        public override int GetHashCode() => AbsolutePath.GetHashCode();
+    }
+}

@@ -1,0 +1,25 @@
+// Stand-in for java.lang.Runtime: the machine's processors and memory.
+using Android.Runtime;
+
+namespace Java.Lang
+{
+    [Register("java/lang/Runtime", DoNotGenerateAcw = true)]
+    public class Runtime : Object
+    {
+        static readonly Runtime runtime = new Runtime();
+
+        Runtime()
+        {
+        }
+
+        public static Runtime GetRuntime() => runtime;
+
+        public int AvailableProcessors() => System.Environment.ProcessorCount;
+
+        public long TotalMemory() => System.GC.GetTotalMemory(false);
+
+        public long FreeMemory() => 0;
+
+        public long MaxMemory() => System.GC.GetGCMemoryInfo().TotalAvailableMemoryBytes;
+    }
+}
