@@ -1,0 +1,22 @@
+// Stand-in for android.accounts.AccountAuthenticatorResponse: the answer an authenticator gives later.
+using Android.OS;
+using Android.Runtime;
+
+namespace Android.Accounts
+{
+    [Register("android/accounts/AccountAuthenticatorResponse", DoNotGenerateAcw = true)]
+    public class AccountAuthenticatorResponse : Java.Lang.Object, IParcelable
+    {
+        public Bundle Result { get; private set; }
+
+        public void OnResult(Bundle value) => Result = value;
+
+        public void OnError(int errorCode, string errorMessage)
+        {
+        }
+
+        public int DescribeContents() => 0;
+
+        public void WriteToParcel(Parcel dest, [GeneratedEnum] ParcelableWriteFlags flags) => dest.WriteValue(this);
+    }
+}

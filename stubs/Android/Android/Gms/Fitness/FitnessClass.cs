@@ -1,0 +1,16 @@
+// Stand-in for com.google.android.gms.fitness.Fitness (Android.Gms.Fitness.FitnessClass): the fitness APIs.
+using Android.Gms.Common.Apis;
+using Android.Runtime;
+
+namespace Android.Gms.Fitness
+{
+    [Register("com/google/android/gms/fitness/Fitness", DoNotGenerateAcw = true)]
+    public class FitnessClass : Java.Lang.Object
+    {
+        public static readonly Api HISTORY_API = new Api("Fitness.HISTORY_API");
+        public static readonly Api SENSORS_API = new Api("Fitness.SENSORS_API");
+        public static readonly Api RECORDING_API = new Api("Fitness.RECORDING_API");
+        public const string ScopeActivityRead = "https://www.googleapis.com/auth/fitness.activity.read";
+        public const string ScopeLocationRead = "https://www.googleapis.com/auth/fitness.location.read";
+    }
+}

@@ -1,0 +1,23 @@
+// Stand-in for com.google.android.gms.maps.model.BitmapDescriptorFactory: marker images from resources,
+// bitmaps or the default marker.
+using Android.Graphics;
+using Android.Runtime;
+
+namespace Android.Gms.Maps.Model
+{
+    [Register("com/google/android/gms/maps/model/BitmapDescriptorFactory", DoNotGenerateAcw = true)]
+    public sealed class BitmapDescriptorFactory : Java.Lang.Object
+    {
+        public const float HueRed = 0f;
+        public const float HueBlue = 240f;
+        public const float HueGreen = 120f;
+
+        public static BitmapDescriptor FromResource(int resourceId) => new BitmapDescriptor(Android.Content.Res.ResourceTable.NameOf(resourceId) ?? resourceId.ToString());
+
+        public static BitmapDescriptor FromBitmap(Bitmap image) => new BitmapDescriptor("bitmap " + image?.Width + "x" + image?.Height);
+
+        public static BitmapDescriptor DefaultMarker() => new BitmapDescriptor("default");
+
+        public static BitmapDescriptor DefaultMarker(float hue) => new BitmapDescriptor("default " + hue);
+    }
+}

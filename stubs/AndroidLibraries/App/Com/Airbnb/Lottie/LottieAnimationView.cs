@@ -1,0 +1,93 @@
+// Stand-in for com.airbnb.lottie.LottieAnimationView: an animation view that draws nothing. A played
+// animation (PlayAnimation, or lottie_autoPlay in the layout) tells its listeners it started and, unless
+// it loops, ends after its duration on the main loop.
+using System;
+using System.Collections.Generic;
+using Android.Animation;
+using Android.Content;
+using Android.Runtime;
+using Android.Util;
+
+namespace Com.Airbnb.Lottie
+{
+    [Register("com/airbnb/lottie/LottieAnimationView", DoNotGenerateAcw = true)]
+    public class LottieAnimationView : Android.Widget.ImageView
+    {
+        // How long a played animation lasts (the stand-in reads no animation files).
+        public const long DefaultDuration = 1000;
+
+        readonly Player player = new Player();
+
+        public LottieAnimationView(Context context)
+            : base(context)
+        {
+        }
+
+        public LottieAnimationView(Context context, IAttributeSet attrs)
+            : base(context, attrs)
+        {
+            if (attrs == null)
+                return;
+            Animation = attrs.GetAttributeValue(null, "lottie_fileName") ?? attrs.GetAttributeValue(null, "lottie_rawRes");
+            player.RepeatCount = attrs.GetAttributeBooleanValue(null, "lottie_loop", false) ? -1 : 0;
+            if (attrs.GetAttributeBooleanValue(null, "lottie_autoPlay", false))
+                PlayAnimation();
+        }
+
+        protected LottieAnimationView(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+
+        public string Animation { get; private set; }
+
+        public float Speed { get; set; } = 1f;
+
+        public float Progress { get; set; }
+
+        public bool IsAnimating => player.IsRunning;
+
+        public int RepeatCount {
+            get => player.RepeatCount;
+            set => player.RepeatCount = value;
+        }
+
+        public long Duration => (long) (DefaultDuration / Math.Max(0.01f, Math.Abs(Speed)));
+
+        public void SetAnimation(string assetName) => Animation = assetName;
+
+        public void SetAnimation(int rawRes) => Animation = Resources.GetResourceEntryName(rawRes);
+
+        public void Loop(bool loop) => player.RepeatCount = loop ? -1 : 0;
+
+        public void SetImageAssetsFolder(string imageAssetsFolder)
+        {
+        }
+
+        public void PlayAnimation()
+        {
+            player.Duration = Duration;
+            player.Start();
+        }
+
+        public void ResumeAnimation() => PlayAnimation();
+
+        public void PauseAnimation() => player.Cancel();
+
+        public void CancelAnimation() => player.Cancel();
+
+        public void AddAnimatorListener(Animator.IAnimatorListener listener) => player.AddListener(listener);
+
+        public void RemoveAnimatorListener(Animator.IAnimatorListener listener) => player.RemoveListener(listener);
+
+        public void RemoveAllAnimatorListeners() => player.RemoveAllListeners();
+
+        public void AddValueCallback(Model.KeyPath keyPath, Java.Lang.Object property, Value.LottieValueCallback callback)
+        {
+        }
+
+        sealed class Player : ValueAnimator
+        {
+        }
+    }
+}

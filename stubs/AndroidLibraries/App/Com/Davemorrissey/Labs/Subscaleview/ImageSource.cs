@@ -1,0 +1,31 @@
+// Stand-in for com.davemorrissey.labs.subscaleview.ImageSource: where an image comes from (a bitmap, a
+// resource, a URI or an asset).
+using Android.Graphics;
+using Android.Runtime;
+
+namespace Com.Davemorrissey.Labs.Subscaleview
+{
+    [Register("com/davemorrissey/labs/subscaleview/ImageSource", DoNotGenerateAcw = true)]
+    public sealed class ImageSource : Java.Lang.Object
+    {
+        ImageSource()
+        {
+        }
+
+        public Bitmap Bitmap { get; private set; }
+        public Android.Net.Uri Uri { get; private set; }
+        public int Resource { get; private set; }
+
+        public static ImageSource CachedBitmap(Bitmap bitmap) => new ImageSource { Bitmap = bitmap };
+
+        public static ImageSource InvokeBitmap(Bitmap bitmap) => new ImageSource { Bitmap = bitmap };
+
+        public static ImageSource InvokeUri(Android.Net.Uri uri) => new ImageSource { Uri = uri };
+
+        public static ImageSource InvokeUri(string uri) => new ImageSource { Uri = Android.Net.Uri.Parse(uri) };
+
+        public static ImageSource InvokeResource(int resId) => new ImageSource { Resource = resId };
+
+        public static ImageSource Asset(string assetName) => new ImageSource { Uri = Android.Net.Uri.Parse("file:///android_asset/" + assetName) };
+    }
+}

@@ -1,0 +1,21 @@
+// Stand-in for com.zendrive.sdk.DriveInfo: a drive the SDK recorded (id, times, distance, type, route, events).
+using System.Collections;
+using Android.Runtime;
+
+namespace Com.Zendrive.Sdk
+{
+    [Register("com/zendrive/sdk/DriveInfo", DoNotGenerateAcw = true)]
+    public class DriveInfo : Java.Lang.Object
+    {
+        public string DriveId { get; set; }
+        public string TrackingId { get; set; }
+        public long StartTimeMillis { get; set; }
+        public long EndTimeMillis { get; set; }
+        public double DistanceMeters { get; set; }
+        public double AverageSpeed { get; set; }
+        public Java.Lang.Object DriveType { get; set; }
+        public Java.Lang.Object UserMode { get; set; }
+        public IList Waypoints { get; set; } = new ArrayList();
+        public IList Events { get; set; } = new ArrayList();
+    }
+}
