@@ -368,8 +368,8 @@ namespace Android.App
                 if (activity == null)
                     return null;
                 if (activity.OptionsMenu == null) {
-                    var menu = new Menu(activity);
-                    activity.OptionsMenu = activity.CreateOptionsMenu(menu) ? menu : new Menu(activity);
+                    var menu = new MenuBuilder(activity);
+                    activity.OptionsMenu = activity.CreateOptionsMenu(menu) ? menu : new MenuBuilder(activity);
                 }
                 return activity.OptionsMenu;
             }
@@ -381,7 +381,7 @@ namespace Android.App
             var activity = CurrentActivity;
             if (activity == null)
                 return false;
-            var item = OptionsMenu.FindItem(itemId) ?? new MenuItem(activity, itemId, null);
+            var item = OptionsMenu.FindItem(itemId) ?? new MenuItemImpl(activity, itemId, null);
             return activity.SelectOptionsItem(item);
         }
 

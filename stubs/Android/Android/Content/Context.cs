@@ -77,7 +77,7 @@ namespace Android.Content
 
         public string GetText(int resId) => Resources.GetText(resId);
 
-        public int GetColor(int id) => Resources.GetColor(id);
+        public Android.Graphics.Color GetColor(int id) => Resources.GetColor(id);
 
         public ColorStateList GetColorStateList(int id) => Resources.GetColorStateList(id);
 
@@ -121,7 +121,7 @@ namespace Android.Content
             case PowerService:
                 return new PowerManager();
             case WindowService:
-                return new Android.Views.WindowManager();
+                return new Android.Views.WindowManagerImpl();
             case LayoutInflaterService:
                 return new Android.Views.LayoutInflater(AppHost.Application);
             default:
@@ -161,7 +161,7 @@ namespace Android.Content
             return dir;
         }
 
-        public virtual ISharedPreferences GetSharedPreferences(string name, [GeneratedEnum] FileCreationMode mode) => SharedPreferences.Get(name);
+        public virtual ISharedPreferences GetSharedPreferences(string name, [GeneratedEnum] FileCreationMode mode) => SharedPreferencesImpl.Get(name);
 
         public virtual Java.IO.File FilesDir => new Java.IO.File(AppDir("files"));
 

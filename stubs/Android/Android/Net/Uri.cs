@@ -7,7 +7,7 @@ using Android.Runtime;
 namespace Android.Net
 {
     [Register("android/net/Uri", DoNotGenerateAcw = true)]
-    public abstract class Uri : Java.Lang.Object, IComparable
+    public abstract class Uri : Java.Lang.Object, IComparable, Android.OS.IParcelable
     {
         public static readonly Uri Empty = Parse("");
 
@@ -91,6 +91,10 @@ namespace Android.Net
             b.EncodedQuery(Query);
             return b;
         }
+
+        public int DescribeContents() => 0;
+
+        public void WriteToParcel(Android.OS.Parcel dest, [GeneratedEnum] Android.OS.ParcelableWriteFlags flags) => dest.WriteString(ToString());
 
         public int CompareTo(object obj) => string.CompareOrdinal(ToString(), obj?.ToString());
 

@@ -15,7 +15,7 @@ using Java.Lang;
 namespace Android.Views
 {
     [Register("android/view/View", DoNotGenerateAcw = true)]
-    public partial class View : Java.Lang.Object
+    public partial class View : Java.Lang.Object, Drawable.ICallback
     {
         public const int NoId = -1;
 
@@ -388,6 +388,14 @@ namespace Android.Views
         {
         }
 
+        public virtual void InvalidateDrawable(Drawable drawable) => Invalidate();
+
+        public virtual void ScheduleDrawable(Drawable who, IRunnable what, long when) => PostDelayed(what, when - SystemClock.UptimeMillis());
+
+        public virtual void UnscheduleDrawable(Drawable who, IRunnable what)
+        {
+        }
+
         protected virtual void DrawableStateChanged()
         {
         }
@@ -419,6 +427,8 @@ namespace Android.Views
         }
 
         public ViewPropertyAnimator Animate() => new ViewPropertyAnimator(this);
+
+        public ActionMode StartActionMode(ActionMode.ICallback callback) => ActionMode.Start(Context, callback);
 
         public void BringToFront()
         {

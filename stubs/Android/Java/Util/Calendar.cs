@@ -5,7 +5,7 @@ using Android.Runtime;
 namespace Java.Util
 {
     [Register("java/util/Calendar", DoNotGenerateAcw = true)]
-    public class Calendar : Java.Lang.Object
+    public partial class Calendar : Java.Lang.Object
     {
         protected Calendar(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)

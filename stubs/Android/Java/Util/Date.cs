@@ -5,7 +5,7 @@ using Android.Runtime;
 namespace Java.Util
 {
     [Register("java/util/Date", DoNotGenerateAcw = true)]
-    public class Date : Java.Lang.Object
+    public partial class Date : Java.Lang.Object
     {
         protected Date(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)

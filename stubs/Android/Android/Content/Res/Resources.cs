@@ -42,11 +42,11 @@ namespace Android.Content.Res
 
         public string GetQuantityString(int id, int quantity) => GetString(id);
 
-        public int GetColor(int id) => ResourceTable.GetColor(id);
+        public Android.Graphics.Color GetColor(int id) => new Android.Graphics.Color(ResourceTable.GetColor(id));
 
-        public int GetColor(int id, Theme theme) => GetColor(id);
+        public Android.Graphics.Color GetColor(int id, Theme theme) => GetColor(id);
 
-        public ColorStateList GetColorStateList(int id) => ColorStateList.ValueOf(new Android.Graphics.Color(GetColor(id)));
+        public ColorStateList GetColorStateList(int id) => ColorStateList.ValueOf(GetColor(id));
 
         public ColorStateList GetColorStateList(int id, Theme theme) => GetColorStateList(id);
 

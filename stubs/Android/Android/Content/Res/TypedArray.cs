@@ -71,7 +71,7 @@ namespace Android.Content.Res
 
         public float GetFloat(int index, float defValue) => float.TryParse(GetString(index), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var n) ? n : defValue;
 
-        public int GetColor(int index, int defValue) => ResourceTable.ResolveColor(Raw(index)) ?? defValue;
+        public Android.Graphics.Color GetColor(int index, int defValue) => new Android.Graphics.Color(ResourceTable.ResolveColor(Raw(index)) ?? defValue);
 
         public ColorStateList GetColorStateList(int index)
         {

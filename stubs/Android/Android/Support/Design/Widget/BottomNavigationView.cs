@@ -13,7 +13,7 @@ namespace Android.Support.Design.Widget
     [Register("android/support/design/widget/BottomNavigationView", DoNotGenerateAcw = true)]
     public class BottomNavigationView : FrameLayout
     {
-        readonly Menu menu;
+        readonly MenuBuilder menu;
         readonly LinearLayout bar;
         IOnNavigationItemSelectedListener listener;
         int selectedId;
@@ -26,7 +26,7 @@ namespace Android.Support.Design.Widget
         public BottomNavigationView(Context context, IAttributeSet attrs)
             : base(context, attrs)
         {
-            menu = new Menu(context);
+            menu = new MenuBuilder(context);
             bar = new LinearLayout(context) { Orientation = Android.Widget.Orientation.Horizontal };
             AddView(bar);
             var menuRes = (attrs as XmlAttributeSet)?.GetResourceId("menu", 0) ?? 0;

@@ -9,27 +9,27 @@ using System.Xml.Linq;
 
 namespace Android.Content
 {
-    internal sealed class SharedPreferences : Java.Lang.Object, ISharedPreferences
+    internal sealed class SharedPreferencesImpl : Java.Lang.Object, ISharedPreferences
     {
-        static readonly Dictionary<string, SharedPreferences> opened = new Dictionary<string, SharedPreferences>();
+        static readonly Dictionary<string, SharedPreferencesImpl> opened = new Dictionary<string, SharedPreferencesImpl>();
 
         readonly string path;
         readonly Dictionary<string, object> map = new Dictionary<string, object>();
         readonly List<ISharedPreferencesOnSharedPreferenceChangeListener> listeners = new List<ISharedPreferencesOnSharedPreferenceChangeListener>();
 
-        SharedPreferences(string path)
+        SharedPreferencesImpl(string path)
         {
             this.path = path;
             if (File.Exists(path))
                 Read();
         }
 
-        public static SharedPreferences Get(string name)
+        public static SharedPreferencesImpl Get(string name)
         {
             var path = Path.Combine(Context.AppDir("shared_prefs"), name + ".xml");
             lock (opened) {
                 if (!opened.TryGetValue(path, out var prefs))
-                    opened[path] = prefs = new SharedPreferences(path);
+                    opened[path] = prefs = new SharedPreferencesImpl(path);
                 return prefs;
             }
         }
@@ -106,12 +106,12 @@ namespace Android.Content
 
         sealed class Editor : Java.Lang.Object, ISharedPreferencesEditor
         {
-            readonly SharedPreferences prefs;
+            readonly SharedPreferencesImpl prefs;
             readonly Dictionary<string, object> changes = new Dictionary<string, object>();
             static readonly object Removed = new object();
             bool clear;
 
-            public Editor(SharedPreferences prefs)
+            public Editor(SharedPreferencesImpl prefs)
             {
                 this.prefs = prefs;
             }

@@ -1,7 +1,7 @@
 // Stand-in for the window manager service (Context.WindowService).
 namespace Android.Views
 {
-    internal sealed class WindowManager : Java.Lang.Object, IWindowManager
+    internal sealed class WindowManagerImpl : Java.Lang.Object, IWindowManager
     {
         public Display DefaultDisplay { get; } = new Display();
     }

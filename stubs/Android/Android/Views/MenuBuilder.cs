@@ -5,17 +5,17 @@ using Android.Content;
 
 namespace Android.Views
 {
-    internal sealed class Menu : Java.Lang.Object, IMenu
+    internal sealed class MenuBuilder : Java.Lang.Object, IMenu
     {
         readonly Context context;
-        readonly List<MenuItem> items = new List<MenuItem>();
+        readonly List<MenuItemImpl> items = new List<MenuItemImpl>();
 
-        public Menu(Context context)
+        public MenuBuilder(Context context)
         {
             this.context = context;
         }
 
-        public IReadOnlyList<MenuItem> Items => items;
+        public IReadOnlyList<MenuItemImpl> Items => items;
 
         public IMenuItem Add(string title) => Add(0, 0, 0, title);
 
@@ -25,7 +25,7 @@ namespace Android.Views
 
         public IMenuItem Add(int groupId, int itemId, int order, string title)
         {
-            var item = new MenuItem(context, itemId, title) { GroupId = groupId, Order = order };
+            var item = new MenuItemImpl(context, itemId, title) { GroupId = groupId, Order = order };
             items.Add(item);
             return item;
         }

@@ -4,12 +4,12 @@ using Android.Graphics.Drawables;
 
 namespace Android.Views
 {
-    internal sealed class MenuItem : Java.Lang.Object, IMenuItem
+    internal sealed class MenuItemImpl : Java.Lang.Object, IMenuItem
     {
         readonly Context context;
         string title;
 
-        public MenuItem(Context context, int itemId, string title)
+        public MenuItemImpl(Context context, int itemId, string title)
         {
             this.context = context;
             ItemId = itemId;

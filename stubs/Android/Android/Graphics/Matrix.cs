@@ -1,0 +1,15 @@
+// Stand-in for android.graphics.Matrix: a transform (kept, not applied).
+using Android.Runtime;
+
+namespace Android.Graphics
+{
+    [Register("android/graphics/Matrix", DoNotGenerateAcw = true)]
+    public class Matrix : Java.Lang.Object
+    {
+        public float Rotation { get; private set; }
+
+        public void PostRotate(float degrees) => Rotation += degrees;
+
+        public void SetRotate(float degrees) => Rotation = degrees;
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the PdfRenderMode values (Android.Graphics.Pdf.PdfRenderMode).
+namespace Android.Graphics.Pdf
+{
+    public enum PdfRenderMode
+    {
+        ForDisplay = 1,
+        ForPrint = 2,
+    }
+}

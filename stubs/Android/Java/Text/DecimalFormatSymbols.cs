@@ -1,0 +1,23 @@
+// Stand-in for java.text.DecimalFormatSymbols: the separators numbers are written with (the current
+// culture's).
+using System.Globalization;
+using Android.Runtime;
+
+namespace Java.Text
+{
+    [Register("java/text/DecimalFormatSymbols", DoNotGenerateAcw = true)]
+    public class DecimalFormatSymbols : Java.Lang.Object
+    {
+        public DecimalFormatSymbols()
+        {
+            var nf = CultureInfo.CurrentCulture.NumberFormat;
+            GroupingSeparator = nf.NumberGroupSeparator.Length == 1 ? nf.NumberGroupSeparator[0] : ',';
+            DecimalSeparator = nf.NumberDecimalSeparator.Length == 1 ? nf.NumberDecimalSeparator[0] : '.';
+            MinusSign = '-';
+        }
+
+        public char GroupingSeparator { get; set; }
+        public char DecimalSeparator { get; set; }
+        public char MinusSign { get; set; }
+    }
+}
