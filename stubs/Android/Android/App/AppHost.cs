@@ -335,11 +335,14 @@ namespace Android.App
                 if (w is DialogWindow d && d.Owner == activity)
                     windows.Remove(w);
             activity.Perform(LifecycleState.Destroyed);
+            // The activity below starts again, gets the result it asked for, then resumes (as on Android).
+            var next = wasTop && resumeNext ? CurrentActivity : null;
+            if (next != null && (next.State == LifecycleState.Stopped || next.State == LifecycleState.Created))
+                next.Perform(LifecycleState.Started);
             var resultTo = activity.ResultTo;
             if (resultTo != null && activity.RequestCode >= 0 && stack.Contains(resultTo))
                 resultTo.DeliverResult(activity.RequestCode, activity.ResultCode, activity.ResultData);
-            if (wasTop && resumeNext)
-                Resume(CurrentActivity);
+            Resume(next);
         }
 
         internal static void RequestPermissions(Activity activity, string[] permissions, int requestCode)
