@@ -120,6 +120,7 @@ namespace Android.App
         public static Application Start(Assembly appAssembly)
         {
             Looper.SetMainThread();
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new LooperSynchronizationContext());
             var type = appAssembly.GetTypes().FirstOrDefault(t => typeof(Application).IsAssignableFrom(t) && !t.IsAbstract
                 && t.GetCustomAttribute<ApplicationAttribute>() != null)
                 ?? appAssembly.GetTypes().FirstOrDefault(t => typeof(Application).IsAssignableFrom(t) && !t.IsAbstract);
@@ -407,6 +408,18 @@ namespace Android.App
             if ((n.Flags & NotificationFlags.AutoCancel) != 0)
                 Notifications.Remove(id);
             return true;
+        }
+
+        // The view with this id (its name in the app's Resource.Id) in the top window, else in the activity.
+        public static View FindView(string idName)
+        {
+            var id = Content.Res.ResourceTable.IdOf("id", idName);
+            if (id == 0)
+                return null;
+            for (int i = windows.Count - 1; i >= 0; i--)
+                if (windows[i].FindViewById(id) is View inWindow)
+                    return inWindow;
+            return CurrentActivity?.FindViewById(id);
         }
 
         // Windows above the activity

@@ -123,7 +123,6 @@ namespace Android.App
             AppHost.ShowWindow(Decor);
             AppHost.Print("[dialog] " + Describe());
             onShow?.OnShow(this);
-            ShowEvent?.Invoke(this, EventArgs.Empty);
         }
 
         internal virtual string Describe() => TitleText ?? GetType().Name;
@@ -138,13 +137,11 @@ namespace Android.App
             AppHost.HideWindow(Decor);
             OnStop();
             onDismiss?.OnDismiss(this);
-            DismissEvent?.Invoke(this, EventArgs.Empty);
         }
 
         public virtual void Cancel()
         {
             onCancel?.OnCancel(this);
-            CancelEvent?.Invoke(this, EventArgs.Empty);
             Dismiss();
         }
 
@@ -153,11 +150,5 @@ namespace Android.App
         public void SetOnCancelListener(IDialogInterfaceOnCancelListener listener) => onCancel = listener;
 
         public void SetOnShowListener(IDialogInterfaceOnShowListener listener) => onShow = listener;
-
-        public event EventHandler DismissEvent;
-
-        public event EventHandler CancelEvent;
-
-        public event EventHandler ShowEvent;
     }
 }

@@ -14,16 +14,9 @@ namespace Android.Views
         public int Width => DisplayMetrics.Default.WidthPixels;
         public int Height => DisplayMetrics.Default.HeightPixels;
         public int DisplayId => 0;
-        public SurfaceOrientation Rotation => SurfaceOrientation.Rotation0;
 
         public void GetMetrics(DisplayMetrics outMetrics) => outMetrics.SetTo(DisplayMetrics.Default);
 
         public void GetRealMetrics(DisplayMetrics outMetrics) => outMetrics.SetTo(DisplayMetrics.Default);
-
-        public void GetSize(Android.Graphics.Point outSize)
-        {
-            outSize.X = Width;
-            outSize.Y = Height;
-        }
     }
 }

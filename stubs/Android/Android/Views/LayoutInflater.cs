@@ -46,14 +46,6 @@ namespace Android.Views
 
         public View Inflate(int resource, ViewGroup root, bool attachToRoot)
         {
-            var simple = SimpleLayout(resource);
-            if (simple != null) {
-                if (root != null && attachToRoot) {
-                    root.AddView(simple);
-                    return root;
-                }
-                return simple;
-            }
             var element = ResourceTable.Document(resource).Root;
             return Inflate(element, root, attachToRoot);
         }
@@ -148,23 +140,6 @@ namespace Android.Views
             view.Id = id;
             view.LayoutParameters = parent.GenerateLayoutParams(attrs);
             return view;
-        }
-
-        // The platform's simple item layouts: a TextView with id text1.
-        View SimpleLayout(int resource)
-        {
-            switch (resource) {
-            case Android.Resource.Layout.SimpleListItem1:
-            case Android.Resource.Layout.SimpleSpinnerItem:
-            case Android.Resource.Layout.SimpleSpinnerDropDownItem:
-            case Android.Resource.Layout.SimpleDropDownItem1Line:
-                return new Android.Widget.TextView(context) { Id = Android.Resource.Id.Text1 };
-            case Android.Resource.Layout.SimpleListItemSingleChoice:
-            case Android.Resource.Layout.SelectDialogSingleChoice:
-                return new Android.Widget.CheckedTextView(context) { Id = Android.Resource.Id.Text1 };
-            default:
-                return null;
-            }
         }
 
         // The class an element (or a fragment's android:name) names.

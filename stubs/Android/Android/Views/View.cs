@@ -23,7 +23,6 @@ namespace Android.Views
         IOnClickListener onClickListener;
         IOnLongClickListener onLongClickListener;
         IOnFocusChangeListener onFocusChangeListener;
-        IOnTouchListener onTouchListener;
         ViewStates visibility;
         bool enabled = true;
         bool focused;
@@ -260,20 +259,6 @@ namespace Android.Views
 
         public bool PerformLongClick() => onLongClickListener != null && onLongClickListener.OnLongClick(this);
 
-        public void SetOnTouchListener(IOnTouchListener l) => onTouchListener = l;
-
-        public event EventHandler<TouchEventArgs> Touch {
-            add {
-                if (!(onTouchListener is Handlers handlers))
-                    SetOnTouchListener(handlers = new Handlers());
-                handlers.Touch += value;
-            }
-            remove {
-                if (onTouchListener is Handlers handlers)
-                    handlers.Touch -= value;
-            }
-        }
-
         public IOnFocusChangeListener OnFocusChangeListener {
             get => onFocusChangeListener;
             set => onFocusChangeListener = value;
@@ -346,7 +331,7 @@ namespace Android.Views
 
         protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
         {
-            SetMeasuredDimension(MeasureSpec.GetSize(widthMeasureSpec), MeasureSpec.GetSize(heightMeasureSpec));
+            SetMeasuredDimension(widthMeasureSpec & 0x3fffffff, heightMeasureSpec & 0x3fffffff);
         }
 
         protected void SetMeasuredDimension(int measuredWidth, int measuredHeight)
@@ -422,37 +407,7 @@ namespace Android.Views
 
         public void StartAnimation(Android.Views.Animations.Animation animation) => animation?.RunOn(this);
 
-        public void ClearAnimation()
-        {
-        }
-
-        public ViewPropertyAnimator Animate() => new ViewPropertyAnimator(this);
-
         public ActionMode StartActionMode(ActionMode.ICallback callback) => ActionMode.Start(Context, callback);
-
-        public void BringToFront()
-        {
-        }
-
-        public void SetLayerType(LayerType layerType, Paint paint)
-        {
-        }
-
-        public void PerformHapticFeedback(FeedbackConstants feedbackConstant)
-        {
-        }
-
-        public void GetLocationOnScreen(int[] location)
-        {
-            location[0] = (int) X;
-            location[1] = (int) Y;
-        }
-
-        public bool GetGlobalVisibleRect(Rect r)
-        {
-            r.Set(Left, Top, Right, Bottom);
-            return IsShown;
-        }
 
         public override string ToString()
         {
@@ -478,12 +433,6 @@ namespace Android.Views
             void OnFocusChange(View v, bool hasFocus);
         }
 
-        [Register("android/view/View$OnTouchListener", "", "Android.Views.View/IOnTouchListenerInvoker")]
-        public interface IOnTouchListener : IJavaObject
-        {
-            bool OnTouch(View v, MotionEvent e);
-        }
-
         public class LongClickEventArgs : EventArgs
         {
             public LongClickEventArgs(bool handled)
@@ -504,25 +453,12 @@ namespace Android.Views
             public bool HasFocus { get; }
         }
 
-        public class TouchEventArgs : EventArgs
-        {
-            public TouchEventArgs(bool handled, MotionEvent e)
-            {
-                Handled = handled;
-                Event = e;
-            }
-
-            public bool Handled { get; set; }
-            public MotionEvent Event { get; }
-        }
-
-        // The listener behind the Click, LongClick, Touch and FocusChange events.
-        sealed class Handlers : Java.Lang.Object, IOnClickListener, IOnLongClickListener, IOnFocusChangeListener, IOnTouchListener
+        // The listener behind the Click, LongClick and FocusChange events.
+        sealed class Handlers : Java.Lang.Object, IOnClickListener, IOnLongClickListener, IOnFocusChangeListener
         {
             public event EventHandler Click;
             public event EventHandler<LongClickEventArgs> LongClick;
             public event EventHandler<FocusChangeEventArgs> FocusChange;
-            public event EventHandler<TouchEventArgs> Touch;
 
             public void OnClick(View v) => Click?.Invoke(v, EventArgs.Empty);
 
@@ -534,26 +470,6 @@ namespace Android.Views
             }
 
             public void OnFocusChange(View v, bool hasFocus) => FocusChange?.Invoke(v, new FocusChangeEventArgs(hasFocus));
-
-            public bool OnTouch(View v, MotionEvent e)
-            {
-                var args = new TouchEventArgs(true, e);
-                Touch?.Invoke(v, args);
-                return args.Handled;
-            }
-        }
-
-        public static class MeasureSpec
-        {
-            public const int Unspecified = 0;
-            public const int Exactly = 1 << 30;
-            public const int AtMost = 2 << 30;
-
-            public static int MakeMeasureSpec(int size, MeasureSpecMode mode) => (size & 0x3fffffff) | (int) mode;
-
-            public static int GetSize(int measureSpec) => measureSpec & 0x3fffffff;
-
-            public static MeasureSpecMode GetMode(int measureSpec) => (MeasureSpecMode) (measureSpec & unchecked((int) 0xc0000000));
         }
 
         [Register("android/view/View$BaseSavedState", DoNotGenerateAcw = true)]

@@ -51,8 +51,6 @@ namespace Android.Views
 
         public virtual bool ClipChildren { get; set; } = true;
 
-        public DescendantFocusability DescendantFocusability { get; set; }
-
         public void AddView(View child) => AddView(child, -1);
 
         public void AddView(View child, int index) => AddView(child, index, child.LayoutParameters ?? GenerateDefaultLayoutParams());

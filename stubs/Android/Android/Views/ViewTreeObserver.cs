@@ -31,23 +31,6 @@ namespace Android.Views
 
         public void RemoveGlobalOnLayoutListener(IOnGlobalLayoutListener victim) => listeners.Remove(victim);
 
-        public event EventHandler GlobalLayout {
-            add => AddOnGlobalLayoutListener(new GlobalLayoutHandler(value));
-            remove => listeners.RemoveAll(l => l is GlobalLayoutHandler h && h.Handler == value);
-        }
-
-        sealed class GlobalLayoutHandler : Java.Lang.Object, IOnGlobalLayoutListener
-        {
-            public GlobalLayoutHandler(EventHandler handler)
-            {
-                Handler = handler;
-            }
-
-            public EventHandler Handler { get; }
-
-            public void OnGlobalLayout() => Handler?.Invoke(this, EventArgs.Empty);
-        }
-
         [Register("android/view/ViewTreeObserver$OnGlobalLayoutListener", "", "Android.Views.ViewTreeObserver/IOnGlobalLayoutListenerInvoker")]
         public interface IOnGlobalLayoutListener : IJavaObject
         {

@@ -41,12 +41,6 @@ namespace Android.Webkit
 
         public void RemoveAllCookie() => cookies.Clear();
 
-        public void RemoveAllCookies(IValueCallback callback)
-        {
-            cookies.Clear();
-            callback?.OnReceiveValue(true);
-        }
-
         public void Flush()
         {
         }

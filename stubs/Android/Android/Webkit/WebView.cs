@@ -6,12 +6,12 @@ using System.Collections.Generic;
 using Android.Content;
 using Android.Runtime;
 using Android.Util;
-using Android.Widget;
+using Android.Views;
 
 namespace Android.Webkit
 {
     [Register("android/webkit/WebView", DoNotGenerateAcw = true)]
-    public class WebView : AbsoluteLayout
+    public class WebView : ViewGroup
     {
         readonly List<string> history = new List<string>();
         WebViewClient client = new WebViewClient();
@@ -42,13 +42,9 @@ namespace Android.Webkit
 
         public string Title => Url;
 
-        public WebChromeClient WebChromeClient { get; private set; }
-
         public WebViewClient WebViewClient => client;
 
         public void SetWebViewClient(WebViewClient client) => this.client = client ?? new WebViewClient();
-
-        public void SetWebChromeClient(WebChromeClient client) => WebChromeClient = client;
 
         public virtual void LoadUrl(string url)
         {
@@ -112,7 +108,5 @@ namespace Android.Webkit
         public void AddJavascriptInterface(Java.Lang.Object obj, string interfaceName)
         {
         }
-
-        public void EvaluateJavascript(string script, IValueCallback resultCallback) => resultCallback?.OnReceiveValue(null);
     }
 }

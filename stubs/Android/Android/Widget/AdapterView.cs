@@ -17,7 +17,6 @@ namespace Android.Widget
 
         IOnItemClickListener onItemClick;
         IOnItemSelectedListener onItemSelected;
-        IOnItemLongClickListener onItemLongClick;
         Observer observer;
         IAdapter observed;
 
@@ -120,8 +119,6 @@ namespace Android.Widget
 
         public void SetOnItemSelectedListener(IOnItemSelectedListener listener) => onItemSelected = listener;
 
-        public void SetOnItemLongClickListener(IOnItemLongClickListener listener) => onItemLongClick = listener;
-
         Handlers Events {
             get {
                 if (!(onItemClick is Handlers h)) {
@@ -144,22 +141,18 @@ namespace Android.Widget
             remove => Events.ItemSelected -= value;
         }
 
-        public event EventHandler<NothingSelectedEventArgs> NothingSelected {
-            add => Events.NothingSelected += value;
-            remove => Events.NothingSelected -= value;
-        }
-
         sealed class Handlers : Java.Lang.Object, IOnItemClickListener, IOnItemSelectedListener
         {
             public event EventHandler<ItemClickEventArgs> ItemClick;
             public event EventHandler<ItemSelectedEventArgs> ItemSelected;
-            public event EventHandler<NothingSelectedEventArgs> NothingSelected;
 
             public void OnItemClick(AdapterView parent, View view, int position, long id) => ItemClick?.Invoke(parent, new ItemClickEventArgs(parent, view, position, id));
 
             public void OnItemSelected(AdapterView parent, View view, int position, long id) => ItemSelected?.Invoke(parent, new ItemSelectedEventArgs(parent, view, position, id));
 
-            public void OnNothingSelected(AdapterView parent) => NothingSelected?.Invoke(parent, new NothingSelectedEventArgs(parent));
+            public void OnNothingSelected(AdapterView parent)
+            {
+            }
         }
 
         sealed class Observer : DataSetObserver
@@ -190,12 +183,6 @@ namespace Android.Widget
             void OnNothingSelected(AdapterView parent);
         }
 
-        [Register("android/widget/AdapterView$OnItemLongClickListener", "", "Android.Widget.AdapterView/IOnItemLongClickListenerInvoker")]
-        public interface IOnItemLongClickListener : IJavaObject
-        {
-            bool OnItemLongClick(AdapterView parent, View view, int position, long id);
-        }
-
         public class ItemClickEventArgs : EventArgs
         {
             public ItemClickEventArgs(AdapterView parent, View view, int position, long id)
@@ -218,16 +205,6 @@ namespace Android.Widget
                 : base(parent, view, position, id)
             {
             }
-        }
-
-        public class NothingSelectedEventArgs : EventArgs
-        {
-            public NothingSelectedEventArgs(AdapterView parent)
-            {
-                Parent = parent;
-            }
-
-            public AdapterView Parent { get; }
         }
     }
 

@@ -156,19 +156,9 @@ namespace Android.Widget
             }
         }
 
-        public event EventHandler<TextChangedEventArgs> BeforeTextChanged {
-            add => Events.Before += value;
-            remove => Events.Before -= value;
-        }
-
         public event EventHandler<TextChangedEventArgs> TextChanged {
             add => Events.Changed += value;
             remove => Events.Changed -= value;
-        }
-
-        public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged {
-            add => Events.After += value;
-            remove => Events.After -= value;
         }
 
         sealed class Watcher : Java.Lang.Object, ITextWatcher
@@ -180,15 +170,17 @@ namespace Android.Widget
                 this.view = view;
             }
 
-            public event EventHandler<TextChangedEventArgs> Before;
             public event EventHandler<TextChangedEventArgs> Changed;
-            public event EventHandler<AfterTextChangedEventArgs> After;
 
-            public void BeforeTextChanged(ICharSequence s, int start, int count, int after) => Before?.Invoke(view, new TextChangedEventArgs(s, start, count, after));
+            public void BeforeTextChanged(ICharSequence s, int start, int count, int after)
+            {
+            }
 
             public void OnTextChanged(ICharSequence s, int start, int before, int count) => Changed?.Invoke(view, new TextChangedEventArgs(s, start, before, count));
 
-            public void AfterTextChanged(IEditable s) => After?.Invoke(view, new AfterTextChangedEventArgs(s));
+            public void AfterTextChanged(IEditable s)
+            {
+            }
         }
 
         public void SetFilters(IInputFilter[] filters) => this.filters = filters ?? new IInputFilter[0];

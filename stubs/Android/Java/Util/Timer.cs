@@ -1,5 +1,4 @@
-// Stand-in for java.util.Timer: runs tasks after a delay (and again at a period) on a worker thread.
-using System.Collections.Generic;
+// Stand-in for java.util.Timer: a timer with no tasks yet (the app only keeps one and cancels it).
 using Android.Runtime;
 
 namespace Java.Util
@@ -7,27 +6,8 @@ namespace Java.Util
     [Register("java/util/Timer", DoNotGenerateAcw = true)]
     public class Timer : Java.Lang.Object
     {
-        readonly List<System.Threading.Timer> timers = new List<System.Threading.Timer>();
-
-        public void Schedule(TimerTask task, long delay)
-        {
-            lock (timers)
-                timers.Add(new System.Threading.Timer(_ => task.Run(), null, delay, System.Threading.Timeout.Infinite));
-        }
-
-        public void Schedule(TimerTask task, long delay, long period)
-        {
-            lock (timers)
-                timers.Add(new System.Threading.Timer(_ => task.Run(), null, delay, period));
-        }
-
         public void Cancel()
         {
-            lock (timers) {
-                foreach (var t in timers)
-                    t.Dispose();
-                timers.Clear();
-            }
         }
     }
 }

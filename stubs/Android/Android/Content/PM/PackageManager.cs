@@ -25,8 +25,6 @@ namespace Android.Content.PM
             return new PackageInfo { PackageName = packageName, VersionName = Android.App.AppHost.VersionName, VersionCode = 1 };
         }
 
-        public PackageInfo GetPackageInfo(string packageName, int flags) => GetPackageInfo(packageName, (PackageInfoFlags) flags);
-
         // Only the app itself can be launched; other packages are not installed.
         public Intent GetLaunchIntentForPackage(string packageName)
         {

@@ -22,13 +22,5 @@ namespace Android.Views.InputMethods
             KeyboardShown = false;
             return was;
         }
-
-        public bool ShowSoftInput(View view, [GeneratedEnum] ShowFlags flags)
-        {
-            KeyboardShown = true;
-            return true;
-        }
-
-        public void ToggleSoftInput([GeneratedEnum] ShowFlags showFlags, [GeneratedEnum] HideSoftInputFlags hideFlags) => KeyboardShown = !KeyboardShown;
     }
 }

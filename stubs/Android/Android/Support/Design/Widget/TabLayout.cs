@@ -17,7 +17,7 @@ using Android.Widget;
 namespace Android.Support.Design.Widget
 {
     [Register("android/support/design/widget/TabLayout", DoNotGenerateAcw = true)]
-    public class TabLayout : HorizontalScrollView
+    public class TabLayout : FrameLayout
     {
         public const int ModeScrollable = 0;
         public const int ModeFixed = 1;
@@ -93,21 +93,6 @@ namespace Android.Support.Design.Widget
 
         public void ClearOnTabSelectedListeners() => listeners.Clear();
 
-        public event EventHandler<TabSelectedEventArgs> TabSelected {
-            add => listeners.Add(new TabHandler(value, null, null));
-            remove => listeners.RemoveAll(l => l is TabHandler h && h.Selected == value);
-        }
-
-        public event EventHandler<TabUnselectedEventArgs> TabUnselected {
-            add => listeners.Add(new TabHandler(null, value, null));
-            remove => listeners.RemoveAll(l => l is TabHandler h && h.Unselected == value);
-        }
-
-        public event EventHandler<TabReselectedEventArgs> TabReselected {
-            add => listeners.Add(new TabHandler(null, null, value));
-            remove => listeners.RemoveAll(l => l is TabHandler h && h.Reselected == value);
-        }
-
         internal void SelectTab(Tab tab)
         {
             if (tab == selected) {
@@ -167,24 +152,6 @@ namespace Android.Support.Design.Widget
                 if (tab != null && tab != tabs.selected)
                     tabs.SelectTab(tab);
             }
-        }
-
-        sealed class TabHandler : Java.Lang.Object, IOnTabSelectedListener
-        {
-            public TabHandler(EventHandler<TabSelectedEventArgs> selected, EventHandler<TabUnselectedEventArgs> unselected, EventHandler<TabReselectedEventArgs> reselected)
-            {
-                Selected = selected;
-                Unselected = unselected;
-                Reselected = reselected;
-            }
-
-            public EventHandler<TabSelectedEventArgs> Selected { get; }
-            public EventHandler<TabUnselectedEventArgs> Unselected { get; }
-            public EventHandler<TabReselectedEventArgs> Reselected { get; }
-
-            public void OnTabSelected(Tab tab) => Selected?.Invoke(tab.Parent, new TabSelectedEventArgs(tab));
-            public void OnTabUnselected(Tab tab) => Unselected?.Invoke(tab.Parent, new TabUnselectedEventArgs(tab));
-            public void OnTabReselected(Tab tab) => Reselected?.Invoke(tab.Parent, new TabReselectedEventArgs(tab));
         }
 
         // A tab: its text, icon or custom view, shown by a clickable view in the tab row.
@@ -267,34 +234,5 @@ namespace Android.Support.Design.Widget
             void OnTabUnselected(Tab tab);
         }
 
-        public class TabSelectedEventArgs : EventArgs
-        {
-            public TabSelectedEventArgs(Tab tab)
-            {
-                Tab = tab;
-            }
-
-            public Tab Tab { get; }
-        }
-
-        public class TabUnselectedEventArgs : EventArgs
-        {
-            public TabUnselectedEventArgs(Tab tab)
-            {
-                Tab = tab;
-            }
-
-            public Tab Tab { get; }
-        }
-
-        public class TabReselectedEventArgs : EventArgs
-        {
-            public TabReselectedEventArgs(Tab tab)
-            {
-                Tab = tab;
-            }
-
-            public Tab Tab { get; }
-        }
     }
 }

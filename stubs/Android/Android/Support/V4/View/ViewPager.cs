@@ -90,11 +90,6 @@ namespace Android.Support.V4.View
 
         public void ClearOnPageChangeListeners() => listeners.Clear();
 
-        public event EventHandler<PageSelectedEventArgs> PageSelected {
-            add => AddOnPageChangeListener(new PageSelectedHandler(this, value));
-            remove => listeners.RemoveAll(l => l is PageSelectedHandler h && h.Handler == value);
-        }
-
         void Clear()
         {
             adapter.StartUpdate(this);
@@ -152,39 +147,6 @@ namespace Android.Support.V4.View
                 pager.Clear();
                 pager.Populate();
             }
-        }
-
-        sealed class PageSelectedHandler : Java.Lang.Object, IOnPageChangeListener
-        {
-            readonly ViewPager pager;
-
-            public PageSelectedHandler(ViewPager pager, EventHandler<PageSelectedEventArgs> handler)
-            {
-                this.pager = pager;
-                Handler = handler;
-            }
-
-            public EventHandler<PageSelectedEventArgs> Handler { get; }
-
-            public void OnPageScrollStateChanged(int state)
-            {
-            }
-
-            public void OnPageScrolled(int position, float positionOffset, int positionOffsetPixels)
-            {
-            }
-
-            public void OnPageSelected(int position) => Handler?.Invoke(pager, new PageSelectedEventArgs(position));
-        }
-
-        public class PageSelectedEventArgs : EventArgs
-        {
-            public PageSelectedEventArgs(int position)
-            {
-                Position = position;
-            }
-
-            public int Position { get; }
         }
 
         [Register("android/support/v4/view/ViewPager$OnPageChangeListener", "", "Android.Support.V4.View.ViewPager/IOnPageChangeListenerInvoker")]

@@ -77,16 +77,6 @@ namespace Android.Support.V7.Preferences
 
         public void SetSummary(int summaryResId) => Summary = Context.GetString(summaryResId);
 
-        public event EventHandler<PreferenceClickEventArgs> PreferenceClick {
-            add => OnPreferenceClickListener = new ClickHandler(value);
-            remove => OnPreferenceClickListener = null;
-        }
-
-        public event EventHandler<PreferenceChangeEventArgs> PreferenceChange {
-            add => OnPreferenceChangeListener = new ChangeHandler(value);
-            remove => OnPreferenceChangeListener = null;
-        }
-
         // A tap on the preference.
         public virtual void PerformClick()
         {
@@ -108,40 +98,6 @@ namespace Android.Support.V7.Preferences
 
         public override string ToString() => title ?? Key ?? GetType().Name;
 
-        sealed class ClickHandler : Java.Lang.Object, IOnPreferenceClickListener
-        {
-            readonly EventHandler<PreferenceClickEventArgs> handler;
-
-            public ClickHandler(EventHandler<PreferenceClickEventArgs> handler)
-            {
-                this.handler = handler;
-            }
-
-            public bool OnPreferenceClick(Preference preference)
-            {
-                var args = new PreferenceClickEventArgs(true, preference);
-                handler?.Invoke(preference, args);
-                return args.Handled;
-            }
-        }
-
-        sealed class ChangeHandler : Java.Lang.Object, IOnPreferenceChangeListener
-        {
-            readonly EventHandler<PreferenceChangeEventArgs> handler;
-
-            public ChangeHandler(EventHandler<PreferenceChangeEventArgs> handler)
-            {
-                this.handler = handler;
-            }
-
-            public bool OnPreferenceChange(Preference preference, Java.Lang.Object newValue)
-            {
-                var args = new PreferenceChangeEventArgs(true, preference, newValue);
-                handler?.Invoke(preference, args);
-                return args.Handled;
-            }
-        }
-
         [Register("android/support/v7/preference/Preference$OnPreferenceClickListener", "", "Android.Support.V7.Preferences.Preference/IOnPreferenceClickListenerInvoker")]
         public interface IOnPreferenceClickListener : IJavaObject
         {
@@ -154,30 +110,5 @@ namespace Android.Support.V7.Preferences
             bool OnPreferenceChange(Preference preference, Java.Lang.Object newValue);
         }
 
-        public class PreferenceClickEventArgs : EventArgs
-        {
-            public PreferenceClickEventArgs(bool handled, Preference preference)
-            {
-                Handled = handled;
-                Preference = preference;
-            }
-
-            public bool Handled { get; set; }
-            public Preference Preference { get; }
-        }
-
-        public class PreferenceChangeEventArgs : EventArgs
-        {
-            public PreferenceChangeEventArgs(bool handled, Preference preference, Java.Lang.Object newValue)
-            {
-                Handled = handled;
-                Preference = preference;
-                NewValue = newValue;
-            }
-
-            public bool Handled { get; set; }
-            public Preference Preference { get; }
-            public Java.Lang.Object NewValue { get; }
-        }
     }
 }
