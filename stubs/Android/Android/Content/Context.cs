@@ -15,7 +15,7 @@ using Android.Util;
 namespace Android.Content
 {
     [Register("android/content/Context", DoNotGenerateAcw = true)]
-    public abstract partial class Context : Java.Lang.Object
+    public partial class Context : Java.Lang.Object
     {
         public const string AccessibilityService = "accessibility";
         public const string AccountService = "account";

@@ -9,7 +9,7 @@ using Android.Util;
 namespace Android.Views
 {
     [Register("android/view/ViewGroup", DoNotGenerateAcw = true)]
-    public abstract class ViewGroup : View, IViewParent
+    public class ViewGroup : View, IViewParent
     {
         readonly List<View> children = new List<View>();
 

@@ -7,7 +7,7 @@ using Android.Util;
 namespace Android.Widget
 {
     [Register("android/widget/AbsListView", DoNotGenerateAcw = true)]
-    public abstract class AbsListView : AdapterView<IListAdapter>
+    public class AbsListView : AdapterView<IListAdapter>
     {
         IListAdapter adapter;
 

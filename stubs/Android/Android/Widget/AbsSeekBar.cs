@@ -7,7 +7,7 @@ using Android.Util;
 namespace Android.Widget
 {
     [Register("android/widget/AbsSeekBar", DoNotGenerateAcw = true)]
-    public abstract class AbsSeekBar : ProgressBar
+    public class AbsSeekBar : ProgressBar
     {
         public AbsSeekBar(Context context)
             : base(context)

@@ -11,7 +11,7 @@ using Android.Views;
 namespace Android.Widget
 {
     [Register("android/widget/AdapterView", DoNotGenerateAcw = true)]
-    public abstract class AdapterView : ViewGroup
+    public class AdapterView : ViewGroup
     {
         public const int InvalidPosition = -1;
 
@@ -40,7 +40,7 @@ namespace Android.Widget
         {
         }
 
-        internal abstract IAdapter RawAdapter { get; }
+        internal virtual IAdapter RawAdapter => null;
 
         public int Count => RawAdapter?.Count ?? 0;
 
@@ -54,7 +54,7 @@ namespace Android.Widget
 
         public long SelectedItemId => SelectedItemPosition < 0 ? long.MinValue : GetItemIdAtPosition(SelectedItemPosition);
 
-        public abstract void SetSelection(int position);
+        public virtual void SetSelection(int position) => SelectedItemPosition = position;
 
         public View EmptyView { get; set; }
 
@@ -209,7 +209,7 @@ namespace Android.Widget
     }
 
     [Register("android/widget/AdapterView", DoNotGenerateAcw = true)]
-    public abstract class AdapterView<T> : AdapterView where T : class, IAdapter
+    public class AdapterView<T> : AdapterView where T : class, IAdapter
     {
         protected AdapterView(Context context)
             : base(context)
@@ -231,7 +231,7 @@ namespace Android.Widget
         {
         }
 
-        public abstract T Adapter { get; set; }
+        public virtual T Adapter { get; set; }
 
         internal override IAdapter RawAdapter => Adapter;
     }

@@ -7,7 +7,7 @@ using Android.Util;
 namespace Android.Widget
 {
     [Register("android/widget/CompoundButton", DoNotGenerateAcw = true)]
-    public abstract class CompoundButton : Button, ICheckable
+    public class CompoundButton : Button, ICheckable
     {
         public CompoundButton(Context context)
             : base(context)

@@ -6,7 +6,7 @@ using Android.Runtime;
 namespace Android.Arch.Lifecycle
 {
     [Register("android/arch/lifecycle/LiveData", DoNotGenerateAcw = true)]
-    public abstract class LiveData : Java.Lang.Object
+    public class LiveData : Java.Lang.Object
     {
         readonly List<IObserver> observers = new List<IObserver>();
         Java.Lang.Object value;

@@ -9,7 +9,7 @@ using Android.Runtime;
 namespace Android.Graphics.Drawables
 {
     [Register("android/graphics/drawable/Drawable", DoNotGenerateAcw = true)]
-    public abstract class Drawable : Java.Lang.Object
+    public class Drawable : Java.Lang.Object
     {
         protected Drawable()
         {
