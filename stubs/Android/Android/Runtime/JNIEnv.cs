@@ -1,5 +1,6 @@
 // Stand-in for Android.Runtime.JNIEnv: JNI calls over the stand-in Java heap (JniHandles). References,
-// strings, arrays, classes and fields work; method calls run no Java code and answer with default values.
+// strings, arrays, classes and fields work; method calls run no Java code and answer with default values
+// (for an object, a new instance of its class: see JniHandles.NewResult).
 using System;
 using System.Reflection;
 
@@ -127,13 +128,13 @@ namespace Android.Runtime
 
         public static unsafe int CallIntMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
 
-        public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod) => IntPtr.Zero;
+        public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod) => JniHandles.NewResult(JniHandles.MemberKey(jmethod));
 
-        public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
+        public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => JniHandles.NewResult(JniHandles.MemberKey(jmethod));
 
-        public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod) => IntPtr.Zero;
+        public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod) => JniHandles.NewResult(JniHandles.MemberKey(jmethod));
 
-        public static unsafe IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => IntPtr.Zero;
+        public static unsafe IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => JniHandles.NewResult(JniHandles.MemberKey(jmethod));
 
         // Arrays: a Java array holds strings and primitives as they are and objects as Java instances.
 

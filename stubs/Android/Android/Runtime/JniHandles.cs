@@ -157,15 +157,28 @@ namespace Android.Runtime
             return peer;
         }
 
+        // Null when the type has no peer class to make (an interface or abstract class without Invoker).
         static object CreatePeer(IntPtr handle, Type type)
         {
             if (type == typeof(IJavaObject) || type == typeof(IJavaPeerable) || type == typeof(object))
                 type = typeof(Java.Lang.Object);
             if (type.IsInterface || type.IsAbstract)
-                type = type.Assembly.GetType(type.FullName + "Invoker")
-                    ?? throw new NotSupportedException("No invoker type for " + type.FullName);
+                type = type.Assembly.GetType(type.FullName + "Invoker");
+            if (type == null)
+                return null;
             return Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
                 null, new object[] { handle, JniHandleOwnership.DoNotTransfer }, null);
+        }
+
+        // What a call returning an object answers: a new instance of its declared class (so a factory or
+        // getter gives an object to go on with); null for strings, arrays and java.util collections.
+        public static IntPtr NewResult(string encodedMember)
+        {
+            var sig = encodedMember?.Substring(encodedMember.LastIndexOf(')') + 1);
+            if (sig == null || !sig.StartsWith("L") || sig.StartsWith("Ljava/util/") || sig == "Ljava/lang/String;"
+                    || sig == "Ljava/lang/CharSequence;")
+                return IntPtr.Zero;
+            return NewObject(sig.Substring(1, sig.Length - 2));
         }
 
         // Static fields, per class name.

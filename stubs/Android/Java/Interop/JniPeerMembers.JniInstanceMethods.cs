@@ -1,5 +1,6 @@
 // Stand-in for Java.Interop.JniPeerMembers.JniInstanceMethods: constructors make a Java instance of the
-// class; method calls run no Java code and answer with the default value of their return type.
+// class; method calls run no Java code and answer with the default value of their return type (for an
+// object, a new instance of its class: see JniHandles.NewResult).
 using System;
 using Android.Runtime;
 
@@ -21,6 +22,11 @@ namespace Java.Interop
                 var className = declaringType == null || declaringType == members.ManagedPeerType
                     ? members.JniPeerTypeName : JNIEnv.GetJniName(declaringType);
                 return new JniObjectReference(JniHandles.NewObject(className), JniObjectReferenceType.Local);
+            }
+
+            static JniObjectReference Result(string encodedMember)
+            {
+                return new JniObjectReference(JniHandles.NewResult(encodedMember), JniObjectReferenceType.Local);
             }
 
             public unsafe void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters)
@@ -45,7 +51,7 @@ namespace Java.Interop
 
             public unsafe double InvokeVirtualDoubleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default(double);
 
-            public unsafe JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default(JniObjectReference);
+            public unsafe JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Result(encodedMember);
 
             public unsafe void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
 
@@ -65,7 +71,7 @@ namespace Java.Interop
 
             public unsafe double InvokeAbstractDoubleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default(double);
 
-            public unsafe JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default(JniObjectReference);
+            public unsafe JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Result(encodedMember);
 
             public unsafe void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
 
@@ -85,7 +91,7 @@ namespace Java.Interop
 
             public unsafe double InvokeNonvirtualDoubleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default(double);
 
-            public unsafe JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default(JniObjectReference);
+            public unsafe JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Result(encodedMember);
         }
     }
 }

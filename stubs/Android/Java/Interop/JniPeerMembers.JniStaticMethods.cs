@@ -1,5 +1,7 @@
 // Stand-in for Java.Interop.JniPeerMembers.JniStaticMethods: static calls run no Java code and answer with
-// the default value of their return type.
+// the default value of their return type (for an object, a new instance of its class: see JniHandles.NewResult).
+using Android.Runtime;
+
 namespace Java.Interop
 {
     public partial class JniPeerMembers
@@ -31,7 +33,8 @@ namespace Java.Interop
 
             public unsafe double InvokeDoubleMethod(string encodedMember, JniArgumentValue* parameters) => default(double);
 
-            public unsafe JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters) => default(JniObjectReference);
+            public unsafe JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters)
+                => new JniObjectReference(JniHandles.NewResult(encodedMember), JniObjectReferenceType.Local);
         }
     }
 }
