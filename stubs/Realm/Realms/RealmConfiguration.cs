@@ -1,0 +1,33 @@
+// Stand-in for Realm's RealmConfigurationBase and RealmConfiguration: the file path, schema version and migration.
+using System;
+using System.IO;
+
+namespace Realms
+{
+    public abstract class RealmConfigurationBase
+    {
+        protected RealmConfigurationBase(string optionalPath)
+        {
+            var folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            DatabasePath = Path.Combine(string.IsNullOrEmpty(folder) ? Directory.GetCurrentDirectory() : folder,
+                optionalPath ?? "default.realm");
+        }
+
+        public static RealmConfigurationBase DefaultConfiguration { get; set; } = new RealmConfiguration();
+
+        public string DatabasePath { get; }
+
+        public ulong SchemaVersion { get; set; }
+    }
+
+    public class RealmConfiguration : RealmConfigurationBase
+    {
+        public delegate void MigrationCallbackDelegate(Migration migration, ulong oldSchemaVersion);
+
+        public RealmConfiguration(string optionalPath = null) : base(optionalPath)
+        {
+        }
+
+        public MigrationCallbackDelegate MigrationCallback { get; set; }
+    }
+}
