@@ -227,7 +227,7 @@ namespace ZalvaVel.Core.Business.Helpers
         {
             string answer;
 
-            if (question.Type == AnswerType.YesNo)
+            if (question.Type == QuestionItemType.Boolean)
             {
                 answer = "SI";
 

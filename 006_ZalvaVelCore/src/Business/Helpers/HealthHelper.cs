@@ -220,7 +220,7 @@ namespace ZalvaVel.Core.Business.Helpers
 
 		public string GetFilterType(FilterType filterType)
 		{
-			return (filterType == FilterType.HealthInstitutions) ? institution : doctor;
+			return (filterType == FilterType.ByInstitution) ? institution : doctor;
 		}
 
 		public IEnumerable<Directory> NullDataDirectory(IEnumerable<Directory> directory)

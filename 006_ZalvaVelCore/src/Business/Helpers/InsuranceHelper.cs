@@ -32,7 +32,7 @@ namespace ZalvaVel.Core.Business.Helpers
 		{
 			var userDataSyncState = syncLocalStorage.FetchUserDataSyncState(SyncType.AssistancePlates);
 
-			if (userDataSyncState == null || userDataSyncState.SyncState == SyncStates.Pending)
+			if (userDataSyncState == null || userDataSyncState.SyncState == (int)SyncStates.Pending)
 			{
 				return PlatesFromRemote(documentType, documentNumber, userDataSyncState);
 			}

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZalvaVel.Core.Business.Contracts.Managers;
 using ZalvaVel.Core.Business.Contracts.Repositories.Remote;
 using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Dtos.Base;
@@ -12,7 +11,6 @@ using ZalvaVel.Core.Business.Helpers;
 using ZalvaVel.Core.Business.Models.DocumentType.Base;
 using ZalvaVel.Core.Business.Models.Assistance;
 using ZalvaVel.Core.Business.Validators;
-using ZalvaVel.Core.Extensions;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Core.Business.Constants;
 

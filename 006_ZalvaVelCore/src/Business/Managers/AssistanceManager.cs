@@ -7,7 +7,6 @@ using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Enumerations;
 using ZalvaVel.Core.Business.Exceptions;
 using ZalvaVel.Core.Resources;
-using ZalvaVel.Core.Business.Extensions;
 using ZalvaVel.Core.Business.Factories;
 using ZalvaVel.Core.Business.Factories.Timeline;
 using ZalvaVel.Core.Business.Helpers;

@@ -1,8 +1,6 @@
 using ZalvaVel.Core.Business.Constants;
 using ZalvaVel.Core.Business.Contracts.Common;
 using ZalvaVel.Core.Business.Contracts.Platform;
-using ZalvaVel.Core.Business.Extensions;
-using ZalvaVel.Core.Business.Factories.Analytics;
 using ZalvaVel.Core.Business.Helpers;
 using ZalvaVel.Core.Business.Models.Common;
 

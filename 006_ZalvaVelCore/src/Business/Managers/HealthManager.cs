@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZalvaVel.Core.Business.Contracts.Business;
 using ZalvaVel.Core.Business.Contracts.Repositories.Remote;
 using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Dtos.AppointmentService;
@@ -10,7 +9,6 @@ using ZalvaVel.Core.Business.Enumerations;
 using ZalvaVel.Core.Business.Enumerations.HealthHelp;
 using ZalvaVel.Core.Business.Exceptions;
 using ZalvaVel.Core.Business.Helpers;
-using ZalvaVel.Core.Business.Managers.Base;
 using ZalvaVel.Core.Business.Models.Account;
 using ZalvaVel.Core.Business.Models.Appointments;
 using ZalvaVel.Core.Business.Models.Payments;

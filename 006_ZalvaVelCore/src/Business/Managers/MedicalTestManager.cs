@@ -6,15 +6,8 @@ using ZalvaVel.Core.Business.Contracts.Repositories.Remote;
 using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Exceptions;
 using ZalvaVel.Core.Business.Models.Account;
-using ZalvaVel.Core.Business.Dtos.Oauth;
-using ZalvaVel.Core.Business.TokenManager;
-using ZalvaVel.Core.Business.Dtos.FamilyEndowment;
-using ZalvaVel.Core.Business.Models.Insurance;
-using ZalvaVel.Core.Business.Dtos.HealthSalePlans;
-using ZalvaVel.Core.Business.Models.MobilePlans;
 using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Models.MedicalTest;
-using ZalvaVel.Core.Business.Models.HealthQuestionnaire;
 using ZalvaVel.Core.Business.Helpers;
 
 namespace ZalvaVel.Core.Business.Managers

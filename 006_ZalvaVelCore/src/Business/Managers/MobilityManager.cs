@@ -1,17 +1,14 @@
 using Newtonsoft.Json;
-using ZalvaVel.Core.Business.Contracts.Managers;
 using ZalvaVel.Core.Business.Contracts.Repositories.Remote;
 using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Helpers;
-using ZalvaVel.Core.Business.Managers.Base;
 using ZalvaVel.Core.Business.Models;
 using ZalvaVel.Core.Business.Models.Common;
 using ZalvaVel.Core.Business.Models.Mobility;
 using ZalvaVel.Core.Business.Validators;
 using ZalvaVel.Core.Business.Enumerations;
 using ZalvaVel.Core.Business.Exceptions;
-using ZalvaVel.Core.NewRecordCelsiusLogging;
 using ZalvaVel.Core.Resources;
 using System;
 using System.Collections.Generic;

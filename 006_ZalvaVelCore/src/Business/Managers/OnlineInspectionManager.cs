@@ -195,7 +195,7 @@ namespace ZalvaVel.Core.Business.Managers
 
             if (validations.Any())
             {
-                result.Exception = new Exception(ValidatorHelper.AppendValidationErrors(validations));
+                result.Exception = new Exception(ValidatorHelper.AppendValidationErrors(validations.ToList()));
                 result.Data = false;
 
                 return result;

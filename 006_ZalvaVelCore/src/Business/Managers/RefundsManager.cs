@@ -1,11 +1,9 @@
-using ZalvaVel.Core.Business.Contracts.Managers;
 using ZalvaVel.Core.Business.Contracts.Repositories.Remote;
 using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Dtos.ClaimService;
 using ZalvaVel.Core.Business.Exceptions;
 using ZalvaVel.Core.Business.Helpers;
-using ZalvaVel.Core.Business.Managers.Base;
 using ZalvaVel.Core.Business.Models.Account;
 using ZalvaVel.Core.Business.Models.Common;
 using ZalvaVel.Core.Business.Models.Refunds;

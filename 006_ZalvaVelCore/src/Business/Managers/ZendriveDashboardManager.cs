@@ -68,7 +68,7 @@ namespace ZalvaVel.Core.Business.Managers
         /// </summary>
         Exception GetErrorForPlatform()
         {
-            if(PlatformService.Platform == Platform.iOS)
+            if(PlatformService.Platform == Enumerations.PlatformKind.iOS)
             {
                 return new NoDataException(ZenDriveStrings.ZendriveDashboardNoDataiOSException);
             }

@@ -6,6 +6,7 @@ namespace ZalvaVel.Core.Business.Enumerations.HealthHelp
     public enum MedicalCareOption
     {
         Priority,
-        General 
+        General,
+        Medicine
     }
 }

@@ -5,7 +5,7 @@ namespace ZalvaVel.Core.Business.Models.OnlineInspection
 {
     public class OnlineInspectionModel : BaseDto
     {
-        public DocumentType DocumentType { get; set; }
+        public DocumentType.Base.DocumentType DocumentType { get; set; }
         public string DocumentNumber { get; set; }
         public string Plate { get; set; }
         public string Sequence { get; set; }

@@ -14,7 +14,7 @@ namespace ZalvaVel.Core.DataAccess.Repositories.Local
 		{
 			// The state must be read before the wipe, since the delete below needs the object.
 			var stateStored = databaseConsumer.GetItems<UserDataSyncStateRealm>(
-								x => x.SyncType == (int)SyncType.Health).FirstOrDefault();
+								x => x.SyncType == (int)SyncType.HealthMember).FirstOrDefault();
 
 			// Saving an empty list only clears every stored member, leaving the group empty.
 			Save(new List<HealthMember>());

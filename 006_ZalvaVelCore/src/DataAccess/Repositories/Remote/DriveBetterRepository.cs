@@ -4,7 +4,6 @@ using ZalvaVel.Core.Business.Contracts.Repositories.Remote;
 using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Visitors;
 using ZalvaVel.Core.Business.Dtos.DriveBetter;
-using ZalvaVel.Core.Business.Hooks;
 using Ninject;
 using AutoMapper;
 

@@ -4,7 +4,6 @@ using ZalvaVel.Core.Business.Visitors;
 using System.Net.Http;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
-using ZalvaVel.Core.Business.Conectivity.Restful.Security;
 using ZalvaVel.Core.Business.Factories;
 using SonarResult = ZalvaVel.Core.Business.Dtos.SonarTripPositions;
 using Newtonsoft.Json;

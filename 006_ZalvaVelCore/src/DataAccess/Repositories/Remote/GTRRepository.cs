@@ -3,7 +3,6 @@ using ZalvaVel.Core.Business.Contracts.Repositories;
 using ZalvaVel.Core.Business.Contracts.Repositories.Remote;
 using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Dtos.GTRService;
-using ZalvaVel.Core.Business.Utils;
 using ZalvaVel.Core.Business.Visitors;
 
 namespace ZalvaVel.Core.DataAccess.Repositories.Remote

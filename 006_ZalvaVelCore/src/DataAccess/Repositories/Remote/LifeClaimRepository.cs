@@ -3,7 +3,6 @@ using System.Net.Http;
 using ZalvaVel.Core.Business.Contracts.Repositories.Remote;
 using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Dtos.LifeClaimService;
-using ZalvaVel.Core.Business.Util;
 using ZalvaVel.Core.Business.Visitors;
 
 namespace ZalvaVel.Core.DataAccess.Repositories.Remote

@@ -11,7 +11,6 @@ using ZalvaVel.Core.Business.Dtos.LocationService.GoogleModels;
 using System.Collections.Generic;
 using System.Linq;
 using ZalvaVel.Core.Business.Contracts.Repositories.Remote;
-using ZalvaVel.Core.Business.Enums;
 
 namespace ZalvaVel.Core.DataAccess.Repositories.Remote
 {

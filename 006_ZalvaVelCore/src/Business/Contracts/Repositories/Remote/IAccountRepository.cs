@@ -1,6 +1,5 @@
 using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Dtos.AccountService;
-using ZalvaVel.Core.Business.Dtos.LoginService;
 
 namespace ZalvaVel.Core.Business.Contracts.Repositories.Remote
 {

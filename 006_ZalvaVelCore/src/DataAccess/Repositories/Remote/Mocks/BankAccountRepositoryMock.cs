@@ -72,7 +72,7 @@ namespace ZalvaVel.Core.DataAccess.Repositories.Remote.Mocks
                 default:
                     // Any other document number has no accounts and surfaces the add-account
                     // message as an exception.
-                    throw new PocketException(Resources.PocketStrings.AddAccountMessage);
+                    throw new PocketException(Core.Resources.PocketStrings.AddAccountMessage);
             }
             
         }
@@ -114,7 +114,7 @@ namespace ZalvaVel.Core.DataAccess.Repositories.Remote.Mocks
                 case "1128435431":
                     // This document number is the one that exercises the registration failure
                     // path.
-                    throw new ZalvaVelException(Resources.PocketStrings.ErrorNewBankAccounts);
+                    throw new ZalvaVelException(Core.Resources.PocketStrings.ErrorNewBankAccounts);
 
                 default:
                     // Unknown document numbers get a response with message code "01" instead of an

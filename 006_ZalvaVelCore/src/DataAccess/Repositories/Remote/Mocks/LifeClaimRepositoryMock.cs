@@ -219,7 +219,7 @@ namespace ZalvaVel.Core.DataAccess.Repositories.Remote.Mocks
 
                 // This account fails here with a payment-entity message, just as it fails in
                 // FetchClaims with its own account id.
-                case "C11111111": throw new ZalvaVelException(Resources.LifeClaimStrings.PaymentEntityNotValid);
+                case "C11111111": throw new ZalvaVelException(Core.Resources.LifeClaimStrings.PaymentEntityNotValid);
 
                 // Every other account, including the two claim-only scenarios, gets
                 // UnexpectedException rather than an empty container.

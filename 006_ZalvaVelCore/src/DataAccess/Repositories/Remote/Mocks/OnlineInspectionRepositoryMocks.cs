@@ -6,7 +6,7 @@ namespace ZalvaVel.Core.DataAccess.Repositories.Remote.Mocks
     using Business.Contracts.Repositories.Remote;
     using Business.Dtos.OnlineInspection;
     using Business.Exceptions;
-    using Resources;
+    using Core.Resources;
     using System;
     using System.Collections.Generic;
 

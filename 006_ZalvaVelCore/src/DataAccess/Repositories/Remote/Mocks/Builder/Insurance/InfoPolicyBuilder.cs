@@ -1,5 +1,4 @@
 using ZalvaVel.Core.Business.Dtos;
-using ZalvaVel.Core.Business.Dtos.Insurance;
 using System.Collections.Generic;
 
 namespace ZalvaVel.Core.DataAccess.Repositories.Remote.Mocks.Builder.Insurance

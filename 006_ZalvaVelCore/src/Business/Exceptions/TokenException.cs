@@ -1,0 +1,9 @@
+namespace ZalvaVel.Core.Business.Exceptions
+{
+    public class TokenException : ZalvaVelException
+    {
+        public TokenException(string message) : base(message)
+        {
+        }
+    }
+}
