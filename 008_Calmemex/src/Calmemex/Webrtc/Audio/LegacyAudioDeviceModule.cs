@@ -51,7 +51,7 @@ namespace Calmemex.Webrtc.Audio
         protected LegacyAudioDeviceModule(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer) {}
 
         [global::Android.Runtime.Register (".ctor", "()V", "")]
-        public LegacyAudioDeviceModule () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe LegacyAudioDeviceModule () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             // A non-zero handle means the Java object already exists and this managed peer is
             // being attached to it, so creating a second Java object here would leave one of them

@@ -1,0 +1,61 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace TwilioVideo {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.twilio.video']/class[@name='CameraCapturer']"
+	[global::Android.Runtime.Register ("com/twilio/video/CameraCapturer", DoNotGenerateAcw=true)]
+	public partial class CameraCapturer : global::Java.Lang.Object {
+		/// <summary>
+		/// Written in the generated style: the part names this class in its signatures; no member of the Java class is bound.
+		/// </summary>
+		internal static readonly JniPeerMembers _members = new XAPeerMembers ("com/twilio/video/CameraCapturer", typeof (CameraCapturer));
+
+		internal static IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected CameraCapturer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		// Metadata.xml XPath class reference: path="/api/package[@name='com.twilio.video']/class[@name='CameraCapturer.CameraSource']"
+		[global::Android.Runtime.Register ("com/twilio/video/CameraCapturer$CameraSource", DoNotGenerateAcw=true)]
+		public sealed partial class CameraSource : global::Java.Lang.Enum {
+			internal static readonly JniPeerMembers _members = new XAPeerMembers ("com/twilio/video/CameraCapturer$CameraSource", typeof (CameraSource));
+
+			internal static IntPtr class_ref {
+				get { return _members.JniPeerType.PeerReference.Handle; }
+			}
+
+			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+				get { return _members; }
+			}
+
+			protected override IntPtr ThresholdClass {
+				get { return _members.JniPeerType.PeerReference.Handle; }
+			}
+
+			protected override global::System.Type ThresholdType {
+				get { return _members.ManagedPeerType; }
+			}
+
+			internal CameraSource (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+			{
+			}
+		}
+	}
+}

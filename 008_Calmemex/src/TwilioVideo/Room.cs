@@ -1,0 +1,40 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace TwilioVideo {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.twilio.video']/class[@name='Room']"
+	[global::Android.Runtime.Register ("com/twilio/video/Room", DoNotGenerateAcw=true)]
+	public partial class Room : global::Java.Lang.Object {
+		/// <summary>
+		/// Written in the generated style: the part names this class in its signatures; no member of the Java class is bound.
+		/// </summary>
+		internal static readonly JniPeerMembers _members = new XAPeerMembers ("com/twilio/video/Room", typeof (Room));
+
+		internal static IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected Room (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		// Metadata.xml XPath interface reference: path="/api/package[@name='com.twilio.video']/interface[@name='Room.Listener']"
+		[Register ("com/twilio/video/Room$Listener", "", "TwilioVideo.Room/IListenerInvoker")]
+		public partial interface IListener : global::Android.Runtime.IJavaObject, global::System.IDisposable {
+		}
+	}
+}
