@@ -99,11 +99,11 @@ namespace Com.Pager.Sdk
 
 
 			[global::Android.Runtime.Register ("errorListeners", "(Ljava/util/List;)Lcom/pager/sdk/ApiClient$Builder;", "")]
-			public unsafe global::Com.Pager.Sdk.ApiClient.Builder ErrorListeners (global::System.Collections.Generic.IList<global::Pager.IErrorListener> p0)
+			public unsafe global::Com.Pager.Sdk.ApiClient.Builder ErrorListeners (global::System.Collections.Generic.IList<global::Com.Pager.Sdk.Pager.IErrorListener> p0)
 			{
 				// The listener list is converted into a Java list local reference. Each element
 				// must be a Java-backed IErrorListener.
-				IntPtr native_p0 = global::Android.Runtime.JavaList<global::Pager.IErrorListener>.ToLocalJniHandle (p0);
+				IntPtr native_p0 = global::Android.Runtime.JavaList<global::Com.Pager.Sdk.Pager.IErrorListener>.ToLocalJniHandle (p0);
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 					__args [0] = new JniArgumentValue (native_p0);

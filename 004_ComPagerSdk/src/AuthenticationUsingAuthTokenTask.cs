@@ -38,7 +38,7 @@ namespace Com.Pager.Sdk
         /// Parameterless Java constructor.
         /// </summary>
         [Register(".ctor", "()V", "")]
-        public AuthenticationUsingAuthTokenTask() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        public unsafe AuthenticationUsingAuthTokenTask() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
         {
             if (Handle != IntPtr.Zero)
                 return;

@@ -359,7 +359,7 @@ namespace Com.Pager.Sdk
 			public virtual unsafe void OnError (global::Java.Lang.Exception p0)
 			{
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) p0).Handle);
 				// Calls into Java's onError unless a managed subclass overrides it.
 				_members.InstanceMethods.InvokeVirtualVoidMethod ("onError.(Ljava/lang/Exception;)V", this, __args);
 				GC.KeepAlive (p0);

@@ -36,7 +36,7 @@ namespace Com.Pager.Sdk {
 		public unsafe DefaultServicesExceptions () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// Skips creation when a Java object is already bound to this peer.
-			if (Handle != IntPtr.Zero)
+			if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
 				return;
 
 			try {

@@ -773,7 +773,7 @@ namespace Com.Pager.Sdk
 			}
 
 			[Register (".ctor", "()V", "")]
-			public DispatcherThread ()
+			public unsafe DispatcherThread ()
 				: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 			{
 				if (Handle != IntPtr.Zero)

@@ -4,16 +4,6 @@ using Java.Interop;
 using Java.Lang;
 
 namespace Com.Pager.Sdk {
-    // Metadata.xml XPath interface reference: path="/api/package[@name='com.pager.sdk']/interface[@name='IPagerPushNotificationPayload']"
-	[Register ("com/pager/sdk/PagerPushNotificationPayload", DoNotGenerateAcw=true)]
-	public interface IPagerPushNotificationPayload : IJavaObject {
-        /// <summary>
-        /// GetNotificationHandler must match the name of the static handler method on the invoker,
-        /// or the callback cannot be bound.
-        /// </summary>
-        [Register("notification", "()Lcom/pager/sdk/PagerNotification;", "GetNotificationHandler")]
-        PagerNotification Notification();
-    }
     [Register("com/pager/sdk/PagerPushNotificationPayload", DoNotGenerateAcw = true)]
     internal class IPagerPushNotificationPayloadInvoker : Java.Lang.Object, IPagerPushNotificationPayload
     {
@@ -112,14 +102,6 @@ namespace Com.Pager.Sdk {
         }
     }
 
-    // Metadata.xml XPath interface reference: path="/api/package[@name='com.pager.sdk']/interface[@name='PaymentProvider.RegisterCardCallback']"
-    [Register("com/pager/sdk/PaymentProvider$RegisterCardCallback", DoNotGenerateAcw = true)]
-    public interface IPaymentProviderRegisterCardCallback : IJavaObject {
-        [Register("failed", "()V", "GetFailedHandler")]
-        void Failed();
-        [Register("success", "()V", "GetSuccessHandler")]
-        void Success();
-    }
     [Register("com/pager/sdk/PaymentProvider$RegisterCardCallback", DoNotGenerateAcw = true)]
     internal class IPaymentProviderRegisterCardCallbackInvoker : Java.Lang.Object, IPaymentProviderRegisterCardCallback {
         internal static readonly JniPeerMembers _members = new JniPeerMembers("com/pager/sdk/PaymentProvider$RegisterCardCallback", typeof(IPaymentProviderRegisterCardCallbackInvoker));

@@ -79,7 +79,7 @@ namespace Com.Pager.Sdk
         }
 
         [Android.Runtime.RegisterAttribute(".ctor", "()V", "")]
-        public OnDebouncedLinkClickListener()
+        public unsafe OnDebouncedLinkClickListener()
             : base(IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer)
         {
             // A non-zero handle means the runtime already bound this object to a Java instance, so

@@ -338,7 +338,7 @@ namespace Com.Pager.Sdk
 			const string __id = "onError.(Ljava/lang/Throwable;)V";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+				__args [0] = new JniArgumentValue (p0 == null ? IntPtr.Zero : ((global::Java.Lang.Throwable) p0).Handle);
 				// The error is passed as a Java Throwable. This is the Pager.IErrorListener method
 				// this class implements.
 				_members.InstanceMethods.InvokeAbstractVoidMethod (__id, this, __args);

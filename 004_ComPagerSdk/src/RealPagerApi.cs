@@ -162,7 +162,7 @@ namespace Com.Pager.Sdk
 		/// both depend on it.
 		/// </summary>
 		[Register (".ctor", "(Ljava/lang/String;Ljava/util/Map;Lcom/pager/sdk/HttpClient;Ljava/util/List;)V", "")]
-		public unsafe RealPagerApi (string p0, global::System.Collections.Generic.IDictionary<string, string> p1, global::Com.Pager.Sdk.IHttpClient p2, global::System.Collections.Generic.IList<global::Pager.IErrorListener> p3) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe RealPagerApi (string p0, global::System.Collections.Generic.IDictionary<string, string> p1, global::Com.Pager.Sdk.IHttpClient p2, global::System.Collections.Generic.IList<global::Com.Pager.Sdk.Pager.IErrorListener> p3) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A Java-side activation can bind this peer to an existing handle before this body
 			// runs. In that case a second Java instance must not be created, so the constructor
@@ -174,7 +174,7 @@ namespace Com.Pager.Sdk
 			// The dictionary and list are turned into new Java collections that this method owns.
 			// Each gives a local reference that must be freed below.
 			IntPtr native_p1 = global::Android.Runtime.JavaDictionary<string, string>.ToLocalJniHandle (p1);
-			IntPtr native_p3 = global::Android.Runtime.JavaList<global::Pager.IErrorListener>.ToLocalJniHandle (p3);
+			IntPtr native_p3 = global::Android.Runtime.JavaList<global::Com.Pager.Sdk.Pager.IErrorListener>.ToLocalJniHandle (p3);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [4];
 				__args [0] = new JniArgumentValue (native_p0);

@@ -11,5 +11,10 @@ namespace Android.Views
             : base(javaReference, transfer)
         {
         }
+
+        [Register("android/view/View$OnClickListener", "", "Android.Views.View/IOnClickListenerInvoker")]
+        public interface IOnClickListener : IJavaObject
+        {
+        }
     }
 }

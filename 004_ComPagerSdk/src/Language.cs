@@ -1,0 +1,45 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Pager.Sdk {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.pager.sdk']/class[@name='Language']"
+	[global::Android.Runtime.Register ("com/pager/sdk/Language", DoNotGenerateAcw=true)]
+	public sealed partial class Language : global::Java.Lang.Enum {
+		/// <summary>
+		/// Written in the generated style: the language the app sets on its config.
+		/// </summary>
+		internal static readonly JniPeerMembers _members = new XAPeerMembers ("com/pager/sdk/Language", typeof (Language));
+
+		internal static IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal Language (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		// Metadata.xml XPath field reference: path="/api/package[@name='com.pager.sdk']/class[@name='Language']/field[@name='ES_CO']"
+		[Register ("ES_CO")]
+		public static global::Com.Pager.Sdk.Language EsCo {
+			get {
+				const string __id = "ES_CO.Lcom/pager/sdk/Language;";
+				var __v = _members.StaticFields.GetObjectValue (__id);
+				return global::Java.Lang.Object.GetObject<global::Com.Pager.Sdk.Language> (__v.Handle, JniHandleOwnership.TransferLocalRef);
+			}
+		}
+	}
+}

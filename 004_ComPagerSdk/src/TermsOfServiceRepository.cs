@@ -1,0 +1,35 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Pager.Sdk {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.pager.sdk']/class[@name='TermsOfServiceRepository']"
+	[global::Android.Runtime.Register ("com/pager/sdk/TermsOfServiceRepository", DoNotGenerateAcw=true)]
+	public partial class TermsOfServiceRepository : global::Java.Lang.Object {
+		/// <summary>
+		/// Written in the generated style: the part names this class in its signatures; no member of the Java class is bound.
+		/// </summary>
+		internal static readonly JniPeerMembers _members = new XAPeerMembers ("com/pager/sdk/TermsOfServiceRepository", typeof (TermsOfServiceRepository));
+
+		internal static IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected TermsOfServiceRepository (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+	}
+}
