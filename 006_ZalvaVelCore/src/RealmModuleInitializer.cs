@@ -7,6 +7,7 @@ using Realms.Schema;
 /// </summary>
 internal class RealmModuleInitializer
 {
+    [System.Runtime.CompilerServices.ModuleInitializer]
     public static void Initialize()
     {
         // Must run before the first Realm instance opens, since the schema is fixed when the realm

@@ -8,7 +8,7 @@ namespace Realms
     {
         protected RealmConfigurationBase(string optionalPath)
         {
-            var folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+            var folder = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
             DatabasePath = Path.Combine(string.IsNullOrEmpty(folder) ? Directory.GetCurrentDirectory() : folder,
                 optionalPath ?? "default.realm");
         }
