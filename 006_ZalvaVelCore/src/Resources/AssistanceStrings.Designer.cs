@@ -152,6 +152,12 @@ namespace ZalvaVel.Core.Resources {
             }
         }
         
+        public static string History {
+            get {
+                return ResourceManager.GetString("History", resourceCulture);
+            }
+        }
+        
         public static string InsuredInformation {
             get {
                 return ResourceManager.GetString("InsuredInformation", resourceCulture);
@@ -209,6 +215,12 @@ namespace ZalvaVel.Core.Resources {
         public static string RecentServices {
             get {
                 return ResourceManager.GetString("RecentServices", resourceCulture);
+            }
+        }
+        
+        public static string Recents {
+            get {
+                return ResourceManager.GetString("Recents", resourceCulture);
             }
         }
         

@@ -110,6 +110,12 @@ namespace ZalvaVel.Core.Resources {
             }
         }
         
+        public static string City {
+            get {
+                return ResourceManager.GetString("City", resourceCulture);
+            }
+        }
+        
         public static string Comma {
             get {
                 return ResourceManager.GetString("Comma", resourceCulture);
@@ -272,6 +278,12 @@ namespace ZalvaVel.Core.Resources {
             }
         }
         
+        public static string DocumentViaFiles {
+            get {
+                return ResourceManager.GetString("DocumentViaFiles", resourceCulture);
+            }
+        }
+        
         public static string DriverLabel {
             get {
                 return ResourceManager.GetString("DriverLabel", resourceCulture);
@@ -293,6 +305,12 @@ namespace ZalvaVel.Core.Resources {
         public static string ErrorGeneric {
             get {
                 return ResourceManager.GetString("ErrorGeneric", resourceCulture);
+            }
+        }
+        
+        public static string ExitApp {
+            get {
+                return ResourceManager.GetString("ExitApp", resourceCulture);
             }
         }
         
@@ -500,6 +518,12 @@ namespace ZalvaVel.Core.Resources {
             }
         }
         
+        public static string Service {
+            get {
+                return ResourceManager.GetString("Service", resourceCulture);
+            }
+        }
+        
         public static string Sorry {
             get {
                 return ResourceManager.GetString("Sorry", resourceCulture);
@@ -554,9 +578,21 @@ namespace ZalvaVel.Core.Resources {
             }
         }
         
+        public static string Yes {
+            get {
+                return ResourceManager.GetString("Yes", resourceCulture);
+            }
+        }
+        
         public static string YesDeleteItMinus {
             get {
                 return ResourceManager.GetString("YesDeleteItMinus", resourceCulture);
+            }
+        }
+        
+        public static string locationPermissions {
+            get {
+                return ResourceManager.GetString("locationPermissions", resourceCulture);
             }
         }
     }

@@ -56,6 +56,12 @@ namespace ZalvaVel.Core.Resources {
             }
         }
         
+        public static string ActivateGPSLater {
+            get {
+                return ResourceManager.GetString("ActivateGPSLater", resourceCulture);
+            }
+        }
+        
         public static string ActivateGPSNow {
             get {
                 return ResourceManager.GetString("ActivateGPSNow", resourceCulture);

@@ -68,6 +68,12 @@ namespace ZalvaVel.Core.Resources {
             }
         }
         
+        public static string EmergencyConfirmationMessage {
+            get {
+                return ResourceManager.GetString("EmergencyConfirmationMessage", resourceCulture);
+            }
+        }
+        
         public static string HealthEmergencySussesMessage {
             get {
                 return ResourceManager.GetString("HealthEmergencySussesMessage", resourceCulture);

@@ -763,5 +763,11 @@ namespace ZalvaVel.Core.Resources {
                 return ResourceManager.GetString("ZendriveMobilityHabitsTitle", resourceCulture);
             }
         }
+        
+        public static string menuItem {
+            get {
+                return ResourceManager.GetString("menuItem", resourceCulture);
+            }
+        }
     }
 }

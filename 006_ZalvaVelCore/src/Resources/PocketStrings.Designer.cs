@@ -104,6 +104,12 @@ namespace ZalvaVel.Core.Resources {
             }
         }
         
+        public static string BancolombiaAtHand {
+            get {
+                return ResourceManager.GetString("BancolombiaAtHand", resourceCulture);
+            }
+        }
+        
         public static string Bank {
             get {
                 return ResourceManager.GetString("Bank", resourceCulture);
@@ -317,6 +323,12 @@ namespace ZalvaVel.Core.Resources {
         public static string MyBalanceTitle {
             get {
                 return ResourceManager.GetString("MyBalanceTitle", resourceCulture);
+            }
+        }
+        
+        public static string Nequi {
+            get {
+                return ResourceManager.GetString("Nequi", resourceCulture);
             }
         }
         

@@ -20,5 +20,19 @@ namespace ZalvaVel.Core.Business.Dtos
         public string Phone { get; set; }
         public string DocumentNumber { get; set; }
         public string DocumentType { get; set; }
+
+        /// <summary>
+        /// The id analytics knows the user by: the account id.
+        /// </summary>
+        public string UserIdAnalytics => GetAccountId();
+
+        /// <summary>
+        /// Sign-in sets AccountId to the document type and number joined; a profile without it
+        /// gets the same id from its document.
+        /// </summary>
+        public string GetAccountId()
+        {
+            return string.IsNullOrEmpty(AccountId) ? string.Concat(DocumentType, DocumentNumber) : AccountId;
+        }
     }
 }

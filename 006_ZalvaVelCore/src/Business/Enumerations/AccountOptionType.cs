@@ -15,6 +15,16 @@ namespace ZalvaVel.Core.Business.Enumerations
 		/// <summary>
 		/// Default comes last, so inserting a member before it changes its value.
 		/// </summary>
-		Default
+		Default,
+		TermsAndConditions,
+		/// <summary>
+		/// The names the account screens read for the options the factory sets above under other
+		/// names.
+		/// </summary>
+		OnNowSync = NowSync,
+		ChangePassword = PasswordChange,
+		Configuration = SettingsAndPrivacyPolitics,
+		HelpCenter = Suggestions,
+		CloseSession = Logout
 	}
 }

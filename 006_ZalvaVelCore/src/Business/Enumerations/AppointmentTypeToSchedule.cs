@@ -6,6 +6,10 @@ namespace ZalvaVel.Core.Business.Enumerations
 	public enum AppointmentTypeToSchedule
 	{
 		Virtual,
-		InPerson
+		InPerson,
+		/// <summary>
+		/// The name the pending appointments screen reads for a virtual appointment.
+		/// </summary>
+		Custom = Virtual
 	}
 }

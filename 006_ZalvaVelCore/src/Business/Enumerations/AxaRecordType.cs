@@ -16,6 +16,14 @@ namespace ZalvaVel.Core.Business.Enumerations
         /// <summary>
         /// None is the last value, not 0, so a default-initialized field reads as LocationPlate.
         /// </summary>
-        None
+        None,
+        /// <summary>
+        /// Menu entry records; they come after None so the values above keep theirs.
+        /// </summary>
+        Event,
+        Basic,
+        Tracke,
+        MENU_INICIO_SALUD,
+        MyDocumentsPlus
     }
 }

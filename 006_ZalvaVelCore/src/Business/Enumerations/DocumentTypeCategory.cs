@@ -7,6 +7,12 @@ namespace ZalvaVel.Core.Business.Enumerations
     {
         All,
         Refund,
-        Login
+        Login,
+        Inspections,
+        /// <summary>
+        /// Sign-in reads Login's list, the refund supplier form Refund's; inspections get every type.
+        /// </summary>
+        Auth = Login,
+        Contact = Refund
     }
 }

@@ -7,6 +7,11 @@ namespace ZalvaVel.Core.Business.Enumerations
     {
         Trips,
         Location,
-        DiscountRate
+        DiscountRate,
+        /// <summary>
+        /// The names the dashboard reads: Day opens the trips, Speed the discount rate.
+        /// </summary>
+        Day = Trips,
+        Speed = DiscountRate
     }
 }

@@ -12,6 +12,16 @@ namespace ZalvaVel.Core.Business.Enumerations
         Wallet,
         Life,
         Urgency,
-        Covid
+        Covid,
+        Autonomy,
+        /// <summary>
+        /// The names the menus ask for. Initial is the home tab, Mobility and Assitance the assistance
+        /// page, Home_Aid the home (habitat) page and Patrimonial the wallet page.
+        /// </summary>
+        Assitance = Assistance,
+        Mobility = Assistance,
+        Home_Aid = Habitat,
+        Patrimonial = Wallet,
+        Initial = Home
     }
 }

@@ -11,6 +11,24 @@ namespace ZalvaVel.Core.Business.Enumerations
         ColorVertical,
         CircleBackground,
         CircleBackgroundVertical,
-        GridTwoColum
+        GridTwoColum,
+        NURSE,
+        /// <summary>
+        /// The kinds of menu entry, each shown with the layout of the same value above: round icons
+        /// in a row (Service, Health, MobilityIcon), small icons (OnlineBuy), rows with a description
+        /// (General, Card, Home_Assistance, Autonomy), cards (Wallet), a coloured card (ZendriveAlert)
+        /// and plain rows (Options).
+        /// </summary>
+        Service = Horizontal,
+        Health = Horizontal,
+        MobilityIcon = Horizontal,
+        OnlineBuy = CircleBackground,
+        General = Vertical,
+        Card = Vertical,
+        Home_Assistance = Vertical,
+        Autonomy = Vertical,
+        Wallet = GridTwoColum,
+        ZendriveAlert = ColorVertical,
+        Options = ClearVertical
     }
 }

@@ -8,6 +8,7 @@ namespace ZalvaVel.Core.Business.Enumerations
         Photo,
         Video,
         Gallery,
-        File
+        File,
+        Photography = Photo
     }
 }

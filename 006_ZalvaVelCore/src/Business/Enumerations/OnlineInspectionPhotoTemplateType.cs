@@ -7,6 +7,13 @@ namespace ZalvaVel.Core.Business.Enumerations
     {
         License,
         Vehicle,
-        Video
+        Video,
+        /// <summary>
+        /// The names the photo list reads: car photos, the licence (the driver's layout) and the
+        /// video, which shares the car photos' layout.
+        /// </summary>
+        CarImages = Vehicle,
+        DriverImages = License,
+        DocumentImages = Video
     }
 }

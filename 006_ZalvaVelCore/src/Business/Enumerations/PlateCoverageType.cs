@@ -6,6 +6,10 @@ namespace ZalvaVel.Core.Business.Enumerations
 	public enum PlateCoverageType
 	{
 		Policy,
-		External
+		External,
+		/// <summary>
+		/// The plates the insurer's policies cover.
+		/// </summary>
+		Insurance = Policy
 	}
 }

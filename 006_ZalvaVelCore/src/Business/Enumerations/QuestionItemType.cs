@@ -11,6 +11,12 @@ namespace ZalvaVel.Core.Business.Enumerations
         SelectList,
         RadioList,
         Numeric,
-        Principal
+        Principal,
+        /// <summary>
+        /// The names the questions list reads: a switch, options to pick and one option to choose.
+        /// </summary>
+        CheckBox = Boolean,
+        CheckPlus = SelectList,
+        RadioButton = RadioList
     }
 }

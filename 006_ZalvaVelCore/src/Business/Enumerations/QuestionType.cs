@@ -27,6 +27,17 @@ namespace ZalvaVel.Core.Business.Enumerations
         /// <summary>
         /// PhoneAttention is last, with value 18.
         /// </summary>
-        PhoneAttention
+        PhoneAttention,
+        /// <summary>
+        /// The names the dialogs read for the menu entries above: stranded asks for the kind of help,
+        /// glasses and locksmith show their warnings, and phone attention (also the locksmith's inner
+        /// door) calls. Glass is the home menu's name for Glasses.
+        /// </summary>
+        QuestionNeedMobility = Stranded,
+        QuestionResolveGlassBreakage = Glasses,
+        QuestionResolveLocksmithProblemHome = Locksmith,
+        QuestionThermalSensation = PhoneAttention,
+        HomeInnerRequest = PhoneAttention,
+        Glass = Glasses
     }
 }

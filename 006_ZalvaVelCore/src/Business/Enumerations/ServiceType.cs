@@ -13,6 +13,8 @@ namespace ZalvaVel.Core.Business.Enumerations
 		Odontology,
 		Therapy,
 		Laboratory,
-		Headquarters
+		Headquarters,
+		Bank,
+		Hospital
 	}
 }

@@ -16,6 +16,8 @@ namespace ZalvaVel.Core.Business.Enumerations
         Localization,
         Version,
         LoggedIn,
-        LoggedOut
+        LoggedOut,
+        Logged = LoggedIn,
+        NotLogged = LoggedOut
     }
 }

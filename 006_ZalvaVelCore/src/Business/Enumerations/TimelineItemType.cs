@@ -7,6 +7,11 @@ namespace ZalvaVel.Core.Business.Enumerations
     {
         ImageText,
         Map,
-        Button
+        Button,
+        /// <summary>
+        /// The names the timelines read: a message row is an image and text, tracking data the map.
+        /// </summary>
+        Message = ImageText,
+        TrackingData = Map
     }
 }

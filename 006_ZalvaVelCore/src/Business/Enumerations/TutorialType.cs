@@ -7,6 +7,11 @@ namespace ZalvaVel.Core.Business.Enumerations
 	{
 		SaveTime,
 		SelfManagement,
-		GreaterCustomization
+		GreaterCustomization,
+		/// <summary>
+		/// The names the intro reads for the two screens the factory builds.
+		/// </summary>
+		Introduction = SaveTime,
+		Policy = SelfManagement
 	}
 }

@@ -625,6 +625,16 @@ namespace ZalvaVel.Core.Business.Helpers
             return data;
         }
 
+        /// <summary>
+        /// Newest first. The date and hour are read back in the form FillHistoryServiceData wrote
+        /// them; a row whose date cannot be read goes last.
+        /// </summary>
+        public IEnumerable<HistoryAssistanceModel> OrderHistoryServicesByDate(IEnumerable<HistoryAssistanceModel> services)
+        {
+            var format = "MMMM d 'de' yyyy " + CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern;
+            return services.OrderByDescending(x => DateTime.TryParseExact(x.ServiceDate + " " + x.ServiceHour, format, CultureInfo.CurrentCulture, DateTimeStyles.None, out var date) ? date : DateTime.MinValue).ToList();
+        }
+
         string GetImageByServiceDescription(string service)
         {
             var image = string.Empty;

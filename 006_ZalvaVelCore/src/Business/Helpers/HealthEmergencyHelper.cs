@@ -1,5 +1,6 @@
 using ZalvaVel.Core.Business.Dtos.HealthEmergency;
 using ZalvaVel.Core.Business.Models.Account;
+using ZalvaVel.Core.Resources;
 
 namespace ZalvaVel.Core.Business.Helpers
 {
@@ -19,6 +20,14 @@ namespace ZalvaVel.Core.Business.Helpers
                 Phone = phone,
                 IsEmergency = isEmergency
             };
+        }
+
+        /// <summary>
+        /// What the member confirms before the call is requested: the phone and whom it is for.
+        /// </summary>
+        public string GetEmergencyConfirmationMessage(string phone, string memberName)
+        {
+            return string.Format(HealthEmergencyStrings.EmergencyConfirmationMessage, phone, memberName);
         }
     }
 }

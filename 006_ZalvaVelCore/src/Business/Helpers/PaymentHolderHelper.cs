@@ -1,3 +1,5 @@
+using System;
+using ZalvaVel.Core.Business.Models.Account;
 using ZalvaVel.Core.Business.Models.Payments;
 
 namespace ZalvaVel.Core.Business.Helpers
@@ -15,6 +17,26 @@ namespace ZalvaVel.Core.Business.Helpers
         public PaymentHolder CreateRequestReference(string paymentReference)
         {
             return new PaymentHolder { Reference = paymentReference, Source = PaymentSource };
+        }
+
+        /// <summary>
+        /// The payment of an appointment's copay by the member, coming back to returnUrl. The
+        /// amount is whole pesos.
+        /// </summary>
+        public PaymentHolder CreateRequest(AppointmentPayment payment, HealthMember member, string returnUrl)
+        {
+            return new PaymentHolder
+            {
+                Reference = payment.Reference,
+                Source = PaymentSource,
+                DocumentType = member.DocumentType,
+                DocumentNumber = member.DocumentNumber,
+                Name = member.Name,
+                Surname = member.LastName,
+                Amount = Convert.ToInt32(payment.Value),
+                ReturnUrl = returnUrl,
+                Description = payment.Description
+            };
         }
 
         public PaymentHolder CreateRequestHistoryPayment(string documentNumber)
