@@ -39,15 +39,20 @@ namespace Backend
                     && Distance(x, Coordinate(center[0]), Coordinate(center[1])) <= radius).ToList();
                 return new JObject
                 {
-                    ["predictions"] = new JArray(places.Select(x => new JObject
+                    ["predictions"] = new JArray(places.Select(x =>
                     {
-                        ["description"] = Formatted(x),
-                        ["id"] = x["place_id"],
-                        ["place_id"] = x["place_id"],
-                        ["reference"] = x["place_id"],
-                        ["terms"] = new JArray(new JObject { ["offset"] = 0, ["value"] = x["nombre"] }, new JObject { ["offset"] = ((string)x["nombre"]).Length + 2, ["value"] = x["ciudad"] }),
-                        ["types"] = new JArray("establishment"),
-                        ["matched_substrings"] = new JArray(new JObject { ["offset"] = Math.Max(0, Call.Key(x["nombre"]).IndexOf(input, StringComparison.Ordinal)), ["length"] = input.Length })
+                        var terms = new[] { "nombre", "ciudad", "departamento", "pais" }.Select(key => (string)x[key]).ToList();
+                        var description = string.Join(", ", terms);
+                        return new JObject
+                        {
+                            ["description"] = description,
+                            ["id"] = x["place_id"],
+                            ["place_id"] = x["place_id"],
+                            ["reference"] = x["place_id"],
+                            ["terms"] = new JArray(terms.Select(term => new JObject { ["offset"] = description.IndexOf(term, StringComparison.Ordinal), ["value"] = term })),
+                            ["types"] = new JArray("establishment"),
+                            ["matched_substrings"] = new JArray(new JObject { ["offset"] = Math.Max(0, Call.Key(description).IndexOf(input, StringComparison.Ordinal)), ["length"] = input.Length })
+                        };
                     })),
                     ["status"] = places.Any() ? "OK" : "ZERO_RESULTS"
                 };

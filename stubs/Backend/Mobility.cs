@@ -16,6 +16,10 @@ namespace Backend
 {
     public static class Mobility
     {
+        // Service states as the app reads them (AssistancesHelper): 01 open, 02 done, 03 cancelled.
+        private const string Opened = "01";
+        private const string Cancelled = "03";
+
         public static void Map(Routes routes)
         {
             MapAssistance(routes.Under("apigw-appmovil/ohs-asistencia/"));
@@ -75,13 +79,13 @@ namespace Backend
                     ["cdMunicipioDestino"] = location["codigoMunicipioDestino"],
                     ["dsDireccionDestino"] = location["direccionDestino"],
                     ["dsDetalleDireccionDestino"] = location["detalleDireccionDestino"],
-                    ["nmCoordenadaXDestino"] = location["coordenadaXDireccionDestino"],
-                    ["nmCoordenadaYDestino"] = location["coordenadaYDireccionDestino"],
-                    ["nmCoordenadaZDestino"] = location["coordenadaZDireccionDestino"],
+                    ["nmCoordenadaXDestino"] = Filled(location["coordenadaXDireccionDestino"]),
+                    ["nmCoordenadaYDestino"] = Filled(location["coordenadaYDireccionDestino"]),
+                    ["nmCoordenadaZDestino"] = Filled(location["coordenadaZDireccionDestino"]),
                     ["cdClienteAppMovil"] = service?["codigoClienteAplicacionMovil"],
                     ["feSolicitud"] = DateTime.Now.ToString("s"),
-                    ["feCita"] = $"{service?["fechaCita"]} {service?["horaCita"]}".Trim(),
-                    ["cdEstadoServicio"] = "ABIERTO",
+                    ["feCita"] = Filled($"{service?["fechaCita"]} {service?["horaCita"]}".Trim()),
+                    ["cdEstadoServicio"] = Opened,
                     ["codigoRamo"] = information.SelectToken("informacionPoliza.codigoRamo"),
                     ["numeroPoliza"] = information.SelectToken("informacionPoliza.numeroPoliza"),
                     ["numeroCertificado"] = information.SelectToken("informacionPoliza.numeroCertificado"),
@@ -115,7 +119,7 @@ namespace Backend
                     throw Call.Fail(409, "El servicio ya no se puede cancelar");
                 }
 
-                expedient["cdEstadoServicio"] = "CANCELADO";
+                expedient["cdEstadoServicio"] = Cancelled;
                 expedient["motivoCancelacion"] = c.Arg("reason");
                 expedient["feActualizacion"] = DateTime.Now.ToString("s");
                 return new CancelAssistanceServiceResponse { Result = true };
@@ -160,9 +164,14 @@ namespace Backend
             });
         }
 
+        /// <summary>
+        /// Blank request fields are stored as absent: the app reads those of an expedient as numbers and dates.
+        /// </summary>
+        private static string Filled(JToken value) => string.IsNullOrWhiteSpace((string)value) ? null : (string)value;
+
         private static double Number(JToken value) => double.TryParse((string)value, NumberStyles.Float, CultureInfo.InvariantCulture, out var number) ? number : 0;
 
-        private static bool Open(JObject expedient) => (string)expedient["cdEstadoServicio"] == "ABIERTO";
+        private static bool Open(JObject expedient) => (string)expedient["cdEstadoServicio"] == Opened;
 
         private static JObject Expedient(Call c, string id) =>
             c.Mine("expedients").FirstOrDefault(x => (string)x["nmAsistencia"] == id) ?? throw Call.Fail(404, "El expediente no existe");
