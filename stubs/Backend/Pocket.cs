@@ -210,7 +210,7 @@ namespace Backend
                     throw Call.Fail(400, "El código de seguridad no es válido");
                 }
 
-                Register(c, "tarjeta", "CO", franchise["franquicia"], franchise["nombre"], number, "TC", (string)c.Need("tipoDocumento"), (string)c.Need("numeroDocumento"), (string)c.Need("nombreTomador"));
+                Register(c, "tarjeta", "CO", franchise["franquicia"], franchise["nombre"], number.Substring(number.Length - 4), "04", (string)c.Need("tipoDocumento"), (string)c.Need("numeroDocumento"), (string)c.Need("nombreTomador"));
                 return new[] { new CreditCardInscriptionResponse { Message = "Tarjeta inscrita" } };
             });
             pay.Delete<List<CreditCardDeleteResponse>>("bolsillo/eliminar-medio-pago", c =>

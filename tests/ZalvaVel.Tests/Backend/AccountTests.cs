@@ -78,6 +78,7 @@ namespace ZalvaVel.Tests.Backend
             Assert.NotNull(new AuthenticationManager().Login("CC", BackendFixture.Andres, BackendFixture.AndresPassword).Exception);
             BackendFixture.Device.RemoveStoredProfile();
             Assert.Equal(BackendFixture.Andres, backend.SignIn(BackendFixture.Andres, "8642").DocumentNumber);
+            manager.ChangePassword(new ChangePasswordRequest { User = "CC" + BackendFixture.Andres, CurrentPassword = "8642", NewPassword = BackendFixture.AndresPassword, ConfirmPassword = BackendFixture.AndresPassword });
         }
 
         [Fact]

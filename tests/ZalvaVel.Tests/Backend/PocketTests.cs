@@ -1,0 +1,96 @@
+using System;
+using System.Linq;
+using System.Net.Http;
+using Xunit;
+using ZalvaVel.Core.Business.Dtos.Pocket;
+using ZalvaVel.Core.Business.Dtos.Pocket.Balance;
+using ZalvaVel.Core.Business.Dtos.Pocket.Payment;
+using ZalvaVel.Core.Business.Exceptions;
+using ZalvaVel.Core.Business.Managers;
+using ZalvaVel.Core.Business.Models.Payments;
+
+namespace ZalvaVel.Tests.Backend
+{
+    [Collection("Backend")]
+    public class PocketTests
+    {
+        private readonly BackendFixture backend;
+
+        public PocketTests(BackendFixture backend)
+        {
+            this.backend = backend;
+            backend.SignIn();
+        }
+
+        [Fact]
+        public void Withdrawal_TakesItsPaymentsOffTheBalance_AndIsInProgress()
+        {
+            var manager = new BalanceManager();
+            var balance = manager.FetchBalance().Data;
+            var payment = balance.Movements.Single(x => x.PaymentNumber == "PG-1001");
+            var account = new BankAccountManager().FetchRegisteredAccounts().Data.First();
+
+            Assert.NotNull(manager.WithdrawBalance(new WithdrawBalanceRequest { Value = payment.Value + 1, Account = account, Movements = new[] { payment } }).Exception);
+            Assert.True(manager.WithdrawBalance(new WithdrawBalanceRequest { Value = payment.Value, Account = account, Movements = new[] { payment } }).Data);
+
+            Assert.Equal(balance.Value - payment.Value, manager.FetchBalance().Data.Value);
+            Assert.Equal("PG-1001", manager.FetchWithdrawsInProgress().Data.Single().Payments.Single().CodeAdvertisement);
+            var history = Assert.Single(manager.FetchBalanceHistory().Data);
+            Assert.Equal("50000", manager.FetchHistoryDetail(new DetailHistoryRequest { MovementIdentifier = history.WithdrawalID }).Data.Single().Value);
+            backend.SignIn(BackendFixture.Andres, BackendFixture.AndresPassword);
+            Assert.IsType<PocketException>(manager.FetchBalanceHistory().Exception);
+        }
+
+        [Fact]
+        public void BankAccount_RegisteredWithTheBanksLength_IsListed_AndAnyOtherLengthRefused()
+        {
+            var manager = new BankAccountManager();
+            var account = new BankAccountInscriptionRequest { BankIdentifier = "07", AccountType = "02", AccountNumber = "12345678901", DocumentType = "CC", DocumentNumber = BackendFixture.Laura, UserName = "Laura Gómez Restrepo" };
+
+            Assert.Equal(new[] { "Banco de Bogotá", "Bancolombia", "Nequi" }, manager.FetchBankAccountConfiguration().Data.Select(x => x.BankName));
+            Assert.Equal("Cuenta inscrita", manager.RegisterAccount(account).Data.Single().ResponseMessage);
+            account.AccountNumber = "1234";
+            Assert.Equal("El número de cuenta debe tener 11 dígitos", manager.RegisterAccount(account).Exception.Message);
+            Assert.Contains(manager.FetchRegisteredAccounts().Data, x => x.BankAccount == "12345678901" && x.BankName == "Bancolombia");
+            backend.SignIn(BackendFixture.Andres, BackendFixture.AndresPassword);
+            Assert.IsType<PocketException>(manager.FetchRegisteredAccounts().Exception);
+        }
+
+        [Fact]
+        public void CreditCard_Registered_IsAPaymentMethod_CanBeTiedToAPolicy_AndDeleted()
+        {
+            var manager = new PaymentManager();
+            var card = new CreditCardInscriptionRequest { DocumentType = "CC", DocumentNumber = BackendFixture.Laura, CreditCardNumber = "4111 1111 1111 1111", OwnerName = "LAURA GOMEZ", Expiration = "12/35", CodeSecurity = "123" };
+
+            Assert.Equal("Tarjeta inscrita", manager.RegisterCreditCard(card).Data.Single().Message);
+            card.Expiration = "01/20";
+            Assert.NotNull(manager.RegisterCreditCard(card).Exception);
+            var method = manager.FetchPaymentsMethods().Data.Single(x => x.Franchise == "VISA");
+            Assert.Equal("****1111", method.HiddenAccountNumber);
+
+            var policy = new AssociateAccountRequest { Pointer = method.DebtorPointer, Policy = "AU-300123", Ramo = "040" };
+            Assert.NotNull(manager.AssociateAccount(policy).Data);
+            Assert.NotNull(manager.AssociateAccount(policy).Exception);
+            Assert.Null(manager.DisassociateAccount(policy).Exception);
+            Assert.Null(manager.DeletePaymentMethod(method).Exception);
+            Assert.DoesNotContain(manager.FetchPaymentsMethods().Data, x => x.Franchise == "VISA");
+        }
+
+        [Fact]
+        public void Payment_StaysUnpaidOnTheGateway_UntilTheTestsOwnCallApprovesIt()
+        {
+            var manager = new AppointmentPaymentManager();
+            var holder = new PaymentHolder { Reference = "OR-9001", Source = "IPSRDS", DocumentType = "CC", DocumentNumber = BackendFixture.Laura, Amount = 18000, ReturnUrl = "midenex://appzalvavel/pago", Description = "COPAGO CITA MÉDICA" };
+
+            var payment = manager.GetPaymentInfo(holder).Data;
+
+            Assert.Equal("PENDIENTE", manager.GetTransactionStatus(payment.IdTransaction).Data.Status);
+            Assert.Equal("PENDIENTE", new HttpClient().GetStringAsync(payment.ProcessUrl).GetAwaiter().GetResult());
+            Assert.True(backend.Post($"/pruebas/pagos/{payment.IdTransaction}/APROBADO").IsSuccessStatusCode);
+            Assert.Equal("APROBADO", manager.GetTransactionStatus(payment.IdTransaction).Data.Status);
+            Assert.Contains(manager.GetPaymentHistory(BackendFixture.Laura).Data, x => x.IdTransaction == payment.IdTransaction);
+            Assert.NotNull(manager.GetPaymentInfo(holder).Exception);
+            Assert.NotNull(manager.GetTransactionStatus("000").Exception);
+        }
+    }
+}
