@@ -341,13 +341,13 @@ namespace Backend
         };
 
         /// <summary>
-        /// One to five stars: five with no events per 100 km, one star less for each event per 100 km.
+        /// One to five stars: five with no events, one star less for each whole event per 100 km.
         /// </summary>
         private static int Rating(List<JObject> trips, string events)
         {
             var distance = trips.Sum(x => (double)x["distanciaKm"]);
             var perHundred = distance > 0 ? trips.Sum(x => (double)x[events]) * 100 / distance : 0;
-            return Math.Max(1, 5 - (int)Math.Ceiling(perHundred));
+            return Math.Max(1, 5 - (int)perHundred);
         }
 
         private static string Known(Call c, string id) => c.Store.First("users", x => (string)x["id"] == id) != null ? id : throw Call.Fail(404, "El conductor no se encuentra registrado");

@@ -64,6 +64,8 @@ namespace Backend
             });
             oauth.Text("POST", "revoke", c =>
                 c.Store.Remove("tokens", x => (string)x["access"] == c.Form("token")) > 0 ? CommonConstants.Ok : throw Call.Fail(400, "El token no es válido"));
+            // The web portal the app opens with the session's token (ApiSettings.SeusSingleSignOnURLBase).
+            routes.Text("GET", "seus/sso/{provider}", c => $"Portal {c.Arg("RelayState")} de {c.User.SelectToken("perfil.nombreCompleto")}");
 
             routes.Post<RegisterDeviceResponse>("api/users/v4.1/account/device", c =>
             {
