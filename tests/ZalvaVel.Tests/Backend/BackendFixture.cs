@@ -36,12 +36,21 @@ namespace ZalvaVel.Tests.Backend
 
         public BackendFixture()
         {
-            var home = Path.Combine(Path.GetTempPath(), "zalvavel-backend-tests-" + Guid.NewGuid().ToString("N"));
-            System.IO.Directory.CreateDirectory(home);
-            Environment.SetEnvironmentVariable("HOME", home);
             backend = global::Backend.Program.Start(0, testAdmin: true);
             Url = backend.Urls.First();
             Environment.SetEnvironmentVariable(ApiSettings.ApiUrlVariable, Url);
+        }
+
+        /// <summary>
+        /// The kernel is built once per process and the first configuration wins, so it is built before any
+        /// test runs, with the local database in a fresh folder.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void JoinTheCore()
+        {
+            var home = Path.Combine(Path.GetTempPath(), "zalvavel-tests-" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(home);
+            Environment.SetEnvironmentVariable("HOME", home);
             new DependencyInjectionManager().ConfigureInjection(new NinjectModule[] { new TestDeviceModule() });
         }
 
