@@ -10,12 +10,12 @@ using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.WebUtilities;
 using Ninject.Modules;
 using Xunit;
+using ZalvaVel.Core;
 using ZalvaVel.Core.Business.Contracts.Platform;
+using ZalvaVel.Core.Business.Contracts.Repositories.Remote;
 using ZalvaVel.Core.Business.DependencyInjection;
 using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Enumerations;
-using ZalvaVel.Core;
-using ZalvaVel.Core.Business.Contracts.Repositories.Remote;
 using ZalvaVel.Core.Business.Helpers;
 using ZalvaVel.Core.DataAccess.Resources;
 
