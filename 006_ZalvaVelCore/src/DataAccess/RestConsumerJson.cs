@@ -49,7 +49,7 @@ namespace ZalvaVel.Core.DataAccess
                         : content;
                 }
 
-                if (withToken)
+                if (withToken && (headers == null || !headers.ContainsKey(CommonConstants.Authorization)))
                 {
                     request.Headers.TryAddWithoutValidation(CommonConstants.Authorization,
                         $"{CommonConstants.Bearer} {new TokenFilter().GetCurrentAccessToken()}");

@@ -16,7 +16,7 @@ namespace ZalvaVel.Tests.Backend
             this.backend = backend;
         }
 
-        [Fact(Skip = "Core fault: RestConsumerJson asks TokenFilter for the session token before the caller's own Authorization header, so the login's user-info call throws AuthenticationRequiredException while no one is signed in.")]
+        [Fact]
         public void Login_WithTheDataFilesPassword_StoresTheProfileFromTheUserService()
         {
             BackendFixture.Device.RemoveStoredProfile();

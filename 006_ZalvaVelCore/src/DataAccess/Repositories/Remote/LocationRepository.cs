@@ -131,8 +131,8 @@ namespace ZalvaVel.Core.DataAccess.Repositories.Remote
             {
                 // Department comes from a second geocoding lookup; the city is taken from the
                 // request instead of the response.
-                response.data.Department = FetchDepartmentByCity(request.CurrentAddress.City, request.CurrentAddress.Country);
-                response.data.City = request.CurrentAddress.City;
+                response.data.Department = FetchDepartmentByCity(request.Geolocation.City, request.Geolocation.Country);
+                response.data.City = request.Geolocation.City;
 
                 return response;
             }
