@@ -227,7 +227,7 @@ namespace ZalvaVel.Core.Business.Helpers
         {
             string answer;
 
-            if (question.Type == AnswerType.YesNo)
+            if (question.Type == QuestionItemType.Boolean)
             {
                 answer = "SI";
 
@@ -623,6 +623,16 @@ namespace ZalvaVel.Core.Business.Helpers
             }
 
             return data;
+        }
+
+        /// <summary>
+        /// Newest first. The date and hour are read back in the form FillHistoryServiceData wrote
+        /// them; a row whose date cannot be read goes last.
+        /// </summary>
+        public IEnumerable<HistoryAssistanceModel> OrderHistoryServicesByDate(IEnumerable<HistoryAssistanceModel> services)
+        {
+            var format = "MMMM d 'de' yyyy " + CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern;
+            return services.OrderByDescending(x => DateTime.TryParseExact(x.ServiceDate + " " + x.ServiceHour, format, CultureInfo.CurrentCulture, DateTimeStyles.None, out var date) ? date : DateTime.MinValue).ToList();
         }
 
         string GetImageByServiceDescription(string service)

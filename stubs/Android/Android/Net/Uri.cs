@@ -7,43 +7,42 @@ using Android.Runtime;
 namespace Android.Net
 {
     [Register("android/net/Uri", DoNotGenerateAcw = true)]
-    public abstract class Uri : Java.Lang.Object, IComparable, Android.OS.IParcelable
+    public class Uri : Java.Lang.Object, IComparable, Android.OS.IParcelable
     {
         public static readonly Uri Empty = Parse("");
 
-        protected Uri()
-        {
-        }
+        readonly string text = "";
+        readonly string scheme, ssp, authority, path, query, fragment;
 
         protected Uri(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
         {
         }
 
-        public static Uri Parse(string uriString) => new StringUri(uriString ?? throw new ArgumentNullException(nameof(uriString)));
+        public static Uri Parse(string uriString) => new Uri(uriString ?? throw new ArgumentNullException(nameof(uriString)));
 
-        public static Uri FromFile(Java.IO.File file) => new StringUri("file://" + file.AbsolutePath);
+        public static Uri FromFile(Java.IO.File file) => new Uri("file://" + file.AbsolutePath);
 
         public static Uri FromParts(string scheme, string ssp, string fragment)
         {
-            return new StringUri(scheme + ":" + System.Uri.EscapeDataString(ssp ?? "") + (fragment == null ? "" : "#" + fragment));
+            return new Uri(scheme + ":" + System.Uri.EscapeDataString(ssp ?? "") + (fragment == null ? "" : "#" + fragment));
         }
 
         public static Uri WithAppendedPath(Uri baseUri, string pathSegment)
         {
-            return new StringUri(baseUri.ToString().TrimEnd('/') + "/" + System.Uri.EscapeDataString(pathSegment));
+            return new Uri(baseUri.ToString().TrimEnd('/') + "/" + System.Uri.EscapeDataString(pathSegment));
         }
 
         public static string Encode(string s) => s == null ? null : System.Uri.EscapeDataString(s);
 
         public static string Decode(string s) => s == null ? null : System.Uri.UnescapeDataString(s);
 
-        public abstract string Scheme { get; }
-        public abstract string Authority { get; }
-        public abstract string Path { get; }
-        public abstract string Query { get; }
-        public abstract string Fragment { get; }
-        public abstract string SchemeSpecificPart { get; }
+        public string Scheme => scheme;
+        public string Authority => authority;
+        public string Path => path;
+        public string Query => query;
+        public string Fragment => fragment;
+        public string SchemeSpecificPart => ssp;
 
         public string EncodedPath => Path;
         public string EncodedQuery => Query;
@@ -102,52 +101,39 @@ namespace Android.Net
 
         public override int GetHashCode() => ToString().GetHashCode();
 
-        sealed class StringUri : Uri
+        Uri(string text)
         {
-            readonly string text;
-            readonly string scheme, ssp, authority, path, query, fragment;
-
-            public StringUri(string text)
-            {
-                this.text = text;
-                var rest = text;
-                var hash = rest.IndexOf('#');
-                if (hash >= 0) {
-                    fragment = Decode(rest.Substring(hash + 1));
-                    rest = rest.Substring(0, hash);
-                }
-                var colon = rest.IndexOf(':');
-                var slash = rest.IndexOf('/');
-                if (colon > 0 && (slash < 0 || colon < slash)) {
-                    scheme = rest.Substring(0, colon);
-                    rest = rest.Substring(colon + 1);
-                }
-                ssp = rest;
-                if (scheme != null && !rest.StartsWith("/"))
-                    return;
-                var q = rest.IndexOf('?');
-                if (q >= 0) {
-                    query = rest.Substring(q + 1);
-                    rest = rest.Substring(0, q);
-                }
-                if (rest.StartsWith("//")) {
-                    rest = rest.Substring(2);
-                    var end = rest.IndexOf('/');
-                    authority = end < 0 ? rest : rest.Substring(0, end);
-                    rest = end < 0 ? "" : rest.Substring(end);
-                }
-                path = rest;
+            this.text = text;
+            var rest = text;
+            var hash = rest.IndexOf('#');
+            if (hash >= 0) {
+                fragment = Decode(rest.Substring(hash + 1));
+                rest = rest.Substring(0, hash);
             }
-
-            public override string Scheme => scheme;
-            public override string Authority => authority;
-            public override string Path => path;
-            public override string Query => query;
-            public override string Fragment => fragment;
-            public override string SchemeSpecificPart => ssp;
-
-            public override string ToString() => text;
+            var colon = rest.IndexOf(':');
+            var slash = rest.IndexOf('/');
+            if (colon > 0 && (slash < 0 || colon < slash)) {
+                scheme = rest.Substring(0, colon);
+                rest = rest.Substring(colon + 1);
+            }
+            ssp = rest;
+            if (scheme != null && !rest.StartsWith("/"))
+                return;
+            var q = rest.IndexOf('?');
+            if (q >= 0) {
+                query = rest.Substring(q + 1);
+                rest = rest.Substring(0, q);
+            }
+            if (rest.StartsWith("//")) {
+                rest = rest.Substring(2);
+                var end = rest.IndexOf('/');
+                authority = end < 0 ? rest : rest.Substring(0, end);
+                rest = end < 0 ? "" : rest.Substring(end);
+            }
+            path = rest;
         }
+
+        public override string ToString() => text;
 
         [Register("android/net/Uri$Builder", DoNotGenerateAcw = true)]
         public sealed class Builder : Java.Lang.Object
@@ -190,7 +176,7 @@ namespace Android.Net
                     p = "/" + p;
                 var text = (scheme == null ? "" : scheme + ":") + (authority == null ? "" : "//" + authority) + p
                     + (query == null ? "" : "?" + query) + (fragment == null ? "" : "#" + Encode(fragment));
-                return new StringUri(text);
+                return new Uri(text);
             }
 
             public override string ToString() => Build().ToString();

@@ -1,5 +1,6 @@
 // Stand-in for android.os.Looper: one main looper whose queue the host drains; the thread that starts the
 // host (AppHost.Start) is the main thread.
+using System;
 using System.Threading;
 using Android.Runtime;
 
@@ -12,6 +13,11 @@ namespace Android.OS
         static int mainThreadId = Thread.CurrentThread.ManagedThreadId;
 
         Looper()
+        {
+        }
+
+        internal Looper(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
         {
         }
 

@@ -12,6 +12,12 @@ namespace Java.Lang
             Type = type;
         }
 
+        internal Class(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+            Type = typeof(Object);
+        }
+
         internal Type Type { get; }
 
         public static Class FromType(Type type) => new Class(type);

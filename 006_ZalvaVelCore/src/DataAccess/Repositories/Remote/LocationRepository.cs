@@ -11,7 +11,6 @@ using ZalvaVel.Core.Business.Dtos.LocationService.GoogleModels;
 using System.Collections.Generic;
 using System.Linq;
 using ZalvaVel.Core.Business.Contracts.Repositories.Remote;
-using ZalvaVel.Core.Business.Enums;
 
 namespace ZalvaVel.Core.DataAccess.Repositories.Remote
 {
@@ -132,8 +131,8 @@ namespace ZalvaVel.Core.DataAccess.Repositories.Remote
             {
                 // Department comes from a second geocoding lookup; the city is taken from the
                 // request instead of the response.
-                response.data.Department = FetchDepartmentByCity(request.CurrentAddress.City, request.CurrentAddress.Country);
-                response.data.City = request.CurrentAddress.City;
+                response.data.Department = FetchDepartmentByCity(request.Geolocation.City, request.Geolocation.Country);
+                response.data.City = request.Geolocation.City;
 
                 return response;
             }

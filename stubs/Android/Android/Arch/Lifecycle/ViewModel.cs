@@ -5,7 +5,7 @@ using Android.Runtime;
 namespace Android.Arch.Lifecycle
 {
     [Register("android/arch/lifecycle/ViewModel", DoNotGenerateAcw = true)]
-    public abstract class ViewModel : Java.Lang.Object
+    public class ViewModel : Java.Lang.Object
     {
         protected ViewModel()
         {

@@ -19,6 +19,11 @@ namespace Android.Arch.Lifecycle
             this.factory = factory;
         }
 
+        protected ViewModelProvider(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+
         public Java.Lang.Object Get(Java.Lang.Class modelClass) => Get(modelClass.Type.FullName, modelClass);
 
         public Java.Lang.Object Get(string key, Java.Lang.Class modelClass)

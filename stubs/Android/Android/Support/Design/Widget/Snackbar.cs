@@ -36,6 +36,11 @@ namespace Android.Support.Design.Widget
             Duration = duration;
         }
 
+        internal Snackbar(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+
         public static Snackbar Make(Android.Views.View view, string text, int duration) => new Snackbar(view, text, duration);
 
         public static Snackbar Make(Android.Views.View view, Java.Lang.ICharSequence text, int duration) => new Snackbar(view, text?.ToString(), duration);

@@ -9,6 +9,11 @@ namespace Android.Support.V4.Content
     [Register("android/support/v4/content/FileProvider", DoNotGenerateAcw = true)]
     public class FileProvider : Java.Lang.Object
     {
+        protected FileProvider(IntPtr javaReference, JniHandleOwnership transfer)
+            : base(javaReference, transfer)
+        {
+        }
+
         public static Android.Net.Uri GetUriForFile(Context context, string authority, Java.IO.File file)
         {
             return Android.Net.Uri.Parse("content://" + authority + "/file/" + Uri.EscapeDataString(file.AbsolutePath));
