@@ -9,9 +9,7 @@ using ZalvaVel.Core.Business.Enumerations;
 using ZalvaVel.Core.Business.Models.Account;
 using ZalvaVel.Core.Business.Models.Common;
 using ZalvaVel.Core.Resources;
-using ZalvaVel.Droid.Constants;
 using ZalvaVel.Droid.DependencyInjection.Implementations;
-using ZalvaVel.Droid.DependencyInjection.Interfaces;
 using ZalvaVel.Droid.Helpers;
 using ZalvaVel.Droid.Models.Enumerations;
 

@@ -5,7 +5,6 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
 using Com.Lilarcor.Cheeseknife;
-using ZalvaVel.Droid.ObservableViewModel.Profile;
 using ZalvaVel.Core.Resources;
 
 namespace ZalvaVel.Droid.Adapters

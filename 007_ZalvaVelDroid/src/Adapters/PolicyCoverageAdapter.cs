@@ -6,7 +6,6 @@ using Android.Views;
 using ZalvaVel.Core.Business.Models.Policy;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.DependencyInjection.Implementations;
-using ZalvaVel.Droid.DependencyInjection.Interfaces;
 using ZalvaVel.Droid.Helpers;
 
 namespace ZalvaVel.Droid.Adapters

@@ -4,6 +4,7 @@ using System.Linq;
 using Android.Content;
 using Android.Support.V7.Widget;
 using Android.Views;
+using ZalvaVel.Core.Business.Enumerations;
 using ZalvaVel.Droid.Adapters.Common;
 using ZalvaVel.Droid.Chains.NavigationAdapter;
 using ZalvaVel.Droid.Models.Navigation;

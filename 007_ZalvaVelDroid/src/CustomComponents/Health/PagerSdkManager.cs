@@ -3,7 +3,6 @@ using Com.Pager.Sdk;
 using Com.Pager.Sdk.Presentation.Base.Dto;
 using ZalvaVel.Core;
 using ZalvaVel.Core.Business.Contracts.Platform;
-using ZalvaVel.Core.Business.Dtos.Health;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Activities;

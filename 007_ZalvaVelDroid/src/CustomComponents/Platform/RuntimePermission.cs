@@ -23,8 +23,8 @@ namespace ZalvaVel.Droid.CustomComponents.Platform
         private readonly Android.Support.V4.App.Fragment fragment;
         private IEnumerable<PermissionModel> permissions;
         public Action<IEnumerable<PermissionModel>> OnRequestedPermissionSuccess;
-        private Models.Contracts.IRationalePermissionCallback deniedPermissionCallback;
-        private Models.Contracts.IRationalePermissionCallback neverAskPermissionCallback;
+        private Droid.Models.Contracts.IRationalePermissionCallback deniedPermissionCallback;
+        private Droid.Models.Contracts.IRationalePermissionCallback neverAskPermissionCallback;
         public Action<IEnumerable<PermissionModel>> OnRequestedPermissionOptionalSuccess;
 
         public RuntimePermission(Activity activity, Android.Support.V4.App.Fragment fragment = null)
@@ -98,12 +98,12 @@ namespace ZalvaVel.Droid.CustomComponents.Platform
             return ContextCompat.CheckSelfPermission(activity, permission.Name) == Permission.Granted;
         }
 
-        public void SetOnNeverAskPermission(Models.Contracts.IRationalePermissionCallback neverAskCallback)
+        public void SetOnNeverAskPermission(Droid.Models.Contracts.IRationalePermissionCallback neverAskCallback)
         {
             neverAskPermissionCallback = neverAskCallback;
         }
 
-        public void SetOnDeniedPermission(Models.Contracts.IRationalePermissionCallback deniedCallback)
+        public void SetOnDeniedPermission(Droid.Models.Contracts.IRationalePermissionCallback deniedCallback)
         {
             deniedPermissionCallback = deniedCallback;
         }

@@ -83,6 +83,17 @@ namespace ZalvaVel.Droid.Models.Parcelables
         {
             return 0;
         }
+
+        public void WriteToParcel(Parcel dest, [GeneratedEnum] ParcelableWriteFlags flags)
+        {
+            dest.WriteString(Member);
+            dest.WriteString(AppointmentType);
+            dest.WriteString(Service);
+            dest.WriteString(Headquarter);
+            dest.WriteString(Professional);
+            dest.WriteString(City);
+            dest.WriteLong(Date.Ticks);
+        }
         #endregion
     }
 }

@@ -118,5 +118,24 @@ namespace ZalvaVel.Droid.Models.Parcelables
         {
             return 0;
         }
+
+
+        public void WriteToParcel(Parcel dest, [GeneratedEnum] ParcelableWriteFlags flags)
+        {
+            dest.WriteString(Id);
+            dest.WriteLong(Date.Ticks);
+            dest.WriteInt(HourCorrelative);
+            dest.WriteString(ProfessionalIdentificationType);
+            dest.WriteString(ProfessionalIdentificationNumber);
+            dest.WriteString(ProfessionalName);
+            dest.WriteString(ServiceName);
+            dest.WriteString(HeadquarterCode);
+            dest.WriteString(HeadquarterName);
+            dest.WriteString(Observation);
+            dest.WriteString(StartHour);
+            dest.WriteString(EndHour);
+            dest.WriteString(PatientIdentificationType);
+            dest.WriteString(PatientIdentificationNumber);
+        }
     }
 }

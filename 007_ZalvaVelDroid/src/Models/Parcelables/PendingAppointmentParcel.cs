@@ -5,7 +5,6 @@ using ZalvaVel.Core.Business.Dtos.AppointmentService;
 using ZalvaVel.Core.Business.Dtos.ExternalAppointment;
 using ZalvaVel.Core.Business.Enumerations;
 using ZalvaVel.Core.Business.Models.Appointments.Enumerations;
-using ZalvaVel.Core.Business.Utils;
 using ZalvaVel.Droid.CustomComponents.Models;
 
 namespace ZalvaVel.Droid.Models.Parcelables
@@ -133,6 +132,29 @@ namespace ZalvaVel.Droid.Models.Parcelables
         public int DescribeContents()
         {
             return 0;
+        }
+
+
+        public void WriteToParcel(Parcel dest, [GeneratedEnum] ParcelableWriteFlags flags)
+        {
+            dest.WriteString(Id);
+            dest.WriteLong(Date.Ticks);
+            dest.WriteString(Hour);
+            dest.WriteInt(HourCorrelative);
+            dest.WriteString(ProfessionalIdentificationType);
+            dest.WriteString(ProfessionalIdentificationNumber);
+            dest.WriteString(ProfessionalName);
+            dest.WriteString(ServiceName);
+            dest.WriteString(HeadquarterCode);
+            dest.WriteString(HeadquarterName);
+            dest.WriteString(PlanName);
+            dest.WriteString(Observation);
+            dest.WriteString(StatusCode);
+            dest.WriteString(PlanCode);
+            dest.WriteByte((sbyte)(CanBeCancelled ? 1 : 0));
+            dest.WriteInt((int)AppointmentTypeToSchedule);
+            dest.WriteString(AppointmentPagerType);
+            dest.WriteByte((sbyte)(IsInternal ? 1 : 0));
         }
     }
 }

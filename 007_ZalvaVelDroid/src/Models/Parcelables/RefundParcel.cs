@@ -1,7 +1,6 @@
 using System;
 using Android.OS;
 using ZalvaVel.Core.Business.Dtos;
-using ZalvaVel.Core.Business.Utils;
 using ZalvaVel.Droid.CustomComponents.Models;
 
 namespace ZalvaVel.Droid.Models.Parcelables

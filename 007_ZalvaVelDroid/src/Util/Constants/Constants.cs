@@ -4,7 +4,6 @@ using Android.Locations;
 using Android.OS;
 using Android.Support.V4.App;
 using Android.Support.V4.Content;
-using ZalvaVel.Core.Business.Dtos.Permissions;
 using ZalvaVel.Droid.Util.Constants;
 
 namespace ZalvaVel.Droid.Util.Constants
