@@ -206,7 +206,8 @@ namespace Android.Runtime
         }
 
         // A static object field of the class's own type (an enum constant, INSTANCE) or of a nested class
-        // (Companion) holds an object of that type from the class's start; other unset fields are null.
+        // (Companion) holds an object of that type from the class's start, named by its field (an enum constant's
+        // name); other unset fields are null.
         public static JavaInstance ReadStaticObject(string className, string key)
         {
             var fields = StaticFields(className);
@@ -217,6 +218,7 @@ namespace Android.Runtime
                 if (!sig.StartsWith("L" + className + ";") && !sig.StartsWith("L" + className + "$"))
                     return null;
                 var instance = new JavaInstance(sig.Substring(1, sig.Length - 2), null);
+                instance.Fields["name"] = key.Substring(0, key.IndexOf('.'));
                 fields[key] = instance;
                 return instance;
             }

@@ -11,5 +11,8 @@ namespace Java.Lang
             : base(handle, transfer)
         {
         }
+
+        // A constant's name, as java.lang.Enum.toString gives it.
+        public override string ToString() => JniHandles.Get(Handle)?.Fields.TryGetValue("name", out var name) == true ? (string) name : base.ToString();
     }
 }
