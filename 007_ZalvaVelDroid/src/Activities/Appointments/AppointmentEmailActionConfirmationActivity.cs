@@ -3,7 +3,6 @@ using Android.Content.PM;
 using Android.OS;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Activities.Appointments.Base;
-using ZalvaVel.Droid.Comands.Triggers.Navigation;
 
 namespace ZalvaVel.Droid.Activities.Appointments
 {

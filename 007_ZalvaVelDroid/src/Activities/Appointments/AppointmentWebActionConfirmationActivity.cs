@@ -1,7 +1,6 @@
 using Android.App;
 using Android.Content.PM;
 using ZalvaVel.Droid.Activities.Appointments.Base;
-using ZalvaVel.Droid.Comands.Triggers.Navigation;
 using ZalvaVel.Droid.Models.Enumerations;
 
 namespace ZalvaVel.Droid.Activities.Appointments

@@ -9,7 +9,6 @@ using ZalvaVel.Core.Business.Exceptions;
 using ZalvaVel.Core.Business.Models.Payments;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Adapters.Health;
-using ZalvaVel.Droid.Comands.Triggers.Navigation;
 using ZalvaVel.Droid.Models;
 using ZalvaVel.Droid.Models.Enumerations;
 using ZalvaVel.Droid.Models.Navigation;
@@ -17,7 +16,6 @@ using ZalvaVel.Droid.Models.Parcelables;
 using ZalvaVel.Droid.ViewModels.Health;
 using Android.OS;
 using Android.Support.V7.Widget;
-using ZalvaVel.Core.Business.Models.Responses;
 using ZalvaVel.Droid.Activities.Confirmations;
 
 namespace ZalvaVel.Droid.Activities.Appointments

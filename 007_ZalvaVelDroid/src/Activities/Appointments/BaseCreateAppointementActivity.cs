@@ -15,7 +15,6 @@ using ZalvaVel.Core.Business.Exceptions;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Business.Models.Appointments;
 using ZalvaVel.Core.Resources;
-using ZalvaVel.Droid.Commons;
 using ZalvaVel.Droid.Fragments.Specialized;
 using ZalvaVel.Droid.Models;
 using ZalvaVel.Droid.Models.Enumerations;

@@ -8,7 +8,6 @@ using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Models.Appointments;
 using ZalvaVel.Core.Resources;
-using ZalvaVel.Droid.Comands.Triggers.UI;
 using ZalvaVel.Droid.Models.Enumerations;
 using ZalvaVel.Droid.Models.Parcelables;
 using ZalvaVel.Droid.ViewModels.Health;
@@ -16,9 +15,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Android.OS;
 using ZalvaVel.Droid.Models;
-using ZalvaVel.Droid.Comands.Triggers.Navigation;
 using Newtonsoft.Json.Linq;
-using ZalvaVel.Core.Services.Settings;
 using ZalvaVel.Droid.Models.Navigation;
 using ZalvaVel.Core.Business.Exceptions;
 

@@ -15,7 +15,6 @@ using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Business.Models.Account;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Activities.Confirmations;
-using ZalvaVel.Droid.Commons;
 using ZalvaVel.Droid.CustomComponents.Health;
 using ZalvaVel.Droid.Fragments.Health;
 using ZalvaVel.Droid.Models.Contracts;

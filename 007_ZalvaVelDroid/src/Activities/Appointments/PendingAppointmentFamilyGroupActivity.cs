@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Views;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Activities.Health;
-using ZalvaVel.Droid.Adapters.Base;
 using ZalvaVel.Droid.Utilities;
 using ZalvaVel.Droid.ViewModels.Sync;
 

@@ -16,13 +16,11 @@ using ZalvaVel.Core.Business.Models.Appointments;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Activities.Appointments.Base;
 using ZalvaVel.Droid.Activities.Navigation;
-using ZalvaVel.Droid.Adapters.Appointments;
 using ZalvaVel.Droid.CustomComponents;
 using ZalvaVel.Droid.Fragments.BottomSheet;
 using ZalvaVel.Droid.Models;
 using ZalvaVel.Droid.Models.Enumerations;
 using ZalvaVel.Droid.Models.Parcelables;
-using ZalvaVel.Droid.Models.Statistics;
 using ZalvaVel.Droid.ViewModels.Health;
 
 namespace ZalvaVel.Droid.Activities.Appointments

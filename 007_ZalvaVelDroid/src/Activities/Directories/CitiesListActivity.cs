@@ -1,6 +1,4 @@
 using System;
-using ZalvaVel.Droid.Utilities.StateLayout.Settings;
-using ZalvaVel.Droid.Models.Spinners;
 using Android.App;
 using Android.OS;
 using Android.Content.PM;
@@ -37,7 +35,7 @@ namespace ZalvaVel.Droid.Activities.Directories
 		RecyclerView recyclerView;
 		
 		[InjectView(Resource.Id.stateLayout)]
-		StateLayout.View.StateLayout stateLayout;
+		Utilities.StateLayout.View.StateLayout stateLayout;
 
         protected override bool EnableBackNavigation => true;
 

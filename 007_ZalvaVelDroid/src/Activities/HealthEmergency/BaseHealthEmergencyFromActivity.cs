@@ -4,7 +4,6 @@ using Android.Support.Design.Widget;
 using Android.Text;
 using Android.Views;
 using Android.Widget;
-using AXA.Guardians.Core.Business.Utils;
 using Com.Lilarcor.Cheeseknife;
 using Newtonsoft.Json;
 using ZalvaVel.Core.Business.Dtos;

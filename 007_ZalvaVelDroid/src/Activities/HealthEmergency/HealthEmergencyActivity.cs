@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content.PM;
 using Android.OS;
 using Android.Widget;
-using AXA.Guardians.Core.Business.Utils;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Activities.Navigation;
 using ZalvaVel.Droid.Fragments.BottomSheet;

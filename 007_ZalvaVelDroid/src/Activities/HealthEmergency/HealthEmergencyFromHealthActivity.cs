@@ -2,7 +2,6 @@ using System;
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
-using AXA.Guardians.Core.Business.Utils;
 using ZalvaVel.Core.Business.Helpers;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Activities.Navigation;

@@ -24,7 +24,6 @@ namespace ZalvaVel.Droid.Activities.HealthHelp
     using SDK = ZalvaVel.Droid.CustomComponents.Health;
     using ZalvaVel.Droid.ViewModels.HealthPager;
     using ZalvaVel.Droid.Models.Enumerations;
-    using ZalvaVel.Droid.Models.Events.Notification.ActionBroadcast;
     using System.Linq;
 
     /// <summary>

@@ -4,7 +4,6 @@ using Android.Support.V7.Widget;
 using System.Linq;
 using Android.Content;
 using ZalvaVel.Core.Business.Dtos;
-using ZalvaVel.Core.Services.Enumerations;
 
 namespace ZalvaVel.Droid.Adapters.Health
 {

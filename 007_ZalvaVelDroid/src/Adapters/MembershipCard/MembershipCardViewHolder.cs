@@ -5,7 +5,6 @@ using Android.Views;
 using Android.Widget;
 using Com.Lilarcor.Cheeseknife;
 using ZalvaVel.Core.Business.Dtos.HealthHelp;
-using ZalvaVel.Core.Business.Enums;
 using ZalvaVel.Core.Business.Helpers;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Helpers;

@@ -19,28 +19,15 @@ using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Dtos.GTRService;
 using ZalvaVel.Core.Business.Exceptions;
-using ZalvaVel.Core.Business.ExternalServices.Zendrive;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.CustomComponents.UI;
 using ZalvaVel.Droid.Helpers;
 using ZalvaVel.Droid.Models.Contracts;
 using ZalvaVel.Droid.ObservableViewModel;
-using ZalvaVel.Droid.ViewModels.GTR;
-using ZalvaVel.Droid.ViewModels.Registers;
 using ZalvaVel.Droid.Utilities.StateLayout.View;
-using ZalvaVel.Core.Business.Managers.ExceptionCustom;
-using ZalvaVel.Core.Business.ExternalServices.Zendrive.Plugin;
-using ZalvaVel.Core.Business.ExternalServices.Zendrive.Plugin.Delegates;
-using Zendrive;
-using ZalvaVel.Core.Business.ExternalServices.Analytics;
 using ZalvaVel.Droid.ViewModels.Claims;
 using Android.Gms.Maps.Model;
-using ZalvaVel.Core.Model;
-using ZalvaVel.Core.Helpers;
-using ZalvaVel.Core.Business.ExternalServices.Smartdrive;
-using ZalvaVel.Droid.ObservableViewModel.Configuration;
-using ZalvaVel.Droid.Tasks;
 
 namespace ZalvaVel.Droid.Fragments.GTR
 {

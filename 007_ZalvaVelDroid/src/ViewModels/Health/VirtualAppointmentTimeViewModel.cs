@@ -1,6 +1,5 @@
 using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Managers;
-using ZalvaVel.Droid.ViewModels.Base;
 
 namespace ZalvaVel.Droid.ViewModels.Health
 {

@@ -14,7 +14,6 @@ using ZalvaVel.Core.Business.Helpers;
 using ZalvaVel.Core.Business.Models.Account;
 using ZalvaVel.Core.Business.Models.Appointments;
 using ZalvaVel.Core.Resources;
-using ZalvaVel.Droid.Activities.Base;
 using ZalvaVel.Droid.Adapters.Health;
 using ZalvaVel.Droid.CustomComponents;
 using ZalvaVel.Droid.CustomComponents.StickyHeaders;

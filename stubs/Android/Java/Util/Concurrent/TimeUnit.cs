@@ -18,6 +18,7 @@ namespace Java.Util.Concurrent
         public static readonly TimeUnit Seconds = new TimeUnit(1000);
         public static readonly TimeUnit Minutes = new TimeUnit(60000);
         public static readonly TimeUnit Hours = new TimeUnit(3600000);
+        public static readonly TimeUnit Days = new TimeUnit(86400000);
 
         public long ToMillis(long duration) => duration * millis;
     }
