@@ -17,7 +17,6 @@ using ZalvaVel.Droid.Models.Parcelables;
 using ZalvaVel.Droid.Receivers;
 using ZalvaVel.Droid.Utilities;
 using ZalvaVel.Droid.ViewModels.HealthPager;
-using ZalvaVel.Droid.Views.Dialog;
 
 namespace ZalvaVel.Droid.Activities
 {

@@ -7,13 +7,15 @@ using Android.Widget;
 using ZalvaVel.Core;
 using ZalvaVel.Core.Business.Contracts.Platform;
 using ZalvaVel.Core.Resources;
+using ZalvaVel.Droid.Activities.Support;
 using ZalvaVel.Droid.Models.Enumerations;
 
 namespace ZalvaVel.Droid.Helpers
 {
     /// <summary>
     /// Carries out a navigation action (ActionType) from a context: opens one of the app's screens,
-    /// for a result or not, a web page, the dialer or the store page of the app. The extras travel
+    /// for a result or not, a web page, the dialer, the help center (ReportAProblem) or the store
+    /// page of the app. The extras travel
     /// with the screen; a web page reads its address under WebParamBundle, the dialer its number
     /// under PhoneNumberKey.
     /// </summary>
@@ -58,6 +60,9 @@ namespace ZalvaVel.Droid.Helpers
                     var dial = new Intent(Intent.ActionDial, Android.Net.Uri.Parse(tel + extras?.GetString(SharedKeys.PhoneNumberKey)));
                     AddFlags(dial, flags, false);
                     context.StartActivity(dial);
+                    break;
+                case ActionType.ReportAProblem:
+                    Navigate(ActionType.Activity, typeof(HelpCenterActivity), extras, flags, requestCode, finishAllActivity);
                     break;
                 case ActionType.AppPlayStore:
                     var store = new Intent(Intent.ActionView, Android.Net.Uri.Parse(marketDetails + context.PackageName));

@@ -4,8 +4,6 @@ using Android.Content.PM;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using ZalvaVel.Core.Business.Dtos.Force;
-using ZalvaVel.Core.Business.Dtos.Health.PharmacyByDomicilie;
 using ZalvaVel.Droid.Activities.Confirmations.Base;
 
 namespace ZalvaVel.Droid.Activities.Confirmations

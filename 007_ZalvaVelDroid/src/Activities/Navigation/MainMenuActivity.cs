@@ -28,7 +28,6 @@ using ZalvaVel.Droid.Activities.ZenDrive;
 using ZalvaVel.Droid.Fragments.Account;
 using ZalvaVel.Droid.Fragments.BottomSheet;
 using ZalvaVel.Droid.Fragments.Navigation;
-using ZalvaVel.Droid.Fragments.Wallet;
 using ZalvaVel.Droid.Helpers;
 using ZalvaVel.Droid.Models;
 using ZalvaVel.Droid.Models.Enumerations;

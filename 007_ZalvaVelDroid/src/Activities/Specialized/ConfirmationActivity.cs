@@ -90,7 +90,7 @@ namespace ZalvaVel.Droid.Activities.Specialized
 			int id = v.Id;
 			// Positive returns to ReturnActivity; any other button goes to the main menu. Both
 			// clear the activities above the target.
-			if (id == Resource.Id.btn_confirmation_positive)
+			if (id == Resource.Id.btn_Possitive)
 			{
 				IntentHelper.Navigate(actionType, Type.GetType(response.ReturnActivity), extras, flags);
 				Finish();
