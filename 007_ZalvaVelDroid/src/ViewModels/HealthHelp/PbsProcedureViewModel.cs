@@ -4,8 +4,7 @@ using ZalvaVel.Core.Business.Managers;
 namespace ZalvaVel.Droid.ViewModels.HealthHelp
 {
     /// <summary>
-    /// Checks that the signed-in member may take the EPS procedure: true, or the refusal as the
-    /// error.
+    /// Checks in the background whether the member may make a health (PBS) procedure.
     /// </summary>
     public class PbsProcedureViewModel : BaseResponseHandler<bool>
     {

@@ -1,5 +1,5 @@
+using System;
 using System.Threading.Tasks;
-using Android.App;
 using Com.Pager.Sdk;
 using ZalvaVel.Core.Business.Dtos.HealthHelp;
 using ZalvaVel.Droid.ObservableViewModel;
@@ -8,8 +8,8 @@ using ZalvaVel.Droid.Util.HealthHelp;
 namespace ZalvaVel.Droid.ViewModels.HealthPager
 {
     /// <summary>
-    /// Sets up the Pager SDK with the credentials of the token call and authenticates; the session
-    /// the SDK hands back is the result. A setup, configuration or authentication failure is the error.
+    /// Sets the telemedicine (Pager) SDK up with the credentials of SetRequest and waits, in the
+    /// background, for the session it authenticates; a setup or authentication failure is the error.
     /// </summary>
     public class PagerInitViewModel : BaseViewModel<PagerSession>
     {
@@ -23,8 +23,8 @@ namespace ZalvaVel.Droid.ViewModels.HealthPager
         protected override PagerSession LoadInBackground()
         {
             var session = new TaskCompletionSource<PagerSession>();
-            var pagerSdk = new PagerSdk(Application.Context,
-                result => session.TrySetResult(result),
+            var pagerSdk = new PagerSdk(Android.App.Application.Context,
+                authenticated => session.TrySetResult(authenticated),
                 pagerException => session.TrySetException(pagerException),
                 exception => session.TrySetException(exception),
                 credentials);

@@ -5,7 +5,7 @@ using ZalvaVel.Core.Business.Managers;
 namespace ZalvaVel.Droid.ViewModels.HealthPager
 {
     /// <summary>
-    /// Asks the server for the credentials (API key and session token) a Pager session starts with.
+    /// Fetches in the background the credentials a telemedicine (Pager) session starts with.
     /// </summary>
     public class PagerTokenViewModel : BaseResponseHandler<PagerSessionCredentials>
     {
