@@ -19,10 +19,8 @@ using ZalvaVel.Droid.ViewModels.Payment;
 
 using Android.Content;
 using Android.Webkit;
-using ZalvaVel.Core.Business.Dtos.Health.Shared;
 using ZalvaVel.Droid.Models.Parcelables;
 using ZalvaVel.Droid.Models.Navigation;
-using ZalvaVel.Core.Business.Services;
 using AXAAndroidBindings;
 
 namespace ZalvaVel.Droid.Activities.Payment

@@ -2,7 +2,6 @@ using System;
 using Android.App;
 using Android.Content.PM;
 using Newtonsoft.Json;
-using ZalvaVel.Core.Business.Dtos.Administratives;
 using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Dtos.Payments;
 using ZalvaVel.Core.Resources;

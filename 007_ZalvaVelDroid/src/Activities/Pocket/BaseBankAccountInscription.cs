@@ -9,7 +9,6 @@ using Android.Widget;
 using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Dtos.Pocket;
 using ZalvaVel.Core.Resources;
-using ZalvaVel.Droid.Activities.Base;
 using ZalvaVel.Droid.Adapters.Pocket.BankAccount;
 using ZalvaVel.Droid.Models.Enumerations;
 using ZalvaVel.Droid.Models.Pocket;

@@ -8,7 +8,6 @@ using Android.Views;
 using Android.Webkit;
 using ZalvaVel.Core.Resources;
 using Com.Lilarcor.Cheeseknife;
-using ZalvaVel.Droid.Activities.Base;
 using ZalvaVel.Droid.Adapters.Pocket.History;
 using ZalvaVel.Droid.CustomComponents.UI;
 using ZalvaVel.Droid.ObservableViewModel;

@@ -13,7 +13,6 @@ using ZalvaVel.Droid.Models.Enumerations;
 using System;
 using System.Linq;
 using Com.Lilarcor.Cheeseknife;
-using ZalvaVel.Core.Extensions;
 using System.Globalization;
 
 namespace ZalvaVel.Droid.Activities.Pocket

@@ -213,9 +213,9 @@ namespace ZalvaVel.Droid.Activities.Pocket
             // Results arrive through these callbacks; the button handler only starts the observer
             // and does not read a result itself.
             ViewModelManager.AddViewModel(
-              baseViewModel: withdrawRequestViewModel,
-              onSuccess: WithdrawRequestSuccess,
-              onError: WithdrawRequestError);
+              viewModel: withdrawRequestViewModel,
+              OnNextAction: WithdrawRequestSuccess,
+              OnErrorAction: WithdrawRequestError);
         }
 
         /// <summary>

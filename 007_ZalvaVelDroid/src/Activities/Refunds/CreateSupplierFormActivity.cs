@@ -16,7 +16,6 @@ using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Fragments.BottomSheet;
 using ZalvaVel.Droid.Models;
 using ZalvaVel.Droid.Models.Enumerations;
-using ZalvaVel.Droid.Resources;
 using ZalvaVel.Droid.Utilities;
 using ZalvaVel.Droid.Utilities.StateLayout.View;
 using System;

@@ -17,6 +17,7 @@ using ZalvaVel.Droid.Adapters.Pocket.Balance;
 using ZalvaVel.Droid.CustomComponents.UI.Animation;
 using ZalvaVel.Droid.Helpers;
 using ZalvaVel.Droid.Models.Pocket;
+using ZalvaVel.Droid.Models.Enumerations;
 using System.Linq;
 using Android.Support.V7.Widget;
 using Android.Support.V7.Widget.Helper;

@@ -5,7 +5,6 @@ using Android.Views;
 using Android.Widget;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Fragments;
-using ZalvaVel.Droid.Absracts;
 using Android.Content;
 using Android.Support.V4.Content;
 

@@ -2,7 +2,6 @@ using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Dtos.HealthHelp;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Business.Models.Account;
-using ZalvaVel.Droid.ViewModels.Base;
 
 namespace ZalvaVel.Droid.ViewModels.Health
 {

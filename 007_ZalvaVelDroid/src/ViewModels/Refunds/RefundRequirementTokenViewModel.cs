@@ -2,7 +2,6 @@ using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Dtos.ClaimService;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Business.Models.Refunds;
-using ZalvaVel.Droid.ViewModels.Base;
 
 namespace ZalvaVel.Droid.ViewModels.Refunds
 {

@@ -1,6 +1,5 @@
 using ZalvaVel.Core.Business.Models.Refunds;
 using ZalvaVel.Core.Business.Dtos.Base;
-using ZalvaVel.Droid.ViewModels.Base;
 using ZalvaVel.Core.Business.Managers;
 namespace ZalvaVel.Droid.ViewModels.Refunds
 {

@@ -3,9 +3,9 @@ namespace ZalvaVel.Droid.Models.Enumerations
     /// <summary>
     /// Item kinds in a movements list.
     /// </summary>
-    public enum MovementsEnum
+    public enum MovementAdapterViewType
     {
-        Movement = 0,
-        ButtonSpace = 1
+        Movements = 0,
+        Space = 1
     }
 }
