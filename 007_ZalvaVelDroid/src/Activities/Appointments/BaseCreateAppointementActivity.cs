@@ -352,7 +352,7 @@ namespace ZalvaVel.Droid.Activities.Appointments
             var serviceId = nl.RetrieveHealthService();
             // The saved service id is matched by Id. A missing or unknown id keeps the first
             // service.
-            if(!string.IsNullOrEmpty(serviceId) && AppointmentModel.Headquarter.ServicesList?.FirstOrDefault(x => x.Id == serviceId) is Service service)
+            if(!string.IsNullOrEmpty(serviceId) && AppointmentModel.Headquarter.ServicesList?.FirstOrDefault(x => x.Id == serviceId) is Core.Business.Dtos.Service service)
             {
                 AppointmentModel.Service = service;
             }
