@@ -48,8 +48,7 @@ namespace ZalvaVel.Droid.Activities.Health
             AXATrackingEvents.StartTransaction("WAITURGENCYTRANSACTION");
             Title = MenuStrings.HealthWaitingTimeTitle;
             tabs.SetTabTextColors(ContextCompat.GetColor(this, Resource.Color.arapawa), ContextCompat.GetColor(this, Resource.Color.emerald));
-            // Tabs and pager stay hidden behind the progress state until data arrives; only the
-            // tabs are made visible again afterwards.
+            // Tabs and pager stay hidden behind the progress state until data arrives.
             tabs.Visibility = ViewStates.Gone;
             pager.Visibility = ViewStates.Gone;
             stateLayout.ShowProgress();
@@ -106,6 +105,7 @@ namespace ZalvaVel.Droid.Activities.Health
                 }
             });
             tabs.Visibility = ViewStates.Visible;
+            pager.Visibility = ViewStates.Visible;
             stateLayout.ShowContent();
         }
     }

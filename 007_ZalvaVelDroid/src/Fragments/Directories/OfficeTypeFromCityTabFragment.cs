@@ -51,7 +51,7 @@ namespace ZalvaVel.Droid.Fragments.Directories
             if (string.IsNullOrEmpty(number))
                 return;
             var extras = new Bundle();
-            extras.PutString(SharedKeys.PhoneNumberKey, office.Indicative + number);
+            extras.PutString(SharedKeys.PhoneNumberKey, number);
             intentHelper.Navigate(ActionType.Call, extras: extras);
         }
 

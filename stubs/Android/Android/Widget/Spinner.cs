@@ -1,6 +1,6 @@
 // Stand-in for android.widget.Spinner: a drop-down choice. It shows the selected item's view; SetSelection
 // picks an item (the host's way to choose) and ItemSelected is raised on the main loop, as on Android, also
-// for the first item once an adapter is set.
+// for the first item once an adapter is set or its data first holds an item.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -69,6 +69,10 @@ namespace Android.Widget
 
         internal override void Populate()
         {
+            if (adapter != null && adapter.Count > 0 && SelectedItemPosition == InvalidPosition) {
+                SelectedItemPosition = 0;
+                Report();
+            }
             RemoveAllViews();
             if (adapter != null && SelectedItemPosition >= 0 && SelectedItemPosition < adapter.Count)
                 AddView(adapter.GetView(SelectedItemPosition, null, this));
