@@ -22,7 +22,6 @@ namespace ZalvaVel.Droid.Activities.Appointments
         {
             base.OnCreate(savedInstanceState);
             GoogleAnalytics.TrackAppPage(GoogleAnalyticsStrings.AppointmentFamilyGroup);
-            InitFamilyGroupViewModel();
         }
 
         protected override void InitFamilyGroupViewModel()

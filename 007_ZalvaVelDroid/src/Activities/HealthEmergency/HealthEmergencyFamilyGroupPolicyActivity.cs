@@ -27,7 +27,6 @@ namespace ZalvaVel.Droid.Activities.HealthEmergency
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
-            InitFamilyGroupViewModel();
         }
 
         protected override void ConfigOnBackPressed()

@@ -1,6 +1,6 @@
 // Stand-in for Java.Interop.JniPeerMembers.JniInstanceMethods: constructors make a Java instance of the
-// class; method calls run no Java code and answer with the default value of their return type (for an
-// object, a new instance of its class: see JniHandles.NewResult).
+// class; method calls run no Java code (but the members of JavaCode) and answer with the default value of
+// their return type (for an object, a new instance of its class: see JniHandles.NewResult).
 using System;
 using Android.Runtime;
 
@@ -24,16 +24,17 @@ namespace Java.Interop
                 return new JniObjectReference(JniHandles.NewObject(className), JniObjectReferenceType.Local);
             }
 
-            static JniObjectReference Result(string encodedMember)
+            unsafe JniObjectReference Result(string encodedMember, IJavaPeerable self = null, JniArgumentValue* parameters = null)
             {
-                return new JniObjectReference(JniHandles.NewResult(encodedMember), JniObjectReferenceType.Local);
+                return new JniObjectReference(JavaCode.TryInvoke(members, encodedMember, self, parameters, out var result) ? result
+                    : JniHandles.NewResult(encodedMember), JniObjectReferenceType.Local);
             }
 
             public unsafe void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters)
             {
             }
 
-            public unsafe void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
+            public unsafe void InvokeVirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaCode.TryInvoke(members, encodedMember, self, parameters, out _);
 
             public unsafe bool InvokeVirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default(bool);
 
@@ -51,9 +52,9 @@ namespace Java.Interop
 
             public unsafe double InvokeVirtualDoubleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default(double);
 
-            public unsafe JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Result(encodedMember);
+            public unsafe JniObjectReference InvokeVirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Result(encodedMember, self, parameters);
 
-            public unsafe void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
+            public unsafe void InvokeAbstractVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaCode.TryInvoke(members, encodedMember, self, parameters, out _);
 
             public unsafe bool InvokeAbstractBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default(bool);
 
@@ -71,9 +72,9 @@ namespace Java.Interop
 
             public unsafe double InvokeAbstractDoubleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default(double);
 
-            public unsafe JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Result(encodedMember);
+            public unsafe JniObjectReference InvokeAbstractObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Result(encodedMember, self, parameters);
 
-            public unsafe void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) { }
+            public unsafe void InvokeNonvirtualVoidMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => JavaCode.TryInvoke(members, encodedMember, self, parameters, out _);
 
             public unsafe bool InvokeNonvirtualBooleanMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default(bool);
 
@@ -91,7 +92,7 @@ namespace Java.Interop
 
             public unsafe double InvokeNonvirtualDoubleMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => default(double);
 
-            public unsafe JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Result(encodedMember);
+            public unsafe JniObjectReference InvokeNonvirtualObjectMethod(string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) => Result(encodedMember, self, parameters);
         }
     }
 }

@@ -1,5 +1,6 @@
-// Stand-in for Java.Interop.JniPeerMembers.JniStaticMethods: static calls run no Java code and answer with
-// the default value of their return type (for an object, a new instance of its class: see JniHandles.NewResult).
+// Stand-in for Java.Interop.JniPeerMembers.JniStaticMethods: static calls run no Java code (but the members of
+// JavaCode) and answer with the default value of their return type (for an object, a new instance of its class:
+// see JniHandles.NewResult).
 using Android.Runtime;
 
 namespace Java.Interop
@@ -15,7 +16,7 @@ namespace Java.Interop
                 this.members = members;
             }
 
-            public unsafe void InvokeVoidMethod(string encodedMember, JniArgumentValue* parameters) { }
+            public unsafe void InvokeVoidMethod(string encodedMember, JniArgumentValue* parameters) => JavaCode.TryInvoke(members, encodedMember, null, parameters, out _);
 
             public unsafe bool InvokeBooleanMethod(string encodedMember, JniArgumentValue* parameters) => default(bool);
 
@@ -34,7 +35,8 @@ namespace Java.Interop
             public unsafe double InvokeDoubleMethod(string encodedMember, JniArgumentValue* parameters) => default(double);
 
             public unsafe JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters)
-                => new JniObjectReference(JniHandles.NewResult(encodedMember), JniObjectReferenceType.Local);
+                => new JniObjectReference(JavaCode.TryInvoke(members, encodedMember, null, parameters, out var result) ? result
+                    : JniHandles.NewResult(encodedMember), JniObjectReferenceType.Local);
         }
     }
 }
