@@ -16,7 +16,8 @@ namespace ZalvaVel.Droid
         {
             public const int center = 0x7f010010;
             public const int iconColor = 0x7f010011;
-            public const int menu = 0x7f010013;
+            public const int lottie_autoPlay = 0x7f010013;
+            public const int menu = 0x7f010014;
             public const int selectableItemBackground = 0x7f010012;
             public const int stl_confirmationImage = 0x7f01000f;
             public const int stl_confirmationLayout = 0x7f010004;

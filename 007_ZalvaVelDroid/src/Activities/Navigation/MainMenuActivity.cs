@@ -156,7 +156,7 @@ namespace ZalvaVel.Droid.Activities.Navigation
             else if (requestCode == gpsPermissionsRequestCode && resultCode == Result.Canceled)
             {
                 userAllowedZendrive = false;
-                GoogleAnalytics.TrackAppEvent(Permissions, NotNow, ActivateGPSLater);
+                GoogleAnalytics.TrackAppEvent(Permissions, GoogleAnalyticsStrings.NotNow, ActivateGPSLater);
                 SendUserPermissionChoice(false);
                 CheckPreHomeConfig();
             }else if(requestCode == preHomeViewRequestCode)

@@ -7,6 +7,7 @@ using ZalvaVel.Droid.Activities.HomeAssistance;
 using ZalvaVel.Droid.Models;
 using ZalvaVel.Droid.Models.Enumerations;
 using ZalvaVel.Droid.Models.Navigation;
+using Type = ZalvaVel.Core.Business.Enumerations.QuestionType;
 
 namespace ZalvaVel.Droid.Factories.Menu
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Globalization;
 
 using Android.App;
+using Android.Content;
 using Android.OS;
 using Android.Support.V4.App;
 using Android.Support.V7.Widget;
