@@ -198,8 +198,9 @@ namespace Backend
                 var number = new string(((string)c.Need("numeroTarjeta")).Where(char.IsDigit).ToArray());
                 var franchise = c.Session.First("franchises", x => number.Length == (int)x["longitud"] && x["bines"].Any(b => number.StartsWith((string)b["bin"])))
                     ?? throw Call.Fail(400, "La tarjeta no es de una franquicia admitida");
-                var expiration = ((string)c.Need("expiracion")).Split('/');
-                if (expiration.Length != 2 || !int.TryParse(expiration[0], out var month) || !int.TryParse(expiration[1], out var year) || month < 1 || month > 12
+                // MMYY as the app sends it (MM/YY also taken).
+                var expiration = ((string)c.Need("expiracion")).Replace("/", string.Empty);
+                if (expiration.Length != 4 || !int.TryParse(expiration[..2], out var month) || !int.TryParse(expiration[2..], out var year) || month < 1 || month > 12
                     || new DateTime(2000 + year % 100, month, 1).AddMonths(1) <= DateTime.Today)
                 {
                     throw Call.Fail(400, "La fecha de vencimiento no es válida o la tarjeta está vencida");
