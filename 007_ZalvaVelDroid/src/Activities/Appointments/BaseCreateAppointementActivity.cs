@@ -15,7 +15,6 @@ using ZalvaVel.Core.Business.Exceptions;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Business.Models.Appointments;
 using ZalvaVel.Core.Resources;
-using ZalvaVel.Droid.Commons;
 using ZalvaVel.Droid.Fragments.Specialized;
 using ZalvaVel.Droid.Models;
 using ZalvaVel.Droid.Models.Enumerations;
@@ -353,7 +352,7 @@ namespace ZalvaVel.Droid.Activities.Appointments
             var serviceId = nl.RetrieveHealthService();
             // The saved service id is matched by Id. A missing or unknown id keeps the first
             // service.
-            if(!string.IsNullOrEmpty(serviceId) && AppointmentModel.Headquarter.ServicesList?.FirstOrDefault(x => x.Id == serviceId) is Service service)
+            if(!string.IsNullOrEmpty(serviceId) && AppointmentModel.Headquarter.ServicesList?.FirstOrDefault(x => x.Id == serviceId) is Core.Business.Dtos.Service service)
             {
                 AppointmentModel.Service = service;
             }
