@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using Android.App;
@@ -11,8 +12,10 @@ using Android.Widget;
 using Activity = Android.App.Activity;
 using Ninject.Modules;
 using ZalvaVel.Core.Business.Contracts.Platform;
+using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Droid;
 using ZalvaVel.Droid.DependencyInjection.Implementations;
+using ZalvaVel.Tests.Backend;
 
 namespace ZalvaVel.Tests.Money
 {
@@ -25,10 +28,30 @@ namespace ZalvaVel.Tests.Money
     {
         private static readonly IDisposable requests = DiagnosticListener.AllListeners.Subscribe(new Requests());
         private static readonly Lazy<Application> app = new Lazy<Application>(() => AppHost.Start(typeof(App).Assembly));
+        private static CultureInfo mainCulture, mainUICulture;
+
+        /// <summary>
+        /// The user's session, made by the login job's manager (as the login screen makes it), with the profile that
+        /// the screens read (the holder's name on an account inscription, for one).
+        /// </summary>
+        public static void SignIn(string documentNumber, string password)
+        {
+            var profile = BackendFixture.Device.CachedProfile;
+            if (profile?.DocumentNumber != documentNumber || profile.FullName == null)
+                Xunit.Assert.Null(new AuthenticationManager().Login("CC", documentNumber, password).Exception);
+        }
 
         public static Activity Open(Type activity, Bundle extras = null)
         {
             var context = app.Value;
+            // The test's thread is the app's main thread from here on, with the culture the app gave that thread.
+            if (mainCulture == null)
+            {
+                mainCulture = CultureInfo.CurrentCulture;
+                mainUICulture = CultureInfo.CurrentUICulture;
+            }
+            CultureInfo.CurrentCulture = mainCulture;
+            CultureInfo.CurrentUICulture = mainUICulture;
             var intent = new Intent(context, activity).AddFlags(ActivityFlags.NewTask | ActivityFlags.ClearTask);
             if (extras != null)
                 intent.PutExtras(extras);
@@ -45,8 +68,7 @@ namespace ZalvaVel.Tests.Money
         /// </summary>
         public static void Click(string idOrText)
         {
-            var view = AppHost.FindView(idOrText) ?? Showing(AppHost.Windows.Reverse().Append(AppHost.CurrentActivity.Window.DecorView), idOrText)
-                ?? throw new InvalidOperationException("Nothing shows " + idOrText + " on\n" + AppHost.Dump());
+            var view = AppHost.FindView(idOrText) ?? Showing(idOrText);
             while (!view.HasOnClickListeners && !(view is ICheckable) && view.Parent is View parent)
                 view = parent;
             view.PerformClick();
@@ -70,6 +92,12 @@ namespace ZalvaVel.Tests.Money
             row.PerformClick();
             Settle();
         }
+
+        /// <summary>
+        /// The visible view that shows this text, in the top window first.
+        /// </summary>
+        public static View Showing(string text) => Showing(AppHost.Windows.Reverse().Append(AppHost.CurrentActivity.Window.DecorView), text)
+            ?? throw new InvalidOperationException("Nothing shows " + text + " on\n" + AppHost.Dump());
 
         private static View Showing(IEnumerable<View> views, string text)
         {
