@@ -16,6 +16,7 @@ using ZalvaVel.Core.Resources;
 using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Enumerations;
+using ZalvaVel.Core.Business.Helpers;
 using ZalvaVel.Core.Business.Models;
 using ZalvaVel.Core.Business.Models.HomeAssistance;
 using ZalvaVel.Droid.Activities.HomeAssistance;
@@ -327,7 +328,7 @@ namespace ZalvaVel.Droid.Activities
                 return;
             }
             confirmationBottomSheet = ConfirmationBottomSheetFragment.NewInstance(string.Format(HomeAssistanceStrings.CreateServiceConfirmationTitle, title),
-            MessageHelper.GetHomeAssistanceConfirmationMessage(serviceModel), CommonStrings.Confirm);
+            new MessageHelper().GetHomeAssistanceConfirmationMessage(serviceModel), CommonStrings.Confirm);
             confirmationBottomSheet.OnPositiveButton += ConfirmationBottomSheet_OnPositiveButton;
             confirmationBottomSheet.Show(SupportFragmentManager, null);
         }

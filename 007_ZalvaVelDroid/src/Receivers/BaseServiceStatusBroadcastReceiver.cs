@@ -7,7 +7,6 @@ using ZalvaVel.Core.Business.Models.Assistance;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Activities.Confirmations;
 using ZalvaVel.Droid.Activities.Navigation;
-using ZalvaVel.Droid.Extensions;
 using ZalvaVel.Droid.Helpers;
 using ZalvaVel.Droid.Models.Enumerations;
 using ZalvaVel.Droid.Models.Navigation;

@@ -1,11 +1,9 @@
 using Android.App;
 using Android.Content;
-using ZalvaVel.Core.Extensions;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Activities.Assistance;
 using ZalvaVel.Droid.Activities.Confirmations;
 using ZalvaVel.Droid.Activities.Navigation;
-using ZalvaVel.Droid.Extensions;
 using ZalvaVel.Droid.Helpers;
 using ZalvaVel.Droid.Models.Enumerations;
 using ZalvaVel.Droid.Models.Navigation;

@@ -13,7 +13,6 @@ using ZalvaVel.Core.Business.Models;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Adapters.Assistance;
 using ZalvaVel.Droid.Fragments.Assistance;
-using ZalvaVel.Droid.Models.Bundle;
 
 namespace ZalvaVel.Droid.Activities.Assistance
 {

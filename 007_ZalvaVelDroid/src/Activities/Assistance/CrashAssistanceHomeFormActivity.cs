@@ -5,14 +5,9 @@ using Android.Locations;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using ZalvaVel.Core.Business.Dtos.Requests.CrashServiceRequest;
-using ZalvaVel.Core.Business.Models.CrashService;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Activities.Assistance.Base;
 using ZalvaVel.Droid.Activities.Navigation;
-using ZalvaVel.Droid.Dialog;
-using ZalvaVel.Droid.Extensions;
-using ZalvaVel.Droid.ViewModels.Assistance.HomeAssistance;
 
 namespace ZalvaVel.Droid.Activities.Assistance
 {

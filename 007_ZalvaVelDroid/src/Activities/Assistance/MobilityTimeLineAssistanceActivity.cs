@@ -6,7 +6,6 @@ using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Business.Models.Mobility;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Activities.Assistance.ServiceDetail;
-using ZalvaVel.Droid.Activities.Base;
 
 namespace ZalvaVel.Droid.Activities.Assistance
 {

@@ -14,11 +14,9 @@ using ZalvaVel.Core.Resources;
 using ZalvaVel.Core.Business.Dtos.InsuranceService;
 using ZalvaVel.Droid.Models.Enumerations;
 using ZalvaVel.Core.Business.Models.Policy;
-using ZalvaVel.Droid.ObservableViewModel.EventArgs;
 using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Helpers;
 using ZalvaVel.Droid.CustomComponents.UI;
-using ZalvaVel.Droid.Extensions;
 using ZalvaVel.Droid.Fragments.BottomSheet;
 using ZalvaVel.Droid.Helpers;
 using ZalvaVel.Droid.Models.Navigation;
@@ -76,6 +74,8 @@ namespace ZalvaVel.Droid.Activities.Policy
         /// requested on 14/03 shows 15/03.
         /// </summary>
         private const int oneDay = 1;
+
+        private Core.Business.Managers.PreferenceManager sessionManagerHelper => helper;
 
         #endregion
 

@@ -12,8 +12,6 @@ using ZalvaVel.Droid.Adapters;
 using ZalvaVel.Droid.Adapters.Policy;
 using ZalvaVel.Droid.Fragments.BottomSheet;
 using ZalvaVel.Droid.Models;
-using ZalvaVel.Droid.Utilities.StateLayout.Error;
-using ZalvaVel.Droid.Utilities.StateLayout.ErrorApi;
 using ZalvaVel.Droid.ViewModels.Policy;
 using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Dtos.InsuranceService;

@@ -5,8 +5,6 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using ZalvaVel.Core.Business.Enumerations;
 using ZalvaVel.Core.Business.Models;
-using ZalvaVel.Core.ViewModels;
-using ZalvaVel.Droid.Commons.Extensions;
 
 namespace ZalvaVel.Droid.Adapters.Assistance
 {

@@ -1,7 +1,6 @@
 using Android.Support.V7.Widget;
 using Android.Views;
 using ZalvaVel.Core.Business.Models;
-using ZalvaVel.Core.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Linq;

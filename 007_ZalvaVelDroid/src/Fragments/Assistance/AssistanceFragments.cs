@@ -30,7 +30,6 @@ using ZalvaVel.Droid.Fragments.BottomSheet;
 using ZalvaVel.Droid.Utilities.StateLayout.View;
 using ZalvaVel.Droid.Models.Contracts;
 using ZalvaVel.Droid.ViewModels.Assistance;
-using ZalvaVel.Droid.Utilities.PullRefresh;
 
 using Android.Gms.Maps;
 using Android.Gms.Maps.Model;

@@ -1,5 +1,4 @@
 using Android.OS;
-using ZalvaVel.Droid.Adapters.Generic;
 using ZalvaVel.Droid.Models;
 using ZalvaVel.Droid.Models.Enumerations;
 using ZalvaVel.Core.Resources;

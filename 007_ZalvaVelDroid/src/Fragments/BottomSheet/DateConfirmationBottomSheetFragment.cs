@@ -7,12 +7,9 @@ using Android.Support.V7.Widget;
 using Android.Widget;
 using Android.Support.Design.Widget;
 using ZalvaVel.Droid.ObservableViewModel;
-using ZalvaVel.Droid.Adapters.Specialized;
 using Android.OS;
-using ZalvaVel.Droid.ViewModels.Search;
 using ZalvaVel.Core.Resources;
 
-using ZalvaVel.Core.Transversal.Exceptions;
 using ZalvaVel.Droid.ViewModels.Sync;
 using Android.Gms.Common;
 using Android.Gms.Location;
@@ -170,7 +167,7 @@ namespace ZalvaVel.Droid.Fragments.BottomSheet
         {
             // Dates before now cannot be picked; the default maximum date is passed as maxDate.
             datePickerDialog = DateDialogFragment.NewInstance(maxDate: default(DateTime),
-                minDate: DateTime.Now, preSelectedDate: date);
+                minDate: DateTime.Now, currentDate: date);
             datePickerDialog.OnSelectedDate += OnDateSet;
             datePickerDialog.Show(Activity.SupportFragmentManager, "DatePickerDialog");
         }

@@ -1,5 +1,4 @@
 using System;
-using ZalvaVel.Droid.Adapters.Generic;
 using System.Collections.Generic;
 using System.Linq;
 using ZalvaVel.Droid.Models;
@@ -7,7 +6,6 @@ using ZalvaVel.Droid.Models.Enumerations;
 using ZalvaVel.Core.Resources;
 using Android.Support.V4.App;
 using Android.OS;
-using ZalvaVel.Core.Utilities;
 
 namespace ZalvaVel.Droid.Fragments.BottomSheet
 {

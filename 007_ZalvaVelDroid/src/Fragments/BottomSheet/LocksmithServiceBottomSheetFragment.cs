@@ -1,10 +1,10 @@
 using Android.OS;
 using ZalvaVel.Droid.Activities;
-using ZalvaVel.Droid.Fragments.ContainerFragments;
 using ZalvaVel.Droid.Helpers;
 using ZalvaVel.Droid.Models;
 using ZalvaVel.Droid.Models.Enumerations;
 using ZalvaVel.Core.Resources;
+using ZalvaVel.Core.Business.Enumerations;
 
 namespace ZalvaVel.Droid.Fragments.BottomSheet
 {

@@ -1,4 +1,3 @@
-using ZalvaVel.Droid.Adapters.Generic;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Helpers;
 

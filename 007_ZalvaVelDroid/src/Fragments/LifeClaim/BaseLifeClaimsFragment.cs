@@ -12,7 +12,6 @@ using ZalvaVel.Droid.Activities.LifeClaims;
 using ZalvaVel.Droid.Adapters.LifeClaims;
 using ZalvaVel.Droid.CustomComponents.UI;
 using ZalvaVel.Droid.Models.Enumerations;
-using ZalvaVel.Droid.Utilities.EntryValidators;
 using ZalvaVel.Droid.Utilities.StateLayout.View;
 using System;
 using System.Collections.Generic;

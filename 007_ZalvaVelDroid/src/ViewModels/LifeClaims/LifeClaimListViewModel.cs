@@ -2,7 +2,6 @@ using Java.Net;
 using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Business.Models.Health;
-using ZalvaVel.Droid.ViewModels.Base;
 
 namespace ZalvaVel.Droid.ViewModels.LifeClaims
 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ZalvaVel.Droid.ViewModels.Base;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Models.Policy;

@@ -1,4 +1,3 @@
-using ZalvaVel.Droid.ViewModels.Base;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Models.Policy;

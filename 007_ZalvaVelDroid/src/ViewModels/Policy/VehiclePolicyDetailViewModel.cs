@@ -2,7 +2,6 @@ using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Dtos.InsuranceService;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Business.Models.Policy;
-using ZalvaVel.Droid.ViewModels.Base;
 
 namespace ZalvaVel.Droid.ViewModels.Policy
 {

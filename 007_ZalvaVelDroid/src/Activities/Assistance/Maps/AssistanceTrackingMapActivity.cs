@@ -14,7 +14,6 @@ using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Business.Models.Mobility;
 using ZalvaVel.Core.Resources;
-using ZalvaVel.Droid.Activities.Mobility;
 using ZalvaVel.Droid.CustomComponents.UI;
 using ZalvaVel.Droid.Models.Enumerations;
 using ZalvaVel.Droid.Models.Parcelables;
