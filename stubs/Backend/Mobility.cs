@@ -27,6 +27,7 @@ namespace Backend
             var mobility = routes.Under("apigw-appmovil/ohs-movilidad/");
             MapTelematics(routes, mobility);
             MapInspections(mobility);
+            MapFileStorage(routes.Under("s3/"));
             mobility.Post<bool>("correo/enviar", c =>
             {
                 if (!((string)c.Need("correo")).Contains('@'))
@@ -101,12 +102,13 @@ namespace Backend
                     Id = (string)expedient["uuid"],
                     CreationDate = (string)expedient["feSolicitud"],
                     UpdateDate = (string)(expedient["feActualizacion"] ?? expedient["feSolicitud"]),
-                    Status = (string)expedient["cdEstadoServicio"],
+                    // The request's own state: an expedient stands for it, so it was created.
+                    Status = "CREADO",
                     InsuredId = (string)expedient["dniAsegurado"],
                     Plate = (string)expedient["dsRiesgo"],
                     Message = "Servicio creado",
                     StatusCode = "0",
-                    CreatedService = new List<string> { (string)expedient["nmAsistencia"] }
+                    CreatedService = new List<string> { (string)expedient["dsServicio"] }
                 };
             });
             assistance.Get<AssistanceServiceStatusResponse>("especialista/estado/{id}", c =>
@@ -355,6 +357,41 @@ namespace Backend
         private static JObject Vehicle(Call c) =>
             c.Mine("vehicles").FirstOrDefault(x => (string)x["placa"] == c.Arg("plate") && (string)x["placaId"] == c.Arg("id"))
                 ?? throw Call.Fail(404, "El vehículo no tiene dispositivo asociado");
+
+        /// <summary>
+        /// The storage service the inspection's photos and videos go to (the S3 calls the app's storage client makes,
+        /// on a path-style address): an object put is kept by its bucket and key. A body the client sends in signed
+        /// chunks (aws-chunked) is kept as the bytes it carries.
+        /// </summary>
+        private static void MapFileStorage(Routes storage)
+        {
+            storage.Text("PUT", "{bucket}/{**key}", c =>
+            {
+                var bytes = (c.Header("x-amz-content-sha256") ?? string.Empty).StartsWith("STREAMING") ? Unchunk(c.Content) : c.Content;
+                c.Store.Add("storedObjects", new JObject { ["bucket"] = c.Arg("bucket"), ["key"] = c.Arg("key"), ["bytes"] = bytes.Length });
+                return string.Empty;
+            });
+        }
+
+        private static byte[] Unchunk(byte[] body)
+        {
+            var data = new System.IO.MemoryStream();
+            var at = 0;
+            while (at < body.Length)
+            {
+                var end = Array.IndexOf(body, (byte)'\n', at);
+                var size = Convert.ToInt32(System.Text.Encoding.ASCII.GetString(body, at, end - at).Split(';')[0].Trim(), 16);
+                if (size == 0)
+                {
+                    break;
+                }
+
+                data.Write(body, end + 1, size);
+                at = end + 1 + size + 2;
+            }
+
+            return data.ToArray();
+        }
 
         private static void MapInspections(Routes mobility)
         {

@@ -25,7 +25,8 @@ namespace ZalvaVel.Core.DataAccess.Resources
             { "GeocodeAddressAppend", "address={0}" },
             { "GeocodeLatLongAppend", "latlng={0}" },
             { "GeocodingToken", string.Empty },
-            { "GeolocationToken", string.Empty }
+            { "GeolocationToken", string.Empty },
+            { "SimpleStorageServiceURL", "~/s3" }
         };
 
         public override string BaseURL => ApiUrl;
