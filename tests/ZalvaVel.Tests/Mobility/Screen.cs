@@ -91,6 +91,32 @@ namespace ZalvaVel.Tests.Mobility
         /// </summary>
         public static string Shown => AppHost.Dump();
 
+        /// <summary>
+        /// Runs the app until that screen is on top (work a background service does takes a while).
+        /// </summary>
+        public static void WaitFor(Type activity)
+        {
+            var clock = Stopwatch.StartNew();
+            while (AppHost.CurrentActivity?.GetType() != activity && clock.ElapsedMilliseconds < 20000)
+            {
+                Thread.Sleep(100);
+                Settle();
+            }
+        }
+
+        /// <summary>
+        /// Runs the app while work started off the main loop (an upload...) may still post to it.
+        /// </summary>
+        public static void WaitForIdleWork(int millis = 3000)
+        {
+            var clock = Stopwatch.StartNew();
+            while (clock.ElapsedMilliseconds < millis)
+            {
+                Thread.Sleep(100);
+                Settle();
+            }
+        }
+
         public static void Settle()
         {
             var clock = Stopwatch.StartNew();

@@ -1,0 +1,61 @@
+using System.Linq;
+using Android.App;
+using Android.OS;
+using Android.Widget;
+using Xunit;
+using ZalvaVel.Core.Business.Enumerations;
+using ZalvaVel.Core.Business.Managers;
+using ZalvaVel.Core.Resources;
+using ZalvaVel.Droid.Activities;
+using ZalvaVel.Droid.Activities.Confirmations;
+using ZalvaVel.Tests.Backend;
+
+namespace ZalvaVel.Tests.Mobility
+{
+    [Collection("Backend")]
+    public class AssistanceTests
+    {
+        public AssistanceTests(BackendFixture backend)
+        {
+            backend.SignIn();
+        }
+
+        [Fact]
+        public void HomeAssistance_RequestedFromTheForm_IsCreated_AndTheResultSaysSo()
+        {
+            var extras = new Bundle();
+            extras.PutInt(SharedKeys.QuestionTypeTag, (int)QuestionType.Plumbing);
+            Screen.Open(typeof(HomeAssistanceFormActivity), extras);
+            Assert.Contains("¿El daño afecta a un vecino?", Screen.Shown);
+
+            Screen.Type("referenceInp", "Portería principal");
+            Screen.Type("userPhoneInp", "3001234567");
+            Screen.Click("switchButton");
+            Screen.Click("buttonAccept");
+            Screen.Click("Confirmar");
+            Screen.WaitFor(typeof(DefaultActionConfirmationActivity));
+
+            Assert.Contains("Se ha creado el servicio de plomeria", Screen.Shown);
+            Assert.Contains("img=home_assistance_created", Screen.Shown);
+            var manager = new HomeAssistanceManager();
+            var created = Assert.Single(manager.FetchRecentServices().Data);
+            // Cancelled, so other tests of this user find no pending home service.
+            Assert.True(manager.CancelAssistanceService(created.AssistanceId, "1").Data);
+        }
+
+        [Fact]
+        public void HomeAssistance_WithAQuestionUnanswered_IsNotSent()
+        {
+            var extras = new Bundle();
+            extras.PutInt(SharedKeys.QuestionTypeTag, (int)QuestionType.Plumbing);
+            Screen.Open(typeof(HomeAssistanceFormActivity), extras);
+
+            Screen.Type("referenceInp", "Portería principal");
+            Screen.Type("userPhoneInp", "3001234567");
+            Screen.Click("buttonAccept");
+
+            Assert.Contains(ValidationStrings.FormQuestionsRequired, AppHost.LastToast);
+            Assert.IsType<HomeAssistanceFormActivity>(AppHost.CurrentActivity);
+        }
+    }
+}

@@ -1,0 +1,61 @@
+using System.IO;
+using System.Linq;
+using Android.App;
+using Android.OS;
+using Newtonsoft.Json;
+using Xunit;
+using ZalvaVel.Core.Business.Enumerations;
+using ZalvaVel.Core.Business.Managers;
+using ZalvaVel.Core.Business.Models.OnlineInspection;
+using ZalvaVel.Core.Resources;
+using ZalvaVel.Droid.Activities.OnlineInspection;
+using ZalvaVel.Tests.Backend;
+
+namespace ZalvaVel.Tests.Mobility
+{
+    [Collection("Backend")]
+    public class OnlineInspectionTests
+    {
+        private static readonly OnlineInspectionModel Inspection = new OnlineInspectionModel { Sequence = "880011", Plate = "KLM234", DocumentNumber = BackendFixture.Laura };
+
+        public OnlineInspectionTests(BackendFixture backend)
+        {
+            backend.SignIn();
+        }
+
+        [Fact]
+        public void LicensePhoto_TakenWithTheCamera_IsStoredAndMarkedLoaded()
+        {
+            OpenLicenseStep();
+
+            Screen.Pick("photosList", 0);
+            var capture = AppHost.ExternalIntents.Last();
+            Assert.Equal(Android.Provider.MediaStore.ActionImageCapture, capture.Action);
+            File.WriteAllBytes(Path.Combine(AppHost.Application.GetExternalFilesDir(null).AbsolutePath, "myphoto.jpg"), new byte[] { 1, 2, 3 });
+            AppHost.AnswerExternal(Result.Ok);
+            Screen.WaitForIdleWork();
+
+            // The photo went through the storage service before it was registered with the inspection.
+            var template = new OnlineInspectionManager().FetchPhotosTemplate(Inspection.Sequence, OnlineInspectionPhotoTemplateType.License).Data;
+            Assert.True(template.First().IsLoadedImage);
+        }
+
+        [Fact]
+        public void Continue_WithASlotEmpty_StaysOnTheStep()
+        {
+            OpenLicenseStep();
+
+            Screen.Click("accept");
+
+            Assert.Equal(OnlineInspectionStrings.LicenseMessage, AppHost.LastToast);
+            Assert.IsType<UploadLicensePhotosActivity>(AppHost.CurrentActivity);
+        }
+
+        private static void OpenLicenseStep()
+        {
+            var extras = new Bundle();
+            extras.PutString(SharedKeys.OnlineInspection, JsonConvert.SerializeObject(Inspection));
+            Screen.Open(typeof(UploadLicensePhotosActivity), extras);
+        }
+    }
+}
