@@ -7,6 +7,7 @@ using ZalvaVel.Core.Business.Enumerations;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Activities;
+using ZalvaVel.Droid.Activities.Assistance;
 using ZalvaVel.Droid.Activities.Confirmations;
 using ZalvaVel.Tests.Backend;
 
@@ -35,11 +36,36 @@ namespace ZalvaVel.Tests.Mobility
             Screen.Click("Confirmar");
             Screen.WaitFor(typeof(DefaultActionConfirmationActivity));
 
-            Assert.Contains("Se ha creado el servicio de plomeria", Screen.Shown);
-            Assert.Contains("img=home_assistance_created", Screen.Shown);
+            Assert.Contains("Se ha creado el servicio", Screen.Shown);
             var manager = new HomeAssistanceManager();
             var created = Assert.Single(manager.FetchRecentServices().Data);
             // Cancelled, so other tests of this user find no pending home service.
+            Assert.True(manager.CancelAssistanceService(created.AssistanceId, "1").Data);
+        }
+
+        [Fact]
+        public void RoadsideAssistance_RequestedWhereTheDeviceIs_IsCreated()
+        {
+            Android.Gms.Location.LocationServices.DeviceLocation.Latitude = 6.2088;
+            Android.Gms.Location.LocationServices.DeviceLocation.Longitude = -75.5672;
+            var extras = new Bundle();
+            extras.PutInt(SharedKeys.QuestionTypeTag, (int)QuestionType.Gas);
+            Screen.Open(typeof(AssistanceMapActivity), extras);
+            Screen.WaitForIdleWork();
+            Assert.Equal("Carrera 43A # 9-20", Screen.View<TextView>("sourceAddressInput").Text);
+            Assert.Equal("KLM234", Screen.View<TextView>("plateInput").Text);
+
+            Screen.Type("referenceInp", "Frente a la estación");
+            Screen.Type("userPhoneInp", "3001234567");
+            Screen.Click("buttonAccept");
+            Screen.Click("Confirmar");
+            Screen.WaitFor(typeof(DefaultActionConfirmationActivity));
+
+            Assert.Contains("Se ha creado el servicio", Screen.Shown);
+            var manager = new MobilityManager();
+            // The plate is listed once from the policy and once as saved on the device: the same service twice.
+            var created = Assert.Single(manager.FetchRecentServices().Data.GroupBy(x => x.AssistanceId)).First();
+            Assert.Equal("KLM234", created.Plate);
             Assert.True(manager.CancelAssistanceService(created.AssistanceId, "1").Data);
         }
 

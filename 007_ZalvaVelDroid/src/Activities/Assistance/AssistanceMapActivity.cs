@@ -74,6 +74,9 @@ namespace ZalvaVel.Droid.Activities.Assistance
         [InjectView(Resource.Id.sourceAddressInput)]
         EditText sourceAddressInput;
 
+        [InjectView(Resource.Id.referenceInp)]
+        EditText referenceInp;
+
         [InjectView(Resource.Id.destinationAddressInput)]
         EditText destinationAddressInput;
 
@@ -131,6 +134,7 @@ namespace ZalvaVel.Droid.Activities.Assistance
         private void SetLabels()
         {
             sourceAddressInput.Hint = AssistanceStrings.ServiceLocation;
+            referenceInp.Hint = HomeAssistanceStrings.ReferencePointHint;
             destinationAddressInput.Hint = CommonStrings.Address;
             destinationAddressInput.Visibility = ViewStates.Gone;
             plateInput.Hint = MobilityStrings.Plate;
@@ -322,6 +326,10 @@ namespace ZalvaVel.Droid.Activities.Assistance
         protected void CompleteServiceModel()
         {
             serviceModel.SourceAddress = sourceAddress;
+            if (sourceAddress != null)
+            {
+                sourceAddress.Indication = referenceInp.Text.Trim();
+            }
             serviceModel.DestinationAddress = serviceModel.RequiresDestinationAddress ? destinationAddress : null;
             serviceModel.Risk = plateInput.Text.Trim().ToUpper();
             serviceModel.Phone = userPhoneInp.Text.Trim();
