@@ -7,6 +7,7 @@ using Android.Views;
 using Android.Widget;
 using Com.Lilarcor.Cheeseknife;
 using ZalvaVel.Core.Business.Dtos;
+using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Dtos.DriveBetter;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Adapters.DriveBetter;

@@ -13,6 +13,7 @@ using Com.Airbnb.Lottie.Value;
 using Com.Lilarcor.Cheeseknife;
 using Newtonsoft.Json;
 using ZalvaVel.Core.Business.Dtos;
+using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Dtos.DriveBetter;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Utilities.StateLayout.View;

@@ -4,6 +4,7 @@ using Android.Content.PM;
 using Android.OS;
 using Android.Views;
 using ZalvaVel.Core.Business.Dtos;
+using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Business.Models.Common;
 using ZalvaVel.Core.Resources;

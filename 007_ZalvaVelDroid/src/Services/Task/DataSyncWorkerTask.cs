@@ -1,9 +1,7 @@
 using Android.Views;
 using ZalvaVel.Core;
-using ZalvaVel.Core.Business.Contracts.Generic;
 using ZalvaVel.Core.Business.Contracts.Platform;
 using ZalvaVel.Core.Business.Enumerations;
-using ZalvaVel.Core.Data.Databases.Entities;
 using ZalvaVel.Droid.Activities;
 using ZalvaVel.Droid.ObservableViewModel;
 using ZalvaVel.Droid.ViewModels.Sync;

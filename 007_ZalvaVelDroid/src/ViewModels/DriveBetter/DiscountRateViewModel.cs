@@ -2,7 +2,6 @@ using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Dtos.DriveBetter;
 using ZalvaVel.Core.Business.Managers;
-using ZalvaVel.Droid.ViewModels.Base;
 
 namespace ZalvaVel.Droid.ViewModels.DriveBetter
 {

@@ -3,7 +3,6 @@ using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Business.Models.Timeline;
-using ZalvaVel.Droid.ViewModels.Base;
 
 namespace ZalvaVel.Droid.ViewModels.DriveBetter
 {
