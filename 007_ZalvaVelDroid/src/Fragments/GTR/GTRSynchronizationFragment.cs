@@ -89,7 +89,7 @@ namespace ZalvaVel.Droid.Fragments.GTR
             // InvalidCastException while attaching.
             gtrNavigationSave = (IGTRAccount)context;
             preferenceManager = new PreferenceManager();
-            fitnessActivitiesViewModel = GetViewModel(typeof(GTRFitnessActivitiesViewModel)) as GTRFitnessActivitiesViewModel;
+            fitnessActivitiesViewModel = ((Activities.BaseActivity)context).GetViewModel(typeof(GTRFitnessActivitiesViewModel)) as GTRFitnessActivitiesViewModel;
             GreenColor = new Color(ContextCompat.GetColor(context, Resource.Color.HealthIconColor));
         }
 

@@ -1,7 +1,7 @@
 // Stand-in for the Java side of the telemedicine SDK that part 004 binds (com.pager.sdk), as far as the app
 // drives it: setup succeeds; an auth code authenticates a session (an empty one fails), which stays the current
-// session; an encounter is open once shown; showing an encounter or the history hands back the intent of the
-// SDK's own screen, which is not part of the app.
+// session; the member's encounter is open once shown (it lives on the service, not in a session); showing an
+// encounter or the history hands back the intent of the SDK's own screen, which is not part of the app.
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -17,7 +17,7 @@ namespace Com.Pager.Sdk
         const string Sdk = "com/pager/sdk/";
         const string Failed = "(Lcom/pager/sdk/PagerException;)V";
 
-        static JavaInstance currentSession;
+        static JavaInstance currentSession, openEncounter;
 
         [ModuleInitializer]
         internal static void Register()
@@ -38,15 +38,14 @@ namespace Com.Pager.Sdk
                 currentSession == null ? IntPtr.Zero : JavaCode.Ref(currentSession));
 
             Implement("PagerSession", "currentEncounter.(Lcom/pager/sdk/EncounterCallback;)V", (self, args) => {
-                if (self.Fields.GetValueOrDefault("encounter") is JavaInstance encounter)
-                    JavaCode.CallBack(args[0], "onSuccess", "(Lcom/pager/sdk/Encounter;)V", encounter);
+                if (openEncounter != null)
+                    JavaCode.CallBack(args[0], "onSuccess", "(Lcom/pager/sdk/Encounter;)V", openEncounter);
                 else
                     JavaCode.CallBack(args[0], "onError", Failed, JavaCode.New(Sdk + "PagerException"));
             });
             Implement("PagerSession", "showEncounter.(Landroid/app/Activity;Lcom/pager/sdk/EncounterContext;Lcom/pager/sdk/RequestCallback;)V", (self, args) => {
-                var encounter = JavaCode.New(Sdk + "Encounter");
-                encounter.Fields["context"] = JniHandles.Get(args[1]);
-                self.Fields["encounter"] = encounter;
+                openEncounter = JavaCode.New(Sdk + "Encounter");
+                openEncounter.Fields["context"] = JniHandles.Get(args[1]);
                 JavaCode.CallBack(args[2], "onReady", "(Landroid/content/Intent;)V", Screen("presentation.encounter.EncounterActivity"));
             });
             Implement("PagerSession", "showEncounterHistory.(Landroid/app/Activity;Lcom/pager/sdk/RequestCallback;)V", (self, args) =>

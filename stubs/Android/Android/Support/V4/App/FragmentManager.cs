@@ -320,7 +320,7 @@ namespace Android.Support.V4.App
             while (f.State < target) {
                 switch (f.State) {
                 case FragmentManager.Initializing:
-                    f.OnAttach(Host);
+                    f.OnAttach((Android.Content.Context) Host);
                     f.OnCreate(f.SavedState);
                     f.State = FragmentManager.Created;
                     break;

@@ -1,0 +1,239 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using Android.App;
+using Android.Views;
+using Android.Widget;
+using Xunit;
+using ZalvaVel.Core.Business.Managers;
+using ZalvaVel.Core.Business.Models.Account;
+using ZalvaVel.Droid.Activities.Appointments;
+using ZalvaVel.Droid.Activities.Confirmations;
+using ZalvaVel.Droid.Activities.Directories;
+using ZalvaVel.Droid.Activities.Health;
+using ZalvaVel.Droid.Activities.HealthEmergency;
+using ZalvaVel.Droid.Activities.HealthHelp;
+using ZalvaVel.Droid.Activities.Navigation;
+using ZalvaVel.Droid.Activities.TestResult;
+using ZalvaVel.Tests.Backend;
+using Screen = ZalvaVel.Tests.Money.Screen;
+
+namespace ZalvaVel.Tests.Health
+{
+    /// <summary>
+    /// The health jobs, done on their screens by the user of the data file with a family group (Laura, with her
+    /// son Tomás).
+    /// </summary>
+    [Collection("Backend")]
+    public class HealthScreenTests
+    {
+        private static readonly HealthMember Laura = new HealthMember { DocumentType = "CC", DocumentNumber = BackendFixture.Laura };
+
+        public HealthScreenTests()
+        {
+            Screen.SignIn(BackendFixture.Laura, BackendFixture.LauraPassword);
+        }
+
+        [Fact]
+        public void Appointment_BookedInPerson_IsPending_AndAsksForTheCopayment()
+        {
+            Screen.Open(typeof(PendingAppointmentFamilyGroupActivity));
+            Assert.Equal(2, Rows("recyclerView"));
+            Screen.Click("Laura Gómez Restrepo");
+            Screen.Click("newAppointmentButton");
+            Screen.Click("Plan Complementario");
+            Until(() => Shows("searchButton"));
+            var service = Text("serviceValueText");
+            Screen.Click("searchButton");
+            Screen.Click("OK");
+            Until(() => Shows("recycler_calendar"));
+            var time = Text("start_time_text");
+            Screen.Pick("recycler_calendar", 0);
+            Screen.Click("Confirmar");
+
+            Assert.IsType<AppointmentPaymentConfirmationActivity>(AppHost.CurrentActivity);
+            Assert.StartsWith("Para confirmar tu cita debes pagar", Text("txtView_Subtitle"));
+            Assert.Contains(new HealthManager().FetchPendingAppointments(Laura).Data.Appointments,
+                x => x.Service.Name == service && DateTime.Parse(x.StartHour).ToString("t") == time);
+        }
+
+        [Fact]
+        public void Appointment_CancelledFromItsDetail_LeavesThePendingList()
+        {
+            var pending = new HealthManager().FetchPendingAppointments(Laura).Data.Appointments.OrderBy(x => x.Date).First();
+            Screen.Open(typeof(PendingAppointmentFamilyGroupActivity));
+            Screen.Click("Laura Gómez Restrepo");
+            Screen.Click(pending.Service.Name);
+            Assert.IsType<DetailAppointmentActivity>(AppHost.CurrentActivity);
+            Screen.Click("button_appointment_cancel");
+            Screen.Click("Aceptar");
+
+            Assert.IsType<PendingAppointmentsActivity>(AppHost.CurrentActivity);
+            var left = new HealthManager().FetchPendingAppointments(Laura).Data?.Appointments;
+            Assert.True(left == null || left.All(x => x.Code != pending.Code));
+        }
+
+        [Fact]
+        public void Appointment_OfVaccination_IsConfirmed_AndLeadsBackToTheHealthMenu()
+        {
+            Screen.Open(typeof(PendingAppointmentFamilyGroupActivity));
+            Screen.Click("Laura Gómez Restrepo");
+            Screen.Click("newAppointmentButton");
+            Screen.Click("Cita de vacunación");
+            Assert.IsType<VaccinationConfirmationActivity>(AppHost.CurrentActivity);
+            Screen.Click("btn_Possitive");
+
+            Assert.IsType<HealthMenuActivity>(AppHost.CurrentActivity);
+        }
+
+        [Fact]
+        public void VirtualCare_Chat_OpensTheSdksEncounterScreen_AndIsResumedFromTheMenuAfterwards()
+        {
+            var started = AppHost.ExternalIntents.Count;
+            Screen.Open(typeof(VirtualMedicalCareActivity));
+            Until(() => Shows("recyclerView"));
+            Screen.Click("Habla con un experto en salud");
+            Screen.Click("Continuar");
+            Until(() => AppHost.ExternalIntents.Count > started);
+
+            Assert.Equal("com.pager.sdk.presentation.encounter.EncounterActivity", AppHost.ExternalIntents.Last().Component.ClassName);
+            Screen.Open(typeof(VirtualMedicalCareActivity));
+            Until(() => Shows("recyclerView"));
+            Assert.Contains("Conversaciones recientes", Screen.Shown);
+        }
+
+        [Fact]
+        public void VirtualCare_HealthProcedure_OpensTheChatForAnEpsMember_AndIsRefusedToOthers()
+        {
+            Screen.Open(typeof(VirtualMedicalCareActivity));
+            Until(() => Shows("recyclerView"));
+            Screen.Click("Trámites de salud");
+            Assert.Equal("https://zalvavel.example/whatsapp/570000000000/?text=EPS", AppHost.ExternalIntents.Last().DataString);
+
+            Screen.SignIn(BackendFixture.Andres, BackendFixture.AndresPassword);
+            Screen.Open(typeof(VirtualMedicalCareActivity));
+            Until(() => Shows("recyclerView"));
+            Screen.Click("Trámites de salud");
+            Assert.IsType<EndActionConfirmationActivity>(AppHost.CurrentActivity);
+            Assert.Equal("No pudimos realizar el trámite.", Text("txtView_Subtitle"));
+        }
+
+        [Fact]
+        public void HealthEmergency_CallRequestForAMember_IsSent()
+        {
+            Screen.Open(typeof(HealthEmergencyFamilyGroupPolicyActivity));
+            Screen.Click("Tomás Gómez Restrepo");
+            Screen.Click("btn_acept");
+            Assert.Equal("Te llamaremos al 3001234567 para atender a Tomás Gómez Restrepo.", Text("fragment_bottonsheet_message"));
+            Screen.Click("Confirmar");
+
+            Assert.IsType<DefaultActionConfirmationActivity>(AppHost.CurrentActivity);
+            Assert.Equal("¡Enviado!", Text("txtView_Title"));
+        }
+
+        [Fact]
+        public void WaitingTimes_ShowACityTabPerCity_WithTheTimesOfTheFirstService()
+        {
+            Screen.Open(typeof(TimeoutsHealthActivity));
+            Until(() => Shows("cardview_list") && Rows("cardview_list") > 0);
+
+            Assert.Contains("Bogotá", Screen.Shown);
+            Assert.Contains("Medellín", Screen.Shown);
+            Assert.Equal("Urgencias", Text("text_view_spinner_title"));
+            Assert.Equal("Clínica Chapinero", Text("tvDatePlace"));
+            Assert.Equal("35", Text("tvDateTime"));
+        }
+
+        [Fact]
+        public void Offices_OfACity_AreTabbedByService_AndDialledAsListed()
+        {
+            Screen.Open(typeof(CitiesListActivity));
+            Screen.Click("Bogotá");
+            Assert.IsType<OfficeTypeFromCityActivity>(AppHost.CurrentActivity);
+            Assert.Equal("Oficina Chicó", Text("OfficeNameTV"));
+            Screen.Click("icPhone");
+
+            Assert.Equal("tel:(03601)6013300", AppHost.ExternalIntents.Last().DataString);
+        }
+
+        [Fact]
+        public void MembershipCards_ShowTheCardOfEachMember()
+        {
+            Screen.Open(typeof(MembershipCardActivity));
+            Until(() => Shows("membershipList") && Rows("membershipList") == 2);
+
+            Assert.Contains("Tomás Gómez Restrepo", Screen.Shown);
+            Assert.Contains("092-PC-778812", Screen.Shown);
+        }
+
+        [Fact]
+        public void TestResults_OfAMember_AreShown_AndTheirPdfOpened()
+        {
+            Screen.Open(typeof(ResultFamilyGroupListActivity));
+            Screen.Click("Laura Gómez Restrepo");
+            Until(() => Shows("buttonSeePDF"));
+            Assert.Equal("NEGATIVO", Text("textViewResult"));
+            Screen.Click("buttonSeePDF");
+
+            Assert.Equal("application/pdf", AppHost.ExternalIntents.Last().Type);
+        }
+
+        [Fact]
+        public void RewardPlan_TermsLeadToTheGoogleFitSetup_AndASyncWithNoActivityLetsTheMemberGoOn()
+        {
+            var preferences = new PreferenceManager();
+            preferences.SaveGTRTerms(false);
+            preferences.SaveAccessToFitnessActivity(false);
+            Screen.Open(typeof(GTRActivity));
+            Screen.Click("btnAcceptTerms");
+            Assert.True(preferences.IsGTRTerms());
+            Assert.True(Shows("googleFitInstall"));
+
+            preferences.SaveAccessToFitnessActivity(true);
+            preferences.SaveGTRAccount("laura.gomez@example.com");
+            Screen.Open(typeof(GTRActivity));
+            Until(() => Text("tvActivities") == "No hay datos para sincronizar");
+            Assert.True(Shown("btnAccept").Enabled);
+        }
+
+        private static string Text(string id) => ((TextView)Shown(id)).Text;
+
+        private static int Rows(string id) => ((ViewGroup)Shown(id)).ChildCount;
+
+        private static bool Shows(string id) => Shown(id) != null;
+
+        /// <summary>
+        /// The view with this id that is on screen (it and every view around it visible), in the top window first.
+        /// </summary>
+        private static View Shown(string id)
+        {
+            var wanted = AppHost.FindView(id)?.Id ?? 0;
+            return AppHost.Windows.Reverse().Append(AppHost.CurrentActivity?.Window.DecorView).Select(w => Shown(w, wanted)).FirstOrDefault(v => v != null);
+        }
+
+        private static View Shown(View view, int id)
+        {
+            if (view == null || view.Visibility != ViewStates.Visible)
+                return null;
+            if (view.Id == id)
+                return view;
+            var group = view as ViewGroup;
+            return group == null ? null : Enumerable.Range(0, group.ChildCount).Select(i => Shown(group.GetChildAt(i), id)).FirstOrDefault(v => v != null);
+        }
+
+        /// <summary>
+        /// Runs the app until the condition holds (the calls to the backend run on other threads).
+        /// </summary>
+        private static void Until(Func<bool> done)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!done() && clock.ElapsedMilliseconds < 10000)
+            {
+                AppHost.WaitForWork(100);
+                Screen.Settle();
+            }
+
+            Assert.True(done(), AppHost.Dump());
+        }
+    }
+}
