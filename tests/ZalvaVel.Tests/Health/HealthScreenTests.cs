@@ -58,6 +58,51 @@ namespace ZalvaVel.Tests.Health
         }
 
         [Fact]
+        public void Appointment_BookedVirtually_IsListedAsVirtual_AndCannotBeJoinedBeforeItsTime()
+        {
+            Screen.Open(typeof(PendingAppointmentFamilyGroupActivity));
+            Screen.Click("Laura Gómez Restrepo");
+            Screen.Click("newAppointmentButton");
+            Screen.Click("Citas médicas");
+            Screen.Click("Agendar cita virtual");
+            Until(() => Shows("searchButton") && Text("professionalValueText") != "");
+            Screen.Click("searchButton");
+            Screen.Click("OK");
+            Until(() => Shows("recycler_calendar"));
+            Screen.Click("Sara Mejía");
+            Screen.Click("Confirmar");
+            Until(() => AppHost.CurrentActivity is AppointmentDefaultConfirmationActivity);
+            Screen.Click("btn_Possitive");
+            Until(() => Shows("appointmentList"));
+            Screen.Click("Sara Mejía");
+            Assert.IsType<DetailVirtualAppointmentActivity>(AppHost.CurrentActivity);
+            Screen.Click("button_virtual_appointment_join");
+
+            Assert.IsType<ToolbarDefaultActionConfirmationActivity>(AppHost.CurrentActivity);
+            Assert.Equal("No puedes ingresar todavía", Text("txtView_Title"));
+        }
+
+        [Fact]
+        public void Appointment_WithAnOutsideSpecialist_IsBookedAtTheirPractice()
+        {
+            Screen.Open(typeof(PendingAppointmentFamilyGroupActivity));
+            Screen.Click("Laura Gómez Restrepo");
+            Screen.Click("newAppointmentButton");
+            Screen.Click("Especialista externo");
+            Until(() => Shows("searchButton") && Text("professionalValueText") != "");
+            var specialist = Text("professionalValueText");
+            Screen.Click("searchButton");
+            Screen.Click("OK");
+            Until(() => Shows("recycler_calendar"));
+            Screen.Click(specialist);
+            Assert.Contains($"en {Text("headquarter_title")} con {specialist}.", Text("fragment_bottonsheet_message"));
+            Screen.Click("Confirmar");
+
+            Assert.IsType<AppointmentDefaultConfirmationActivity>(AppHost.CurrentActivity);
+            Assert.Contains(new HealthManager().FetchPendingAppointments(Laura).Data.Appointments, x => x.Professional.Name == specialist && !x.IsInternal);
+        }
+
+        [Fact]
         public void Appointment_CancelledFromItsDetail_LeavesThePendingList()
         {
             var pending = new HealthManager().FetchPendingAppointments(Laura).Data.Appointments.OrderBy(x => x.Date).First();

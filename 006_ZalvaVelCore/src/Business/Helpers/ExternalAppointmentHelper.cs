@@ -75,7 +75,7 @@ namespace ZalvaVel.Core.Business.Helpers
                 ProfessionalIdentificationNumber = availability.Professional?.DocumentNumber,
                 ProfessionalName = availability.Professional?.Name,
                 HeadquarterCode = availability.Ips?.Code,
-                HeadquarterName = availability.Ips?.Name
+                ProfessionalCityName = availability.Ips?.Name
             }).ToList();
         }
 
