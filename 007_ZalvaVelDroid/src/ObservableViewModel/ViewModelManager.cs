@@ -13,21 +13,21 @@ namespace ZalvaVel.Droid.ObservableViewModel
     {
         private readonly List<Entry> entries = new List<Entry>();
 
-        public void AddViewModel<T>(BaseViewModel<T> viewModel, Action<T> OnNextAction, Action<Exception> OnErrorAction)
+        public void AddViewModel<T>(BaseViewModel<T> baseViewModel, Action<T> onSuccess, Action<Exception> onError)
         {
-            AddViewModel(viewModel, OnNextAction, OnErrorAction, null);
+            AddViewModel(baseViewModel, onSuccess, onError, null);
         }
 
-        public void AddViewModel<T>(BaseViewModel<T> viewModel, Action<T> OnNextAction, Action<Exception> OnErrorAction, Action OnCompleteAction)
+        public void AddViewModel<T>(BaseViewModel<T> baseViewModel, Action<T> onSuccess, Action<Exception> onError, Action onComplete)
         {
-            foreach (var old in entries.Where(e => e.ViewModel == viewModel && Equals(e.OnNext, OnNextAction)).ToList())
+            foreach (var old in entries.Where(e => e.ViewModel == baseViewModel && Equals(e.OnNext, onSuccess)).ToList())
             {
                 old.Subscription.Dispose();
                 entries.Remove(old);
             }
 
-            var observer = new ActionObserver<T>(OnNextAction, OnErrorAction, OnCompleteAction);
-            entries.Add(new Entry(viewModel, OnNextAction, observer, viewModel.Subscribe(observer)));
+            var observer = new ActionObserver<T>(onSuccess, onError, onComplete);
+            entries.Add(new Entry(baseViewModel, onSuccess, observer, baseViewModel.Subscribe(observer)));
         }
 
         public void RemoveViewModel<T>(BaseViewModel<T> observable)
