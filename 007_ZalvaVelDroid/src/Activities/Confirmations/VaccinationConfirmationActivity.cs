@@ -10,8 +10,8 @@ using ZalvaVel.Droid.Activities.Navigation;
 namespace ZalvaVel.Droid.Activities.Confirmations
 {
     /// <summary>
-    /// Tells the member the vaccination appointment is booked; agreeing goes back to the menu the flow
-    /// started from: the COVID menu when it came from there, else the health menu.
+    /// The vaccination appointment is booked: the confirmation, under a toolbar, goes back to the menu
+    /// of the world the booking started from (Covid when FromCovidWorld is set, else health).
     /// </summary>
     [Activity(ScreenOrientation = ScreenOrientation.Portrait, LaunchMode = LaunchMode.SingleTask)]
     public class VaccinationConfirmationActivity : BaseConfirmationActivity
@@ -28,12 +28,6 @@ namespace ZalvaVel.Droid.Activities.Confirmations
         {
             var fromCovidWorld = Intent.GetBooleanExtra(SharedKeys.FromCovidWorld, false);
             GoToWorldMenu(fromCovidWorld ? typeof(CovidMenuActivity) : typeof(HealthMenuActivity));
-        }
-
-        public override bool OnOptionsItemSelected(IMenuItem item)
-        {
-            OnBackPressed();
-            return true;
         }
     }
 }
