@@ -352,6 +352,16 @@ namespace Backend
             return Math.Max(1, 5 - (int)perHundred);
         }
 
+        /// <summary>
+        /// Only for the tests: records a driver's trip as the drive detection reports it (the device stand-in
+        /// detects none). Mapped when a test starts the program with testAdmin, never by the start command.
+        /// </summary>
+        public static void MapTestAdmin(Routes routes) => routes.Post<bool>("pruebas/viajes/{driver}", c =>
+        {
+            c.Store.Add("trips", new JObject(c.Body) { ["owner"] = Known(c, c.Arg("driver")) });
+            return true;
+        });
+
         private static string Known(Call c, string id) => c.Store.First("users", x => (string)x["id"] == id) != null ? id : throw Call.Fail(404, "El conductor no se encuentra registrado");
 
         private static JObject Vehicle(Call c) =>

@@ -43,6 +43,7 @@ namespace Backend
             if (testAdmin)
             {
                 Pocket.MapTestAdmin(routes);
+                Mobility.MapTestAdmin(routes);
             }
 
             app.StartAsync().GetAwaiter().GetResult();

@@ -460,9 +460,9 @@ namespace ZalvaVel.Droid.Activities.ZenDrive
         {
             var id = v.Id;
 
-            // Only the confirmation view with this id triggers activation. Every other click
+            // Only the confirmation's positive button triggers activation. Every other click
             // closes the screen.
-            if (id == Resource.Id.imvGenericStateConfirmation)
+            if (id == Resource.Id.btn_Possitive)
             {
                 if (activeGPS)
                 {

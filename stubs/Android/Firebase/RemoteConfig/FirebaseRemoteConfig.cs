@@ -52,7 +52,7 @@ namespace Firebase.RemoteConfig
         // Nothing new was fetched, so nothing is activated.
         public bool ActivateFetched() => false;
 
-        public string GetString(string key) => defaults.TryGetValue(key, out var v) ? v ?? DefaultValueForString : DefaultValueForString;
+        public string GetString(string key) => key != null && defaults.TryGetValue(key, out var v) ? v ?? DefaultValueForString : DefaultValueForString;
 
         public bool GetBoolean(string key) => GetString(key) is var v && (v == "true" || v == "1");
 

@@ -18,19 +18,22 @@ namespace ZalvaVel.Core.Business.Factories.DriveBetter
                 {
                     Type = DriveBetterBehaviorType.Trips,
                     Title = DriveBetterStrings.TripsTitle,
-                    Description = DriveBetterStrings.TripsDescriptios
+                    Description = DriveBetterStrings.TripsDescriptios,
+                    DefaultImageHexColor = CommonColors.Blue
                 },
                 new BehaviorItem
                 {
                     Type = DriveBetterBehaviorType.Location,
                     Title = DriveBetterStrings.LocationDriverTitle,
-                    Description = DriveBetterStrings.LocationDriverDescription
+                    Description = DriveBetterStrings.LocationDriverDescription,
+                    DefaultImageHexColor = CommonColors.Blue
                 },
                 new BehaviorItem
                 {
                     Type = DriveBetterBehaviorType.DiscountRate,
                     Title = DriveBetterStrings.DiscountRate,
-                    Description = DriveBetterStrings.DiscountRateDescription
+                    Description = DriveBetterStrings.DiscountRateDescription,
+                    DefaultImageHexColor = CommonColors.Blue
                 }
             };
         }
