@@ -1,0 +1,112 @@
+using System;
+using System.Net.Http;
+using System.Text;
+using Android.App;
+using Android.Views;
+using Android.Widget;
+using Xunit;
+using ZalvaVel.Core.Business.Managers;
+using ZalvaVel.Droid;
+using ZalvaVel.Droid.Activities.DriveBetter;
+using ZalvaVel.Droid.Activities.ZenDrive;
+using ZalvaVel.Tests.Backend;
+using Screen = ZalvaVel.Tests.Money.Screen;
+
+namespace ZalvaVel.Tests.Driving
+{
+    /// <summary>
+    /// The driving jobs on their screens: a plate's driving dashboard, and the month's trip dashboard behind the
+    /// driver's consent and the location permission.
+    /// </summary>
+    [Collection("Backend")]
+    public class DrivingTests
+    {
+        private static bool tripRecorded;
+
+        public DrivingTests(BackendFixture backend)
+        {
+            Screen.SignIn(BackendFixture.Laura, BackendFixture.LauraPassword);
+            AppHost.GrantPermissions = true;
+            // What the drive detection would report: one trip this month (the device stand-in detects none).
+            if (!tripRecorded)
+            {
+                var trip = "{\"fecha\":\"" + DateTime.Today.ToString("yyyy-MM-dd") + "\",\"duracionSegundos\":1200,\"distanciaKm\":50,\"fraccionNocturna\":0,"
+                    + "\"relacionCarretera\":0.5,\"frenadosBruscos\":1,\"girosBruscos\":0,\"aceleracionesBruscas\":2,\"usosTelefono\":0,\"excesosVelocidad\":0,\"puntaje\":88}";
+                var content = new StringContent(trip, Encoding.UTF8, "application/json");
+                Assert.True(new HttpClient().PostAsync(backend.Url + "/pruebas/viajes/CC" + BackendFixture.Laura, content).GetAwaiter().GetResult().IsSuccessStatusCode);
+                tripRecorded = true;
+            }
+        }
+
+        [Fact]
+        public void DriveBetter_PlateChosen_ShowsItsInstallationThenItsDashboard_AndNextTimeTheDashboardAtOnce()
+        {
+            Screen.Open(typeof(DriveBetterPlateListActivity));
+            Screen.Pick("recyclerView", 0);
+            Assert.IsType<InstallationStatusActivity>(AppHost.CurrentActivity);
+
+            Screen.Click("Ver indicadores");
+            Assert.IsType<DriveBetterDashboardActivity>(AppHost.CurrentActivity);
+            Assert.Equal("82", Screen.View<TextView>("score").Text);
+            Assert.Contains("\"Condiciones\"", Screen.Shown);
+            Screen.Click("Condiciones");
+            Assert.IsType<DriveBetterConditionsActivity>(AppHost.CurrentActivity);
+            Assert.Contains("\"Conducción nocturna\"", Screen.Shown);
+
+            Screen.Open(typeof(DriveBetterPlateListActivity));
+            Screen.Pick("recyclerView", 0);
+            Assert.IsType<DriveBetterDashboardActivity>(AppHost.CurrentActivity);
+        }
+
+        [Fact]
+        public void Zendrive_WithConsent_ShowsTheTutorialOnce_ThenTheMonthsDashboard_AndItsHelp()
+        {
+            new ZendrivePermissionManager().PermissionZenDrive(true);
+            new PreferenceManager().SaveSeenTutorialZendrive(false);
+
+            Screen.Open(typeof(BaseZendriveInfoActivity));
+            Screen.Click("buttonZendriveTutorialContinue");
+
+            Assert.True(new PreferenceManager().HasSeenTutorialZendrive());
+            Assert.Equal("88", Screen.View<TextView>("text_view_score").Text);
+            Assert.Equal("50 km", Screen.View<TextView>("text_view_distance").Text);
+            Assert.Equal("1", Screen.View<TextView>("text_view_trips").Text);
+            // Two hard accelerations in 50 km: four events per 100 km leave one star of five.
+            var tranquility = Screen.View<ViewGroup>("recyclerViewZendriveBehaviors").GetChildAt(2);
+            Assert.Equal("Tranquilidad", tranquility.FindViewById<TextView>(Resource.Id.title).Text);
+            Assert.Equal("1/5", tranquility.FindViewById<TextView>(Resource.Id.score).Text);
+            Screen.Click("base_toolbar_button");
+            Assert.IsType<ZendriveHelpActivity>(AppHost.CurrentActivity);
+            Assert.Equal("88", Screen.View<TextView>("text_view_score").Text);
+        }
+
+        [Fact]
+        public void Zendrive_WithoutLocation_AsksForIt_AndActivatingGoesOnToTheDashboard()
+        {
+            new ZendrivePermissionManager().PermissionZenDrive(true);
+            new PreferenceManager().SaveSeenTutorialZendrive(true);
+            AppHost.GrantPermissions = false;
+
+            Screen.Open(typeof(BaseZendriveInfoActivity));
+            Assert.Contains("Activa el GPS para ver tu tablero.", Screen.Shown);
+            // The user grants the location in the system's dialog.
+            AppHost.GrantPermissions = true;
+            Screen.Click("Activar ahora");
+
+            Assert.IsType<BaseZendriveInfoActivity>(AppHost.CurrentActivity);
+            Assert.Equal("88", Screen.View<TextView>("text_view_score").Text);
+        }
+
+        [Fact]
+        public void Zendrive_WithoutConsent_ExplainsIt_AndAcceptingCloses()
+        {
+            new ZendrivePermissionManager().PermissionZenDrive(false);
+
+            var screen = Screen.Open(typeof(BaseZendriveInfoActivity));
+            Assert.Contains("Concede los permisos para registrar tus viajes.", Screen.Shown);
+            Screen.Click("Aceptar");
+
+            Assert.True(screen.IsFinishing);
+        }
+    }
+}
