@@ -32,13 +32,17 @@ namespace ZalvaVel.Tests.Money
 
         /// <summary>
         /// The user's session, made by the login job's manager (as the login screen makes it), with the profile that
-        /// the screens read (the holder's name on an account inscription, for one).
+        /// the screens read (the holder's name on an account inscription, for one), then the family group kept on the
+        /// device as the sync screen that follows the login keeps it.
         /// </summary>
         public static void SignIn(string documentNumber, string password)
         {
             var profile = BackendFixture.Device.CachedProfile;
             if (profile?.DocumentNumber != documentNumber || profile.FullName == null)
+            {
                 Xunit.Assert.Null(new AuthenticationManager().Login("CC", documentNumber, password).Exception);
+                new FamilyGroupManager().UpdateFamilyGroupLocalStorage();
+            }
         }
 
         public static Activity Open(Type activity, Bundle extras = null)

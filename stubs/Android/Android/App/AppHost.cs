@@ -89,6 +89,19 @@ namespace Android.App
 
         public static event Action<Intent> ExternalIntentStarted;
 
+        // The activity that started the last outside intent for a result, and its request code.
+        static (Activity Caller, int RequestCode) externalRequest;
+
+        // The outside app (a camera...) answers the last intent started for a result: the result goes to the
+        // activity that asked, as the app coming back does.
+        public static void AnswerExternal(Result resultCode, Intent data = null)
+        {
+            var (caller, requestCode) = externalRequest;
+            externalRequest = default;
+            if (caller != null && stack.Contains(caller))
+                Post(() => caller.DeliverResult(requestCode, resultCode, data));
+        }
+
         public static IDictionary<int, Notification> Notifications { get; } = new SortedDictionary<int, Notification>();
 
         public static string LastToast { get; internal set; }
@@ -219,6 +232,8 @@ namespace Android.App
             var type = ResolveActivity(intent);
             if (type == null) {
                 externalIntents.Add(intent);
+                if (requestCode >= 0)
+                    externalRequest = (caller, requestCode);
                 Print("[intent] " + intent);
                 ExternalIntentStarted?.Invoke(intent);
                 return;

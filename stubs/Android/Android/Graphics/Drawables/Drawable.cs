@@ -64,7 +64,8 @@ namespace Android.Graphics.Drawables
 
         public void InvalidateSelf() => Callback?.InvalidateDrawable(this);
 
-        // A drawable for a resource id: a colour resource gives a ColorDrawable, others a placeholder.
+        // A drawable for a resource id: a colour resource gives a ColorDrawable, a <shape> file a GradientDrawable
+        // (as Android inflates it), others a placeholder.
         internal static Drawable FromResource(Context context, int id)
         {
             if (id == 0)
@@ -72,6 +73,9 @@ namespace Android.Graphics.Drawables
             var type = ResourceTable.Lookup(id).Type;
             if (type == "color" || type == "android:color")
                 return new ColorDrawable(new Color(ResourceTable.GetColor(id))) { ResourceId = id };
+            if (type == "drawable" && ResourceTable.FilePath(id) is string file && file.EndsWith(".xml")
+                && ResourceTable.Document(id).Root?.Name.LocalName == "shape")
+                return new GradientDrawable { ResourceId = id };
             return new ResourceDrawable { ResourceId = id };
         }
 

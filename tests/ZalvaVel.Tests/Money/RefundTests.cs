@@ -1,0 +1,168 @@
+using System;
+using System.IO;
+using System.Linq;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Provider;
+using Android.Widget;
+using Newtonsoft.Json;
+using Xunit;
+using ZalvaVel.Core.Business.Dtos;
+using ZalvaVel.Core.Business.Dtos.ClaimService;
+using ZalvaVel.Core.Business.Managers;
+using ZalvaVel.Core.Business.Models.Account;
+using ZalvaVel.Core.Business.Models.Refunds;
+using ZalvaVel.Core.Resources;
+using ZalvaVel.Droid.Activities.Refunds;
+using ZalvaVel.Tests.Backend;
+
+namespace ZalvaVel.Tests.Money
+{
+    /// <summary>
+    /// Health refunds, asked for on their screens: the service, who is paid and where, the supporting documents
+    /// (taken by the camera app or picked from the gallery app, which the test plays).
+    /// </summary>
+    [Collection("Backend")]
+    public class RefundTests
+    {
+        private const string Laura = "Laura Gómez Restrepo";
+        private static readonly byte[] Jpeg = { 0xFF, 0xD8, 0xFF, 0xE0, 0x00, 0x10 };
+
+        public RefundTests()
+        {
+            Screen.SignIn(BackendFixture.Laura, BackendFixture.LauraPassword);
+        }
+
+        [Fact]
+        public void Refund_ForAServicePaidToABankAccount_IsFiledWithItsDocuments_AndListedAsPending()
+        {
+            FillService("F-7001", "85000");
+            Screen.Click("buttonSaveRefundService");
+            Screen.Click(Laura);
+            Screen.Click("0012345678");
+            AttachByCamera("Factura original");
+            AttachFromGallery("Historia clínica");
+            Screen.Click("buttonSaveRefundUploadFiles");
+            Assert.Contains("¡Solicitud creada!", Screen.Shown);
+
+            var account = new BankAccountManager().FetchRegisteredAccounts().Data.Single(x => x.BankAccount == "0012345678");
+            Assert.Contains(account.AssociatedProducts, x => x.ReferenceOne.Contains("778812"));
+            var filed = Pending().Single(x => x.BillNumber == "F-7001");
+            OpenPendingRefunds();
+            Screen.Click("# " + filed.Request);
+            Assert.IsType<RefundDetailActivity>(AppHost.CurrentActivity);
+            Assert.Equal("Radicado", Screen.View<TextView>("textView_statusRefund").Text);
+        }
+
+        [Fact]
+        public void Refund_WithTheProvidersData_PaidToTheWallet_IsFiled()
+        {
+            FillService("F-7002", "42000");
+            Screen.Click("checkboxConfirmDataSupplier");
+            Screen.Click("buttonSaveRefundService");
+            Screen.Click("editTextDocumentType");
+            Screen.Pick("fragment_bottonsheet_list", 0);
+            Screen.Type("editTextDocumentNumber", "900123456");
+            Screen.Click("buttonSaveRefundSupplier");
+            Screen.Click(Laura);
+            Screen.Click(RefundStrings.TitleItemPocketReund);
+            AttachByCamera("Factura original");
+            AttachByCamera("Historia clínica");
+            Screen.Click("buttonSaveRefundUploadFiles");
+
+            Assert.Contains("¡Solicitud creada!", Screen.Shown);
+            Assert.Contains(Pending(), x => x.BillNumber == "F-7002");
+        }
+
+        [Fact]
+        public void Documents_WithARequirementMissing_AreRefusedNamingIt_AndNothingIsFiled()
+        {
+            var pending = Pending().Count();
+            var member = new FamilyGroupManager().FetchFamilyGroup().Data.First(x => x.Name == "Laura");
+            var refund = new CreateRefundModel
+            {
+                Member = member,
+                Members = new[] { member }.ToList(),
+                Refund = new RefundModel { DniMember = "CC" + BackendFixture.Laura, PolicyNumber = "PC-778812", Ramo = "092", ServiceType = "02", DateAttention = DateTime.Today, Invoice = "F-7003", InvoiceValue = 30000 }
+            };
+            var extras = new Bundle();
+            extras.PutString(SharedKeys.CreateRefund, JsonConvert.SerializeObject(refund));
+            Screen.Open(typeof(UploadFilesFormActivity), extras);
+            AttachByCamera("Factura original");
+
+            Screen.Click("buttonSaveRefundUploadFiles");
+
+            Assert.IsType<UploadFilesFormActivity>(AppHost.CurrentActivity);
+            Assert.Equal("- La orden médica es requerida.", AppHost.LastToast.Trim());
+            Assert.Equal(pending, Pending().Count());
+        }
+
+        [Fact]
+        public void PendingRefunds_FilteredByAStateTheyDoNotHave_SayNoneWasFound()
+        {
+            OpenPendingRefunds();
+            Screen.Click("toolbar_image_filter_refunds");
+            Screen.Click("Objetada");
+            Screen.Click("buttonApplyFilter");
+
+            Assert.IsType<PendingRefundsActivity>(AppHost.CurrentActivity);
+            Assert.Contains("No se encontraron reembolsos con los filtros seleccionados.", Screen.Shown);
+        }
+
+        private static void OpenPendingRefunds()
+        {
+            Screen.Open(typeof(PendingRefundsFamilyGroupActivity));
+            Screen.Click(Laura);
+        }
+
+        /// <summary>
+        /// From the member's pending refunds to a filled form of the service: today's date, a medical
+        /// consultation in Medellín, with its invoice and value.
+        /// </summary>
+        private static void FillService(string invoice, string value)
+        {
+            OpenPendingRefunds();
+            Screen.Click("refund_button_new_refund");
+            Screen.Click("button_saveRefundPersonalData");
+            Screen.Click("textViewDateService");
+            Screen.Click("OK");
+            Screen.Click("textViewSelectSpecialty");
+            Screen.Click("Consulta médica especializada");
+            Screen.Type("editTextServiceValue", value);
+            Screen.Type("editTextInvoiceNumber", invoice);
+            Screen.Click("editTextDepartament");
+            Screen.Click("ANTIOQUIA");
+            Screen.Click("editTextMunicipality");
+            Screen.Click("Medellín");
+        }
+
+        private static void AttachByCamera(string requirement)
+        {
+            Screen.Click(requirement);
+            Screen.Click(CommonStrings.ImageViaCamera);
+            var photo = (Android.Net.Uri)AppHost.ExternalIntents.Last().GetParcelableExtra(MediaStore.ExtraOutput);
+            using (var file = AppHost.Application.ContentResolver.OpenOutputStream(photo))
+                file.Write(Jpeg);
+            AppHost.AnswerExternal(Result.Ok);
+            Screen.Settle();
+        }
+
+        private static void AttachFromGallery(string requirement)
+        {
+            Screen.Click(requirement);
+            Screen.Click(CommonStrings.ImageViaGallery);
+            var picture = new Java.IO.File(Android.OS.Environment.ExternalStorageDirectory, requirement + ".jpg");
+            File.WriteAllBytes(picture.AbsolutePath, Jpeg);
+            AppHost.AnswerExternal(Result.Ok, new Intent().SetData(Android.Net.Uri.FromFile(picture)));
+            Screen.Settle();
+        }
+
+        private static System.Collections.Generic.IEnumerable<RefundItem> Pending()
+        {
+            var today = DateTime.Today.ToString("yyyy-MM-dd");
+            var member = new PendingRefund { DniMember = "CC" + BackendFixture.Laura, InitDate = today, EndDate = today, State = string.Empty };
+            return new RefundsManager().FetchPendingRefunds(member, false).Data ?? Enumerable.Empty<RefundItem>();
+        }
+    }
+}
