@@ -1140,9 +1140,9 @@ namespace ZalvaVel.Droid
             public const int toolbarLabel = 0x7f080527;
             public const int toolbarText = 0x7f080528;
             public const int toolbarTitle = 0x7f080512;
-            public const int toolbar_content_image_filter_refunds = 0x7f0804fc;
+            public const int toolbar_content_image_filter_refunds = 0x7f0804fb;
             public const int toolbar_family_member_name = 0x7f0804fa;
-            public const int toolbar_image_filter_refunds = 0x7f0804fb;
+            public const int toolbar_image_filter_refunds = 0x7f0804fc;
             public const int toolbar_label = 0x7f0804f9;
             public const int toolbar_subtitle = 0x7f0805c7;
             public const int toolbar_title = 0x7f0805c6;
