@@ -24,7 +24,7 @@ namespace ZalvaVel.Tests.Mobility
     public static class Screen
     {
         private static readonly IDisposable requests = DiagnosticListener.AllListeners.Subscribe(new Requests());
-        private static readonly Lazy<Application> app = new Lazy<Application>(() => AppHost.Start(typeof(App).Assembly));
+        private static readonly Lazy<Application> app = new Lazy<Application>(() => AppHost.Start(typeof(ZalvaVel.Droid.App).Assembly));
 
         public static Activity Open(Type activity, Bundle extras = null)
         {

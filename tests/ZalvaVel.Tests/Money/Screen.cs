@@ -27,7 +27,7 @@ namespace ZalvaVel.Tests.Money
     public static class Screen
     {
         private static readonly IDisposable requests = DiagnosticListener.AllListeners.Subscribe(new Requests());
-        private static readonly Lazy<Application> app = new Lazy<Application>(() => AppHost.Start(typeof(App).Assembly));
+        private static readonly Lazy<Application> app = new Lazy<Application>(() => AppHost.Start(typeof(ZalvaVel.Droid.App).Assembly));
         private static CultureInfo mainCulture, mainUICulture;
 
         /// <summary>
