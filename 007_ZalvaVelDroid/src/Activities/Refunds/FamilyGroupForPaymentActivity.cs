@@ -25,9 +25,6 @@ namespace ZalvaVel.Droid.Activities.Refunds
 		protected override void OnCreate(Bundle savedInstanceState)
 		{
 			base.OnCreate(savedInstanceState);
-			// Base OnCreate already calls InitFamilyGroupViewModel, so this second call registers
-			// the view model and starts its observer again.
-			InitFamilyGroupViewModel();
 			// Tells which form opened this screen; ConfigOnBackPressed compares it, so a missing
 			// extra makes back navigation throw.
 			serializedContent = Intent.GetStringExtra(SharedKeys.NavigationIntent);

@@ -23,7 +23,6 @@ namespace ZalvaVel.Droid.Activities.Refunds
         {
             base.OnCreate(savedInstanceState);
             GoogleAnalytics.TrackAppPage(GoogleAnalyticsStrings.RefundFamilyGroup);
-            InitFamilyGroupViewModel();
         }
 
         /// <summary>
