@@ -213,9 +213,9 @@ namespace ZalvaVel.Droid.Activities.Pocket
             // Results arrive through these callbacks; the button handler only starts the observer
             // and does not read a result itself.
             ViewModelManager.AddViewModel(
-              viewModel: withdrawRequestViewModel,
-              OnNextAction: WithdrawRequestSuccess,
-              OnErrorAction: WithdrawRequestError);
+              baseViewModel: withdrawRequestViewModel,
+              onSuccess: WithdrawRequestSuccess,
+              onError: WithdrawRequestError);
         }
 
         /// <summary>
