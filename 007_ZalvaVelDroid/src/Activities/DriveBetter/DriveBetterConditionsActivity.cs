@@ -7,6 +7,7 @@ using Android.Views;
 using Android.Widget;
 using Com.Lilarcor.Cheeseknife;
 using ZalvaVel.Core.Business.Dtos;
+using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Dtos.DriveBetter;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Adapters.DriveBetter;
@@ -26,7 +27,7 @@ namespace ZalvaVel.Droid.Activities.DriveBetter
     {
         #region Public Declarations
 
-        private List<IndicatorDetails> indicatorItems;
+        private List<IndicatorDetails> indicatorItems = new List<IndicatorDetails>();
 
         private DrivingConditionViewModel drivingConditionsViewModel;
 
@@ -52,7 +53,7 @@ namespace ZalvaVel.Droid.Activities.DriveBetter
         #region OnCreate
 
         /// <summary>
-        /// The adapter is first built with a null list and replaced in DrivingConditionsSuccess.
+        /// The adapter is first built with an empty list and replaced in DrivingConditionsSuccess.
         /// </summary>
         protected override void OnCreate(Bundle savedInstanceState)
         {

@@ -13,6 +13,7 @@ using Com.Airbnb.Lottie.Value;
 using Com.Lilarcor.Cheeseknife;
 using Newtonsoft.Json;
 using ZalvaVel.Core.Business.Dtos;
+using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Dtos.DriveBetter;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Utilities.StateLayout.View;
@@ -44,7 +45,7 @@ namespace ZalvaVel.Droid.Activities.DriveBetter
 
         private DiscountRateViewModel discountRateViewModel;
 
-        private List<TrimesterItem> trimestersItems;
+        private List<TrimesterItem> trimestersItems = new List<TrimesterItem>();
 
         private LocationPlate selectedPlate;
 
@@ -100,8 +101,7 @@ namespace ZalvaVel.Droid.Activities.DriveBetter
             SetLabels();
             InitViewModels();
             discountRateViewModel.InitObserver();
-            // The first adapter receives a null list until DiscountRateSuccess supplies the
-            // trimesters.
+            // The first adapter shows no trimesters until DiscountRateSuccess supplies them.
             PrepareRecyclerView();
         }
         #endregion

@@ -28,7 +28,6 @@ using ZalvaVel.Droid.Activities.ZenDrive;
 using ZalvaVel.Droid.Fragments.Account;
 using ZalvaVel.Droid.Fragments.BottomSheet;
 using ZalvaVel.Droid.Fragments.Navigation;
-using ZalvaVel.Droid.Fragments.Wallet;
 using ZalvaVel.Droid.Helpers;
 using ZalvaVel.Droid.Models;
 using ZalvaVel.Droid.Models.Enumerations;
@@ -157,7 +156,7 @@ namespace ZalvaVel.Droid.Activities.Navigation
             else if (requestCode == gpsPermissionsRequestCode && resultCode == Result.Canceled)
             {
                 userAllowedZendrive = false;
-                GoogleAnalytics.TrackAppEvent(Permissions, NotNow, ActivateGPSLater);
+                GoogleAnalytics.TrackAppEvent(Permissions, GoogleAnalyticsStrings.NotNow, ActivateGPSLater);
                 SendUserPermissionChoice(false);
                 CheckPreHomeConfig();
             }else if(requestCode == preHomeViewRequestCode)
