@@ -410,10 +410,12 @@ namespace Android.App
             return true;
         }
 
-        // The view with this id (its name in the app's Resource.Id) in the top window, else in the activity.
+        // The view with this id (its name in the app's Resource.Id, else in Android.Resource.Id) in the top window, else in the activity.
         public static View FindView(string idName)
         {
             var id = Content.Res.ResourceTable.IdOf("id", idName);
+            if (id == 0)
+                id = Content.Res.ResourceTable.IdOf("android:id", idName);
             if (id == 0)
                 return null;
             for (int i = windows.Count - 1; i >= 0; i--)
