@@ -5,7 +5,7 @@
 //   back | up            the back key | the toolbar's up arrow
 //   open URI             opens a link as another app would (the app's intent filters take it)
 //   push KEY=VALUE ...   delivers a push message with these data to the app's Firebase messaging service
-//   tap N                taps notification N
+//   tap [N]              taps notification N (the one shown when N is not given)
 //   wait [SECONDS|TEXT]  lets the app work SECONDS (5 when not given), or until TEXT is on the screen (30 s at most)
 //   quit
 // An empty line only shows the screen again.
@@ -61,10 +61,14 @@ namespace AndroidHost
             case "push":
                 Push(rest);
                 break;
-            case "tap":
-                if (!int.TryParse(rest, out var notification) || !AppHost.TapNotification(notification))
-                    throw new UserError("no notification " + rest + " to tap");
-                break;
+            case "tap": {
+                    var shown = AppHost.Notifications.Keys.ToList();
+                    if (rest == "" && shown.Count == 1)
+                        rest = shown[0].ToString();
+                    if (!int.TryParse(rest, out var notification) || !AppHost.TapNotification(notification))
+                        throw new UserError("no notification " + rest + " to tap (shown: " + string.Join(", ", shown) + ")");
+                    break;
+                }
             case "wait":
                 Wait(rest);
                 break;
