@@ -31,11 +31,13 @@ namespace AndroidHost
             string script = null;
             for (int i = 0; i < args.Length; i++) {
                 if (args[i] == "--data" && i + 1 < args.Length)
-                    AppHost.DataDir = Path.GetFullPath(args[++i]);
+                    AppHost.DataDir = args[++i];
                 else
                     script = args[i];
             }
-            // On Android the app's personal folder lies in its data; here the home folder stands for it.
+            AppHost.DataDir = Path.GetFullPath(AppHost.DataDir);
+            // On Android the app's personal folder (and Realm's default one) lies in its data; here the home folder
+            // stands for it (the personal folder is its Documents).
             var home = Path.Combine(AppHost.DataDir, AppHost.PackageName);
             Directory.CreateDirectory(Path.Combine(home, "Documents"));
             System.Environment.SetEnvironmentVariable("HOME", home);
