@@ -9,6 +9,8 @@ using ZalvaVel.Core.Business.Constants;
 using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Dtos.AccountService;
 using ZalvaVel.Core.Business.Dtos.UpdatePersonalData;
+using ZalvaVel.Core.Business.Enumerations;
+using ZalvaVel.Core.Business.Factories;
 
 namespace Backend
 {
@@ -30,7 +32,7 @@ namespace Backend
             {
                 var signIn = c.Store.First("signIns", x => (string)x["session_id"] == c.Form("session_id"))
                     ?? throw Call.Fail(400, "La sesión de autenticación no es válida");
-                var user = c.Store.First("users", x => (string)x["id"] == c.Form("username"));
+                var user = FindUser(c, c.Form("username"));
                 if (user == null || (string)user["password"] != c.Form("password"))
                 {
                     throw Call.Fail(401, "Usuario o contraseña incorrectos");
@@ -69,7 +71,7 @@ namespace Backend
 
             routes.Post<RegisterDeviceResponse>("api/users/v4.1/account/device", c =>
             {
-                var user = c.Store.First("users", x => (string)x["id"] == (string)c.Need("userId"))
+                var user = FindUser(c, (string)c.Need("userId"))
                     ?? throw Call.Fail(404, "El usuario no se encuentra registrado");
                 var hwid = (string)c.Need("hwid");
                 c.Store.Remove("devices", x => (string)x["hwid"] == hwid);
@@ -119,5 +121,14 @@ namespace Backend
         /// </summary>
         public static string Challenge(string verifier) =>
             verifier == null ? null : WebEncoders.Base64UrlEncode(SHA256.HashData(Encoding.UTF8.GetBytes(verifier)));
+
+        // The sign-in screen joins its short document code (C for a citizen's card) with the number; the data
+        // keys users by the long code the other services use (CC).
+        private static JObject FindUser(Call c, string name) =>
+            c.Store.First("users", x => (string)x["id"] == name)
+            ?? new DocumentTypeFactory().DocumentTypes(DocumentTypeCategory.Login)
+                .Where(t => !string.IsNullOrEmpty(t.Value) && name != null && name.StartsWith(t.Value))
+                .Select(t => c.Store.First("users", x => (string)x["id"] == t.SAPValue + name.Substring(t.Value.Length)))
+                .FirstOrDefault(u => u != null);
     }
 }

@@ -14,7 +14,7 @@ namespace ZalvaVel.Droid.Helpers
 {
     /// <summary>
     /// Carries out a navigation action (ActionType) from a context: opens one of the app's screens,
-    /// for a result or not, a web page, the dialer, the help center (ReportAProblem) or the store
+    /// for a result or not, an assistance question (DialogNavigationHelper), a web page, the dialer, the help center (ReportAProblem) or the store
     /// page of the app. The extras travel
     /// with the screen; a web page reads its address under WebParamBundle, the dialer its number
     /// under PhoneNumberKey.
@@ -55,6 +55,9 @@ namespace ZalvaVel.Droid.Helpers
                     break;
                 case ActionType.Web:
                     OpenUrl(extras?.GetString(SharedKeys.WebParamBundle), requestCode);
+                    break;
+                case ActionType.Dialog:
+                    new DialogNavigationHelper(context).Navigate(extras);
                     break;
                 case ActionType.Call:
                     var dial = new Intent(Intent.ActionDial, Android.Net.Uri.Parse(tel + extras?.GetString(SharedKeys.PhoneNumberKey)));

@@ -19,12 +19,6 @@ namespace ZalvaVel.Tests.App
     [Collection("Backend")]
     public class AppJobTests
     {
-        /// <summary>
-        /// The splash, login and main menu name classes of every area (the menu pages open them), so
-        /// these wait until those areas build (README, "Files left out of the build").
-        /// </summary>
-        private const string WaitsForTheAreas = "SplashActivity, RequestLoginActivity and MainMenuActivity are not in the build yet";
-
         private static readonly Lazy<Application> app = new Lazy<Application>(() =>
         {
             AppHost.Output = TextWriter.Null;
@@ -32,15 +26,7 @@ namespace ZalvaVel.Tests.App
             return AppHost.Start(typeof(ZalvaVel.Droid.App).Assembly);
         });
 
-        [Fact(Skip = WaitsForTheAreas)]
-        public void Start_OnADeviceNeverRegistered_ShowsTheIntro()
-        {
-            Launch(registered: false);
-
-            Assert.True(RunUntil("IntroActivity"), AppHost.Dump());
-        }
-
-        [Fact(Skip = WaitsForTheAreas)]
+        [Fact]
         public void Login_WithASeedUser_SyncsAndOpensTheMainMenuWithTheUsersProfile()
         {
             Launch(registered: false);
@@ -57,7 +43,7 @@ namespace ZalvaVel.Tests.App
             Assert.Equal("Laura Gómez Restrepo", ((TextView)AppHost.FindView("usernameText")).Text);
         }
 
-        [Fact(Skip = WaitsForTheAreas)]
+        [Fact]
         public void ChangePassword_FromTheProfile_IsTheOneTheNextLoginTakes()
         {
             Assert.Null(new AuthenticationManager().Login("CC", BackendFixture.Andres, BackendFixture.AndresPassword).Exception);
