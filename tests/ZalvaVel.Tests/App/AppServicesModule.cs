@@ -14,7 +14,12 @@ namespace ZalvaVel.Tests.App
             Bind<IFirebaseRemoteConfig>().To<FirebaseRemoteConfigService>();
             Bind<INotificationTopic>().To<NotificationSubscribe>();
             Bind<IRegisterDocumentToPushNotification>().To<RegisterDocumentToPushNotification>();
+            Bind<ISimpleStorageService>().To<SimpleStorageService>();
+            Bind<IPagerError>().To<PagerErrorManager>();
             Bind<ISessionUser>().To<SessionUser>();
+            Bind<ICheckForInternetConnection>().To<CheckForInternetConnection>();
+            Bind<ICustomHttpClientHandler>().To<CustomAndroidClientHandler>();
+            Bind<IGenericHttpClientHandler>().To<GenericAndroidClientHandler>();
         }
     }
 }

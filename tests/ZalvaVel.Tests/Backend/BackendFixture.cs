@@ -51,7 +51,7 @@ namespace ZalvaVel.Tests.Backend
             var home = Path.Combine(Path.GetTempPath(), "zalvavel-tests-" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(home);
             Environment.SetEnvironmentVariable("HOME", home);
-            new DependencyInjectionManager().ConfigureInjection(new NinjectModule[] { new TestDeviceModule(), new Money.AppServicesModule() });
+            new DependencyInjectionManager().ConfigureInjection(new NinjectModule[] { new TestDeviceModule(), new App.AppServicesModule() });
         }
 
         public string Url { get; }

@@ -11,14 +11,9 @@ using ServiceLocator = ZalvaVel.Core.ServiceLocator;
 
 namespace ZalvaVel.Tests.Core
 {
-    [Collection("Core")]
+    [Collection("Backend")]
     public class LocalStorageTests
     {
-        public LocalStorageTests()
-        {
-            CoreTestContext.Start();
-        }
-
         [Fact]
         public void FavoriteAddress_IsSavedToTheDatabaseFile_ReadBackByType_AndRemoved()
         {

@@ -5,14 +5,9 @@ using ZalvaVel.Core.Resources;
 
 namespace ZalvaVel.Tests.Core
 {
-    [Collection("Core")]
+    [Collection("Backend")]
     public class ValidatorTests
     {
-        public ValidatorTests()
-        {
-            CoreTestContext.Start();
-        }
-
         [Fact]
         public void ChangePassword_ReportsEachBrokenRule_BeforeCallingTheService()
         {

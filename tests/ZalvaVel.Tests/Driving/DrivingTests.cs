@@ -10,7 +10,6 @@ using ZalvaVel.Droid;
 using ZalvaVel.Droid.Activities.DriveBetter;
 using ZalvaVel.Droid.Activities.ZenDrive;
 using ZalvaVel.Tests.Backend;
-using Screen = ZalvaVel.Tests.Money.Screen;
 
 namespace ZalvaVel.Tests.Driving
 {

@@ -8,7 +8,6 @@ using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Activities.DriveBetter;
 using ZalvaVel.Droid.Activities.Navigation;
 using ZalvaVel.Tests.Backend;
-using Screen = ZalvaVel.Tests.Money.Screen;
 
 namespace ZalvaVel.Tests.Driving
 {

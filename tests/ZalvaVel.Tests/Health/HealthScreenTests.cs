@@ -16,7 +16,6 @@ using ZalvaVel.Droid.Activities.HealthHelp;
 using ZalvaVel.Droid.Activities.Navigation;
 using ZalvaVel.Droid.Activities.TestResult;
 using ZalvaVel.Tests.Backend;
-using Screen = ZalvaVel.Tests.Money.Screen;
 
 namespace ZalvaVel.Tests.Health
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using Android.App;
@@ -10,25 +11,33 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using Activity = Android.App.Activity;
-using Ninject.Modules;
-using ZalvaVel.Core.Business.Contracts.Platform;
 using ZalvaVel.Core.Business.Managers;
-using ZalvaVel.Droid;
-using ZalvaVel.Droid.DependencyInjection.Implementations;
 using ZalvaVel.Tests.Backend;
 
-namespace ZalvaVel.Tests.Money
+namespace ZalvaVel.Tests
 {
     /// <summary>
     /// The app started once per test run as Android starts it (App and its OnCreate, through AppHost), on the
     /// backend fixture's test device. A screen opens with its intent as the app opens it, and each step runs the
-    /// main loop until the app is idle: what is due runs, and calls to the backend are waited for.
+    /// main loop until the app is idle: what is due runs, and calls to the backend are waited for. The app keeps
+    /// its data in the fixture's fresh folder.
     /// </summary>
     public static class Screen
     {
         private static readonly IDisposable requests = DiagnosticListener.AllListeners.Subscribe(new Requests());
-        private static readonly Lazy<Application> app = new Lazy<Application>(() => AppHost.Start(typeof(ZalvaVel.Droid.App).Assembly));
+        private static readonly Lazy<Application> app = new Lazy<Application>(() =>
+        {
+            AppHost.Output = TextWriter.Null;
+            AppHost.DataDir = Path.Combine(System.Environment.GetEnvironmentVariable("HOME"), "android-data");
+            var started = AppHost.Start(typeof(ZalvaVel.Droid.App).Assembly);
+            // The thread that starts the app is its main thread, with the culture the app gives it; the tests' threads take it.
+            mainCulture = CultureInfo.CurrentCulture;
+            mainUICulture = CultureInfo.CurrentUICulture;
+            return started;
+        });
         private static CultureInfo mainCulture, mainUICulture;
+
+        public static Application App => app.Value;
 
         /// <summary>
         /// The user's session, made by the login job's manager (as the login screen makes it), with the profile that
@@ -47,13 +56,7 @@ namespace ZalvaVel.Tests.Money
 
         public static Activity Open(Type activity, Bundle extras = null)
         {
-            var context = app.Value;
-            // The test's thread is the app's main thread from here on, with the culture the app gave that thread.
-            if (mainCulture == null)
-            {
-                mainCulture = CultureInfo.CurrentCulture;
-                mainUICulture = CultureInfo.CurrentUICulture;
-            }
+            var context = App;
             CultureInfo.CurrentCulture = mainCulture;
             CultureInfo.CurrentUICulture = mainUICulture;
             var intent = new Intent(context, activity).AddFlags(ActivityFlags.NewTask | ActivityFlags.ClearTask);
@@ -75,7 +78,10 @@ namespace ZalvaVel.Tests.Money
             var view = AppHost.FindView(idOrText) ?? Showing(idOrText);
             while (!view.HasOnClickListeners && !(view is ICheckable) && view.Parent is View parent)
                 view = parent;
+            // A touch: the view is pressed while its click runs.
+            view.Pressed = true;
             view.PerformClick();
+            view.Pressed = false;
             Settle();
         }
 
@@ -116,12 +122,13 @@ namespace ZalvaVel.Tests.Money
         }
 
         /// <summary>
-        /// Types the text into the field key by key, as the keyboard does.
+        /// Types the text into the field key by key, as the keyboard does, in place of what it held.
         /// </summary>
         public static void Type(string id, string text)
         {
             var field = View<TextView>(id);
             field.RequestFocus();
+            field.Text = string.Empty;
             foreach (var key in text)
                 field.Text += key;
             Settle();
@@ -131,6 +138,33 @@ namespace ZalvaVel.Tests.Money
         /// The visible texts of the screen, as the host prints them.
         /// </summary>
         public static string Shown => AppHost.Dump();
+
+        /// <summary>
+        /// Runs the app until that screen is on top (work a background service does takes a while); false after 20 s.
+        /// </summary>
+        public static bool WaitFor(Type activity)
+        {
+            var clock = Stopwatch.StartNew();
+            while (AppHost.CurrentActivity?.GetType() != activity && clock.ElapsedMilliseconds < 20000)
+            {
+                Thread.Sleep(100);
+                Settle();
+            }
+            return AppHost.CurrentActivity?.GetType() == activity;
+        }
+
+        /// <summary>
+        /// Runs the app while work started off the main loop (an upload...) may still post to it.
+        /// </summary>
+        public static void WaitForIdleWork(int millis = 3000)
+        {
+            var clock = Stopwatch.StartNew();
+            while (clock.ElapsedMilliseconds < millis)
+            {
+                Thread.Sleep(100);
+                Settle();
+            }
+        }
 
         public static void Settle()
         {
@@ -168,24 +202,5 @@ namespace ZalvaVel.Tests.Money
 
         public void OnCompleted() { }
         public void OnError(Exception error) { }
-    }
-
-    /// <summary>
-    /// The app's own platform services that the test device does not stand for.
-    /// </summary>
-    public class AppServicesModule : NinjectModule
-    {
-        public override void Load()
-        {
-            Bind<IFirebaseRemoteConfig>().To<FirebaseRemoteConfigService>();
-            Bind<INotificationTopic>().To<NotificationSubscribe>();
-            Bind<IRegisterDocumentToPushNotification>().To<RegisterDocumentToPushNotification>();
-            Bind<ISimpleStorageService>().To<SimpleStorageService>();
-            Bind<IPagerError>().To<PagerErrorManager>();
-            Bind<ISessionUser>().To<SessionUser>();
-            Bind<ICheckForInternetConnection>().To<CheckForInternetConnection>();
-            Bind<ICustomHttpClientHandler>().To<CustomAndroidClientHandler>();
-            Bind<IGenericHttpClientHandler>().To<GenericAndroidClientHandler>();
-        }
     }
 }
