@@ -8,6 +8,8 @@ using Microsoft.AspNetCore.Routing;
 using Microsoft.AspNetCore.WebUtilities;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using ZalvaVel.Core.Business.Enumerations;
+using ZalvaVel.Core.Business.Factories;
 using NormalizationForm = System.Text.NormalizationForm;
 
 namespace Backend
@@ -133,7 +135,7 @@ namespace Backend
         /// </summary>
         public string Person(string documentType, string documentNumber)
         {
-            var id = documentType + documentNumber;
+            var id = LongCode(documentType) + documentNumber;
             var known = Store.First("users", x => (string)x["id"] == id) != null
                 || Store.First("familyGroup", x => (string)x["tipoDocumento"] + (string)x["documento"] == id) != null;
             return known ? id : throw Fail(404, "La persona no se encuentra registrada");
@@ -142,7 +144,12 @@ namespace Backend
         /// <summary>
         /// The id of the signed-in user or of a member of the user's family group, else 404.
         /// </summary>
-        public string Member(string documentType, string documentNumber) => Member(documentType + documentNumber);
+        public string Member(string documentType, string documentNumber) => Member(LongCode(documentType) + documentNumber);
+
+        // The app's profile keeps the short document code of its sign-in screen (C for a citizen's card); the data
+        // keys people by the long code the other services use (CC).
+        public static string LongCode(string documentType) =>
+            new DocumentTypeFactory().DocumentTypes(DocumentTypeCategory.Login).FirstOrDefault(t => t.Value == documentType)?.SAPValue ?? documentType;
 
         public string Member(string id) =>
             id == Me || Mine("familyGroup").Any(x => (string)x["tipoDocumento"] + (string)x["documento"] == id)

@@ -9,8 +9,6 @@ using ZalvaVel.Core.Business.Constants;
 using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Dtos.AccountService;
 using ZalvaVel.Core.Business.Dtos.UpdatePersonalData;
-using ZalvaVel.Core.Business.Enumerations;
-using ZalvaVel.Core.Business.Factories;
 
 namespace Backend
 {
@@ -122,13 +120,9 @@ namespace Backend
         public static string Challenge(string verifier) =>
             verifier == null ? null : WebEncoders.Base64UrlEncode(SHA256.HashData(Encoding.UTF8.GetBytes(verifier)));
 
-        // The sign-in screen joins its short document code (C for a citizen's card) with the number; the data
-        // keys users by the long code the other services use (CC).
+        // The sign-in screen joins its short document code with the number (C1020304050).
         private static JObject FindUser(Call c, string name) =>
             c.Store.First("users", x => (string)x["id"] == name)
-            ?? new DocumentTypeFactory().DocumentTypes(DocumentTypeCategory.Login)
-                .Where(t => !string.IsNullOrEmpty(t.Value) && name != null && name.StartsWith(t.Value))
-                .Select(t => c.Store.First("users", x => (string)x["id"] == t.SAPValue + name.Substring(t.Value.Length)))
-                .FirstOrDefault(u => u != null);
+            ?? (string.IsNullOrEmpty(name) ? null : c.Store.First("users", x => (string)x["id"] == Call.LongCode(name.Substring(0, 1)) + name.Substring(1)));
     }
 }

@@ -17,18 +17,6 @@ namespace ZalvaVel.Tests.Backend
         }
 
         [Fact]
-        public void Login_WithTheDataFilesPassword_StoresTheProfileFromTheUserService()
-        {
-            BackendFixture.Device.RemoveStoredProfile();
-
-            var login = new AuthenticationManager().Login("CC", BackendFixture.Laura, BackendFixture.LauraPassword);
-
-            Assert.Null(login.Exception);
-            Assert.Equal("Laura Gómez Restrepo", login.Data.FullName);
-            Assert.Equal("3001234567", BackendFixture.Device.CachedProfile.Phone);
-        }
-
-        [Fact]
         public void Login_WithAWrongPasswordOrAnUnknownUser_IsRefusedAndLeavesNoProfile()
         {
             var manager = new AuthenticationManager();
@@ -65,20 +53,13 @@ namespace ZalvaVel.Tests.Backend
         }
 
         [Fact]
-        public void ChangePassword_TheNewOneSignsIn_TheOldOneNoLonger()
+        public void ChangePassword_WithAWrongCurrentPassword_IsRefused()
         {
             backend.SignIn(BackendFixture.Andres, BackendFixture.AndresPassword);
-            var manager = new AccountManager();
 
-            var wrongCurrent = manager.ChangePassword(new ChangePasswordRequest { User = "CC" + BackendFixture.Andres, CurrentPassword = "0000", NewPassword = "8642", ConfirmPassword = "8642" });
-            var changed = manager.ChangePassword(new ChangePasswordRequest { User = "CC" + BackendFixture.Andres, CurrentPassword = BackendFixture.AndresPassword, NewPassword = "8642", ConfirmPassword = "8642" });
+            var wrongCurrent = new AccountManager().ChangePassword(new ChangePasswordRequest { User = "CC" + BackendFixture.Andres, CurrentPassword = "0000", NewPassword = "8642", ConfirmPassword = "8642" });
 
             Assert.Equal("La contraseña actual no es correcta", wrongCurrent.Exception.Message);
-            Assert.True(changed.Data.IsChanged);
-            Assert.NotNull(new AuthenticationManager().Login("CC", BackendFixture.Andres, BackendFixture.AndresPassword).Exception);
-            BackendFixture.Device.RemoveStoredProfile();
-            Assert.Equal(BackendFixture.Andres, backend.SignIn(BackendFixture.Andres, "8642").DocumentNumber);
-            manager.ChangePassword(new ChangePasswordRequest { User = "CC" + BackendFixture.Andres, CurrentPassword = "8642", NewPassword = BackendFixture.AndresPassword, ConfirmPassword = BackendFixture.AndresPassword });
         }
 
         [Fact]

@@ -60,7 +60,7 @@ namespace ZalvaVel.Tests.Backend
 
         /// <summary>
         /// Gives the device a session of that user, through the sign-in steps of the login job (authorize,
-        /// authenticate, token); the job itself stops at the user-info call (AccountTests tells why).
+        /// authenticate, token), without the login job's other calls.
         /// </summary>
         public LoginResponse SignIn(string documentNumber = Laura, string password = LauraPassword)
         {

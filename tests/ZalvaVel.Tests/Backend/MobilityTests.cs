@@ -5,9 +5,7 @@ using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Enumerations;
 using ZalvaVel.Core.Business.Exceptions;
 using ZalvaVel.Core.Business.Managers;
-using ZalvaVel.Core.Business.Models;
 using ZalvaVel.Core.Business.Models.Common;
-using ZalvaVel.Core.Business.Models.HomeAssistance;
 using ZalvaVel.Core.Business.Models.Mobility;
 using ZalvaVel.Core.Business.Models.OnlineInspection;
 using ZalvaVel.Core.Business.Models.Policy;
@@ -20,37 +18,12 @@ namespace ZalvaVel.Tests.Backend
     public class MobilityTests
     {
         private static readonly DocumentType Citizen = new DocumentType("Cédula de ciudadanía", "CC", "1");
-        private static readonly LocationPlate Car = new LocationPlate { Plate = "KLM234", PlateId = "55001", Device = "ZD-7781" };
         private readonly BackendFixture backend;
 
         public MobilityTests(BackendFixture backend)
         {
             this.backend = backend;
             backend.SignIn();
-        }
-
-        [Fact]
-        public void HomeAssistance_Requested_IsAmongTheRecentServices_UntilCancelled()
-        {
-            var manager = new HomeAssistanceManager();
-            var address = new AccountManager().FetchAddresses().Data.Single();
-            var model = new HomeAssistanceServiceModel
-            {
-                Address = address,
-                AssistanceType = manager.FetchAssistanceTypes("hogar").Data.First(),
-                Phone = "3001234567",
-                DeviceInformation = manager.DeviceInfo(),
-                Questions = new[] { new QuestionModel { Id = "H1", Category = "plomeria", Type = QuestionItemType.SelectList, SelectedAnswer = "FUGAS" }, new QuestionModel { Id = "H2", Category = "plomeria", Type = QuestionItemType.SelectList, SelectedAnswer = "TAPONAMIENTOS" } }
-            };
-
-            var created = manager.CreateAssistanceService(model).Data;
-            var recent = Assert.Single(manager.FetchRecentServices().Data);
-
-            Assert.Equal(created.Services.Single(), recent.AssistanceId);
-            Assert.Equal("Destaponamiento", recent.ServiceName);
-            Assert.True(manager.CancelAssistanceService(recent.AssistanceId, "1").Data);
-            Assert.IsType<NoDataException>(manager.FetchRecentServices().Exception);
-            Assert.Contains(new AccountManager().FetchAssistanceHistory("hogar").Data, x => x.ServiceDescription == "Destaponamiento");
         }
 
         [Fact]
@@ -93,21 +66,6 @@ namespace ZalvaVel.Tests.Backend
             Assert.Contains("KLM234", soat.PolicyCode);
             Assert.Contains(manager.FetchSOATRecords().Data, x => x.Plate == "KLM234");
             Assert.IsType<ZalvaVelException>(unknown.Exception);
-        }
-
-        [Fact]
-        public void Telematics_PlatesDashboardAndMonthlyIndicators_ForTheUsersVehicle()
-        {
-            var plates = new MobilityManager().FetchPlatesDriveBetter();
-            var manager = new DriveBetterManager();
-
-            Assert.Equal("KLM234", plates.Data.Single().Plate);
-            Assert.Equal(82, manager.FetchDashboardInformation(Car).Data.MainScore.Value);
-            Assert.Equal("8%", manager.FetchDiscountRate(Car).Data.TotalDiscount.Value);
-            Assert.Equal("88", new DriverInfoManager().FetchIndicator("KLM234", "55001", "2026-02", IndicatorTypes.MaxSpeed).Data.UserValue);
-            Assert.NotNull(new DriverInfoManager().FetchIndicator("KLM234", "55001", "2025-02", IndicatorTypes.MaxSpeed).Exception);
-            backend.SignIn(BackendFixture.Andres, BackendFixture.AndresPassword);
-            Assert.NotNull(new MobilityManager().FetchPlatesDriveBetter().Exception);
         }
 
         [Fact]

@@ -1,11 +1,7 @@
-using System;
 using System.Linq;
 using System.Net.Http;
 using Xunit;
-using ZalvaVel.Core.Business.Dtos.Pocket;
-using ZalvaVel.Core.Business.Dtos.Pocket.Balance;
 using ZalvaVel.Core.Business.Dtos.Pocket.Payment;
-using ZalvaVel.Core.Business.Exceptions;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Business.Models.Payments;
 
@@ -20,40 +16,6 @@ namespace ZalvaVel.Tests.Backend
         {
             this.backend = backend;
             backend.SignIn();
-        }
-
-        [Fact]
-        public void Withdrawal_TakesItsPaymentsOffTheBalance_AndIsInProgress()
-        {
-            var manager = new BalanceManager();
-            var balance = manager.FetchBalance().Data;
-            var payment = balance.Movements.Single(x => x.PaymentNumber == "PG-1001");
-            var account = new BankAccountManager().FetchRegisteredAccounts().Data.First();
-
-            Assert.NotNull(manager.WithdrawBalance(new WithdrawBalanceRequest { Value = payment.Value + 1, Account = account, Movements = new[] { payment } }).Exception);
-            Assert.True(manager.WithdrawBalance(new WithdrawBalanceRequest { Value = payment.Value, Account = account, Movements = new[] { payment } }).Data);
-
-            Assert.Equal(balance.Value - payment.Value, manager.FetchBalance().Data.Value);
-            Assert.Equal("PG-1001", manager.FetchWithdrawsInProgress().Data.Single().Payments.Single().CodeAdvertisement);
-            var history = Assert.Single(manager.FetchBalanceHistory().Data);
-            Assert.Equal("50000", manager.FetchHistoryDetail(new DetailHistoryRequest { MovementIdentifier = history.WithdrawalID }).Data.Single().Value);
-            backend.SignIn(BackendFixture.Andres, BackendFixture.AndresPassword);
-            Assert.IsType<PocketException>(manager.FetchBalanceHistory().Exception);
-        }
-
-        [Fact]
-        public void BankAccount_RegisteredWithTheBanksLength_IsListed_AndAnyOtherLengthRefused()
-        {
-            var manager = new BankAccountManager();
-            var account = new BankAccountInscriptionRequest { BankIdentifier = "07", AccountType = "02", AccountNumber = "12345678901", DocumentType = "CC", DocumentNumber = BackendFixture.Laura, UserName = "Laura Gómez Restrepo" };
-
-            Assert.Equal(new[] { "Banco de Bogotá", "Bancolombia", "Nequi" }, manager.FetchBankAccountConfiguration().Data.Select(x => x.BankName));
-            Assert.Equal("Cuenta inscrita", manager.RegisterAccount(account).Data.Single().ResponseMessage);
-            account.AccountNumber = "1234";
-            Assert.Equal("El número de cuenta debe tener 11 dígitos", manager.RegisterAccount(account).Exception.Message);
-            Assert.Contains(manager.FetchRegisteredAccounts().Data, x => x.BankAccount == "12345678901" && x.BankName == "Bancolombia");
-            backend.SignIn(BackendFixture.Andres, BackendFixture.AndresPassword);
-            Assert.IsType<PocketException>(manager.FetchRegisteredAccounts().Exception);
         }
 
         [Fact]

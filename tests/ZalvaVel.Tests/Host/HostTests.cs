@@ -21,17 +21,7 @@ namespace ZalvaVel.Tests.Host
         }
 
         [Fact]
-        public void Start_OnADeviceNeverRegistered_ShowsTheSplashThenTheIntro()
-        {
-            var output = Run("wait == IntroActivity");
-
-            var splash = output.IndexOf("== SplashActivity", StringComparison.Ordinal);
-            Assert.True(splash >= 0, output);
-            Assert.True(output.IndexOf("== IntroActivity", splash, StringComparison.Ordinal) > splash, output);
-        }
-
-        [Fact]
-        public void Login_FromTheIntroWithTheDataFilesPassword_OpensTheMainMenu()
+        public void Start_OnADeviceNeverRegistered_ShowsTheSplashThenTheIntro_WhereTheLoginOpensTheMainMenu()
         {
             var output = Run(
                 "wait == IntroActivity",
@@ -42,6 +32,9 @@ namespace ZalvaVel.Tests.Host
                 "click loginButton",
                 "wait == MainMenuActivity");
 
+            var splash = output.IndexOf("== SplashActivity", StringComparison.Ordinal);
+            Assert.True(splash >= 0, output);
+            Assert.True(output.IndexOf("== IntroActivity", splash, StringComparison.Ordinal) > splash, output);
             Assert.Contains("== RequestLoginActivity", output);
         }
 

@@ -48,6 +48,8 @@ namespace ZalvaVel.Tests.Mobility
         {
             Android.Gms.Location.LocationServices.DeviceLocation.Latitude = 6.2088;
             Android.Gms.Location.LocationServices.DeviceLocation.Longitude = -75.5672;
+            // The plates the sign-in's sync keeps on the device (a logout elsewhere clears them).
+            Assert.True(new MobilityManager().UpdatePlatesLocalStorage().Data);
             var extras = new Bundle();
             extras.PutInt(SharedKeys.QuestionTypeTag, (int)QuestionType.Gas);
             Screen.Open(typeof(AssistanceMapActivity), extras);
@@ -64,7 +66,7 @@ namespace ZalvaVel.Tests.Mobility
             Assert.Contains("Se ha creado el servicio", Screen.Shown);
             var manager = new MobilityManager();
             // The plate is listed once from the policy and once as saved on the device: the same service twice.
-            var created = Assert.Single(manager.FetchRecentServices().Data.GroupBy(x => x.AssistanceId)).First();
+            var created = Assert.Single(manager.FetchRecentServices().Data.Where(x => x.DateRequest == System.DateTime.Today.ToString("dd/MM/yyyy")).GroupBy(x => x.AssistanceId)).First();
             Assert.Equal("KLM234", created.Plate);
             Assert.True(manager.CancelAssistanceService(created.AssistanceId, "1").Data);
         }
