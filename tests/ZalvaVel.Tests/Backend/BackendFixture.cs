@@ -51,7 +51,7 @@ namespace ZalvaVel.Tests.Backend
             var home = Path.Combine(Path.GetTempPath(), "zalvavel-tests-" + Guid.NewGuid().ToString("N"));
             System.IO.Directory.CreateDirectory(home);
             Environment.SetEnvironmentVariable("HOME", home);
-            new DependencyInjectionManager().ConfigureInjection(new NinjectModule[] { new TestDeviceModule(), new Money.AppServicesModule() });
+            new DependencyInjectionManager().ConfigureInjection(new NinjectModule[] { new TestDeviceModule(), new App.AppServicesModule() });
         }
 
         public string Url { get; }
@@ -60,7 +60,7 @@ namespace ZalvaVel.Tests.Backend
 
         /// <summary>
         /// Gives the device a session of that user, through the sign-in steps of the login job (authorize,
-        /// authenticate, token); the job itself stops at the user-info call (AccountTests tells why).
+        /// authenticate, token), without the login job's other calls.
         /// </summary>
         public LoginResponse SignIn(string documentNumber = Laura, string password = LauraPassword)
         {
