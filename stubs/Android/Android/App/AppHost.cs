@@ -24,7 +24,7 @@ namespace Android.App
     {
         static readonly List<Activity> stack = new List<Activity>();
         static readonly List<View> windows = new List<View>();
-        static readonly List<(BroadcastReceiver Receiver, IntentFilter Filter)> receivers = new List<(BroadcastReceiver, IntentFilter)>();
+        static readonly List<(BroadcastReceiver Receiver, IntentFilter Filter, Context Context)> receivers = new List<(BroadcastReceiver, IntentFilter, Context)>();
         static readonly Dictionary<Type, Service> services = new Dictionary<Type, Service>();
         static readonly List<Intent> externalIntents = new List<Intent>();
         static List<Type> appTypes;
@@ -490,6 +490,8 @@ namespace Android.App
             if (services.TryGetValue(type, out var service)) {
                 services.Remove(type);
                 service.DispatchDestroy();
+                // As Android cleans up after a destroyed service: the receivers it left registered go with it.
+                receivers.RemoveAll(r => r.Context == service);
             }
         }
 
@@ -498,7 +500,7 @@ namespace Android.App
 
         internal static Intent RegisterReceiver(Context context, BroadcastReceiver receiver, IntentFilter filter)
         {
-            receivers.Add((receiver, filter));
+            receivers.Add((receiver, filter, context));
             return null;
         }
 
@@ -511,13 +513,15 @@ namespace Android.App
         internal static void SendBroadcast(Context from, Intent intent)
         {
             intent = new Intent(intent);
+            // The registered receivers are those registered when it is sent, as Android finds them.
+            var registered = receivers.Where(r => r.Filter.Matches(intent)).Select(r => r.Receiver).ToList();
             Post(() => {
                 var targets = new List<BroadcastReceiver>();
                 var explicitType = intent.Component?.Type;
                 if (explicitType != null) {
                     targets.Add((BroadcastReceiver) NewObject(explicitType));
                 } else {
-                    targets.AddRange(receivers.Where(r => r.Filter.Matches(intent)).Select(r => r.Receiver));
+                    targets.AddRange(registered);
                     targets.AddRange(AppTypes.Where(t => typeof(BroadcastReceiver).IsAssignableFrom(t)
                         && t.GetCustomAttributes<IntentFilterAttribute>().Any(f => f.Actions.Contains(intent.Action)))
                         .Select(t => (BroadcastReceiver) NewObject(t)));

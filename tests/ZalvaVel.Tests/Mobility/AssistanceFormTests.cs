@@ -1,0 +1,96 @@
+using System;
+using System.Linq;
+using Android.App;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using Xunit;
+using ZalvaVel.Core.Business.Managers;
+using ZalvaVel.Core.Resources;
+using ZalvaVel.Droid;
+using ZalvaVel.Droid.Activities.Assistance;
+using ZalvaVel.Droid.Activities.Confirmations;
+using ZalvaVel.Tests.Backend;
+
+namespace ZalvaVel.Tests.Mobility
+{
+    /// <summary>
+    /// The mobility menu's elected-driver and accident requests, started with the question type the menu gives them.
+    /// </summary>
+    [Collection("Backend")]
+    public class AssistanceFormTests
+    {
+        public AssistanceFormTests()
+        {
+            Screen.SignIn(BackendFixture.Laura, BackendFixture.LauraPassword);
+            Android.Gms.Location.LocationServices.DeviceLocation.Latitude = 6.2088;
+            Android.Gms.Location.LocationServices.DeviceLocation.Longitude = -75.5672;
+        }
+
+        [Fact]
+        public void Crash_WithTheCarAbleToMove_IsCreatedWithNoDestination_AndTheResultGivesItsExpedient()
+        {
+            Open(typeof(CrashAssistanceFormActivity), 0);
+            Answer("¿Hay personas heridas?");
+            Answer("¿El vehículo puede moverse?");
+            Assert.Equal(ViewStates.Gone, Screen.View<View>("destinationAddressInput").Visibility);
+
+            Screen.Type("referenceInp", "Frente al parque");
+            Screen.Click("buttonAccept");
+            Screen.Click("Confirmar");
+
+            Assert.IsType<DefaultActionConfirmationActivity>(AppHost.CurrentActivity);
+            var manager = new MobilityManager();
+            var created = manager.FetchRecentServices().Data.First(x => x.ServiceName == "Accidente de tránsito");
+            Assert.Contains(created.AssistanceId, Screen.Shown);
+            Assert.True(manager.CancelAssistanceService(created.AssistanceId, "1").Data);
+        }
+
+        [Fact]
+        public void ElectedDriver_AtADateAfterTheCitysNotice_ToADestination_IsCreated()
+        {
+            Open(typeof(DriverAssistanceMapActivity), 1);
+            Answer("¿Tienes la licencia de tránsito del vehículo?");
+            Screen.Type("destinationAddressInput", "Parque Berrío");
+            Screen.Pick("suggestionsList", 0);
+            Screen.Type("referenceInp", "Portería");
+            Screen.Click("buttonAccept");
+
+            Screen.Click("openDatePickerButton");
+            var day = DateTime.Today.AddDays(2);
+            Find<DatePicker>(AppHost.Windows.Last()).UpdateDate(day.Year, day.Month - 1, day.Day);
+            Screen.Click("OK");
+            Screen.Click("positiveButton");
+            Screen.Click("Confirmar");
+
+            Assert.True(Screen.WaitFor(typeof(DefaultActionConfirmationActivity)));
+            Assert.Contains("Tu conductor ha sido programado.", Screen.Shown);
+            var manager = new MobilityManager();
+            var created = manager.FetchRecentServices().Data.First(x => x.ServiceName == "Conductor elegido");
+            Assert.Equal(day.ToString("dd/MM/yyyy"), created.DateAppointment);
+            Assert.Equal(6.2502, created.DestinationLatitude);
+            Assert.True(manager.CancelAssistanceService(created.AssistanceId, "1").Data);
+        }
+
+        private static void Open(Type form, int questionType)
+        {
+            var extras = new Bundle();
+            extras.PutInt(SharedKeys.QuestionTypeTag, questionType);
+            Screen.Open(form, extras);
+            Screen.WaitForIdleWork();
+        }
+
+        private static T Find<T>(View view) where T : View => view as T
+            ?? (view as ViewGroup is ViewGroup group ? Enumerable.Range(0, group.ChildCount).Select(i => Find<T>(group.GetChildAt(i))).FirstOrDefault(x => x != null) : null);
+
+        private static void Answer(string question)
+        {
+            // A touch: the switch is pressed while it turns.
+            var answer = ((View)Screen.Showing(question).Parent).FindViewById(Resource.Id.switchButton);
+            answer.Pressed = true;
+            answer.PerformClick();
+            answer.Pressed = false;
+            Screen.Settle();
+        }
+    }
+}
