@@ -15,6 +15,7 @@ using ZalvaVel.Droid.Activities.HealthEmergency;
 using ZalvaVel.Droid.Activities.HealthHelp;
 using ZalvaVel.Droid.Activities.Navigation;
 using ZalvaVel.Droid.Activities.TestResult;
+using ZalvaVel.Droid.Fragments.BottomSheet;
 using ZalvaVel.Tests.Backend;
 
 namespace ZalvaVel.Tests.Health
@@ -238,6 +239,20 @@ namespace ZalvaVel.Tests.Health
             Screen.Open(typeof(GTRActivity));
             Until(() => Text("tvActivities") == "No hay datos para sincronizar");
             Assert.True(Shown("btnAccept").Enabled);
+        }
+
+        [Fact]
+        public void CovidMenu_FromTheHealthMenu_ListsTheCovidServices_AndOpensTheTestResults()
+        {
+            new PreferenceManager().SaveBoolPreferences(true, TermsAndConditionsBottomSheetFragment.termsAceptedKey);
+            Screen.Open(typeof(HealthMenuActivity));
+            Screen.Click("Covid-19");
+            Assert.IsType<CovidMenuActivity>(AppHost.CurrentActivity);
+            Assert.Contains("Seguimiento covid-19", Screen.Shown);
+            Assert.Contains("Actualizar datos", Screen.Shown);
+            Screen.Click("Resultado de la prueba covid-19");
+
+            Assert.IsType<ResultFamilyGroupListActivity>(AppHost.CurrentActivity);
         }
 
         private static string Text(string id) => ((TextView)Shown(id)).Text;

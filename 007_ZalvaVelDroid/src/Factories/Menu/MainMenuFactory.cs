@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using ZalvaVel.Core.Business.Enumerations;
 using ZalvaVel.Droid.Models.Navigation;
 
@@ -41,6 +42,9 @@ namespace ZalvaVel.Droid.Factories.Menu
                     break;
                 case MenuCategory.Urgency:
                     menutypes = new MainMenuUrgencyPage().CreatePage();
+                    break;
+                case MenuCategory.Covid:
+                    menutypes = new List<SectionMenuItem> { new SectionMenuItem { SectionType = SectionType.VerticalList, Items = new MainMenuCovidWorldPage().Create().ToList() } };
                     break;
                 default:
                     // Any category with no case here, including one added to the enum later,
