@@ -340,7 +340,7 @@ namespace Backend
                 c.Store.Add("refunds", new JObject
                 {
                     ["owner"] = member,
-                    ["estado"] = "RADICADO",
+                    ["estado"] = "EN ESTUDIO",
                     ["fechaAtencion"] = (string)c.Need("fechaAtencion"),
                     ["fechaSolicitud"] = DateTime.Now.ToString("s"),
                     ["numeroSolicitud"] = c.Store.NextId(),

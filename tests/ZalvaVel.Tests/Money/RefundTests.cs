@@ -35,7 +35,7 @@ namespace ZalvaVel.Tests.Money
         }
 
         [Fact]
-        public void Refund_ForAServicePaidToABankAccount_IsFiledWithItsDocuments_AndListedAsPending()
+        public void Refund_ForAServicePaidToABankAccount_IsFiledWithItsDocuments_AndListedAsInStudy()
         {
             FillService("F-7001", "85000");
             Screen.Click("buttonSaveRefundService");
@@ -50,9 +50,13 @@ namespace ZalvaVel.Tests.Money
             Assert.Contains(account.AssociatedProducts, x => x.ReferenceOne.Contains("778812"));
             var filed = Pending().Single(x => x.BillNumber == "F-7001");
             OpenPendingRefunds();
+            Screen.Click("toolbar_image_filter_refunds");
+            Screen.Click("En estudio");
+            Screen.Click("buttonApplyFilter");
             Screen.Click("# " + filed.Request);
             Assert.IsType<RefundDetailActivity>(AppHost.CurrentActivity);
-            Assert.Equal("Radicado", Screen.View<TextView>("textView_statusRefund").Text);
+            Assert.Equal("En estudio", Screen.View<TextView>("textView_statusRefund").Text);
+            Assert.Equal(RefundStrings.RequestedValue, Screen.View<TextView>("textView_paidValue").Text);
         }
 
         [Fact]
