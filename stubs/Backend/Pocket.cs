@@ -211,7 +211,9 @@ namespace Backend
                     throw Call.Fail(400, "El código de seguridad no es válido");
                 }
 
-                Register(c, "tarjeta", "CO", franchise["franquicia"], franchise["nombre"], number.Substring(number.Length - 4), "04", (string)c.Need("tipoDocumento"), (string)c.Need("numeroDocumento"), (string)c.Need("nombreTomador"));
+                // The franchise table names a brand as the inscription form reads it (MASTER), a registered card as the payment methods read it (MASTERCARD).
+                var brand = (string)franchise["franquicia"] == "MASTER" ? "MASTERCARD" : (string)franchise["franquicia"];
+                Register(c, "tarjeta", "CO", brand, franchise["nombre"], number.Substring(number.Length - 4), "04", (string)c.Need("tipoDocumento"), (string)c.Need("numeroDocumento"), (string)c.Need("nombreTomador"));
                 return new[] { new CreditCardInscriptionResponse { Message = "Tarjeta inscrita" } };
             });
             pay.Delete<List<CreditCardDeleteResponse>>("bolsillo/eliminar-medio-pago", c =>

@@ -26,13 +26,13 @@ namespace ZalvaVel.Tests.Money
         }
 
         [Fact]
-        public void CreditCard_Inscribed_IsListedAmongThePaymentMethods()
+        public void CreditCard_OfAMastercard_Inscribed_IsListedAmongThePaymentMethodsWithItsFranchise()
         {
             Screen.Open(typeof(PaymentActivity));
             Screen.Click("Medios de pago");
             Screen.Click("buttonInscription");
             Screen.Click("Tarjeta de crédito");
-            Screen.Type("editTextCardNumber", "4242424242424242");
+            Screen.Type("editTextCardNumber", "5555555555554444");
             Screen.Type("editTextCardUserName", "MARTA RUIZ");
             Screen.Type("editTextCardExpirationDate", "1231");
             Screen.Type("editTextCardCvvCode", "321");
@@ -42,8 +42,8 @@ namespace ZalvaVel.Tests.Money
             Screen.Click("Continuar");
 
             Assert.IsType<PaymentMethodsActivity>(AppHost.CurrentActivity);
-            Assert.Contains("\"****4242\"", Screen.Shown);
-            Assert.Contains(new PaymentManager().FetchPaymentsMethods().Data, x => x.HiddenAccountNumber == "****4242" && x.Franchise == "VISA");
+            Assert.Contains("\"****4444\"", Screen.Shown);
+            Assert.Contains(new PaymentManager().FetchPaymentsMethods().Data, x => x.HiddenAccountNumber == "****4444" && x.Image == "ic_mastercard_white");
         }
 
         [Fact]
