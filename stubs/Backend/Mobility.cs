@@ -157,7 +157,7 @@ namespace Backend
             assistance.Get<SOATResponse>("soat/obtener-informacion/{type}/{number}/{plate}/{format}", c =>
             {
                 var soat = c.Session.First("soat", x => Call.Key(x["placa"]) == Call.Key(c.Arg("plate"))
-                    && (string)x["tipoDocumentoTomador"] == c.Arg("type") && (string)x["numeroDocumentoTomador"] == c.Arg("number"))
+                    && (string)x["tipoDocumentoTomador"] == Call.LongCode(c.Arg("type")) && (string)x["numeroDocumentoTomador"] == c.Arg("number"))
                     ?? throw Call.Fail(404, "Entidad Soat no encontrada");
                 var text = $"SOAT {soat["numeroPoliza"]} {soat["placa"]} {soat["fechaInicioVigencia"]} - {soat["fechafinVigencia"]}";
                 return c.Arg("format") == "full"
