@@ -254,19 +254,20 @@ namespace ZalvaVel.Droid
             public const int soat_cardboard = 0x7f0700b3;
             public const int state_empty_timeouts = 0x7f0700b6;
             public const int status_error = 0x7f0700b7;
-            public const int successOin = 0x7f0700b8;
-            public const int tab_dot = 0x7f0700b9;
-            public const int technical_difficulties = 0x7f0700ba;
-            public const int travel = 0x7f0700bb;
-            public const int unsuccessful_icn = 0x7f0700bc;
-            public const int user_female = 0x7f0700bd;
-            public const int user_male = 0x7f0700be;
+            public const int status_ripple = 0x7f0700b8;
+            public const int successOin = 0x7f0700b9;
+            public const int tab_dot = 0x7f0700ba;
+            public const int technical_difficulties = 0x7f0700bb;
+            public const int travel = 0x7f0700bc;
+            public const int unsuccessful_icn = 0x7f0700bd;
+            public const int user_female = 0x7f0700be;
+            public const int user_male = 0x7f0700bf;
             public const int vaccination_appointment = 0x7f0700c0;
             public const int vaccination_points = 0x7f0701b6;
             public const int vaccination_stage = 0x7f0701b7;
             public const int withdrawal_face_to_face = 0x7f0701bc;
             public const int withdrawal_online = 0x7f0701bd;
-            public const int wrong = 0x7f0700bf;
+            public const int wrong = 0x7f0700c1;
             public const int zendrive_notification_icon = 0x7f070251;
         }
 

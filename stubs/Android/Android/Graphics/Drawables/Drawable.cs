@@ -64,8 +64,8 @@ namespace Android.Graphics.Drawables
 
         public void InvalidateSelf() => Callback?.InvalidateDrawable(this);
 
-        // A drawable for a resource id: a colour resource gives a ColorDrawable, a <shape> file a GradientDrawable
-        // (as Android inflates it), others a placeholder.
+        // A drawable for a resource id: a colour resource gives a ColorDrawable, a <shape> file a GradientDrawable,
+        // a <ripple> file a RippleDrawable (as Android inflates them), others a placeholder.
         internal static Drawable FromResource(Context context, int id)
         {
             if (id == 0)
@@ -76,6 +76,9 @@ namespace Android.Graphics.Drawables
             if (type == "drawable" && ResourceTable.FilePath(id) is string file && file.EndsWith(".xml")
                 && ResourceTable.Document(id).Root?.Name.LocalName == "shape")
                 return new GradientDrawable { ResourceId = id };
+            if (type == "drawable" && ResourceTable.FilePath(id) is string ripple && ripple.EndsWith(".xml")
+                && ResourceTable.Document(id).Root?.Name.LocalName == "ripple")
+                return new RippleDrawable(null, null, null) { ResourceId = id };
             return new ResourceDrawable { ResourceId = id };
         }
 
