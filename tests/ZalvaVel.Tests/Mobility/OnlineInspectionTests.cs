@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using Android.App;
 using Android.OS;
+using Android.Widget;
 using Newtonsoft.Json;
 using Xunit;
 using ZalvaVel.Core.Business.Enumerations;
@@ -49,6 +50,28 @@ namespace ZalvaVel.Tests.Mobility
 
             Assert.Equal(OnlineInspectionStrings.LicenseMessage, AppHost.LastToast);
             Assert.IsType<UploadLicensePhotosActivity>(AppHost.CurrentActivity);
+        }
+
+        [Fact]
+        public void SpecialAccessory_GivenAValue_IsSentWithTheRegularTotal_AndTheVideoStepFollows()
+        {
+            var extras = new Bundle();
+            extras.PutString(SharedKeys.OnlineInspection, JsonConvert.SerializeObject(Inspection));
+            Screen.Open(typeof(OnlineInspeccionAccesoriesActivity), extras);
+            Screen.Click("Equipo de sonido");
+            Screen.Click("imvAccessoryAdd");
+            Screen.Click("imvAccessoryAdd");
+            Screen.Click("frsSubmit");
+            var row = (Android.Views.View)Screen.Showing("Equipo de sonido").Parent;
+            Assert.Equal("$ 2.000.000", row.FindViewById<TextView>(ZalvaVel.Droid.Resource.Id.accessoryPriceTextView).Text);
+            Screen.Click("addIcon");
+            var total = Screen.View<TextView>("priceValue").Text;
+            Screen.Click("accept");
+
+            Assert.IsType<UploadVideoActivity>(AppHost.CurrentActivity);
+            var sent = new OnlineInspectionManager().FetchSpecialAccessories(Inspection.Sequence).Data;
+            Assert.Equal(total, $"{sent.Value:C0}");
+            Assert.Equal(2000000, sent.Accessories.Single(x => x.Id == "SON").Value);
         }
 
         private static void OpenLicenseStep()
