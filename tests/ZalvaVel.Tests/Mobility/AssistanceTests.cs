@@ -6,8 +6,10 @@ using Xunit;
 using ZalvaVel.Core.Business.Enumerations;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Resources;
+using ZalvaVel.Droid;
 using ZalvaVel.Droid.Activities;
 using ZalvaVel.Droid.Activities.Assistance;
+using ZalvaVel.Droid.Activities.Assistance.ServiceDetail;
 using ZalvaVel.Droid.Activities.Confirmations;
 using ZalvaVel.Tests.Backend;
 
@@ -69,6 +71,28 @@ namespace ZalvaVel.Tests.Mobility
             var created = Assert.Single(manager.FetchRecentServices().Data.Where(x => x.DateRequest == System.DateTime.Today.ToString("dd/MM/yyyy")).GroupBy(x => x.AssistanceId)).First();
             Assert.Equal("KLM234", created.Plate);
             Assert.True(manager.CancelAssistanceService(created.AssistanceId, "1").Data);
+        }
+
+        [Fact]
+        public void RecentService_OpenedFromItsList_ShowsItsTimeline_AndItsDetail()
+        {
+            // The services are looked up by the plates the sign-in's sync keeps.
+            Assert.True(new MobilityManager().UpdatePlatesLocalStorage().Data);
+            Screen.Open(typeof(MobilityAssistanceInformationActivity));
+            Screen.Click("Grúa");
+
+            Assert.IsType<MobilityTimeLineAssistanceActivity>(AppHost.CurrentActivity);
+            var timeline = Screen.Shown;
+            Assert.Contains("Servicio programado", timeline);
+            Assert.Contains("Especialista asignado", timeline);
+            Assert.Contains("El especialista llegó", timeline);
+
+            Assert.True(AppHost.SelectMenuItem(Resource.Id.menu_map_tracking_mytravel));
+            Screen.Settle();
+            Assert.IsType<AssistanceDetailMobilityActivity>(AppHost.CurrentActivity);
+            Assert.Equal("Abierto", Screen.View<TextView>("detailStatus").Text);
+            Assert.Equal("Marta Díaz", Screen.View<TextView>("detailTechnician").Text);
+            Assert.Equal("Placa: KLM234", Screen.View<TextView>("detailPlate").Text);
         }
 
         [Fact]
