@@ -26,16 +26,7 @@ namespace ZalvaVel.Core.Business.Dtos
 
     public class ErrorDetail
     {
-        [JsonProperty("domain")]
-        public string Domain { get; set; }
-
         [JsonProperty("reason")]
         public string Reason { get; set; }
-
-        [JsonProperty("location")]
-        public string Location { get; set; }
-
-        [JsonProperty("type")]
-        public string Type { get; set; }
     }
 }

@@ -31,7 +31,6 @@ namespace ZalvaVel.Core.DataAccess.RestConsumer
                 case HttpStatusCode.Unauthorized:
                     return new AuthenticationRequiredException();
                 case HttpStatusCode.NotFound:
-                case HttpStatusCode.NoContent:
                     return reason == null ? new UnexpectedException() : (Exception)new NoDataException(reason);
                 case HttpStatusCode.InternalServerError:
                     return new InternalServerException();
