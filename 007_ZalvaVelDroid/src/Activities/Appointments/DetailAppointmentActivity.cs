@@ -1,7 +1,6 @@
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
-using Android.Views;
 using Android.Widget;
 using Com.Lilarcor.Cheeseknife;
 using ZalvaVel.Core.Resources;
@@ -46,12 +45,6 @@ namespace ZalvaVel.Droid.Activities.Appointments
         public override void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults)
         {
             detailFragment.OnActivityRequestPermissionsResult(permissions, grantResults);
-        }
-
-        public override bool OnOptionsItemSelected(IMenuItem item)
-        {
-            OnBackPressed();
-            return true;
         }
 
         public void ShowStateLayoutContent()

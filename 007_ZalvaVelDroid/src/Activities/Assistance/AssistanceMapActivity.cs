@@ -125,12 +125,6 @@ namespace ZalvaVel.Droid.Activities.Assistance
             locationProvider.LoadLocation();
         }
 
-        public override bool OnOptionsItemSelected(IMenuItem item)
-        {
-            OnBackPressed();
-            return true;
-        }
-
         private void SetLabels()
         {
             sourceAddressInput.Hint = AssistanceStrings.ServiceLocation;

@@ -75,12 +75,6 @@ namespace ZalvaVel.Droid.Activities.SOAT
             stateLayout.ShowContent();
         }
 
-        public override bool OnOptionsItemSelected(IMenuItem item)
-        {
-            OnBackPressed();
-            return true;
-        }
-
         /// <summary>
         /// Starts from the signed-in user's document, the usual policyholder.
         /// </summary>

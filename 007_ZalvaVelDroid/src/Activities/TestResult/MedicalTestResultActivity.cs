@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
-using Android.Views;
 using Android.Widget;
 using Com.Lilarcor.Cheeseknife;
 using Newtonsoft.Json;
@@ -50,17 +49,6 @@ namespace ZalvaVel.Droid.Activities.TestResult
             medicalTestViewModel.SetRequest(member);
             stateLayout.ShowProgress();
             medicalTestViewModel.InitObserver();
-        }
-
-        public override bool OnOptionsItemSelected(IMenuItem item)
-        {
-            Finish();
-            return true;
-        }
-
-        public override void OnBackPressed()
-        {
-            Finish();
         }
 
         private void MedicalTestSuccess(BaseResponse<IEnumerable<MedicalTestPresentation>> response)

@@ -71,12 +71,6 @@ namespace ZalvaVel.Droid.Activities.UpdateData
             fetchPersonalDataViewModel.InitObserver();
         }
 
-        public override bool OnOptionsItemSelected(IMenuItem item)
-        {
-            OnBackPressed();
-            return true;
-        }
-
         private void FetchSuccess(BaseResponse<PersonalData> response)
         {
             personalData = response.Data;

@@ -51,12 +51,6 @@ namespace ZalvaVel.Droid.Activities.Assistance.ServiceDetail
             ShowExpedient();
         }
 
-        public override bool OnOptionsItemSelected(IMenuItem item)
-        {
-            OnBackPressed();
-            return true;
-        }
-
         protected virtual void ShowExpedient()
         {
             TitleBar = expedient.ServiceName;

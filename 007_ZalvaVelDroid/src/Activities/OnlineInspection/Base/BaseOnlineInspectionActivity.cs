@@ -6,7 +6,6 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Support.V7.Widget;
-using Android.Views;
 using Android.Widget;
 using Com.Lilarcor.Cheeseknife;
 using Newtonsoft.Json;
@@ -81,12 +80,6 @@ namespace ZalvaVel.Droid.Activities.OnlineInspection.Base
             manager = new OnlineInspectionManager();
             inspection = model;
             FetchTemplate();
-        }
-
-        public override bool OnOptionsItemSelected(IMenuItem item)
-        {
-            OnBackPressed();
-            return true;
         }
 
         private void FetchTemplate()
