@@ -15,8 +15,6 @@ namespace ZalvaVel.Droid.ObservableViewModel
     {
         private readonly List<IObserver<T>> observers = new List<IObserver<T>>();
 
-        public StatusObserver Status { get; private set; } = StatusObserver.Created;
-
         protected abstract T LoadInBackground();
 
         protected virtual void ProcessResponse(T response, IObserver<T> observer)
@@ -36,7 +34,6 @@ namespace ZalvaVel.Droid.ObservableViewModel
         /// </summary>
         public void InitObserver()
         {
-            Status = StatusObserver.Ready;
             var mainThread = new Handler(Looper.MainLooper);
             Task.Run(() =>
             {
@@ -57,7 +54,6 @@ namespace ZalvaVel.Droid.ObservableViewModel
 
         private void Deliver(T response, Exception error)
         {
-            Status = error == null ? StatusObserver.Completed : StatusObserver.Failed;
             foreach (var observer in observers.ToArray())
             {
                 if (error == null)
