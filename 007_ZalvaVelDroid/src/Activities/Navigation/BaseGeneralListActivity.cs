@@ -1,16 +1,15 @@
 using System.Collections.Generic;
-using System.Linq;
 using Android.OS;
 using Android.Support.V7.Widget;
 using Com.Lilarcor.Cheeseknife;
-using ZalvaVel.Droid.Adapters.Navigation;
 using ZalvaVel.Droid.Models.Enumerations;
 using MenuItem = ZalvaVel.Droid.Models.Navigation.MenuItem;
 
 namespace ZalvaVel.Droid.Activities.Navigation
 {
     /// <summary>
-    /// A screen that lists menu options (Items) under the toolbar; tapping one carries out its action.
+    /// A screen that lists menu options (Items) under the toolbar; the screen sets up the list and
+    /// carries out the action of the option tapped.
     /// </summary>
     public abstract class BaseGeneralListActivity : BaseActivity
     {
@@ -33,17 +32,8 @@ namespace ZalvaVel.Droid.Activities.Navigation
             SetupRecyclerView();
         }
 
-        protected virtual void SetupRecyclerView()
-        {
-            var adapter = new SectionMenuAdapter(this, Items.ToList());
-            adapter.ItemClick += Adapter_OnItemClick;
-            RecyclerView.SetLayoutManager(new LinearLayoutManager(this));
-            RecyclerView.SetAdapter(adapter);
-        }
+        protected abstract void SetupRecyclerView();
 
-        protected virtual void Adapter_OnItemClick(object sender, MenuItem item)
-        {
-            IntentHelper.Navigate(item.Action, item.ItemClass, item.RequireInternetConnection, item.Extras);
-        }
+        protected abstract void Adapter_OnItemClick(object sender, MenuItem item);
     }
 }
