@@ -30,6 +30,7 @@ using ZalvaVel.Droid.Models.Enumerations;
 using ZalvaVel.Droid.ViewModels.Refunds;
 using ZalvaVel.Droid.Models.Parcelables;
 using ZalvaVel.Droid.Utilities.StateLayout.View;
+using ZalvaVel.Droid.ViewModels.HealthHelp;
 using Color = Android.Graphics.Color;
 using static Android.Support.V7.Widget.RecyclerView;
 using ZalvaVel.Droid.ViewModels.Health;

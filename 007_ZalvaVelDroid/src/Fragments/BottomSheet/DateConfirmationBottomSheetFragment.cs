@@ -7,6 +7,7 @@ using Android.Support.V7.Widget;
 using Android.Widget;
 using Android.Support.Design.Widget;
 using ZalvaVel.Droid.ObservableViewModel;
+using ZalvaVel.Droid.Adapters.Specialized;
 using Android.OS;
 using ZalvaVel.Core.Resources;
 
