@@ -135,7 +135,7 @@ namespace Backend
         /// </summary>
         public string Person(string documentType, string documentNumber)
         {
-            var id = LongCode(documentType) + documentNumber;
+            var id = Id(documentType, documentNumber);
             var known = Store.First("users", x => (string)x["id"] == id) != null
                 || Store.First("familyGroup", x => (string)x["tipoDocumento"] + (string)x["documento"] == id) != null;
             return known ? id : throw Fail(404, "La persona no se encuentra registrada");
@@ -144,12 +144,25 @@ namespace Backend
         /// <summary>
         /// The id of the signed-in user or of a member of the user's family group, else 404.
         /// </summary>
-        public string Member(string documentType, string documentNumber) => Member(LongCode(documentType) + documentNumber);
+        public string Member(string documentType, string documentNumber) => Member(Id(documentType, documentNumber));
 
-        // The app's profile keeps the short document code of its sign-in screen (C for a citizen's card); the data
-        // keys people by the long code the other services use (CC).
-        public static string LongCode(string documentType) =>
-            new DocumentTypeFactory().DocumentTypes(DocumentTypeCategory.Login).FirstOrDefault(t => t.Value == documentType)?.SAPValue ?? documentType;
+        /// <summary>
+        /// The id the data keys a person by: document code and number joined. The app's profile keeps the short
+        /// document code of its sign-in screen (C for a citizen's card); the data keys people by the long code the
+        /// other services use (CC).
+        /// </summary>
+        public static string Id(string documentType, string documentNumber) =>
+            (new DocumentTypeFactory().DocumentTypes(DocumentTypeCategory.Login).FirstOrDefault(t => t.Value == documentType)?.SAPValue ?? documentType) + documentNumber;
+
+        /// <summary>
+        /// The user of an id the app joins itself from a document code and number (C1020304050 from the short code,
+        /// CC1020304050 from the long one), else null.
+        /// </summary>
+        public JObject UserOf(string joined)
+        {
+            var id = string.IsNullOrEmpty(joined) ? null : Id(joined.Substring(0, 1), joined.Substring(1));
+            return Store.First("users", x => (string)x["id"] == joined || (string)x["id"] == id);
+        }
 
         public string Member(string id) =>
             id == Me || Mine("familyGroup").Any(x => (string)x["tipoDocumento"] + (string)x["documento"] == id)

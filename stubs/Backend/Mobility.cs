@@ -157,7 +157,7 @@ namespace Backend
             assistance.Get<SOATResponse>("soat/obtener-informacion/{type}/{number}/{plate}/{format}", c =>
             {
                 var soat = c.Session.First("soat", x => Call.Key(x["placa"]) == Call.Key(c.Arg("plate"))
-                    && (string)x["tipoDocumentoTomador"] == Call.LongCode(c.Arg("type")) && (string)x["numeroDocumentoTomador"] == c.Arg("number"))
+                    && (string)x["tipoDocumentoTomador"] + (string)x["numeroDocumentoTomador"] == Call.Id(c.Arg("type"), c.Arg("number")))
                     ?? throw Call.Fail(404, "Entidad Soat no encontrada");
                 var text = $"SOAT {soat["numeroPoliza"]} {soat["placa"]} {soat["fechaInicioVigencia"]} - {soat["fechafinVigencia"]}";
                 return c.Arg("format") == "full"
@@ -362,7 +362,7 @@ namespace Backend
             return true;
         });
 
-        private static string Known(Call c, string id) => c.Store.First("users", x => (string)x["id"] == id) != null ? id : throw Call.Fail(404, "El conductor no se encuentra registrado");
+        private static string Known(Call c, string id) => (string)(c.UserOf(id) ?? throw Call.Fail(404, "El conductor no se encuentra registrado"))["id"];
 
         private static JObject Vehicle(Call c) =>
             c.Mine("vehicles").FirstOrDefault(x => (string)x["placa"] == c.Arg("plate") && (string)x["placaId"] == c.Arg("id"))
@@ -407,7 +407,7 @@ namespace Backend
         {
             mobility.Get<InspectionResponse>("validar-placa/{type}/{number}/{plate}/{device}", c =>
             {
-                var inspection = c.Session.First("inspections", x => (string)x["owner"] == c.Arg("type") + c.Arg("number")
+                var inspection = c.Session.First("inspections", x => (string)x["owner"] == Call.Id(c.Arg("type"), c.Arg("number"))
                     && Call.Key(x["placa"]) == Call.Key(c.Arg("plate")) && (string)x["estado"] != "COMPLETADA")
                     ?? throw Call.Fail(404, "No hay inspecciones pendientes para la placa");
                 inspection["dispositivo"] = c.Arg("device");

@@ -30,7 +30,7 @@ namespace Backend
             {
                 var signIn = c.Store.First("signIns", x => (string)x["session_id"] == c.Form("session_id"))
                     ?? throw Call.Fail(400, "La sesión de autenticación no es válida");
-                var user = FindUser(c, c.Form("username"));
+                var user = c.UserOf(c.Form("username"));
                 if (user == null || (string)user["password"] != c.Form("password"))
                 {
                     throw Call.Fail(401, "Usuario o contraseña incorrectos");
@@ -69,7 +69,7 @@ namespace Backend
 
             routes.Post<RegisterDeviceResponse>("api/users/v4.1/account/device", c =>
             {
-                var user = FindUser(c, (string)c.Need("userId"))
+                var user = c.UserOf((string)c.Need("userId"))
                     ?? throw Call.Fail(404, "El usuario no se encuentra registrado");
                 var hwid = (string)c.Need("hwid");
                 c.Store.Remove("devices", x => (string)x["hwid"] == hwid);
@@ -119,10 +119,5 @@ namespace Backend
         /// </summary>
         public static string Challenge(string verifier) =>
             verifier == null ? null : WebEncoders.Base64UrlEncode(SHA256.HashData(Encoding.UTF8.GetBytes(verifier)));
-
-        // The sign-in screen joins its short document code with the number (C1020304050).
-        private static JObject FindUser(Call c, string name) =>
-            c.Store.First("users", x => (string)x["id"] == name)
-            ?? (string.IsNullOrEmpty(name) ? null : c.Store.First("users", x => (string)x["id"] == Call.LongCode(name.Substring(0, 1)) + name.Substring(1)));
     }
 }
