@@ -268,23 +268,22 @@ namespace Backend
             mobility.Get<List<LocationPlate>>("conduce-mejor/conductor", c => c.Mine("vehicles"));
             mobility.Get<DashboardInformationResponse>("tablero/puntaje/{plate}/{id}", c =>
             {
-                var dashboard = (JObject)Vehicle(c)["tablero"].DeepClone();
+                var dashboard = (JObject)Vehicle(c, c.Me)["tablero"].DeepClone();
                 var indicators = dashboard["comportamientos"].Select(x => (double)x["valor"]).ToList();
                 dashboard["puntajePrincipal"]["valor"] = indicators.Any() ? Math.Round(indicators.Average(), 1) : 0;
                 return dashboard;
             });
-            mobility.Get<string>("conduce-mejor/puntaje-historico/{plate}/{id}", c => Vehicle(c)["historico"].ToString(Formatting.None));
-            mobility.Get<DrivingIndicatorDetailsResponse>("conduce-mejor/estilos/{plate}/{id}", c => Vehicle(c)["estilos"]);
-            mobility.Get<DrivingIndicatorDetailsResponse>("indicadores/condicion_conduccion/{plate}/{id}", c => Vehicle(c)["condiciones"]);
-            mobility.Get<DiscountRateResponse>("descuentos/disponibles/{plate}/{id}", c => Vehicle(c)["descuentos"]);
+            mobility.Get<string>("conduce-mejor/puntaje-historico/{plate}/{id}", c => Vehicle(c, c.Me)["historico"].ToString(Formatting.None));
+            mobility.Get<DrivingIndicatorDetailsResponse>("conduce-mejor/estilos/{plate}/{id}", c => Vehicle(c, c.Me)["estilos"]);
+            mobility.Get<DrivingIndicatorDetailsResponse>("indicadores/condicion_conduccion/{plate}/{id}", c => Vehicle(c, c.Me)["condiciones"]);
+            mobility.Get<DiscountRateResponse>("descuentos/disponibles/{plate}/{id}", c => Vehicle(c, c.Me)["descuentos"]);
 
             var records = routes.Under("api/mobility/v2.5/record/");
             records.Get<LocationPlatesResponse>("{driver}", c =>
                 new JObject { ["LocationPlates"] = new JArray(c.Of(Known(c, c.Arg("driver")), "vehicles")) });
             records.Get<CarDataContainer>("{driver}/{plate}/{id}/{date}", c =>
             {
-                var vehicle = c.Of(Known(c, c.Arg("driver")), "vehicles").FirstOrDefault(x => (string)x["placa"] == c.Arg("plate") && (string)x["placaId"] == c.Arg("id"))
-                    ?? throw Call.Fail(404, "El vehículo no tiene dispositivo asociado");
+                var vehicle = Vehicle(c, Known(c, c.Arg("driver")));
                 var month = Call.Day(c.Arg("date"));
                 var record = vehicle["registros"].FirstOrDefault(x => Call.Day(x["LastUpdate"]).Year == month.Year && Call.Day(x["LastUpdate"]).Month == month.Month)
                     ?? throw Call.Fail(404, "No hay registros del vehículo para el mes");
@@ -364,8 +363,8 @@ namespace Backend
 
         private static string Known(Call c, string id) => (string)(c.UserOf(id) ?? throw Call.Fail(404, "El conductor no se encuentra registrado"))["id"];
 
-        private static JObject Vehicle(Call c) =>
-            c.Mine("vehicles").FirstOrDefault(x => (string)x["placa"] == c.Arg("plate") && (string)x["placaId"] == c.Arg("id"))
+        private static JObject Vehicle(Call c, string owner) =>
+            c.Of(owner, "vehicles").FirstOrDefault(x => (string)x["placa"] == c.Arg("plate") && (string)x["placaId"] == c.Arg("id"))
                 ?? throw Call.Fail(404, "El vehículo no tiene dispositivo asociado");
 
         /// <summary>
