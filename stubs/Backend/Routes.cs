@@ -41,7 +41,7 @@ namespace Backend
         public void Delete<T>(string path, Func<Call, object> handler) => Map<T>("DELETE", path, handler);
 
         /// <summary>
-        /// An answer sent as plain text (the sign-in service's form endpoints).
+        /// An answer sent as plain text (the sign-in service's form endpoints, the pages the app opens, the file storage).
         /// </summary>
         public void Text(string verb, string path, Func<Call, string> handler) =>
             app.MapMethods(prefix + path, new[] { verb }, (HttpContext http) => Dispatch(http, call => handler(call), "text/plain"));
