@@ -85,12 +85,6 @@ namespace ZalvaVel.Tests
             Settle();
         }
 
-        public static void Back()
-        {
-            AppHost.Back();
-            Settle();
-        }
-
         /// <summary>
         /// Clicks row n of the list with this id.
         /// </summary>
