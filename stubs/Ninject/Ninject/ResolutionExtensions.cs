@@ -8,12 +8,12 @@ namespace Ninject
     {
         public static T Get<T>(this IResolutionRoot root, params IParameter[] parameters)
         {
-            return (T)root.Resolve(typeof(T), parameters);
+            return (T)root.Resolve(typeof(T));
         }
 
         public static object Get(this IResolutionRoot root, Type service, params IParameter[] parameters)
         {
-            return root.Resolve(service, parameters);
+            return root.Resolve(service);
         }
     }
 }

@@ -1,12 +1,11 @@
 // Stand-in for Ninject's StandardKernel: a working container that loads modules, builds bound types through
-// their constructors (implicit self-binding of concrete classes), keeps singletons and fills [Inject] properties.
+// their constructors (implicit self-binding of concrete classes) and keeps singletons.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Ninject.Activation;
 using Ninject.Modules;
-using Ninject.Parameters;
 using Ninject.Syntax;
 
 namespace Ninject
@@ -32,31 +31,29 @@ namespace Ninject
             }
         }
 
-        public object Resolve(Type service, IParameter[] parameters)
+        public object Resolve(Type service)
         {
             if (bindings.TryGetValue(service, out var list))
             {
                 if (list.Count > 1)
                     throw new ActivationException($"Error activating {service.Name}: more than one matching bindings are available.");
-                return Activate(list[0], parameters);
+                return Activate(list[0]);
             }
 
             if (IsSelfBindable(service))
-                return Create(service, parameters);
+                return Create(service);
 
             throw new ActivationException($"Error activating {service.Name}: no matching bindings are available, and the type is not self-bindable.");
         }
 
-        public void Inject(object instance, params IParameter[] parameters)
+        /// <summary>
+        /// Fills the members an object marks for injection: no type of the code marks any, so there is nothing to fill.
+        /// </summary>
+        public void Inject(object instance)
         {
-            var properties = instance.GetType().GetProperties(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
-                .Where(p => p.CanWrite && p.IsDefined(typeof(InjectAttribute), true));
-
-            foreach (var property in properties)
-                property.SetValue(instance, Resolve(property.PropertyType, parameters));
         }
 
-        private object Activate(Binding binding, IParameter[] parameters)
+        private object Activate(Binding binding)
         {
             lock (binding)
             {
@@ -64,8 +61,8 @@ namespace Ninject
                     return binding.Instance;
 
                 var instance = binding.Method != null
-                    ? binding.Method(new Context { Kernel = this, Service = binding.Service, Parameters = parameters })
-                    : Create(binding.Implementation, parameters);
+                    ? binding.Method(new Context { Kernel = this })
+                    : Create(binding.Implementation);
 
                 if (binding.Singleton)
                     binding.Instance = instance;
@@ -74,7 +71,7 @@ namespace Ninject
             }
         }
 
-        private object Create(Type type, IParameter[] parameters)
+        private object Create(Type type)
         {
             activating = activating ?? new HashSet<Type>();
             if (!activating.Add(type))
@@ -82,19 +79,14 @@ namespace Ninject
 
             try
             {
-                var context = new Context { Kernel = this, Service = type, Parameters = parameters };
                 var constructor = type.GetConstructors()
-                    .OrderByDescending(c => c.IsDefined(typeof(InjectAttribute), true))
-                    .ThenByDescending(c => c.GetParameters().Length)
-                    .FirstOrDefault(c => c.GetParameters().All(p => CanResolve(p, parameters)));
+                    .OrderByDescending(c => c.GetParameters().Length)
+                    .FirstOrDefault(c => c.GetParameters().All(CanResolve));
 
                 if (constructor == null)
                     throw new ActivationException($"Error activating {type.Name}: no constructor can be satisfied.");
 
-                var arguments = constructor.GetParameters().Select(p => ResolveArgument(p, parameters, context)).ToArray();
-                var instance = constructor.Invoke(arguments);
-                Inject(instance, parameters);
-                return instance;
+                return constructor.Invoke(constructor.GetParameters().Select(ResolveArgument).ToArray());
             }
             catch (TargetInvocationException ex) when (ex.InnerException != null)
             {
@@ -106,29 +98,19 @@ namespace Ninject
             }
         }
 
-        private bool CanResolve(ParameterInfo parameter, IParameter[] parameters)
+        private bool CanResolve(ParameterInfo parameter)
         {
-            return FindParameter(parameter, parameters) != null
-                || bindings.ContainsKey(parameter.ParameterType)
+            return bindings.ContainsKey(parameter.ParameterType)
                 || IsSelfBindable(parameter.ParameterType)
                 || parameter.HasDefaultValue;
         }
 
-        private object ResolveArgument(ParameterInfo parameter, IParameter[] parameters, IContext context)
+        private object ResolveArgument(ParameterInfo parameter)
         {
-            var given = FindParameter(parameter, parameters);
-            if (given != null)
-                return given.GetValue(context);
-
             if (parameter.HasDefaultValue && !bindings.ContainsKey(parameter.ParameterType))
                 return parameter.DefaultValue;
 
-            return Resolve(parameter.ParameterType, null);
-        }
-
-        private static IParameter FindParameter(ParameterInfo parameter, IParameter[] parameters)
-        {
-            return parameters?.FirstOrDefault(p => p.Name == parameter.Name);
+            return Resolve(parameter.ParameterType);
         }
 
         private static bool IsSelfBindable(Type type)

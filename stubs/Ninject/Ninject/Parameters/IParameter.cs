@@ -1,12 +1,7 @@
-// Stand-in for Ninject's IParameter: a named value handed to a constructor being activated.
-using Ninject.Activation;
-
+// Stand-in for Ninject's IParameter: the type of the parameters ServiceLocator.Get takes; the code makes none.
 namespace Ninject.Parameters
 {
     public interface IParameter
     {
-        string Name { get; }
-
-        object GetValue(IContext context);
     }
 }
