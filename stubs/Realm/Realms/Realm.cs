@@ -30,9 +30,9 @@ namespace Realms
             this.config = config;
         }
 
-        public static Realm GetInstance(RealmConfigurationBase config = null)
+        public static Realm GetInstance(RealmConfigurationBase config)
         {
-            var realm = new Realm(config ?? RealmConfigurationBase.DefaultConfiguration);
+            var realm = new Realm(config);
             lock (realm.FileLock)
             {
                 if (realm.Load() && realm.version < realm.config.SchemaVersion)

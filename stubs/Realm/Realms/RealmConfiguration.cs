@@ -6,14 +6,13 @@ namespace Realms
 {
     public abstract class RealmConfigurationBase
     {
-        protected RealmConfigurationBase(string optionalPath)
+        protected RealmConfigurationBase()
         {
             var folder = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
-            DatabasePath = Path.Combine(string.IsNullOrEmpty(folder) ? Directory.GetCurrentDirectory() : folder,
-                optionalPath ?? "default.realm");
+            DatabasePath = Path.Combine(string.IsNullOrEmpty(folder) ? Directory.GetCurrentDirectory() : folder, "default.realm");
         }
 
-        public static RealmConfigurationBase DefaultConfiguration { get; set; } = new RealmConfiguration();
+        public static RealmConfigurationBase DefaultConfiguration { get; set; }
 
         public string DatabasePath { get; }
 
@@ -23,10 +22,6 @@ namespace Realms
     public class RealmConfiguration : RealmConfigurationBase
     {
         public delegate void MigrationCallbackDelegate(Migration migration, ulong oldSchemaVersion);
-
-        public RealmConfiguration(string optionalPath = null) : base(optionalPath)
-        {
-        }
 
         public MigrationCallbackDelegate MigrationCallback { get; set; }
     }
