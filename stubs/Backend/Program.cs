@@ -24,15 +24,15 @@ namespace Backend
 
         /// <summary>
         /// Starts the backend on 127.0.0.1 at the port given (0 takes a free one; app.Urls tells which), with a
-        /// fresh store read from the seed file (seed.json beside the program unless another is given).
+        /// fresh store read from the seed file (seed.json beside the program).
         /// </summary>
-        public static WebApplication Start(int port, string seedPath = null, bool testAdmin = false)
+        public static WebApplication Start(int port, bool testAdmin = false)
         {
             var builder = WebApplication.CreateBuilder(new WebApplicationOptions { ContentRootPath = AppContext.BaseDirectory });
             builder.Logging.ClearProviders();
             builder.WebHost.UseUrls($"http://127.0.0.1:{port}");
             var app = builder.Build();
-            var store = new Store(seedPath ?? Path.Combine(AppContext.BaseDirectory, "seed.json"));
+            var store = new Store(Path.Combine(AppContext.BaseDirectory, "seed.json"));
             var routes = new Routes(app, store);
             SignIn.Map(routes);
             Health.Map(routes);
