@@ -17,12 +17,12 @@ namespace Ninject
         [ThreadStatic]
         private static HashSet<Type> activating;
 
-        public StandardKernel(params INinjectModule[] modules)
+        public StandardKernel(params NinjectModule[] modules)
         {
-            foreach (var module in modules ?? new INinjectModule[0])
+            foreach (var module in modules ?? new NinjectModule[0])
             {
-                module.OnLoad(this);
-                foreach (var binding in (module as NinjectModule)?.Bindings ?? new List<Binding>())
+                module.Load();
+                foreach (var binding in module.Bindings)
                 {
                     if (!bindings.TryGetValue(binding.Service, out var list))
                         bindings[binding.Service] = list = new List<Binding>();
