@@ -1,15 +1,12 @@
-// Stand-in for Ninject's IKernel and IResolutionRoot: resolution and injection of bound services.
+// Stand-in for Ninject's IKernel: resolution and injection of bound services.
 using System;
 
 namespace Ninject
 {
-    public interface IResolutionRoot
+    public interface IKernel
     {
         object Resolve(Type service);
-    }
 
-    public interface IKernel : IResolutionRoot
-    {
         void Inject(object instance);
     }
 }

@@ -6,12 +6,12 @@ namespace Ninject
 {
     public static class ResolutionExtensions
     {
-        public static T Get<T>(this IResolutionRoot root, params IParameter[] parameters)
+        public static T Get<T>(this IKernel root, params IParameter[] parameters)
         {
             return (T)root.Resolve(typeof(T));
         }
 
-        public static object Get(this IResolutionRoot root, Type service, params IParameter[] parameters)
+        public static object Get(this IKernel root, Type service, params IParameter[] parameters)
         {
             return root.Resolve(service);
         }
