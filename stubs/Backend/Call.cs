@@ -126,7 +126,7 @@ namespace Backend
         }
 
         /// <summary>
-        /// The signed-in user's id: document type and number joined, as the app builds user ids.
+        /// The signed-in user's id: long document code and number joined (see Id).
         /// </summary>
         public string Me => (string)User["id"];
 
