@@ -6,16 +6,13 @@ namespace Android
         public static class Permission
         {
             public const string AccessBackgroundLocation = "android.permission.ACCESS_BACKGROUND_LOCATION";
-            public const string AccessCoarseLocation = "android.permission.ACCESS_COARSE_LOCATION";
             public const string AccessFineLocation = "android.permission.ACCESS_FINE_LOCATION";
-            public const string AccessNetworkState = "android.permission.ACCESS_NETWORK_STATE";
             public const string ActivityRecognition = "android.permission.ACTIVITY_RECOGNITION";
             public const string CallPhone = "android.permission.CALL_PHONE";
             public const string Camera = "android.permission.CAMERA";
             public const string GetAccounts = "android.permission.GET_ACCOUNTS";
             public const string Internet = "android.permission.INTERNET";
             public const string ReadCalendar = "android.permission.READ_CALENDAR";
-            public const string ReadContacts = "android.permission.READ_CONTACTS";
             public const string ReadExternalStorage = "android.permission.READ_EXTERNAL_STORAGE";
             public const string ReadPhoneState = "android.permission.READ_PHONE_STATE";
             public const string RecordAudio = "android.permission.RECORD_AUDIO";

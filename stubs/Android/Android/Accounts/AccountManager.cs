@@ -15,16 +15,6 @@ namespace Android.Accounts
     [Register("android/accounts/AccountManager", DoNotGenerateAcw = true)]
     public class AccountManager : Java.Lang.Object
     {
-        public const string KeyAccountName = "authAccount";
-        public const string KeyAccountType = "accountType";
-        public const string KeyAuthtoken = "authtoken";
-        public const string KeyIntent = "intent";
-        public const string KeyPassword = "password";
-        public const string KeyBooleanResult = "booleanResult";
-        public const string KeyErrorCode = "errorCode";
-        public const string KeyErrorMessage = "errorMessage";
-        public const string KeyAccountAuthenticatorResponse = "accountAuthenticatorResponse";
-
         sealed class Entry
         {
             public Account Account;
@@ -155,12 +145,6 @@ namespace Android.Accounts
             }
         }
 
-        public string GetPassword(Account account)
-        {
-            lock (gate)
-                return Find(account)?.Password;
-        }
-
         public void SetPassword(Account account, string password)
         {
             lock (gate) {
@@ -172,8 +156,6 @@ namespace Android.Accounts
             }
         }
 
-        public void ClearPassword(Account account) => SetPassword(account, null);
-
         public void SetAuthToken(Account account, string authTokenType, string authToken)
         {
             lock (gate) {
@@ -181,22 +163,6 @@ namespace Android.Accounts
                 if (entry == null)
                     return;
                 entry.Tokens[authTokenType ?? ""] = authToken;
-                Save();
-            }
-        }
-
-        public string PeekAuthToken(Account account, string authTokenType)
-        {
-            lock (gate)
-                return Find(account) is Entry e && e.Tokens.TryGetValue(authTokenType ?? "", out var v) ? v : null;
-        }
-
-        public void InvalidateAuthToken(string accountType, string authToken)
-        {
-            lock (gate) {
-                foreach (var e in Entries.Where(e => e.Account.Type == accountType))
-                    foreach (var key in e.Tokens.Where(t => t.Value == authToken).Select(t => t.Key).ToList())
-                        e.Tokens.Remove(key);
                 Save();
             }
         }

@@ -40,10 +40,6 @@ namespace Android.App
 
         public bool IsDestroyed => State == LifecycleState.Destroyed;
 
-        public bool IsChangingConfigurations => false;
-
-        public bool IsTaskRoot => AppHost.Activities.Count > 0 && AppHost.Activities[0] == this;
-
         public virtual Application Application => AppHost.Application;
 
         public ComponentName ComponentName => new ComponentName(this, GetType());
@@ -157,23 +153,7 @@ namespace Android.App
         {
         }
 
-        protected virtual void OnUserLeaveHint()
-        {
-        }
-
-        public virtual void OnWindowFocusChanged(bool hasFocus)
-        {
-        }
-
         public virtual void OnAttachedToWindow()
-        {
-        }
-
-        public virtual void OnConfigurationChanged(Android.Content.Res.Configuration newConfig)
-        {
-        }
-
-        public virtual void OnUserInteraction()
         {
         }
 
@@ -182,14 +162,6 @@ namespace Android.App
         }
 
         public virtual void OnBackPressed() => Finish();
-
-        public virtual bool OnKeyDown([GeneratedEnum] Keycode keyCode, KeyEvent e)
-        {
-            if (keyCode != Keycode.Back)
-                return false;
-            OnBackPressed();
-            return true;
-        }
 
         public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
 
@@ -219,15 +191,6 @@ namespace Android.App
 
         public void FinishAndRemoveTask() => FinishAffinity();
 
-        public virtual void FinishActivity(int requestCode)
-        {
-            foreach (var activity in AppHost.Activities)
-                if (activity.ResultTo == this && activity.RequestCode == requestCode)
-                    activity.Finish();
-        }
-
-        public bool MoveTaskToBack(bool nonRoot) => true;
-
         public void SetResult([GeneratedEnum] Result resultCode) => SetResult(resultCode, null);
 
         public void SetResult([GeneratedEnum] Result resultCode, Intent data)
@@ -246,10 +209,6 @@ namespace Android.App
 
         public override void StartActivity(Intent intent, Bundle options) => StartActivityForResult(intent, -1, options);
 
-        public void OverridePendingTransition(int enterAnim, int exitAnim)
-        {
-        }
-
         // Runs now on the main thread, else on the main loop.
         public void RunOnUiThread(Action action)
         {
@@ -260,8 +219,6 @@ namespace Android.App
         }
 
         public void RunOnUiThread(Java.Lang.IRunnable action) => RunOnUiThread(action.Run);
-
-        public ISharedPreferences GetPreferences([GeneratedEnum] FileCreationMode mode) => GetSharedPreferences(LocalClassName, mode);
 
         internal void Perform(LifecycleState next, Bundle state = null)
         {

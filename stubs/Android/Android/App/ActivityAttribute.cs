@@ -17,8 +17,6 @@ namespace Android.App
         public bool NoHistory { get; set; }
         public bool Exported { get; set; }
         public bool ExcludeFromRecents { get; set; }
-        public string TaskAffinity { get; set; }
-        public string ParentActivity { get; set; }
         public LaunchMode LaunchMode { get; set; }
         public ScreenOrientation ScreenOrientation { get; set; }
         public ConfigChanges ConfigurationChanges { get; set; }

@@ -27,8 +27,6 @@ namespace Android.App
 
         public IList<RunningTaskInfo> GetRunningTasks(int maxNum) => AppHost.Activities.Count == 0 ? new List<RunningTaskInfo>() : new List<RunningTaskInfo> { Task() }.Take(maxNum).ToList();
 
-        public bool IsLowRamDevice => false;
-
         [Register("android/app/ActivityManager$AppTask", DoNotGenerateAcw = true)]
         public class AppTask : Java.Lang.Object
         {
@@ -47,10 +45,6 @@ namespace Android.App
             {
                 foreach (var a in AppHost.Activities)
                     a.Finish();
-            }
-
-            public void MoveToFront()
-            {
             }
         }
 

@@ -31,18 +31,6 @@ namespace Android.App
         {
         }
 
-        public virtual void OnTerminate()
-        {
-        }
-
-        public virtual void OnLowMemory()
-        {
-        }
-
-        public void RegisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback) => callbacks.Add(callback);
-
-        public void UnregisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback) => callbacks.Remove(callback);
-
         internal void Dispatch(Action<IActivityLifecycleCallbacks> call)
         {
             foreach (var c in callbacks.ToArray())

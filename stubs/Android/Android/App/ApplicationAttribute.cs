@@ -10,10 +10,6 @@ namespace Android.App
         public string Icon { get; set; }
         public string Name { get; set; }
         public string Theme { get; set; }
-        public bool AllowBackup { get; set; }
-        public bool Debuggable { get; set; }
-        public bool LargeHeap { get; set; }
         public bool ResizeableActivity { get; set; }
-        public bool UsesCleartextTraffic { get; set; }
     }
 }

@@ -65,10 +65,6 @@ namespace Android.App
 
         public void SetCancelable(bool flag) => Cancelable = flag;
 
-        public void SetCanceledOnTouchOutside(bool cancel)
-        {
-        }
-
         public virtual void SetTitle(string title) => TitleText = title;
 
         public void SetTitle(int titleId) => SetTitle(context.GetString(titleId));
@@ -148,7 +144,5 @@ namespace Android.App
         public void SetOnDismissListener(IDialogInterfaceOnDismissListener listener) => onDismiss = listener;
 
         public void SetOnCancelListener(IDialogInterfaceOnCancelListener listener) => onCancel = listener;
-
-        public void SetOnShowListener(IDialogInterfaceOnShowListener listener) => onShow = listener;
     }
 }

@@ -18,14 +18,9 @@ namespace Android.App
         public string[] DataSchemes { get; set; }
         public string DataHost { get; set; }
         public string[] DataHosts { get; set; }
-        public string DataPath { get; set; }
         public string DataPathPrefix { get; set; }
         public string[] DataPathPrefixes { get; set; }
-        public string DataPathPattern { get; set; }
-        public string DataMimeType { get; set; }
-        public string DataPort { get; set; }
         public string Label { get; set; }
         public int Priority { get; set; }
-        public bool AutoVerify { get; set; }
     }
 }

@@ -11,8 +11,6 @@ namespace Android.App
         public const string CategoryService = "service";
         public const string CategoryMessage = "msg";
         public const string CategoryProgress = "progress";
-        public const string CategoryAlarm = "alarm";
-        public const string CategoryEvent = "event";
 
         public Notification()
         {

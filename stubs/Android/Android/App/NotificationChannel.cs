@@ -26,14 +26,6 @@ namespace Android.App
 
         public void SetShowBadge(bool showBadge) => CanShowBadge = showBadge;
 
-        public void EnableLights(bool lights)
-        {
-        }
-
-        public void EnableVibration(bool vibration)
-        {
-        }
-
         public void SetSound(Android.Net.Uri sound, Java.Lang.Object audioAttributes)
         {
         }

@@ -16,10 +16,6 @@ namespace Android.App
 
         public void CreateNotificationChannel(NotificationChannel channel) => channels[channel.Id] = channel;
 
-        public NotificationChannel GetNotificationChannel(string channelId) => channels.TryGetValue(channelId, out var c) ? c : null;
-
-        public void DeleteNotificationChannel(string channelId) => channels.Remove(channelId);
-
         public bool AreNotificationsEnabled() => true;
 
         public void Notify(int id, Notification notification) => Notify(null, id, notification);

@@ -36,11 +36,6 @@ namespace Android.App
             return GetActivity(context, requestCode, intent, flags);
         }
 
-        public static PendingIntent GetBroadcast(Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags)
-        {
-            return new PendingIntent(context, intent, 'b', flags);
-        }
-
         public static PendingIntent GetService(Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags)
         {
             return new PendingIntent(context, intent, 's', flags);

@@ -32,31 +32,13 @@ namespace Android.App
 
         public abstract IBinder OnBind(Intent intent);
 
-        public virtual bool OnUnbind(Intent intent) => false;
-
         public virtual void OnDestroy()
-        {
-        }
-
-        public virtual void OnTaskRemoved(Intent rootIntent)
         {
         }
 
         public void StopSelf() => AppHost.Post(() => AppHost.DestroyService(GetType()));
 
         public void StopSelf(int startId) => StopSelf();
-
-        public bool StopSelfResult(int startId)
-        {
-            StopSelf();
-            return true;
-        }
-
-        public void StartForeground(int id, Notification notification) => AppHost.Notifications[id] = notification;
-
-        public void StopForeground(bool removeNotification)
-        {
-        }
 
         internal int NextStartId() => ++startId;
 

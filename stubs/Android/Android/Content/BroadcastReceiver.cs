@@ -21,13 +21,6 @@ namespace Android.Content
 
         public int ResultCode { get; set; }
         public string ResultData { get; set; }
-        public bool IsOrderedBroadcast => false;
-
-        public PendingResult GoAsync() => new PendingResult();
-
-        public void AbortBroadcast()
-        {
-        }
 
         [Register("android/content/BroadcastReceiver$PendingResult", DoNotGenerateAcw = true)]
         public sealed class PendingResult : Java.Lang.Object

@@ -33,7 +33,6 @@ namespace Android.Content
 
         public string PackageName { get; }
         public string ClassName { get; }
-        public string ShortClassName => ClassName.StartsWith(PackageName + ".") ? ClassName.Substring(PackageName.Length) : ClassName;
 
         public string FlattenToString() => PackageName + "/" + ClassName;
 

@@ -13,7 +13,6 @@ namespace Android.Content
     [Register("android/content/ContentResolver", DoNotGenerateAcw = true)]
     public class ContentResolver : Java.Lang.Object
     {
-        public const string SchemeContent = "content";
         public const string SchemeFile = "file";
 
         internal static readonly ContentResolver ForApp = new ContentResolver();

@@ -26,7 +26,6 @@ namespace Android.Content
         public void Put(string key, double value) => Values[key] = value;
         public void Put(string key, float value) => Values[key] = value;
         public void Put(string key, byte[] value) => Values[key] = value;
-        public void PutNull(string key) => Values[key] = null;
 
         public Java.Lang.Object Get(string key) => Values.TryGetValue(key, out var v) ? ToJava(v) : null;
 
@@ -43,8 +42,6 @@ namespace Android.Content
             default: return new Java.Lang.Object.Boxed(v);
             }
         }
-
-        public string GetAsString(string key) => Values.TryGetValue(key, out var v) ? System.Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture) : null;
 
         public bool ContainsKey(string key) => Values.ContainsKey(key);
 

@@ -17,23 +17,14 @@ namespace Android.Content
     [Register("android/content/Context", DoNotGenerateAcw = true)]
     public partial class Context : Java.Lang.Object
     {
-        public const string AccessibilityService = "accessibility";
         public const string AccountService = "account";
         public const string ActivityService = "activity";
-        public const string AlarmService = "alarm";
-        public const string AudioService = "audio";
-        public const string ClipboardService = "clipboard";
         public const string ConnectivityService = "connectivity";
-        public const string DownloadService = "download";
         public const string InputMethodService = "input_method";
-        public const string KeyguardService = "keyguard";
         public const string LayoutInflaterService = "layout_inflater";
         public const string LocationService = "location";
         public const string NotificationService = "notification";
         public const string PowerService = "power";
-        public const string TelephonyService = "phone";
-        public const string VibratorService = "vibrator";
-        public const string WifiService = "wifi";
         public const string WindowService = "window";
 
         static readonly Dictionary<string, Java.Lang.Object> services = new Dictionary<string, Java.Lang.Object>();
@@ -150,8 +141,6 @@ namespace Android.Content
         // Permissions: the stand-in device grants what the host lets it (AppHost.GrantPermissions).
         public virtual Permission CheckSelfPermission(string permission) => AppHost.GrantPermissions ? Permission.Granted : Permission.Denied;
 
-        public virtual Permission CheckCallingOrSelfPermission(string permission) => CheckSelfPermission(permission);
-
         // Storage: <DataDir>/<package>/...
 
         internal static string AppDir(string sub)
@@ -163,24 +152,9 @@ namespace Android.Content
 
         public virtual ISharedPreferences GetSharedPreferences(string name, [GeneratedEnum] FileCreationMode mode) => SharedPreferencesImpl.Get(name);
 
-        public virtual Java.IO.File FilesDir => new Java.IO.File(AppDir("files"));
-
         public virtual Java.IO.File CacheDir => new Java.IO.File(AppDir("cache"));
 
-        public virtual Java.IO.File ExternalCacheDir => new Java.IO.File(AppDir(Path.Combine("external", "cache")));
-
         public virtual Java.IO.File GetExternalFilesDir(string type) => new Java.IO.File(AppDir(Path.Combine("external", "files", type ?? "")));
-
-        public virtual Java.IO.File GetDir(string name, [GeneratedEnum] FileCreationMode mode) => new Java.IO.File(AppDir("app_" + name));
-
-        public virtual Java.IO.File GetDatabasePath(string name) => new Java.IO.File(Path.Combine(AppDir("databases"), name));
-
-        public virtual Stream OpenFileOutput(string name, [GeneratedEnum] FileCreationMode mode)
-        {
-            return new FileStream(Path.Combine(AppDir("files"), name), mode == FileCreationMode.Append ? FileMode.Append : FileMode.Create);
-        }
-
-        public virtual Stream OpenFileInput(string name) => File.OpenRead(Path.Combine(AppDir("files"), name));
 
         public virtual bool DeleteFile(string name)
         {

@@ -10,34 +10,23 @@ namespace Android.Content
     [Register("android/content/Intent", DoNotGenerateAcw = true)]
     public class Intent : Java.Lang.Object, IParcelable
     {
-        public const string ActionAnswer = "android.intent.action.ANSWER";
         public const string ActionBootCompleted = "android.intent.action.BOOT_COMPLETED";
-        public const string ActionCall = "android.intent.action.CALL";
         public const string ActionChooser = "android.intent.action.CHOOSER";
         public const string ActionDial = "android.intent.action.DIAL";
-        public const string ActionEdit = "android.intent.action.EDIT";
         public const string ActionGetContent = "android.intent.action.GET_CONTENT";
-        public const string ActionInsert = "android.intent.action.INSERT";
         public const string ActionMain = "android.intent.action.MAIN";
         public const string ActionOpenDocument = "android.intent.action.OPEN_DOCUMENT";
-        public const string ActionPick = "android.intent.action.PICK";
-        public const string ActionSend = "android.intent.action.SEND";
         public const string ActionSendto = "android.intent.action.SENDTO";
         public const string ActionView = "android.intent.action.VIEW";
-        public const string CategoryAppEmail = "android.intent.category.APP_EMAIL";
         public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
         public const string CategoryDefault = "android.intent.category.DEFAULT";
-        public const string CategoryHome = "android.intent.category.HOME";
         public const string CategoryLauncher = "android.intent.category.LAUNCHER";
         public const string CategoryOpenable = "android.intent.category.OPENABLE";
         public const string ExtraEmail = "android.intent.extra.EMAIL";
         public const string ExtraIntent = "android.intent.extra.INTENT";
         public const string ExtraMimeTypes = "android.intent.extra.MIME_TYPES";
-        public const string ExtraStream = "android.intent.extra.STREAM";
         public const string ExtraSubject = "android.intent.extra.SUBJECT";
-        public const string ExtraText = "android.intent.extra.TEXT";
         public const string ExtraTitle = "android.intent.extra.TITLE";
-        public const string ExtraAllowMultiple = "android.intent.extra.ALLOW_MULTIPLE";
 
         Bundle extras;
         readonly List<string> categories = new List<string>();
@@ -110,7 +99,6 @@ namespace Android.Content
         public Intent SetData(Android.Net.Uri data) { Data = data; Type = null; return this; }
         public Intent SetType(string type) { Type = type; Data = null; return this; }
         public Intent SetDataAndType(Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
-        public Intent SetPackage(string packageName) { Package = packageName; return this; }
         public Intent SetFlags([GeneratedEnum] ActivityFlags flags) { Flags = flags; return this; }
         public Intent AddFlags([GeneratedEnum] ActivityFlags flags) { Flags |= flags; return this; }
         public Intent SetComponent(ComponentName component) { Component = component; return this; }
@@ -126,17 +114,12 @@ namespace Android.Content
             return this;
         }
 
-        public bool HasCategory(string category) => categories.Contains(category);
-
-        public void RemoveCategory(string category) => categories.Remove(category);
-
         public bool HasExtra(string name) => extras != null && extras.ContainsKey(name);
 
         public void RemoveExtra(string name) => extras?.Remove(name);
 
         public Intent PutExtras(Bundle extras) { Bag.PutAll(extras); return this; }
         public Intent PutExtras(Intent src) { if (src.extras != null) Bag.PutAll(src.extras); return this; }
-        public Intent ReplaceExtras(Bundle extras) { this.extras = extras == null ? null : new Bundle(extras); return this; }
 
         public Intent PutExtra(string name, string value) { Bag.PutString(name, value); return this; }
         public Intent PutExtra(string name, int value) { Bag.PutInt(name, value); return this; }
@@ -151,24 +134,13 @@ namespace Android.Content
         public Intent PutExtra(string name, IParcelable[] value) { Bag.PutParcelableArray(name, value); return this; }
         public Intent PutExtra(string name, Java.IO.ISerializable value) { Bag.PutSerializable(name, value); return this; }
         public Intent PutExtra(string name, Java.Lang.ICharSequence value) { Bag.PutCharSequence(name, value); return this; }
-        public Intent PutStringArrayListExtra(string name, IList<string> value) { Bag.PutStringArrayList(name, value); return this; }
-        public Intent PutParcelableArrayListExtra(string name, IList<IParcelable> value) { Bag.PutParcelableArrayList(name, value); return this; }
 
         public string GetStringExtra(string name) => extras?.GetString(name) ?? extras?.GetCharSequence(name)?.ToString();
         public int GetIntExtra(string name, int defaultValue) => extras == null ? defaultValue : extras.GetInt(name, defaultValue);
-        public long GetLongExtra(string name, long defaultValue) => extras == null ? defaultValue : extras.GetLong(name, defaultValue);
         public bool GetBooleanExtra(string name, bool defaultValue) => extras == null ? defaultValue : extras.GetBoolean(name, defaultValue);
-        public double GetDoubleExtra(string name, double defaultValue) => extras == null ? defaultValue : extras.GetDouble(name, defaultValue);
-        public float GetFloatExtra(string name, float defaultValue) => extras == null ? defaultValue : extras.GetFloat(name, defaultValue);
-        public string[] GetStringArrayExtra(string name) => extras?.GetStringArray(name);
-        public int[] GetIntArrayExtra(string name) => extras?.GetIntArray(name);
-        public IList<string> GetStringArrayListExtra(string name) => extras?.GetStringArrayList(name);
         public Bundle GetBundleExtra(string name) => extras?.GetBundle(name);
         public Java.Lang.Object GetParcelableExtra(string name) => extras?.GetParcelable(name);
-        public IParcelable[] GetParcelableArrayExtra(string name) => extras?.GetParcelableArray(name);
-        public IList<IParcelable> GetParcelableArrayListExtra(string name) => extras?.GetParcelableArrayList(name);
         public Java.IO.ISerializable GetSerializableExtra(string name) => extras?.GetSerializable(name);
-        public Java.Lang.ICharSequence GetCharSequenceExtra(string name) => extras?.GetCharSequence(name);
 
         public static Intent CreateChooser(Intent target, string title) => CreateChooser(target, title == null ? null : new Java.Lang.String(title));
 

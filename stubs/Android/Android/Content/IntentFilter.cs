@@ -32,12 +32,6 @@ namespace Android.Content
 
         public void AddCategory(string category) => categories.Add(category);
 
-        public bool HasAction(string action) => actions.Contains(action);
-
-        public int CountActions() => actions.Count;
-
-        public string GetAction(int index) => actions[index];
-
         public int Priority { get; set; }
 
         internal bool Matches(Intent intent) => intent.Action != null && actions.Contains(intent.Action);

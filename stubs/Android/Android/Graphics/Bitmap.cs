@@ -29,7 +29,6 @@ namespace Android.Graphics
         public int Height { get; }
         public Config BitmapConfig { get; }
         public bool IsRecycled { get; private set; }
-        public int ByteCount => Width * Height * 4;
 
         public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height, config, null);
 
@@ -55,8 +54,6 @@ namespace Android.Graphics
 
             public string Name { get; }
 
-            public static readonly Config Alpha8 = new Config("ALPHA_8");
-            public static readonly Config Rgb565 = new Config("RGB_565");
             public static readonly Config Argb8888 = new Config("ARGB_8888");
 
             public override string ToString() => Name;
@@ -73,8 +70,6 @@ namespace Android.Graphics
             public string Name { get; }
 
             public static readonly CompressFormat Jpeg = new CompressFormat("JPEG");
-            public static readonly CompressFormat Png = new CompressFormat("PNG");
-            public static readonly CompressFormat Webp = new CompressFormat("WEBP");
 
             public override string ToString() => Name;
         }

@@ -93,7 +93,6 @@ namespace Android.Graphics
             public int InSampleSize { get; set; }
             public int OutWidth { get; set; }
             public int OutHeight { get; set; }
-            public string OutMimeType { get; set; }
             public Bitmap.Config InPreferredConfig { get; set; }
         }
     }

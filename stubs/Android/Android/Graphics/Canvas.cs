@@ -43,21 +43,5 @@ namespace Android.Graphics
         public void DrawRect(float left, float top, float right, float bottom, Paint paint)
         {
         }
-
-        public void DrawText(string text, float x, float y, Paint paint)
-        {
-        }
-
-        public void DrawBitmap(Bitmap bitmap, float left, float top, Paint paint)
-        {
-        }
-
-        public void DrawLine(float startX, float startY, float stopX, float stopY, Paint paint)
-        {
-        }
-
-        public void DrawCircle(float cx, float cy, float radius, Paint paint)
-        {
-        }
     }
 }

@@ -80,11 +80,6 @@ namespace Android.Graphics
 
         public static Color Rgb(int red, int green, int blue) => new Color(red, green, blue);
 
-        public static int GetAlphaComponent(int color) => (color >> 24) & 0xff;
-        public static int GetRedComponent(int color) => (color >> 16) & 0xff;
-        public static int GetGreenComponent(int color) => (color >> 8) & 0xff;
-        public static int GetBlueComponent(int color) => color & 0xff;
-
         public static implicit operator int(Color color) => color.argb;
 
         public static bool operator ==(Color a, Color b) => a.argb == b.argb;

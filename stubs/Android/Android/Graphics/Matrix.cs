@@ -7,9 +7,5 @@ namespace Android.Graphics
     public class Matrix : Java.Lang.Object
     {
         public float Rotation { get; private set; }
-
-        public void PostRotate(float degrees) => Rotation += degrees;
-
-        public void SetRotate(float degrees) => Rotation = degrees;
     }
 }

@@ -18,7 +18,6 @@ namespace Android.Graphics
         public PaintFlags Flags { get; set; }
         public Color Color { get; set; }
         public float TextSize { get; set; } = 12f;
-        public float StrokeWidth { get; set; }
         public bool AntiAlias { get; set; }
         public bool FakeBoldText { get; set; }
         public bool UnderlineText { get; set; }

@@ -17,17 +17,11 @@ namespace Android.Graphics
             public string Name { get; }
 
             public static readonly Mode Clear = new Mode("CLEAR");
-            public static readonly Mode Src = new Mode("SRC");
-            public static readonly Mode Dst = new Mode("DST");
-            public static readonly Mode SrcOver = new Mode("SRC_OVER");
             public static readonly Mode SrcIn = new Mode("SRC_IN");
             public static readonly Mode SrcAtop = new Mode("SRC_ATOP");
-            public static readonly Mode DstIn = new Mode("DST_IN");
             public static readonly Mode Multiply = new Mode("MULTIPLY");
             public static readonly Mode Screen = new Mode("SCREEN");
             public static readonly Mode Lighten = new Mode("LIGHTEN");
-            public static readonly Mode Darken = new Mode("DARKEN");
-            public static readonly Mode Overlay = new Mode("OVERLAY");
 
             public override string ToString() => Name;
         }

@@ -15,17 +15,8 @@ namespace Android.Locations
         public double Latitude { get; set; }
         public double Longitude { get; set; }
         public double Altitude { get; set; }
-        public float Accuracy { get; set; }
         public float Speed { get; set; }
-        public float Bearing { get; set; }
         public long Time { get; set; }
-
-        public float DistanceTo(Location dest)
-        {
-            var results = new float[1];
-            DistanceBetween(Latitude, Longitude, dest.Latitude, dest.Longitude, results);
-            return results[0];
-        }
 
         // Great-circle distance in meters.
         public static void DistanceBetween(double startLatitude, double startLongitude, double endLatitude, double endLongitude, float[] results)

@@ -7,8 +7,6 @@ namespace Android.Net
     [Register("android/net/ConnectivityManager", DoNotGenerateAcw = true)]
     public class ConnectivityManager : Java.Lang.Object
     {
-        public const string ConnectivityAction = "android.net.conn.CONNECTIVITY_CHANGE";
-
         internal ConnectivityManager()
         {
         }
@@ -17,7 +15,5 @@ namespace Android.Net
         public static bool Connected { get; set; } = true;
 
         public NetworkInfo ActiveNetworkInfo => Connected ? new NetworkInfo(true) : null;
-
-        public NetworkInfo GetNetworkInfo(ConnectivityType networkType) => new NetworkInfo(Connected);
     }
 }

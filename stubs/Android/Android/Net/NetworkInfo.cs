@@ -13,7 +13,6 @@ namespace Android.Net
 
         public bool IsConnected { get; }
         public bool IsAvailable => IsConnected;
-        public bool IsConnectedOrConnecting => IsConnected;
         public ConnectivityType Type => ConnectivityType.Wifi;
     }
 }

@@ -42,7 +42,6 @@ namespace Android.Net
         public string Path => path;
         public string Query => query;
         public string Fragment => fragment;
-        public string SchemeSpecificPart => ssp;
 
         public string EncodedPath => Path;
         public string EncodedQuery => Query;
@@ -50,27 +49,11 @@ namespace Android.Net
 
         public string Host => Authority?.Split('@').Last().Split(':')[0];
 
-        public int Port => Authority != null && Authority.Contains(':') && int.TryParse(Authority.Split(':').Last(), out var p) ? p : -1;
-
         public IList<string> PathSegments => (Path ?? "").Split('/', StringSplitOptions.RemoveEmptyEntries).Select(Decode).ToList();
 
         public string LastPathSegment => PathSegments.LastOrDefault();
 
-        public bool IsAbsolute => Scheme != null;
-
-        public bool IsRelative => Scheme == null;
-
-        public ICollection<string> QueryParameterNames => QueryPairs().Select(p => p.Key).Distinct().ToList();
-
         public string GetQueryParameter(string key) => QueryPairs().Where(p => p.Key == key).Select(p => p.Value).FirstOrDefault();
-
-        public IList<string> GetQueryParameters(string key) => QueryPairs().Where(p => p.Key == key).Select(p => p.Value).ToList();
-
-        public bool GetBooleanQueryParameter(string key, bool defaultValue)
-        {
-            var v = GetQueryParameter(key);
-            return v == null ? defaultValue : v != "false" && v != "0";
-        }
 
         IEnumerable<KeyValuePair<string, string>> QueryPairs()
         {
@@ -82,13 +65,6 @@ namespace Android.Net
                 var value = eq < 0 ? "" : Decode(part.Substring(eq + 1).Replace('+', ' '));
                 yield return new KeyValuePair<string, string>(key, value);
             }
-        }
-
-        public Builder BuildUpon()
-        {
-            var b = new Builder().Scheme(Scheme).EncodedAuthority(Authority).EncodedPath(Path).Fragment(Fragment);
-            b.EncodedQuery(Query);
-            return b;
         }
 
         public int DescribeContents() => 0;
@@ -147,27 +123,6 @@ namespace Android.Net
             public Builder EncodedPath(string value) { path = value ?? ""; return this; }
             public Builder Fragment(string value) { fragment = value; return this; }
             public Builder EncodedQuery(string value) { query = value; return this; }
-
-            public Builder AppendPath(string segment)
-            {
-                path = path.TrimEnd('/') + "/" + Encode(segment);
-                return this;
-            }
-
-            public Builder AppendEncodedPath(string segment)
-            {
-                path = path.TrimEnd('/') + "/" + segment;
-                return this;
-            }
-
-            public Builder AppendQueryParameter(string key, string value)
-            {
-                var pair = Encode(key) + "=" + Encode(value);
-                query = string.IsNullOrEmpty(query) ? pair : query + "&" + pair;
-                return this;
-            }
-
-            public Builder ClearQuery() { query = null; return this; }
 
             public Uri Build()
             {

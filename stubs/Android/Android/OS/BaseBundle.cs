@@ -83,8 +83,6 @@ namespace Android.OS
         public string[] GetStringArray(string key) => Read<string[]>(key, null);
         public void PutIntArray(string key, int[] value) => Write(key, value);
         public int[] GetIntArray(string key) => Read<int[]>(key, null);
-        public void PutLongArray(string key, long[] value) => Write(key, value);
-        public long[] GetLongArray(string key) => Read<long[]>(key, null);
 
         internal void CopyFrom(BaseBundle other)
         {

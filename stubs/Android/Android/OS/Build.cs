@@ -7,11 +7,9 @@ namespace Android.OS
     public class Build : Java.Lang.Object
     {
         public static string Model => "StandIn";
-        public static string Manufacturer => "StandIn";
         public static string Brand => "StandIn";
         public static string Device => "standin";
         public static string Product => "standin";
-        public static string Serial => "unknown";
         public static string[] SupportedAbis => new[] { "x86_64" };
 
         [Register("android/os/Build$VERSION", DoNotGenerateAcw = true)]

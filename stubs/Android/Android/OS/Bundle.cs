@@ -33,12 +33,7 @@ namespace Android.OS
         public void PutFloat(string key, float value) => Write(key, value);
         public float GetFloat(string key) => Read(key, 0f);
         public float GetFloat(string key, float defaultValue) => Read(key, defaultValue);
-        public void PutShort(string key, short value) => Write(key, value);
         public short GetShort(string key) => Read(key, (short) 0);
-        public void PutChar(string key, char value) => Write(key, value);
-        public char GetChar(string key) => Read(key, '\0');
-        public void PutByte(string key, sbyte value) => Write(key, value);
-        public sbyte GetByte(string key) => Read(key, (sbyte) 0);
         public void PutBundle(string key, Bundle value) => Write(key, value);
         public Bundle GetBundle(string key) => Read<Bundle>(key, null);
         public void PutParcelable(string key, IParcelable value) => Write(key, value);

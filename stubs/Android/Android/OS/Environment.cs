@@ -9,11 +9,7 @@ namespace Android.OS
     {
         public static string DirectoryDownloads => "Download";
         public static string DirectoryPictures => "Pictures";
-        public static string DirectoryDocuments => "Documents";
-        public static string DirectoryDcim => "DCIM";
         public static string MediaMounted => "mounted";
-
-        public static string ExternalStorageState => MediaMounted;
 
         public static Java.IO.File ExternalStorageDirectory => Dir(Path.Combine(Android.App.AppHost.DataDir, "sdcard"));
 

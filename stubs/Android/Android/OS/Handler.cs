@@ -70,8 +70,6 @@ namespace Android.OS
             return PostDelayed(r, delayMillis);
         }
 
-        public bool PostAtFrontOfQueue(IRunnable r) => Post(r);
-
         public void RemoveCallbacks(IRunnable r) => Queue.Remove(this, r);
 
         public void RemoveCallbacks(Action action)
@@ -80,9 +78,6 @@ namespace Android.OS
                 if (actions.TryGetValue(action, out var r))
                     RemoveCallbacks(r);
         }
-
-        // A null token drops every post and message of this handler.
-        public void RemoveCallbacksAndMessages(Java.Lang.Object token) => Queue.Remove(this, token);
 
         public Message ObtainMessage() => Message.Obtain(this, 0);
 
@@ -100,12 +95,6 @@ namespace Android.OS
         }
 
         public bool SendEmptyMessage(int what) => SendMessage(Message.Obtain(this, what));
-
-        public bool SendEmptyMessageDelayed(int what, long delayMillis) => SendMessageDelayed(Message.Obtain(this, what), delayMillis);
-
-        public bool HasMessages(int what) => Queue.Has(this, what);
-
-        public void RemoveMessages(int what) => Queue.Remove(this, what);
 
         public virtual void DispatchMessage(Message msg)
         {

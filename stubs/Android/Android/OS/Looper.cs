@@ -23,12 +23,6 @@ namespace Android.OS
 
         public static Looper MainLooper => main;
 
-        public static Looper MyLooper() => main;
-
-        public static void Prepare()
-        {
-        }
-
         public static void Loop()
         {
         }
@@ -40,14 +34,6 @@ namespace Android.OS
         internal static void SetMainThread()
         {
             mainThreadId = Thread.CurrentThread.ManagedThreadId;
-        }
-
-        public void Quit()
-        {
-        }
-
-        public void QuitSafely()
-        {
         }
     }
 }

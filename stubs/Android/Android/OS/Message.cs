@@ -7,8 +7,6 @@ namespace Android.OS
     public sealed class Message : Java.Lang.Object
     {
         public int What { get; set; }
-        public int Arg1 { get; set; }
-        public int Arg2 { get; set; }
         public Java.Lang.Object Obj { get; set; }
         public Bundle Data { get; set; } = new Bundle();
         public Handler Target { get; set; }
@@ -18,10 +16,5 @@ namespace Android.OS
         public static Message Obtain(Handler h, int what) => new Message { Target = h, What = what };
 
         public static Message Obtain(Handler h, int what, Java.Lang.Object obj) => new Message { Target = h, What = what, Obj = obj };
-
-        public void SendToTarget()
-        {
-            Target.SendMessage(this);
-        }
     }
 }

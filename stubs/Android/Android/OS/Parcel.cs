@@ -28,12 +28,6 @@ namespace Android.OS
             position = 0;
         }
 
-        public int DataPosition() => position;
-
-        public void SetDataPosition(int pos) => position = pos;
-
-        public int DataSize() => values.Count;
-
         internal void WriteValue(object value) => values.Add(value);
 
         T Next<T>()
@@ -52,14 +46,8 @@ namespace Android.OS
         public long ReadLong() => Next<long>();
         public void WriteDouble(double val) => values.Add(val);
         public double ReadDouble() => Next<double>();
-        public void WriteFloat(float val) => values.Add(val);
-        public float ReadFloat() => Next<float>();
         public void WriteByte(sbyte val) => values.Add(val);
         public sbyte ReadByte() => Next<sbyte>();
-        public void WriteStringArray(string[] val) => values.Add(val);
-        public string[] CreateStringArray() => Next<string[]>();
-        public void WriteBundle(Bundle val) => values.Add(val);
-        public Bundle ReadBundle() => Next<Bundle>();
         public void WriteParcelable(IParcelable p, [GeneratedEnum] ParcelableWriteFlags parcelableFlags) => values.Add(p);
         public Java.Lang.Object ReadParcelable(Java.Lang.ClassLoader loader) => Next<IParcelable>() as Java.Lang.Object;
     }

@@ -10,8 +10,6 @@ namespace Android.OS
         {
         }
 
-        public bool IsInteractive => true;
-
         public WakeLock NewWakeLock([GeneratedEnum] WakeLockFlags levelAndFlags, string tag) => new WakeLock();
 
         [Register("android/os/PowerManager$WakeLock", DoNotGenerateAcw = true)]

@@ -10,8 +10,6 @@ namespace Android.OS
 
         public static long UptimeMillis() => MessageQueue.Now;
 
-        public static long CurrentThreadTimeMillis() => MessageQueue.Now;
-
         public static void Sleep(long ms) => System.Threading.Thread.Sleep((int) ms);
     }
 }

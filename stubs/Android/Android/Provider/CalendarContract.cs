@@ -21,8 +21,6 @@ namespace Android.Provider
                 public const string Id = "_id";
                 public const string AccountName = "account_name";
                 public const string AccountType = "account_type";
-                public const string CalendarDisplayName = "calendar_displayName";
-                public const string OwnerAccount = "ownerAccount";
             }
         }
 
@@ -43,8 +41,6 @@ namespace Android.Provider
                 public const string EventStatus = "eventStatus";
                 public const string EventTimezone = "eventTimezone";
                 public const string EventEndTimezone = "eventEndTimezone";
-                public const string HasAlarm = "hasAlarm";
-                public const string AllDay = "allDay";
             }
         }
 

@@ -7,7 +7,5 @@ namespace Android.Provider
     public sealed class DocumentsContract : Java.Lang.Object
     {
         public static string GetDocumentId(Android.Net.Uri documentUri) => documentUri.LastPathSegment;
-
-        public static bool IsDocumentUri(Android.Content.Context context, Android.Net.Uri uri) => uri?.Scheme == "content";
     }
 }

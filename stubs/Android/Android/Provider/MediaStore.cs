@@ -11,8 +11,6 @@ namespace Android.Provider
         public const string ActionImageCapture = "android.media.action.IMAGE_CAPTURE";
         public const string ActionVideoCapture = "android.media.action.VIDEO_CAPTURE";
         public const string ExtraOutput = "output";
-        public const string ExtraDurationLimit = "android.intent.extra.durationLimit";
-        public const string ExtraVideoQuality = "android.intent.extra.videoQuality";
 
         [Register("android/provider/MediaStore$Images", DoNotGenerateAcw = true)]
         public sealed class Images : Java.Lang.Object
@@ -20,8 +18,6 @@ namespace Android.Provider
             [Register("android/provider/MediaStore$Images$Media", DoNotGenerateAcw = true)]
             public sealed class Media : Java.Lang.Object
             {
-                public static Android.Net.Uri ExternalContentUri => Android.Net.Uri.Parse("content://media/external/images/media");
-
                 public static Bitmap GetBitmap(ContentResolver cr, Android.Net.Uri url)
                 {
                     using (var stream = cr.OpenInputStream(url))

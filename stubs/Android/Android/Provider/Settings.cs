@@ -8,9 +8,5 @@ namespace Android.Provider
     {
         public const string ActionApplicationDetailsSettings = "android.settings.APPLICATION_DETAILS_SETTINGS";
         public const string ActionLocationSourceSettings = "android.settings.LOCATION_SOURCE_SETTINGS";
-        public const string ActionSettings = "android.settings.SETTINGS";
-        public const string ActionAppNotificationSettings = "android.settings.APP_NOTIFICATION_SETTINGS";
-        public const string ExtraAppPackage = "android.provider.extra.APP_PACKAGE";
-        public const string ExtraChannelId = "android.provider.extra.CHANNEL_ID";
     }
 }

@@ -23,11 +23,6 @@ namespace Android.Runtime
             return value == null ? IntPtr.Zero : NewLocalRef(value.Handle);
         }
 
-        public static bool IsSameObject(IntPtr ref1, IntPtr ref2)
-        {
-            return JniHandles.Get(ref1) == JniHandles.Get(ref2);
-        }
-
         // Strings
 
         public static IntPtr NewString(string text)

@@ -10,8 +10,6 @@ namespace Android.Text
 
         public static bool IsEmpty(Java.Lang.ICharSequence str) => str == null || str.Length() == 0;
 
-        public static bool IsDigitsOnly(string str) => str != null && System.Linq.Enumerable.All(str, char.IsDigit);
-
         public static string Join(string delimiter, System.Collections.IEnumerable tokens)
         {
             var list = new System.Collections.Generic.List<string>();
@@ -28,9 +26,7 @@ namespace Android.Text
             }
 
             public static readonly TruncateAt Start = new TruncateAt();
-            public static readonly TruncateAt Middle = new TruncateAt();
             public static readonly TruncateAt End = new TruncateAt();
-            public static readonly TruncateAt Marquee = new TruncateAt();
         }
     }
 }

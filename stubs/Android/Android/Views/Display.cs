@@ -13,7 +13,6 @@ namespace Android.Views
 
         public int Width => DisplayMetrics.Default.WidthPixels;
         public int Height => DisplayMetrics.Default.HeightPixels;
-        public int DisplayId => 0;
 
         public void GetMetrics(DisplayMetrics outMetrics) => outMetrics.SetTo(DisplayMetrics.Default);
 

@@ -80,10 +80,6 @@ namespace Android.Views
 
         public virtual Java.Lang.Object Tag { get; set; }
 
-        public Java.Lang.Object GetTag(int key) => keyedTags != null && keyedTags.TryGetValue(key, out var tag) ? tag : null;
-
-        public void SetTag(int key, Java.Lang.Object tag) => (keyedTags ??= new Dictionary<int, Java.Lang.Object>())[key] = tag;
-
         public virtual ViewStates Visibility {
             get => visibility;
             set => visibility = value;
@@ -102,9 +98,7 @@ namespace Android.Views
         public virtual bool Focusable { get; set; }
         public virtual bool FocusableInTouchMode { get; set; }
         public virtual bool Selected { get; set; }
-        public virtual bool Activated { get; set; }
         public virtual bool Pressed { get; set; }
-        public virtual bool SoundEffectsEnabled { get; set; } = true;
         public virtual bool NestedScrollingEnabled { get; set; } = true;
         public virtual string ContentDescription { get; set; }
         public virtual float Alpha { get; set; } = 1f;
@@ -113,12 +107,8 @@ namespace Android.Views
         public virtual float TranslationZ { get; set; }
         public virtual float Elevation { get; set; }
         public virtual float Rotation { get; set; }
-        public virtual float ScaleX { get; set; } = 1f;
-        public virtual float ScaleY { get; set; } = 1f;
         public virtual float X { get => Left + TranslationX; set => TranslationX = value - Left; }
         public virtual float Y { get => Top + TranslationY; set => TranslationY = value - Top; }
-        public virtual int ScrollX { get; set; }
-        public virtual int ScrollY { get; set; }
         public virtual int MinimumHeight { get; set; }
         public virtual int MinimumWidth { get; set; }
         public virtual int Left { get; set; }
@@ -133,8 +123,6 @@ namespace Android.Views
         public int PaddingTop { get; private set; }
         public int PaddingRight { get; private set; }
         public int PaddingBottom { get; private set; }
-        public int PaddingStart => PaddingLeft;
-        public int PaddingEnd => PaddingRight;
 
         public virtual ViewGroup.LayoutParams LayoutParameters { get; set; }
 
@@ -184,11 +172,7 @@ namespace Android.Views
             PaddingBottom = bottom;
         }
 
-        public void SetPaddingRelative(int start, int top, int end, int bottom) => SetPadding(start, top, end, bottom);
-
         public void SetMinimumHeight(int minHeight) => MinimumHeight = minHeight;
-
-        public void SetMinimumWidth(int minWidth) => MinimumWidth = minWidth;
 
         public static View Inflate(Context context, int resource, ViewGroup root) => LayoutInflater.From(context).Inflate(resource, root);
 
@@ -236,8 +220,6 @@ namespace Android.Views
             return true;
         }
 
-        public bool CallOnClick() => PerformClick();
-
         public void SetOnLongClickListener(IOnLongClickListener l)
         {
             if (l != null && !LongClickable)
@@ -257,8 +239,6 @@ namespace Android.Views
             }
         }
 
-        public bool PerformLongClick() => onLongClickListener != null && onLongClickListener.OnLongClick(this);
-
         public IOnFocusChangeListener OnFocusChangeListener {
             get => onFocusChangeListener;
             set => onFocusChangeListener = value;
@@ -276,8 +256,6 @@ namespace Android.Views
             }
         }
 
-        public bool IsFocused => focused;
-
         public virtual bool HasFocus => focused;
 
         public View FindFocus() => focused ? this : (this as ViewGroup)?.FindFocusedChild();
@@ -292,8 +270,6 @@ namespace Android.Views
             SetFocused(true);
             return true;
         }
-
-        public void ClearFocus() => SetFocused(false);
 
         void SetFocused(bool value)
         {
@@ -326,8 +302,6 @@ namespace Android.Views
         public virtual void ForceLayout()
         {
         }
-
-        public void Measure(int widthMeasureSpec, int heightMeasureSpec) => OnMeasure(widthMeasureSpec, heightMeasureSpec);
 
         protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
         {
@@ -366,10 +340,6 @@ namespace Android.Views
         internal void FinishInflate() => OnFinishInflate();
 
         protected virtual void OnAttachedToWindow()
-        {
-        }
-
-        protected virtual void OnDetachedFromWindow()
         {
         }
 

@@ -10,7 +10,5 @@ namespace Android.Views
         public static ViewConfiguration Get(Context context) => new ViewConfiguration();
 
         public bool HasPermanentMenuKey => false;
-
-        public int ScaledTouchSlop => 16;
     }
 }

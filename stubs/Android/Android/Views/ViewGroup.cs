@@ -47,10 +47,6 @@ namespace Android.Views
 
         public int IndexOfChild(View child) => children.IndexOf(child);
 
-        public virtual bool ClipToPadding { get; set; } = true;
-
-        public virtual bool ClipChildren { get; set; } = true;
-
         public void AddView(View child) => AddView(child, -1);
 
         public void AddView(View child, int index) => AddView(child, index, child.LayoutParameters ?? GenerateDefaultLayoutParams());
@@ -82,17 +78,11 @@ namespace Android.Views
             }
         }
 
-        public void RemoveViewAt(int index) => RemoveView(GetChildAt(index));
-
-        public void RemoveViewInLayout(View view) => RemoveView(view);
-
         public virtual void RemoveAllViews()
         {
             foreach (var child in children.ToArray())
                 RemoveView(child);
         }
-
-        public void RemoveAllViewsInLayout() => RemoveAllViews();
 
         public virtual void OnViewAdded(View child)
         {
@@ -148,7 +138,6 @@ namespace Android.Views
         public class LayoutParams : Java.Lang.Object
         {
             public const int MatchParent = -1;
-            public const int FillParent = -1;
             public const int WrapContent = -2;
 
             public LayoutParams(int width, int height)
@@ -214,8 +203,6 @@ namespace Android.Views
             public int TopMargin { get; set; }
             public int RightMargin { get; set; }
             public int BottomMargin { get; set; }
-            public int MarginStart { get => LeftMargin; set => LeftMargin = value; }
-            public int MarginEnd { get => RightMargin; set => RightMargin = value; }
 
             public void SetMargins(int left, int top, int right, int bottom)
             {

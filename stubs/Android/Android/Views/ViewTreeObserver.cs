@@ -16,8 +16,6 @@ namespace Android.Views
         {
         }
 
-        public bool IsAlive => true;
-
         public void AddOnGlobalLayoutListener(IOnGlobalLayoutListener listener)
         {
             listeners.Add(listener);
@@ -28,8 +26,6 @@ namespace Android.Views
         }
 
         public void RemoveOnGlobalLayoutListener(IOnGlobalLayoutListener victim) => listeners.Remove(victim);
-
-        public void RemoveGlobalOnLayoutListener(IOnGlobalLayoutListener victim) => listeners.Remove(victim);
 
         [Register("android/view/ViewTreeObserver$OnGlobalLayoutListener", "", "Android.Views.ViewTreeObserver/IOnGlobalLayoutListenerInvoker")]
         public interface IOnGlobalLayoutListener : IJavaObject

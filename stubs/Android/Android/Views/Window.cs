@@ -84,24 +84,8 @@ namespace Android.Views
 
         public bool RequestFeature([GeneratedEnum] WindowFeatures featureId) => true;
 
-        public void SetSoftInputMode([GeneratedEnum] SoftInput mode) => SoftInputMode = mode;
-
         public void SetBackgroundDrawable(Drawable drawable) => Background = drawable;
 
-        public void SetBackgroundDrawableResource(int resId) => Background = context.Resources.GetDrawable(resId);
-
-        public void SetLayout(int width, int height)
-        {
-            Attributes.Width = width;
-            Attributes.Height = height;
-        }
-
         public void SetGravity([GeneratedEnum] GravityFlags gravity) => Attributes.Gravity = gravity;
-
-        public void SetDimAmount(float amount) => Attributes.DimAmount = amount;
-
-        public void SetWindowAnimations(int resId)
-        {
-        }
     }
 }

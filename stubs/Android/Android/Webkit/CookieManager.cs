@@ -16,15 +16,9 @@ namespace Android.Webkit
 
         public static CookieManager Instance => instance;
 
-        public bool AcceptCookie() => accept;
-
         bool accept = true;
 
         public void SetAcceptCookie(bool value) => accept = value;
-
-        public void SetAcceptThirdPartyCookies(WebView webview, bool accept)
-        {
-        }
 
         public bool AcceptThirdPartyCookies(WebView webview) => true;
 
@@ -36,8 +30,6 @@ namespace Android.Webkit
                 cookies[Host(url)] = list = new List<string>();
             list.Add(value.Split(';')[0]);
         }
-
-        public string GetCookie(string url) => cookies.TryGetValue(Host(url), out var list) ? string.Join("; ", list) : null;
 
         public void RemoveAllCookie() => cookies.Clear();
 

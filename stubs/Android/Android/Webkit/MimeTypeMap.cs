@@ -34,9 +34,5 @@ namespace Android.Webkit
         }
 
         public string GetMimeTypeFromExtension(string extension) => extension != null && types.TryGetValue(extension.ToLowerInvariant(), out var t) ? t : null;
-
-        public string GetExtensionFromMimeType(string mimeType) => types.FirstOrDefault(p => p.Value == mimeType).Key;
-
-        public bool HasExtension(string extension) => extension != null && types.ContainsKey(extension.ToLowerInvariant());
     }
 }

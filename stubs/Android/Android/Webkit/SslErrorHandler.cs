@@ -8,8 +8,6 @@ namespace Android.Webkit
     {
         public bool Proceeded { get; private set; }
 
-        public virtual void Proceed() => Proceeded = true;
-
         public virtual void Cancel() => Proceeded = false;
     }
 }

@@ -57,12 +57,6 @@ namespace Android.Webkit
 
         public virtual void LoadUrl(string url, IDictionary<string, string> additionalHttpHeaders) => LoadUrl(url);
 
-        public void LoadData(string data, string mimeType, string encoding) => LoadUrl("data:" + mimeType + "," + data);
-
-        public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl) => LoadUrl(baseUrl ?? "about:blank");
-
-        public void PostUrl(string url, byte[] postData) => LoadUrl(url);
-
         // A link followed in the page: the client may take it (ShouldOverrideUrlLoading), else it loads.
         public void Navigate(string url)
         {
@@ -72,40 +66,7 @@ namespace Android.Webkit
 
         public bool CanGoBack() => history.Count > 1;
 
-        public void GoBack()
-        {
-            if (!CanGoBack())
-                return;
-            history.RemoveAt(history.Count - 1);
-            var url = history[history.Count - 1];
-            history.RemoveAt(history.Count - 1);
-            LoadUrl(url);
-        }
-
-        public void Reload()
-        {
-            if (Url != null) {
-                var url = Url;
-                history.RemoveAt(history.Count - 1);
-                LoadUrl(url);
-            }
-        }
-
-        public void StopLoading()
-        {
-        }
-
-        public void ClearCache(bool includeDiskFiles)
-        {
-        }
-
-        public void ClearHistory() => history.Clear();
-
         public void Destroy()
-        {
-        }
-
-        public void AddJavascriptInterface(Java.Lang.Object obj, string interfaceName)
         {
         }
     }

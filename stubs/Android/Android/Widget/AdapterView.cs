@@ -56,8 +56,6 @@ namespace Android.Widget
 
         public virtual void SetSelection(int position) => SelectedItemPosition = position;
 
-        public View EmptyView { get; set; }
-
         // Watches the adapter and makes the rows again when its data changes.
         internal void Watch(IAdapter adapter)
         {
@@ -114,10 +112,6 @@ namespace Android.Widget
             get => onItemSelected;
             set => onItemSelected = value;
         }
-
-        public void SetOnItemClickListener(IOnItemClickListener listener) => onItemClick = listener;
-
-        public void SetOnItemSelectedListener(IOnItemSelectedListener listener) => onItemSelected = listener;
 
         Handlers Events {
             get {

@@ -44,12 +44,6 @@ namespace Android.Widget
             foreach (var o in observers.ToArray())
                 o.OnChanged();
         }
-
-        public virtual void NotifyDataSetInvalidated()
-        {
-            foreach (var o in observers.ToArray())
-                o.OnInvalidated();
-        }
     }
 
     [Register("android/widget/BaseAdapter", DoNotGenerateAcw = true)]

@@ -54,12 +54,6 @@ namespace Android.Widget
 
         public Android.Content.Res.ColorStateList ButtonTintList { get; set; }
 
-        public void SetButtonDrawable(int resId)
-        {
-        }
-
-        public void SetOnCheckedChangeListener(IOnCheckedChangeListener l) => listener = l;
-
         public event EventHandler<CheckedChangeEventArgs> CheckedChange {
             add {
                 if (!(listener is CheckedHandlers h))

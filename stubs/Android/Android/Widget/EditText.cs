@@ -32,7 +32,5 @@ namespace Android.Widget
         public void SetSelection(int index) => Select(index, index);
 
         public void SetSelection(int start, int stop) => Select(start, stop);
-
-        public void SelectAll() => Select(0, Length());
     }
 }

@@ -35,10 +35,6 @@ namespace Android.Widget
         {
         }
 
-        public bool MeasureAllChildren { get; set; }
-
-        public GravityFlags ForegroundGravity { get; set; }
-
         public override ViewGroup.LayoutParams GenerateLayoutParams(IAttributeSet attrs) => new LayoutParams(Context, attrs);
 
         [Register("android/widget/FrameLayout$LayoutParams", DoNotGenerateAcw = true)]

@@ -43,23 +43,13 @@ namespace Android.Widget
 
         public ColorFilter ColorFilter { get; private set; }
 
-        public ScaleType GetScaleType() => scaleType;
-
         ScaleType scaleType = ScaleType.FitCenter;
-
-        public void SetScaleType(ScaleType type) => scaleType = type;
-
-        public Android.Content.Res.ColorStateList ImageTintList { get; set; }
-
-        public int ImageAlpha { get; set; } = 255;
 
         public void SetImageResource(int resId) => Drawable = Drawable.FromResource(Context, resId);
 
         public virtual void SetImageDrawable(Drawable drawable) => Drawable = drawable;
 
         public void SetImageBitmap(Bitmap bm) => Drawable = bm == null ? null : new BitmapDrawable(Resources, bm);
-
-        public void SetImageURI(Android.Net.Uri uri) => Drawable = uri == null ? null : new BitmapDrawable(Resources, BitmapFactory.DecodeFile(uri.Path));
 
         public void SetColorFilter(ColorFilter cf) => ColorFilter = cf;
 
@@ -87,7 +77,6 @@ namespace Android.Widget
             public static readonly ScaleType CenterCrop = new ScaleType("CENTER_CROP");
             public static readonly ScaleType CenterInside = new ScaleType("CENTER_INSIDE");
             public static readonly ScaleType FitCenter = new ScaleType("FIT_CENTER");
-            public static readonly ScaleType FitXy = new ScaleType("FIT_XY");
             public static readonly ScaleType Matrix = new ScaleType("MATRIX");
         }
     }

@@ -36,13 +36,7 @@ namespace Android.Widget
 
         public GravityFlags Gravity { get; private set; }
 
-        public float WeightSum { get; set; }
-
         public void SetGravity([GeneratedEnum] GravityFlags gravity) => Gravity = gravity;
-
-        public void SetHorizontalGravity([GeneratedEnum] GravityFlags gravity) => Gravity = gravity;
-
-        public void SetVerticalGravity([GeneratedEnum] GravityFlags gravity) => Gravity = gravity;
 
         public override ViewGroup.LayoutParams GenerateLayoutParams(IAttributeSet attrs) => new LayoutParams(Context, attrs);
 

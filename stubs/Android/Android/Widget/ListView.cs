@@ -28,9 +28,5 @@ namespace Android.Widget
             : base(javaReference, transfer)
         {
         }
-
-        public Android.Graphics.Drawables.Drawable Divider { get; set; }
-
-        public int DividerHeight { get; set; }
     }
 }

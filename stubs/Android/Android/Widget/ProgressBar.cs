@@ -47,20 +47,12 @@ namespace Android.Widget
             set => progress = Math.Max(Min, Math.Min(Max, value));
         }
 
-        public int SecondaryProgress { get; set; }
-
         public void SetProgress(int value, bool animate) => Progress = value;
-
-        public void IncrementProgressBy(int diff) => Progress += diff;
 
         public Android.Graphics.Drawables.Drawable ProgressDrawable { get; set; }
 
         public Android.Graphics.Drawables.Drawable IndeterminateDrawable { get; set; } = new Android.Graphics.Drawables.ColorDrawable();
 
         public Android.Content.Res.ColorStateList ProgressTintList { get; set; }
-
-        public Android.Content.Res.ColorStateList IndeterminateTintList { get; set; }
-
-        public Android.Content.Res.ColorStateList ProgressBackgroundTintList { get; set; }
     }
 }

@@ -44,8 +44,6 @@ namespace Android.Widget
             }
         }
 
-        public string Prompt { get; set; }
-
         public override void SetSelection(int position)
         {
             if (adapter == null || position < 0 || position >= adapter.Count)
@@ -56,16 +54,6 @@ namespace Android.Widget
         }
 
         public void SetSelection(int position, bool animate) => SetSelection(position);
-
-        // The item views to choose from (the drop-down list), for the host to show.
-        public string[] Choices {
-            get {
-                var list = new string[adapter?.Count ?? 0];
-                for (int i = 0; i < list.Length; i++)
-                    list[i] = adapter.GetItem(i)?.ToString();
-                return list;
-            }
-        }
 
         internal override void Populate()
         {

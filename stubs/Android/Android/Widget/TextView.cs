@@ -77,8 +77,6 @@ namespace Android.Widget
             set => SetText(value ?? new Java.Lang.String(""));
         }
 
-        public IEditable EditableText => new SpannableStringBuilder(text);
-
         public void SetText(string value) => Text = value;
 
         public void SetText(int resid) => Text = Context.GetString(resid);
@@ -134,11 +132,7 @@ namespace Android.Widget
             set => Hint = value?.ToString();
         }
 
-        public void SetHint(int resid) => Hint = Context.GetString(resid);
-
         public string Error { get; set; }
-
-        public void SetError(string error, Drawable icon) => Error = error;
 
         // Text watchers and the events over them.
 
@@ -185,11 +179,7 @@ namespace Android.Widget
 
         public void SetFilters(IInputFilter[] filters) => this.filters = filters ?? new IInputFilter[0];
 
-        public IInputFilter[] GetFilters() => filters;
-
         // Editor actions (the keyboard's action key).
-
-        public void SetOnEditorActionListener(IOnEditorActionListener l) => onEditorAction = l;
 
         public event EventHandler<EditorActionEventArgs> EditorAction {
             add {
@@ -252,17 +242,9 @@ namespace Android.Widget
 
         // Looks.
 
-        public ColorStateList TextColors => textColors;
-
-        public int CurrentTextColor => textColors.DefaultColor;
-
         public void SetTextColor(Color color) => textColors = ColorStateList.ValueOf(color);
 
         public void SetTextColor(ColorStateList colors) => textColors = colors;
-
-        public void SetHintTextColor(Color color)
-        {
-        }
 
         public void SetLinkTextColor(Color color) => LinkTextColor = color;
 
@@ -288,13 +270,7 @@ namespace Android.Widget
 
         public InputTypes InputType { get; set; }
 
-        public ImeAction ImeOptions { get; set; }
-
         public int MaxLines { get; set; } = int.MaxValue;
-
-        public TextUtils.TruncateAt Ellipsize { get; set; }
-
-        public int LineCount => string.IsNullOrEmpty(Text) ? 0 : Text.Split('\n').Length;
 
         public int TextAppearance { get; private set; }
 
@@ -302,27 +278,11 @@ namespace Android.Widget
 
         public void SetTextAppearance(Context context, int resId) => TextAppearance = resId;
 
-        public void SetMaxLines(int maxLines) => MaxLines = maxLines;
-
-        public void SetLines(int lines) => MaxLines = lines;
-
         public void SetSingleLine() => MaxLines = 1;
 
         public void SetSingleLine(bool singleLine) => MaxLines = singleLine ? 1 : int.MaxValue;
 
-        public void SetAllCaps(bool allCaps)
-        {
-        }
-
-        public void SetTextIsSelectable(bool selectable)
-        {
-        }
-
-        public Drawable[] GetCompoundDrawables() => compound;
-
         Drawable[] compound = new Drawable[4];
-
-        public int CompoundDrawablePadding { get; set; }
 
         public void SetCompoundDrawables(Drawable left, Drawable top, Drawable right, Drawable bottom) => compound = new[] { left, top, right, bottom };
 
@@ -332,8 +292,6 @@ namespace Android.Widget
         {
             SetCompoundDrawables(Drawable.FromResource(Context, left), Drawable.FromResource(Context, top), Drawable.FromResource(Context, right), Drawable.FromResource(Context, bottom));
         }
-
-        public void SetCompoundDrawablesRelativeWithIntrinsicBounds(int start, int top, int end, int bottom) => SetCompoundDrawablesWithIntrinsicBounds(start, top, end, bottom);
 
         public enum BufferType
         {

@@ -30,11 +30,5 @@ namespace Android.Arch.Lifecycle
         }
 
         public bool HasObservers => observers.Count > 0;
-
-        public virtual void ObserveForever(IObserver observer) => observers.Add(observer);
-
-        public virtual void RemoveObserver(IObserver observer) => observers.Remove(observer);
-
-        protected virtual void PostValue(Java.Lang.Object value) => Android.App.AppHost.Post(() => Value = value);
     }
 }

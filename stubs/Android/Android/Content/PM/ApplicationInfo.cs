@@ -15,6 +15,5 @@ namespace Android.Content.PM
         public string PackageName { get; set; }
         public string DataDir { get; set; }
         public int Uid { get; set; }
-        public int TargetSdkVersion { get; set; } = 28;
     }
 }

@@ -33,10 +33,6 @@ namespace Android.Content.PM
                 .SetComponent(new ComponentName(Android.App.AppHost.Application, launcher));
         }
 
-        public bool HasSystemFeature(string name) => true;
-
-        public Permission CheckPermission(string permName, string pkgName) => Android.App.AppHost.GrantPermissions ? Permission.Granted : Permission.Denied;
-
         [Register("android/content/pm/PackageManager$NameNotFoundException", DoNotGenerateAcw = true)]
         public class NameNotFoundException : Java.Lang.Exception
         {

@@ -21,8 +21,6 @@ namespace Android.Content.Res
 
         public static ColorStateList ValueOf(Android.Graphics.Color color) => new ColorStateList(null, new[] { color.ToArgb() });
 
-        public int GetColorForState(int[] stateSet, int defaultColor) => DefaultColor;
-
         public override string ToString() => "ColorStateList{#" + DefaultColor.ToString("x8") + "}";
     }
 }

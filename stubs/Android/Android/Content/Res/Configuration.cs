@@ -8,7 +8,5 @@ namespace Android.Content.Res
     {
         public Orientation Orientation { get; set; } = Orientation.Portrait;
         public float FontScale { get; set; } = 1f;
-        public int ScreenWidthDp { get; set; } = 360;
-        public int ScreenHeightDp { get; set; } = 640;
     }
 }

@@ -40,8 +40,6 @@ namespace Android.Content.Res
 
         public string[] GetStringArray(int id) => ResourceTable.GetStringArray(id);
 
-        public string GetQuantityString(int id, int quantity) => GetString(id);
-
         public Android.Graphics.Color GetColor(int id) => new Android.Graphics.Color(ResourceTable.GetColor(id));
 
         public Android.Graphics.Color GetColor(int id, Theme theme) => GetColor(id);
@@ -81,8 +79,6 @@ namespace Android.Content.Res
 
         public string GetResourceTypeName(int resid) => ResourceTable.Lookup(resid).Type ?? throw new NotFoundException("Unable to find resource ID #0x" + resid.ToString("x"));
 
-        public string GetResourceName(int resid) => Android.App.AppHost.PackageName + ":" + GetResourceTypeName(resid) + "/" + GetResourceEntryName(resid);
-
         public Stream OpenRawResource(int id)
         {
             var path = ResourceTable.FilePath(id) ?? throw new NotFoundException("Resource ID #0x" + id.ToString("x"));
@@ -115,8 +111,6 @@ namespace Android.Content.Res
             {
                 return new TypedArray(resources, attrs, set as XmlAttributeSet);
             }
-
-            public bool ResolveAttribute(int resid, TypedValue outValue, bool resolveRefs) => false;
         }
 
         [Register("android/content/res/Resources$NotFoundException", DoNotGenerateAcw = true)]

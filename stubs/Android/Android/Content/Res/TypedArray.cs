@@ -28,8 +28,6 @@ namespace Android.Content.Res
 
         public int Length() => attrs.Length;
 
-        public int IndexCount => set == null ? 0 : Array.FindAll(attrs, a => Raw(Array.IndexOf(attrs, a)) != null).Length;
-
         public Resources Resources => resources;
 
         string Raw(int index)
@@ -48,8 +46,6 @@ namespace Android.Content.Res
         public bool HasValue(int index) => Raw(index) != null;
 
         public string GetString(int index) => ResourceTable.ResolveString(Raw(index));
-
-        public string GetNonResourceString(int index) => Raw(index);
 
         public Java.Lang.ICharSequence GetText(int index) => GetString(index) is string s ? new Java.Lang.String(s) : null;
 
@@ -84,8 +80,6 @@ namespace Android.Content.Res
         public int GetDimensionPixelSize(int index, int defValue) => (int) Math.Round(GetDimension(index, defValue));
 
         public int GetDimensionPixelOffset(int index, int defValue) => (int) GetDimension(index, defValue);
-
-        public int GetLayoutDimension(int index, int defValue) => set?.GetDimensionSize(ResourceTable.NameOf(attrs[index]), defValue) ?? defValue;
 
         public Drawable GetDrawable(int index)
         {

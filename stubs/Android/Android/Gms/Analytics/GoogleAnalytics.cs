@@ -16,10 +16,6 @@ namespace Android.Gms.Analytics
 
         public static GoogleAnalytics GetInstance(Context context) => instance ??= new GoogleAnalytics();
 
-        public bool DryRun { get; set; }
-
-        public bool AppOptOut { get; set; }
-
         public void SetLocalDispatchPeriod(int dispatchPeriodInSeconds)
         {
         }
@@ -27,9 +23,5 @@ namespace Android.Gms.Analytics
         public Tracker NewTracker(string trackingId) => new Tracker(trackingId);
 
         public Tracker NewTracker(int configResId) => new Tracker(configResId.ToString());
-
-        public void DispatchLocalHits()
-        {
-        }
     }
 }

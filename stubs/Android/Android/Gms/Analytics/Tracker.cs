@@ -33,10 +33,6 @@ namespace Android.Gms.Analytics
         {
         }
 
-        public void EnableAutoActivityTracking(bool enabled)
-        {
-        }
-
         public void Send(IDictionary<string, string> @params)
         {
             var hit = new Dictionary<string, string>(fields);

@@ -11,7 +11,5 @@ namespace Android.Gms.Fitness
         public static readonly Api SENSORS_API = new Api("Fitness.SENSORS_API");
         public static readonly Api RECORDING_API = new Api("Fitness.RECORDING_API");
         public static readonly IHistoryApi HistoryApi = new HistoryApi();
-        public const string ScopeActivityRead = "https://www.googleapis.com/auth/fitness.activity.read";
-        public const string ScopeLocationRead = "https://www.googleapis.com/auth/fitness.location.read";
     }
 }

@@ -8,8 +8,6 @@ namespace Android.Gms.Location
     {
         public const int PriorityHighAccuracy = 100;
         public const int PriorityBalancedPowerAccuracy = 102;
-        public const int PriorityLowPower = 104;
-        public const int PriorityNoPower = 105;
 
         public static LocationRequest Create() => new LocationRequest();
 
@@ -22,6 +20,5 @@ namespace Android.Gms.Location
         public LocationRequest SetFastestInterval(long millis) { FastestInterval = millis; return this; }
         public LocationRequest SetPriority(int priority) { Priority = priority; return this; }
         public LocationRequest SetSmallestDisplacement(float meters) { SmallestDisplacement = meters; return this; }
-        public LocationRequest SetNumUpdates(int numUpdates) => this;
     }
 }

@@ -7,8 +7,6 @@ namespace Android.Gms.Maps
     [Register("com/google/android/gms/maps/CameraUpdateFactory", DoNotGenerateAcw = true)]
     public sealed class CameraUpdateFactory : Java.Lang.Object
     {
-        public static CameraUpdate NewLatLng(LatLng latLng) => new CameraUpdate(latLng, null);
-
         public static CameraUpdate NewLatLngZoom(LatLng latLng, float zoom) => new CameraUpdate(latLng, zoom);
 
         public static CameraUpdate NewLatLngBounds(LatLngBounds bounds, int padding) => new CameraUpdate(bounds.Center, null);
@@ -16,9 +14,5 @@ namespace Android.Gms.Maps
         public static CameraUpdate NewLatLngBounds(LatLngBounds bounds, int width, int height, int padding) => new CameraUpdate(bounds.Center, null);
 
         public static CameraUpdate ZoomTo(float zoom) => new CameraUpdate(null, zoom);
-
-        public static CameraUpdate ZoomIn() => new CameraUpdate(null, null);
-
-        public static CameraUpdate ZoomOut() => new CameraUpdate(null, null);
     }
 }

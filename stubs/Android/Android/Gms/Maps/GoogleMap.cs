@@ -10,11 +10,7 @@ namespace Android.Gms.Maps
     [Register("com/google/android/gms/maps/GoogleMap", DoNotGenerateAcw = true)]
     public sealed class GoogleMap : Java.Lang.Object
     {
-        public const int MapTypeNone = 0;
         public const int MapTypeNormal = 1;
-        public const int MapTypeSatellite = 2;
-        public const int MapTypeTerrain = 3;
-        public const int MapTypeHybrid = 4;
 
         readonly List<Marker> markers = new List<Marker>();
         readonly List<Polyline> polylines = new List<Polyline>();
@@ -26,10 +22,6 @@ namespace Android.Gms.Maps
 
         public int MapType { get; set; } = MapTypeNormal;
         public UiSettings UiSettings { get; } = new UiSettings();
-        public bool MyLocationEnabled { get; set; }
-        public bool TrafficEnabled { get; set; }
-        public IReadOnlyList<Marker> Markers => markers;
-        public IReadOnlyList<Polyline> Polylines => polylines;
         public LatLng CameraTarget { get; private set; }
         public float CameraZoom { get; private set; } = 2f;
 
@@ -85,9 +77,6 @@ namespace Android.Gms.Maps
         }
 
         public void SetOnMapClickListener(IOnMapClickListener listener) => onMapClick = listener;
-
-        // A tap on the map at point.
-        public void PerformMapClick(LatLng point) => onMapClick?.OnMapClick(point);
 
         [Register("com/google/android/gms/maps/GoogleMap$CancelableCallback", "", "Android.Gms.Maps.GoogleMap/ICancelableCallbackInvoker")]
         public interface ICancelableCallback : IJavaObject

@@ -14,6 +14,5 @@ namespace Android.Gms.Maps
         public GoogleMapOptions InvokeMapType(int mapType) { MapType = mapType; return this; }
         public GoogleMapOptions InvokeZoomControlsEnabled(bool enabled) { ZoomControlsEnabled = enabled; return this; }
         public GoogleMapOptions InvokeCompassEnabled(bool enabled) { CompassEnabled = enabled; return this; }
-        public GoogleMapOptions InvokeLiteMode(bool enabled) { LiteMode = enabled; return this; }
     }
 }

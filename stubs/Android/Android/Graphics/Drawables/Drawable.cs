@@ -46,8 +46,6 @@ namespace Android.Graphics.Drawables
 
         public virtual void SetTint(int tintColor) => TintList = ColorStateList.ValueOf(new Color(tintColor));
 
-        public virtual void SetTintList(ColorStateList tint) => TintList = tint;
-
         public bool SetState(int[] stateSet)
         {
             State = stateSet ?? Array.Empty<int>();
@@ -61,8 +59,6 @@ namespace Android.Graphics.Drawables
         public virtual void Draw(Canvas canvas)
         {
         }
-
-        public void InvalidateSelf() => Callback?.InvalidateDrawable(this);
 
         // A drawable for a resource id: a colour resource gives a ColorDrawable, a <shape> file a GradientDrawable,
         // a <ripple> file a RippleDrawable (as Android inflates them), others a placeholder.

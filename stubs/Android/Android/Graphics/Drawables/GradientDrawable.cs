@@ -13,11 +13,5 @@ namespace Android.Graphics.Drawables
         public void SetColor(int argb) => Color = ColorStateList.ValueOf(new Graphics.Color(argb));
 
         public void SetColor(ColorStateList colorStateList) => Color = colorStateList;
-
-        public void SetStroke(int width, int color)
-        {
-        }
-
-        public void SetCornerRadius(float radius) => CornerRadius = radius;
     }
 }

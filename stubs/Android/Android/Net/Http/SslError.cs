@@ -7,6 +7,5 @@ namespace Android.Net.Http
     public class SslError : Java.Lang.Object
     {
         public string Url { get; set; }
-        public int PrimaryError { get; set; }
     }
 }

@@ -23,11 +23,7 @@ namespace Android.Support.CustomTabs
         [Register("android/support/customtabs/CustomTabsIntent$Builder", DoNotGenerateAcw = true)]
         public sealed class Builder : Java.Lang.Object
         {
-            public Builder SetToolbarColor(int color) => this;
-
             public Builder SetShowTitle(bool showTitle) => this;
-
-            public Builder AddDefaultShareMenuItem() => this;
 
             public CustomTabsIntent Build() => new CustomTabsIntent();
         }

@@ -21,10 +21,7 @@ namespace Android.Views.Animations
 
         public long Duration { get; set; }
         public long StartOffset { get; set; }
-        public bool FillAfter { get; set; }
         public int RepeatCount { get; set; }
-
-        public void SetAnimationListener(IAnimationListener l) => listener = l;
 
         public void Cancel()
         {

@@ -12,8 +12,6 @@ namespace Android.Views.InputMethods
         {
         }
 
-        public bool IsActive => KeyboardShown;
-
         internal bool KeyboardShown { get; private set; }
 
         public bool HideSoftInputFromWindow(IBinder windowToken, [GeneratedEnum] HideSoftInputFlags flags)

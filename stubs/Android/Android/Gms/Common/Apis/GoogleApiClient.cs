@@ -109,7 +109,6 @@ namespace Android.Gms.Common.Apis
         public static class ConnectionCallbacks
         {
             public const int CauseServiceDisconnected = 1;
-            public const int CauseNetworkLost = 2;
         }
 
         [Register("com/google/android/gms/common/api/GoogleApiClient$ConnectionCallbacks", "", "Android.Gms.Common.Apis.GoogleApiClient/IConnectionCallbacksInvoker")]

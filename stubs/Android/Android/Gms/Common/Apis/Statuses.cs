@@ -18,8 +18,6 @@ namespace Android.Gms.Common.Apis
 
         public bool HasResolution => false;
 
-        public string StatusMessage => null;
-
         public Statuses Status => this;
 
         public void StartResolutionForResult(Activity activity, int requestCode)

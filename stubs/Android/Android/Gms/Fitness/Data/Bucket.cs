@@ -62,8 +62,6 @@ namespace Android.Gms.Fitness.Data
             this.value = value;
         }
 
-        public int AsInt() => (int)value;
-
         public float AsFloat() => (float)value;
     }
 }

@@ -8,10 +8,6 @@ namespace Android.Gms.Maps.Model
     [Register("com/google/android/gms/maps/model/BitmapDescriptorFactory", DoNotGenerateAcw = true)]
     public sealed class BitmapDescriptorFactory : Java.Lang.Object
     {
-        public const float HueRed = 0f;
-        public const float HueBlue = 240f;
-        public const float HueGreen = 120f;
-
         public static BitmapDescriptor FromResource(int resourceId) => new BitmapDescriptor(Android.Content.Res.ResourceTable.NameOf(resourceId) ?? resourceId.ToString());
 
         public static BitmapDescriptor FromBitmap(Bitmap image) => new BitmapDescriptor("bitmap " + image?.Width + "x" + image?.Height);

@@ -28,14 +28,6 @@ namespace Android.Gms.Maps.Model
         {
         }
 
-        public void ShowInfoWindow()
-        {
-        }
-
-        public void HideInfoWindow()
-        {
-        }
-
         public void Remove() => map.Remove(this);
     }
 }

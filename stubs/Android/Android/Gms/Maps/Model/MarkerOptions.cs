@@ -14,11 +14,7 @@ namespace Android.Gms.Maps.Model
 
         public MarkerOptions SetPosition(LatLng latlng) { Position = latlng; return this; }
         public MarkerOptions SetTitle(string title) { Title = title; return this; }
-        public MarkerOptions SetSnippet(string snippet) { Snippet = snippet; return this; }
         public MarkerOptions SetIcon(BitmapDescriptor icon) { Icon = icon; return this; }
         public MarkerOptions Anchor(float u, float v) => this;
-        public MarkerOptions InvokeZIndex(float zIndex) => this;
-        public MarkerOptions Draggable(bool draggable) => this;
-        public MarkerOptions InvokeVisible(bool visible) { Visible = visible; return this; }
     }
 }

@@ -13,9 +13,7 @@ namespace Android.Gms.Maps.Model
 
         public PolylineOptions Add(LatLng point) { Points.Add(point); return this; }
         public PolylineOptions Add(params LatLng[] points) { foreach (var p in points) Points.Add(p); return this; }
-        public PolylineOptions AddAll(IEnumerable<LatLng> points) { foreach (var p in points) Points.Add(p); return this; }
         public PolylineOptions InvokeColor(int color) { Color = color; return this; }
         public PolylineOptions InvokeWidth(float width) { Width = width; return this; }
-        public PolylineOptions Geodesic(bool geodesic) => this;
     }
 }

@@ -43,10 +43,6 @@ namespace Android.Support.Design.Widget
 
         public int LabelVisibilityMode { get; set; }
 
-        public ColorStateList ItemIconTintList { get; set; }
-
-        public ColorStateList ItemTextColor { get; set; }
-
         public bool ItemHorizontalTranslationEnabled { get; set; }
 
         public void InflateMenu(int resId)

@@ -10,13 +10,9 @@ namespace Android.Support.Design.Widget
     [Register("android/support/design/widget/BottomSheetBehavior", DoNotGenerateAcw = true)]
     public class BottomSheetBehavior : CoordinatorLayout.Behavior
     {
-        public const int StateDragging = 1;
-        public const int StateSettling = 2;
         public const int StateExpanded = 3;
         public const int StateCollapsed = 4;
         public const int StateHidden = 5;
-        public const int StateHalfExpanded = 6;
-        public const int PeekHeightAuto = -1;
 
         static readonly ConditionalWeakTable<View, BottomSheetBehavior> behaviors = new ConditionalWeakTable<View, BottomSheetBehavior>();
 
@@ -57,10 +53,6 @@ namespace Android.Support.Design.Widget
         internal event Action<int> StateChanged;
 
         public int PeekHeight { get; set; }
-
-        public bool Hideable { get; set; } = true;
-
-        public bool SkipCollapsed { get; set; }
 
         public void SetBottomSheetCallback(BottomSheetCallback callback) => this.callback = callback;
 

@@ -59,12 +59,6 @@ namespace Android.Support.Design.Widget
             return this;
         }
 
-        public Snackbar SetDuration(int duration)
-        {
-            Duration = duration;
-            return this;
-        }
-
         public Snackbar SetAction(string label, Action<Android.Views.View> listener)
         {
             action.Text = label;
@@ -103,12 +97,6 @@ namespace Android.Support.Design.Widget
             return this;
         }
 
-        public Snackbar RemoveCallback(Callback callback)
-        {
-            callbacks.Remove(callback);
-            return this;
-        }
-
         public Snackbar SetCallback(Callback callback)
         {
             callbacks.Clear();
@@ -143,12 +131,6 @@ namespace Android.Support.Design.Widget
         [Register("android/support/design/widget/Snackbar$Callback", DoNotGenerateAcw = true)]
         public class Callback : Java.Lang.Object
         {
-            public const int DismissEventSwipe = 0;
-            public const int DismissEventAction = 1;
-            public const int DismissEventTimeout = 2;
-            public const int DismissEventManual = 3;
-            public const int DismissEventConsecutive = 4;
-
             public Callback()
             {
             }

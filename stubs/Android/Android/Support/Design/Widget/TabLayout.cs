@@ -19,10 +19,7 @@ namespace Android.Support.Design.Widget
     [Register("android/support/design/widget/TabLayout", DoNotGenerateAcw = true)]
     public class TabLayout : FrameLayout
     {
-        public const int ModeScrollable = 0;
         public const int ModeFixed = 1;
-        public const int GravityFill = 0;
-        public const int GravityCenter = 1;
 
         readonly List<Tab> tabs = new List<Tab>();
         readonly List<IOnTabSelectedListener> listeners = new List<IOnTabSelectedListener>();
@@ -47,14 +44,6 @@ namespace Android.Support.Design.Widget
             : base(javaReference, transfer)
         {
         }
-
-        public int TabCount => tabs.Count;
-
-        public int SelectedTabPosition => selected?.Position ?? -1;
-
-        public int TabMode { get; set; } = ModeFixed;
-
-        public int TabGravity { get; set; }
 
         public ColorStateList TabTextColors { get; private set; }
 
@@ -82,16 +71,6 @@ namespace Android.Support.Design.Widget
         public void SetTabTextColors(int normalColor, int selectedColor) => TabTextColors = ColorStateList.ValueOf(new Color(normalColor));
 
         public void SetTabTextColors(ColorStateList textColor) => TabTextColors = textColor;
-
-        public void SetSelectedTabIndicatorColor(int color)
-        {
-        }
-
-        public void AddOnTabSelectedListener(IOnTabSelectedListener listener) => listeners.Add(listener);
-
-        public void RemoveOnTabSelectedListener(IOnTabSelectedListener listener) => listeners.Remove(listener);
-
-        public void ClearOnTabSelectedListeners() => listeners.Clear();
 
         internal void SelectTab(Tab tab)
         {
@@ -175,8 +154,6 @@ namespace Android.Support.Design.Widget
             internal Android.Views.View View => frame;
 
             public int Position => Parent.tabs.IndexOf(this);
-
-            public bool IsSelected => Parent.selected == this;
 
             public string Text => label.Text;
 

@@ -49,27 +49,7 @@ namespace Android.Support.Design.Widget
             set => Hint = value?.ToString();
         }
 
-        public bool HintEnabled { get; set; } = true;
-
-        public bool HintAnimationEnabled { get; set; } = true;
-
         public string Error { get; set; }
-
-        public bool ErrorEnabled { get; set; }
-
-        public bool CounterEnabled { get; set; }
-
-        public int CounterMaxLength { get; set; }
-
-        public bool PasswordVisibilityToggleEnabled { get; set; }
-
-        public void SetHintTextAppearance(int resId)
-        {
-        }
-
-        public void SetErrorTextAppearance(int resId)
-        {
-        }
 
         public override void OnViewAdded(Android.Views.View child)
         {

@@ -14,10 +14,7 @@ namespace Android.Support.V4.App
     [Register("android/support/v4/app/DialogFragment", DoNotGenerateAcw = true)]
     public class DialogFragment : Fragment, IDialogInterfaceOnCancelListener, IDialogInterfaceOnDismissListener
     {
-        public const int StyleNormal = 0;
         public const int StyleNoTitle = 1;
-        public const int StyleNoFrame = 2;
-        public const int StyleNoInput = 3;
 
         bool dismissed;
 
@@ -65,15 +62,7 @@ namespace Android.Support.V4.App
             return transaction.Commit();
         }
 
-        public void ShowNow(FragmentManager manager, string tag)
-        {
-            dismissed = false;
-            manager.BeginTransaction().Add(this, tag).CommitNow();
-        }
-
         public virtual void Dismiss() => DismissInternal();
-
-        public virtual void DismissAllowingStateLoss() => DismissInternal();
 
         void DismissInternal()
         {

@@ -53,17 +53,9 @@ namespace Android.Support.V4.App
 
         public bool IsHidden { get; internal set; }
 
-        public bool IsRemoving => Removing;
-
-        public bool IsResumed => State >= FragmentManager.Resumed;
-
         public bool IsVisible => IsAdded && !IsHidden && View != null && View.Parent != null && View.Visibility == ViewStates.Visible;
 
         public bool IsStateSaved => false;
-
-        public virtual bool UserVisibleHint { get; set; } = true;
-
-        public bool RetainInstance { get; set; }
 
         public bool HasOptionsMenu { get; private set; }
 
@@ -79,18 +71,6 @@ namespace Android.Support.V4.App
 
         public int TargetRequestCode { get; private set; }
 
-        public void SetTargetFragment(Fragment fragment, int requestCode)
-        {
-            TargetFragment = fragment;
-            TargetRequestCode = requestCode;
-        }
-
-        public void SetHasOptionsMenu(bool hasMenu) => HasOptionsMenu = hasMenu;
-
-        public void SetMenuVisibility(bool menuVisible)
-        {
-        }
-
         public LayoutInflater LayoutInflater => LayoutInflater.From(Context);
 
         public string GetString(int resId) => Resources.GetString(resId);
@@ -98,8 +78,6 @@ namespace Android.Support.V4.App
         public string GetString(int resId, params Java.Lang.Object[] formatArgs) => Resources.GetString(resId, formatArgs);
 
         public FragmentActivity RequireActivity() => Activity ?? throw new Java.Lang.IllegalStateException("Fragment " + this + " not attached to an activity.");
-
-        public Context RequireContext() => RequireActivity();
 
         // Lifecycle, called by the fragment manager.
 

@@ -82,8 +82,6 @@ namespace Android.Support.V4.App
 
         internal void AttachFragment(Fragment fragment) => OnAttachFragment(fragment);
 
-        public void SupportInvalidateOptionsMenu() => InvalidateOptionsMenu();
-
         public void StartActivityFromFragment(Fragment fragment, Intent intent, int requestCode)
         {
             if (requestCode >= 0)

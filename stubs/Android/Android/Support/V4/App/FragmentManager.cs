@@ -53,8 +53,6 @@ namespace Android.Support.V4.App
 
         public int BackStackEntryCount => Impl.BackStack.Count;
 
-        public IBackStackEntry GetBackStackEntryAt(int index) => Impl.BackStack[index];
-
         public bool IsDestroyed => Impl.Destroyed;
 
         public bool IsStateSaved => false;
@@ -84,10 +82,6 @@ namespace Android.Support.V4.App
             Impl.ExecutePending();
             return Impl.Pop(name, flags);
         }
-
-        public void AddOnBackStackChangedListener(IOnBackStackChangedListener listener) => Impl.Listeners.Add(listener);
-
-        public void RemoveOnBackStackChangedListener(IOnBackStackChangedListener listener) => Impl.Listeners.Remove(listener);
 
         internal View AddFromLayout(Fragment fragment, int id, string tag, ViewGroup parent)
         {

@@ -8,11 +8,6 @@ namespace Android.Support.V4.App
     [Register("android/support/v4/app/FragmentTransaction", DoNotGenerateAcw = true)]
     public abstract class FragmentTransaction : Java.Lang.Object
     {
-        public const int TransitNone = 0;
-        public const int TransitFragmentOpen = 4097;
-        public const int TransitFragmentClose = 8194;
-        public const int TransitFragmentFade = 4099;
-
         protected FragmentTransaction()
         {
         }

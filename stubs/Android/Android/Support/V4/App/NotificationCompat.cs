@@ -10,11 +10,6 @@ namespace Android.Support.V4.App
     [Register("android/support/v4/app/NotificationCompat", DoNotGenerateAcw = true)]
     public class NotificationCompat : Java.Lang.Object
     {
-        public const int PriorityMin = -2;
-        public const int PriorityLow = -1;
-        public const int PriorityDefault = 0;
-        public const int PriorityHigh = 1;
-        public const int PriorityMax = 2;
         public const string CategoryService = Notification.CategoryService;
         public const string CategoryMessage = Notification.CategoryMessage;
         public const string CategoryProgress = Notification.CategoryProgress;
@@ -46,7 +41,6 @@ namespace Android.Support.V4.App
             public Builder SetPriority(int pri) { n.Priority = pri; return this; }
             public Builder SetCategory(string category) { n.Category = category; return this; }
             public Builder SetContentIntent(PendingIntent intent) { n.ContentIntent = intent; return this; }
-            public Builder SetChannelId(string channelId) { n.ChannelId = channelId; return this; }
 
             public Builder SetAutoCancel(bool autoCancel)
             {
@@ -74,10 +68,7 @@ namespace Android.Support.V4.App
             }
 
             public Builder SetDefaults(int defaults) => this;
-            public Builder SetVibrate(long[] pattern) => this;
             public Builder SetSound(Android.Net.Uri sound) => this;
-            public Builder SetOnlyAlertOnce(bool onlyAlertOnce) => this;
-            public Builder SetVisibility(int visibility) => this;
 
             public Notification Build() => n;
         }

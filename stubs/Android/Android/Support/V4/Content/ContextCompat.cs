@@ -19,7 +19,5 @@ namespace Android.Support.V4.Content
         public static Permission CheckSelfPermission(Context context, string permission) => context.CheckSelfPermission(permission);
 
         public static void StartActivity(Context context, Intent intent, Android.OS.Bundle options) => context.StartActivity(intent, options);
-
-        public static Java.IO.File[] GetExternalFilesDirs(Context context, string type) => new[] { context.GetExternalFilesDir(type) };
     }
 }

@@ -38,11 +38,5 @@ namespace Android.Support.V4.Content
             });
             return true;
         }
-
-        public void SendBroadcastSync(Intent intent)
-        {
-            foreach (var r in receivers.Where(r => r.Filter.Matches(intent)).Select(r => r.Receiver).ToList())
-                r.OnReceive(context, intent);
-        }
     }
 }

@@ -11,7 +11,6 @@ namespace Android.Support.V4.View
     public abstract class PagerAdapter : Java.Lang.Object
     {
         public const int PositionUnchanged = -1;
-        public const int PositionNone = -2;
 
         readonly List<DataSetObserver> observers = new List<DataSetObserver>();
 
@@ -44,13 +43,7 @@ namespace Android.Support.V4.View
         {
         }
 
-        public virtual int GetItemPosition(Java.Lang.Object @object) => PositionUnchanged;
-
         public virtual Java.Lang.ICharSequence GetPageTitleFormatted(int position) => null;
-
-        public string GetPageTitle(int position) => GetPageTitleFormatted(position)?.ToString();
-
-        public virtual float GetPageWidth(int position) => 1f;
 
         public void RegisterDataSetObserver(DataSetObserver observer) => observers.Add(observer);
 

@@ -7,9 +7,5 @@ namespace Android.Support.V4.View
     public class ViewCompat : Java.Lang.Object
     {
         public static void SetNestedScrollingEnabled(Android.Views.View view, bool enabled) => view.NestedScrollingEnabled = enabled;
-
-        public static void SetElevation(Android.Views.View view, float elevation) => view.Elevation = elevation;
-
-        public static void SetBackgroundTintList(Android.Views.View view, Android.Content.Res.ColorStateList tintList) => view.BackgroundTintList = tintList;
     }
 }

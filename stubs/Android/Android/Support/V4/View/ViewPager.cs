@@ -56,8 +56,6 @@ namespace Android.Support.V4.View
 
         readonly List<IOnAdapterChangeListener> adapterListeners = new List<IOnAdapterChangeListener>();
 
-        public void AddOnAdapterChangeListener(IOnAdapterChangeListener listener) => adapterListeners.Add(listener);
-
         public int CurrentItem {
             get => current;
             set => SetCurrentItem(value, false);
@@ -66,10 +64,6 @@ namespace Android.Support.V4.View
         public int OffscreenPageLimit { get; set; } = 1;
 
         public int PageMargin { get; set; }
-
-        public void SetPageTransformer(bool reverseDrawingOrder, Java.Lang.Object transformer)
-        {
-        }
 
         public void SetCurrentItem(int item, bool smoothScroll)
         {

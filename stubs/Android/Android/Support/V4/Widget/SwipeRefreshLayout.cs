@@ -37,14 +37,6 @@ namespace Android.Support.V4.Widget
             remove => listener = null;
         }
 
-        public void SetColorSchemeResources(params int[] colorResIds)
-        {
-        }
-
-        public void SetColorSchemeColors(params int[] colors)
-        {
-        }
-
         public void PullToRefresh()
         {
             if (!Enabled || Refreshing)

@@ -30,7 +30,6 @@ namespace Android.Support.V7.App
         public int Height => 112;
         public View CustomView { get; private set; }
         public Drawable Icon { get; private set; }
-        public ActionBarDisplayOptions DisplayOptions { get; set; }
 
         public Java.Lang.ICharSequence TitleFormatted {
             get => Title == null ? null : new Java.Lang.String(Title);
@@ -39,29 +38,7 @@ namespace Android.Support.V7.App
 
         public void SetTitle(int resId) => Title = context.GetString(resId);
 
-        public void SetSubtitle(int resId) => Subtitle = context.GetString(resId);
-
         public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) => HomeAsUp = showHomeAsUp;
-
-        public void SetHomeButtonEnabled(bool enabled)
-        {
-        }
-
-        public void SetDisplayShowHomeEnabled(bool showHome)
-        {
-        }
-
-        public void SetDisplayShowTitleEnabled(bool showTitle)
-        {
-        }
-
-        public void SetDisplayShowCustomEnabled(bool showCustom)
-        {
-        }
-
-        public void SetDisplayUseLogoEnabled(bool useLogo)
-        {
-        }
 
         public void SetCustomView(View view) => CustomView = view;
 
@@ -70,10 +47,6 @@ namespace Android.Support.V7.App
         public void SetIcon(int resId) => Icon = context.Resources.GetDrawable(resId);
 
         public void SetIcon(Drawable icon) => Icon = icon;
-
-        public void SetLogo(int resId)
-        {
-        }
 
         public void SetHomeAsUpIndicator(int resId)
         {

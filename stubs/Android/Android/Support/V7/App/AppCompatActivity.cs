@@ -37,12 +37,6 @@ namespace Android.Support.V7.App
                 actionBar.Title = title?.ToString();
         }
 
-        public virtual bool OnSupportNavigateUp() => false;
-
-        public void SupportRequestWindowFeature(int featureId)
-        {
-        }
-
         // An action bar shown by a Toolbar of the layout: its title is the toolbar's.
         sealed class ToolbarActionBar : ActionBar
         {

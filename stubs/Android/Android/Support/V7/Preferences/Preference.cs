@@ -49,8 +49,6 @@ namespace Android.Support.V7.Preferences
 
         public Java.Lang.ICharSequence TitleFormatted { get => title == null ? null : new Java.Lang.String(title); set => Title = value?.ToString(); }
 
-        public Java.Lang.ICharSequence SummaryFormatted { get => summary == null ? null : new Java.Lang.String(summary); set => Summary = value?.ToString(); }
-
         public bool Enabled { get => enabled; set { enabled = value; NotifyChanged(); } }
 
         public bool Visible { get => visible; set { visible = value; NotifyChanged(); } }
@@ -74,8 +72,6 @@ namespace Android.Support.V7.Preferences
         public void SetIcon(Drawable icon) => Icon = icon;
 
         public void SetTitle(int titleResId) => Title = Context.GetString(titleResId);
-
-        public void SetSummary(int summaryResId) => Summary = Context.GetString(summaryResId);
 
         // A tap on the preference.
         public virtual void PerformClick()

@@ -64,12 +64,6 @@ namespace Android.Support.V7.Preferences
             manager.SetPreferences(screen);
         }
 
-        public void SetPreferencesFromResource(int preferencesResId, string key)
-        {
-            manager.SetPreferences(null);
-            AddPreferencesFromResource(preferencesResId);
-        }
-
         void AddChildren(XElement parent, PreferenceGroup group)
         {
             foreach (var e in parent.Elements()) {
@@ -88,10 +82,6 @@ namespace Android.Support.V7.Preferences
         }
 
         public void SetDivider(Drawable divider)
-        {
-        }
-
-        public void SetDividerHeight(int height)
         {
         }
 

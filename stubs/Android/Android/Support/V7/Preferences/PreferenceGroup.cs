@@ -25,10 +25,6 @@ namespace Android.Support.V7.Preferences
 
         internal IReadOnlyList<Preference> Children => children;
 
-        public int PreferenceCount => children.Count;
-
-        public Preference GetPreference(int index) => children[index];
-
         public bool AddPreference(Preference preference)
         {
             if (children.Contains(preference))

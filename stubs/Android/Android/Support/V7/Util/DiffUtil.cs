@@ -31,8 +31,6 @@ namespace Android.Support.V7.Util
             public abstract bool AreItemsTheSame(int oldItemPosition, int newItemPosition);
 
             public abstract bool AreContentsTheSame(int oldItemPosition, int newItemPosition);
-
-            public virtual Java.Lang.Object GetChangePayload(int oldItemPosition, int newItemPosition) => null;
         }
 
         [Register("android/support/v7/util/DiffUtil$DiffResult", DoNotGenerateAcw = true)]

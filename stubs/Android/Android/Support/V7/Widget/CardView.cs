@@ -27,8 +27,6 @@ namespace Android.Support.V7.Widget
         }
 
         public ColorStateList CardBackgroundColor { get; private set; }
-        public float Radius { get; set; }
-        public float CardElevation { get; set; }
 
         public void SetCardBackgroundColor(Color color) => CardBackgroundColor = ColorStateList.ValueOf(color);
 

@@ -26,16 +26,11 @@ namespace Android.Support.V7.Widget
 
         public int SpanCount { get; set; }
 
-        public SpanSizeLookup GetSpanSizeLookup() => lookup;
-
         SpanSizeLookup lookup;
-
-        public void SetSpanSizeLookup(SpanSizeLookup spanSizeLookup) => lookup = spanSizeLookup;
 
         [Register("android/support/v7/widget/GridLayoutManager$SpanSizeLookup", DoNotGenerateAcw = true)]
         public abstract class SpanSizeLookup : Java.Lang.Object
         {
-            public abstract int GetSpanSize(int position);
         }
     }
 }

@@ -34,8 +34,6 @@ namespace Android.Support.V7.Widget
 
         public bool ReverseLayout { get; set; }
 
-        public bool StackFromEnd { get; set; }
-
         public override RecyclerView.LayoutParams GenerateDefaultLayoutParams()
         {
             return new RecyclerView.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
@@ -47,12 +45,6 @@ namespace Android.Support.V7.Widget
 
         // Every row stands in the tree, so the first and last rows are the first and last items.
         public int FindFirstVisibleItemPosition() => ItemCount > 0 ? 0 : RecyclerView.NoPosition;
-
-        public int FindFirstCompletelyVisibleItemPosition() => FindFirstVisibleItemPosition();
-
-        public int FindLastVisibleItemPosition() => ItemCount - 1;
-
-        public int FindLastCompletelyVisibleItemPosition() => ItemCount - 1;
 
         public virtual void ScrollToPositionWithOffset(int position, int offset) => ScrollToPosition(position);
 

@@ -56,17 +56,7 @@ namespace Android.Support.V7.Widget
 
         public bool HasFixedSize { get; set; }
 
-        public void SetHasFixedSize(bool hasFixedSize) => HasFixedSize = hasFixedSize;
-
-        public ItemAnimator GetItemAnimator() => itemAnimator;
-
         ItemAnimator itemAnimator;
-
-        public void SetItemAnimator(ItemAnimator animator) => itemAnimator = animator;
-
-        public int ScrollState => ScrollStateIdle;
-
-        public int ItemDecorationCount => decorations.Count;
 
         public virtual Adapter GetAdapter() => adapter;
 
@@ -86,8 +76,6 @@ namespace Android.Support.V7.Widget
             Rebuild();
         }
 
-        public void SwapAdapter(Adapter value, bool removeAndRecycleExistingViews) => SetAdapter(value);
-
         public virtual LayoutManager GetLayoutManager() => layout;
 
         public virtual void SetLayoutManager(LayoutManager value)
@@ -105,13 +93,7 @@ namespace Android.Support.V7.Widget
 
         public void AddItemDecoration(ItemDecoration decor, int index) => decorations.Insert(index < 0 ? decorations.Count : index, decor);
 
-        public void RemoveItemDecoration(ItemDecoration decor) => decorations.Remove(decor);
-
         public void AddOnScrollListener(OnScrollListener listener) => scrollListeners.Add(listener);
-
-        public void RemoveOnScrollListener(OnScrollListener listener) => scrollListeners.Remove(listener);
-
-        public void ClearOnScrollListeners() => scrollListeners.Clear();
 
         public event EventHandler<ScrollEventArgs> Scroll {
             add => AddOnScrollListener(new ScrollHandler(value));
@@ -123,10 +105,6 @@ namespace Android.Support.V7.Widget
 
         public void SmoothScrollToPosition(int position) => ScrollToPosition(position);
 
-        public void ScrollBy(int x, int y) => NotifyScrolled(x, y);
-
-        public void SmoothScrollBy(int dx, int dy) => NotifyScrolled(dx, dy);
-
         internal void NotifyScrolled(int dx, int dy)
         {
             foreach (var l in scrollListeners.ToArray())
@@ -135,21 +113,7 @@ namespace Android.Support.V7.Widget
 
         public ViewHolder GetChildViewHolder(View child) => holders.FirstOrDefault(h => h.ItemView == child);
 
-        public ViewHolder FindContainingViewHolder(View view)
-        {
-            for (var v = view; v != null; v = v.Parent as View)
-                if (v.Parent == this)
-                    return GetChildViewHolder(v);
-            return null;
-        }
-
-        public ViewHolder FindViewHolderForAdapterPosition(int position) => holders.FirstOrDefault(h => h.AdapterPosition == position);
-
         public ViewHolder FindViewHolderForLayoutPosition(int position) => holders.FirstOrDefault(h => h.LayoutPosition == position);
-
-        public ViewHolder FindViewHolderForItemId(long id) => holders.FirstOrDefault(h => h.ItemId == id);
-
-        public int GetChildAdapterPosition(View child) => GetChildViewHolder(child)?.AdapterPosition ?? NoPosition;
 
         public int GetChildLayoutPosition(View child) => GetChildViewHolder(child)?.LayoutPosition ?? NoPosition;
 
@@ -298,14 +262,6 @@ namespace Android.Support.V7.Widget
             {
             }
 
-            public virtual void OnViewAttachedToWindow(Java.Lang.Object holder)
-            {
-            }
-
-            public virtual void OnViewDetachedFromWindow(Java.Lang.Object holder)
-            {
-            }
-
             public virtual void OnAttachedToRecyclerView(RecyclerView recyclerView)
             {
             }
@@ -330,10 +286,7 @@ namespace Android.Support.V7.Widget
             public void NotifyItemRangeChanged(int positionStart, int itemCount) => Tell(o => o.OnItemRangeChanged(positionStart, itemCount));
             public void NotifyItemRangeChanged(int positionStart, int itemCount, Java.Lang.Object payload) => Tell(o => o.OnItemRangeChanged(positionStart, itemCount, payload));
             public void NotifyItemInserted(int position) => Tell(o => o.OnItemRangeInserted(position, 1));
-            public void NotifyItemRangeInserted(int positionStart, int itemCount) => Tell(o => o.OnItemRangeInserted(positionStart, itemCount));
             public void NotifyItemRemoved(int position) => Tell(o => o.OnItemRangeRemoved(position, 1));
-            public void NotifyItemRangeRemoved(int positionStart, int itemCount) => Tell(o => o.OnItemRangeRemoved(positionStart, itemCount));
-            public void NotifyItemMoved(int fromPosition, int toPosition) => Tell(o => o.OnItemRangeMoved(fromPosition, toPosition, 1));
         }
 
         // A row: its item view and where it stands.
@@ -364,11 +317,7 @@ namespace Android.Support.V7.Widget
 
             public int AdapterPosition => Owner == null ? NoPosition : Position;
 
-            public int OldPosition => NoPosition;
-
             public bool IsRecyclable { get; private set; } = true;
-
-            public void SetIsRecyclable(bool recyclable) => IsRecyclable = recyclable;
 
             public override string ToString() => "ViewHolder{position=" + Position + "}";
         }
@@ -420,8 +369,6 @@ namespace Android.Support.V7.Widget
             public int GetPosition(View child) => view?.GetChildLayoutPosition(child) ?? NoPosition;
 
             public int GetItemViewType(View child) => view?.GetChildViewHolder(child)?.ItemViewType ?? 0;
-
-            public View FindViewByPosition(int position) => view?.FindViewHolderForLayoutPosition(position)?.ItemView;
 
             public void AddView(View child) => AddView(child, -1);
 
@@ -508,11 +455,7 @@ namespace Android.Support.V7.Widget
 
             public int ViewAdapterPosition => Holder?.AdapterPosition ?? NoPosition;
 
-            public int ViewLayoutPosition => Holder?.LayoutPosition ?? NoPosition;
-
             public bool IsItemRemoved => false;
-
-            public bool IsItemChanged => false;
 
             public bool IsViewInvalid => false;
         }
@@ -532,14 +475,6 @@ namespace Android.Support.V7.Widget
             public virtual void OnDraw(Canvas c, RecyclerView parent, State state)
             {
             }
-
-            public virtual void OnDrawOver(Canvas c, RecyclerView parent, State state)
-            {
-            }
-
-            public virtual void GetItemOffsets(Rect outRect, View view, RecyclerView parent, State state)
-            {
-            }
         }
 
         [Register("android/support/v7/widget/RecyclerView$OnScrollListener", DoNotGenerateAcw = true)]
@@ -555,10 +490,6 @@ namespace Android.Support.V7.Widget
             }
 
             public virtual void OnScrolled(RecyclerView recyclerView, int dx, int dy)
-            {
-            }
-
-            public virtual void OnScrollStateChanged(RecyclerView recyclerView, int newState)
             {
             }
         }
@@ -639,17 +570,11 @@ namespace Android.Support.V7.Widget
             public int ItemCount { get; }
 
             public bool IsPreLayout => false;
-
-            public bool WillRunPredictiveAnimations() => false;
         }
 
         [Register("android/support/v7/widget/RecyclerView$ItemAnimator", DoNotGenerateAcw = true)]
         public abstract class ItemAnimator : Java.Lang.Object
         {
-            public long AddDuration { get; set; }
-            public long ChangeDuration { get; set; }
-            public long MoveDuration { get; set; }
-            public long RemoveDuration { get; set; }
         }
     }
 }

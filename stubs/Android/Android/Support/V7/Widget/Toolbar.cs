@@ -31,14 +31,6 @@ namespace Android.Support.V7.Widget
 
         public event EventHandler<NavigationClickEventArgs> NavigationClick;
 
-        public void SetNavigationIcon(int resId)
-        {
-        }
-
-        public void SetNavigationOnClickListener(IOnClickListener listener) => NavigationClick += (s, e) => listener.OnClick(this);
-
-        public void PerformNavigationClick() => NavigationClick?.Invoke(this, new NavigationClickEventArgs(this));
-
         public class NavigationClickEventArgs : EventArgs
         {
             public NavigationClickEventArgs(View view)
