@@ -31,10 +31,5 @@ namespace Firebase.Iid
         public string Id => Stored("id");
 
         public string Token => Stored("token");
-
-        public void DeleteInstanceId()
-        {
-            Android.App.AppHost.Application.GetSharedPreferences("com.google.android.gms.appid", FileCreationMode.Private).Edit().Clear().Apply();
-        }
     }
 }

@@ -18,17 +18,9 @@ namespace Firebase.Messaging
 
         public ISet<string> Topics { get; } = new HashSet<string>();
 
-        public bool AutoInitEnabled { get; set; } = true;
-
         public Task SubscribeToTopic(string topic)
         {
             Topics.Add(topic);
-            return Task.Done(null);
-        }
-
-        public Task UnsubscribeFromTopic(string topic)
-        {
-            Topics.Remove(topic);
             return Task.Done(null);
         }
     }

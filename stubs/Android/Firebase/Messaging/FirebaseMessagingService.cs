@@ -25,14 +25,6 @@ namespace Firebase.Messaging
         {
         }
 
-        public virtual void OnNewToken(string token)
-        {
-        }
-
-        public virtual void OnDeletedMessages()
-        {
-        }
-
         public override IBinder OnBind(Intent intent) => null;
 
         // Delivers message to the app's messaging service; false when the app has none.

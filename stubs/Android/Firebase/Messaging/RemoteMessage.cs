@@ -28,16 +28,6 @@ namespace Firebase.Messaging
 
         public string From => bundle.GetString("from");
         public string To => bundle.GetString("google.to");
-        public string MessageId => bundle.GetString("google.message_id");
-        public string MessageType => bundle.GetString("message_type");
-        public long SentTime => bundle.GetLong("google.sent_time");
-
-        public Notification GetNotification()
-        {
-            var title = bundle.GetString("gcm.notification.title");
-            var body = bundle.GetString("gcm.notification.body");
-            return title == null && body == null ? null : new Notification(title, body);
-        }
 
         [Register("com/google/firebase/messaging/RemoteMessage$Notification", DoNotGenerateAcw = true)]
         public sealed class Notification : Java.Lang.Object
@@ -65,12 +55,6 @@ namespace Firebase.Messaging
             public Builder AddData(string key, string value)
             {
                 bundle.PutString(key, value);
-                return this;
-            }
-
-            public Builder SetMessageId(string messageId)
-            {
-                bundle.PutString("google.message_id", messageId);
                 return this;
             }
 

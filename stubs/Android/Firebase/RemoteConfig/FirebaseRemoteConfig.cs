@@ -17,7 +17,6 @@ namespace Firebase.RemoteConfig
         public const string DefaultValueForString = "";
         public const long DefaultValueForLong = 0;
         public const double DefaultValueForDouble = 0;
-        public const bool DefaultValueForBoolean = false;
 
         static FirebaseRemoteConfig instance;
         readonly Dictionary<string, string> defaults = new Dictionary<string, string>();
@@ -59,7 +58,5 @@ namespace Firebase.RemoteConfig
         public long GetLong(string key) => long.TryParse(GetString(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out var n) ? n : DefaultValueForLong;
 
         public double GetDouble(string key) => double.TryParse(GetString(key), NumberStyles.Float, CultureInfo.InvariantCulture, out var n) ? n : DefaultValueForDouble;
-
-        public ICollection<string> GetKeysByPrefix(string prefix) => defaults.Keys.Where(k => k.StartsWith(prefix ?? "")).ToList();
     }
 }

@@ -37,7 +37,6 @@ namespace Java.IO
         public string Name => System.IO.Path.GetFileName(path.TrimEnd('/'));
         public string AbsolutePath => System.IO.Path.GetFullPath(path);
         public File AbsoluteFile => new File(AbsolutePath);
-        public string CanonicalPath => AbsolutePath;
         public File CanonicalFile => AbsoluteFile;
         public string Parent => System.IO.Path.GetDirectoryName(AbsolutePath.TrimEnd('/'));
         public File ParentFile => Parent == null ? null : new File(Parent);
@@ -46,7 +45,6 @@ namespace Java.IO
 
         public bool Exists() => IsFile || IsDirectory;
         public long Length() => IsFile ? new FileInfo(path).Length : 0;
-        public long LastModified() => Exists() ? new DateTimeOffset(System.IO.File.GetLastWriteTimeUtc(path)).ToUnixTimeMilliseconds() : 0;
         public bool CanRead() => Exists();
         public bool CanWrite() => Exists();
 
@@ -57,8 +55,6 @@ namespace Java.IO
             Directory.CreateDirectory(path);
             return true;
         }
-
-        public bool Mkdir() => Mkdirs();
 
         public bool CreateNewFile()
         {
@@ -78,22 +74,6 @@ namespace Java.IO
                 return false;
             return true;
         }
-
-        public File[] ListFiles()
-        {
-            return IsDirectory ? Directory.GetFileSystemEntries(path).OrderBy(p => p).Select(p => new File(p)).ToArray() : null;
-        }
-
-        public static File CreateTempFile(string prefix, string suffix, File directory)
-        {
-            var dir = directory?.AbsolutePath ?? System.IO.Path.GetTempPath();
-            Directory.CreateDirectory(dir);
-            var file = new File(dir, prefix + Guid.NewGuid().ToString("N").Substring(0, 12) + (suffix ?? ".tmp"));
-            file.CreateNewFile();
-            return file;
-        }
-
-        public Android.Net.Uri ToURI() => Android.Net.Uri.FromFile(this);
 
         public override string ToString() => path;
 

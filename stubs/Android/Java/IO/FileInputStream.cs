@@ -37,8 +37,6 @@ namespace Java.IO
 
         public int Read() => stream.ReadByte();
 
-        public int Available() => (int) (stream.Length - stream.Position);
-
         public void Close() => stream.Dispose();
     }
 }

@@ -20,19 +20,9 @@ namespace Java.Interop
 
             public unsafe bool InvokeBooleanMethod(string encodedMember, JniArgumentValue* parameters) => default(bool);
 
-            public unsafe sbyte InvokeSByteMethod(string encodedMember, JniArgumentValue* parameters) => default(sbyte);
-
-            public unsafe char InvokeCharMethod(string encodedMember, JniArgumentValue* parameters) => default(char);
-
-            public unsafe short InvokeInt16Method(string encodedMember, JniArgumentValue* parameters) => default(short);
-
             public unsafe int InvokeInt32Method(string encodedMember, JniArgumentValue* parameters) => default(int);
 
             public unsafe long InvokeInt64Method(string encodedMember, JniArgumentValue* parameters) => default(long);
-
-            public unsafe float InvokeSingleMethod(string encodedMember, JniArgumentValue* parameters) => default(float);
-
-            public unsafe double InvokeDoubleMethod(string encodedMember, JniArgumentValue* parameters) => default(double);
 
             public unsafe JniObjectReference InvokeObjectMethod(string encodedMember, JniArgumentValue* parameters)
                 => new JniObjectReference(JavaCode.TryInvoke(members, encodedMember, null, parameters, out var result) ? result

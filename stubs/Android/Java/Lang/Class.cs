@@ -24,10 +24,6 @@ namespace Java.Lang
 
         public string Name => JNIEnv.GetJniName(Type).Replace('/', '.');
 
-        public string SimpleName => Type.Name;
-
-        public string CanonicalName => Name.Replace('$', '.');
-
         public ClassLoader ClassLoader => ClassLoader.SystemClassLoader;
 
         public bool IsAssignableFrom(Class cls) => cls != null && Type.IsAssignableFrom(cls.Type);

@@ -18,9 +18,5 @@ namespace Java.Lang
 
     public static class ICharSequenceExtensions
     {
-        public static string SubSequence(this ICharSequence text, int start, int end)
-        {
-            return text?.ToString().Substring(start, end - start);
-        }
     }
 }

@@ -22,8 +22,6 @@ namespace Java.Lang
 
         public virtual int IntValue() => (int) LongValue();
 
-        public virtual float FloatValue() => (float) DoubleValue();
-
         // A parsed number: whole numbers keep every digit.
         internal static Number Of(decimal value) => new Parsed(value);
 

@@ -15,11 +15,5 @@ namespace Java.Lang
         public static Runtime GetRuntime() => runtime;
 
         public int AvailableProcessors() => System.Environment.ProcessorCount;
-
-        public long TotalMemory() => System.GC.GetTotalMemory(false);
-
-        public long FreeMemory() => 0;
-
-        public long MaxMemory() => System.GC.GetGCMemoryInfo().TotalAvailableMemoryBytes;
     }
 }

@@ -31,9 +31,5 @@ namespace Java.Lang
         {
             new System.Threading.Thread(Run) { IsBackground = true }.Start();
         }
-
-        public void Interrupt()
-        {
-        }
     }
 }

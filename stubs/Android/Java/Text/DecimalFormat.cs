@@ -30,10 +30,6 @@ namespace Java.Text
 
         public bool GroupingUsed { get; set; }
 
-        public int MinimumFractionDigits { get => minFrac; set => minFrac = value; }
-
-        public int MaximumFractionDigits { get => maxFrac; set => maxFrac = value; }
-
         public void ApplyPattern(string pattern)
         {
             pattern = pattern.Split(';')[0];

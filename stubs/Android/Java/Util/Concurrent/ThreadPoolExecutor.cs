@@ -16,8 +16,6 @@ namespace Java.Util.Concurrent
             slots = new SemaphoreSlim(Math.Max(1, maximumPoolSize));
         }
 
-        public bool IsShutdown => shutdown;
-
         public void Execute(Java.Lang.IRunnable command)
         {
             if (shutdown)
@@ -33,7 +31,5 @@ namespace Java.Util.Concurrent
         }
 
         public void Shutdown() => shutdown = true;
-
-        public void ShutdownNow() => shutdown = true;
     }
 }
