@@ -45,8 +45,6 @@ namespace Com.Airbnb.Lottie
 
         public float Progress { get; set; }
 
-        public bool IsAnimating => player.IsRunning;
-
         public int RepeatCount {
             get => player.RepeatCount;
             set => player.RepeatCount = value;
@@ -60,27 +58,13 @@ namespace Com.Airbnb.Lottie
 
         public void Loop(bool loop) => player.RepeatCount = loop ? -1 : 0;
 
-        public void SetImageAssetsFolder(string imageAssetsFolder)
-        {
-        }
-
         public void PlayAnimation()
         {
             player.Duration = Duration;
             player.Start();
         }
 
-        public void ResumeAnimation() => PlayAnimation();
-
-        public void PauseAnimation() => player.Cancel();
-
-        public void CancelAnimation() => player.Cancel();
-
         public void AddAnimatorListener(Animator.IAnimatorListener listener) => player.AddListener(listener);
-
-        public void RemoveAnimatorListener(Animator.IAnimatorListener listener) => player.RemoveListener(listener);
-
-        public void RemoveAllAnimatorListeners() => player.RemoveAllListeners();
 
         public void AddValueCallback(Model.KeyPath keyPath, Java.Lang.Object property, Value.LottieValueCallback callback)
         {

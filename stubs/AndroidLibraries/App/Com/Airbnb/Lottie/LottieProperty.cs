@@ -8,6 +8,5 @@ namespace Com.Airbnb.Lottie
     {
         public static readonly Java.Lang.Object ColorFilter = "COLOR_FILTER";
         public static readonly Java.Lang.Object Color = "COLOR";
-        public static readonly Java.Lang.Object Opacity = "OPACITY";
     }
 }

@@ -32,12 +32,6 @@ namespace Com.Zendrive.Sdk
             Answer(callback, ZendriveOperationResult.CreateSuccess());
         }
 
-        public static void Teardown(Context context, IZendriveOperationCallback callback)
-        {
-            Store(context).Edit().Clear().Apply();
-            Answer(callback, ZendriveOperationResult.CreateSuccess());
-        }
-
         public static bool IsSDKSetup(Context context) => Store(context).GetBoolean("setup", false);
 
         public static void SetZendriveDriveDetectionMode(Context context, ZendriveDriveDetectionMode mode, IZendriveOperationCallback callback)

@@ -24,7 +24,6 @@ namespace Com.Zendrive.Sdk
 
             public static readonly ServiceLevel LevelDefault = new ServiceLevel("LEVEL_DEFAULT");
             public static readonly ServiceLevel Level1 = new ServiceLevel("LEVEL_1");
-            public static readonly ServiceLevel Level2 = new ServiceLevel("LEVEL_2");
 
             public override string ToString() => name;
         }

@@ -13,7 +13,5 @@ namespace Com.Zendrive.Sdk
         }
 
         public IList<ZendriveSettingError> Errors { get; } = new List<ZendriveSettingError>();
-
-        public IList<ZendriveSettingError> Warnings { get; } = new List<ZendriveSettingError>();
     }
 }

@@ -18,14 +18,8 @@ namespace Com.Davemorrissey.Labs.Subscaleview
 
         public static ImageSource CachedBitmap(Bitmap bitmap) => new ImageSource { Bitmap = bitmap };
 
-        public static ImageSource InvokeBitmap(Bitmap bitmap) => new ImageSource { Bitmap = bitmap };
-
         public static ImageSource InvokeUri(Android.Net.Uri uri) => new ImageSource { Uri = uri };
 
         public static ImageSource InvokeUri(string uri) => new ImageSource { Uri = Android.Net.Uri.Parse(uri) };
-
-        public static ImageSource InvokeResource(int resId) => new ImageSource { Resource = resId };
-
-        public static ImageSource Asset(string assetName) => new ImageSource { Uri = Android.Net.Uri.Parse("file:///android_asset/" + assetName) };
     }
 }

@@ -29,12 +29,6 @@ namespace Com.Davemorrissey.Labs.Subscaleview
 
         public bool ZoomEnabled { get; set; } = true;
 
-        public bool PanEnabled { get; set; } = true;
-
-        public float MaxScale { get; set; } = 2f;
-
-        public bool IsReady => Image != null;
-
         public void SetImage(ImageSource imageSource) => Image = imageSource;
 
         public void Recycle() => Image = null;
