@@ -145,17 +145,6 @@ namespace Android.Accounts
             }
         }
 
-        public void SetPassword(Account account, string password)
-        {
-            lock (gate) {
-                var entry = Find(account);
-                if (entry == null)
-                    return;
-                entry.Password = password;
-                Save();
-            }
-        }
-
         public void SetAuthToken(Account account, string authTokenType, string authToken)
         {
             lock (gate) {

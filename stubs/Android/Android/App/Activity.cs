@@ -44,8 +44,6 @@ namespace Android.App
 
         public ComponentName ComponentName => new ComponentName(this, GetType());
 
-        public string LocalClassName => GetType().Name;
-
         public virtual Window Window => window ??= new Window(this);
 
         public IWindowManager WindowManager => (IWindowManager) GetSystemService(WindowService);

@@ -53,8 +53,6 @@ namespace Android.Net
 
         public string LastPathSegment => PathSegments.LastOrDefault();
 
-        public string GetQueryParameter(string key) => QueryPairs().Where(p => p.Key == key).Select(p => p.Value).FirstOrDefault();
-
         IEnumerable<KeyValuePair<string, string>> QueryPairs()
         {
             if (string.IsNullOrEmpty(Query))

@@ -82,7 +82,6 @@ namespace Android.OS
         public void PutStringArray(string key, string[] value) => Write(key, value);
         public string[] GetStringArray(string key) => Read<string[]>(key, null);
         public void PutIntArray(string key, int[] value) => Write(key, value);
-        public int[] GetIntArray(string key) => Read<int[]>(key, null);
 
         internal void CopyFrom(BaseBundle other)
         {

@@ -39,11 +39,6 @@ namespace Android.OS
         public void PutParcelable(string key, IParcelable value) => Write(key, value);
         public Java.Lang.Object GetParcelable(string key) => Read<IParcelable>(key, null) as Java.Lang.Object;
         public void PutParcelableArray(string key, IParcelable[] value) => Write(key, value);
-        public IParcelable[] GetParcelableArray(string key) => Read<IParcelable[]>(key, null);
-        public void PutParcelableArrayList(string key, IList<IParcelable> value) => Write(key, value);
-        public IList<IParcelable> GetParcelableArrayList(string key) => Read<IList<IParcelable>>(key, null);
-        public void PutStringArrayList(string key, IList<string> value) => Write(key, value);
-        public IList<string> GetStringArrayList(string key) => Read<IList<string>>(key, null);
         public void PutSerializable(string key, Java.IO.ISerializable value) => Write(key, value);
         public Java.IO.ISerializable GetSerializable(string key) => Read<Java.IO.ISerializable>(key, null);
         public void PutCharSequence(string key, Java.Lang.ICharSequence value) => Write(key, value);

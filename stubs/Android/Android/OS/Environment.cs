@@ -9,7 +9,6 @@ namespace Android.OS
     {
         public static string DirectoryDownloads => "Download";
         public static string DirectoryPictures => "Pictures";
-        public static string MediaMounted => "mounted";
 
         public static Java.IO.File ExternalStorageDirectory => Dir(Path.Combine(Android.App.AppHost.DataDir, "sdcard"));
 

@@ -110,7 +110,6 @@ namespace Android.Views
         public virtual float X { get => Left + TranslationX; set => TranslationX = value - Left; }
         public virtual float Y { get => Top + TranslationY; set => TranslationY = value - Top; }
         public virtual int MinimumHeight { get; set; }
-        public virtual int MinimumWidth { get; set; }
         public virtual int Left { get; set; }
         public virtual int Top { get; set; }
         public virtual int Right { get; set; }
@@ -375,7 +374,9 @@ namespace Android.Views
         {
         }
 
-        public void StartAnimation(Android.Views.Animations.Animation animation) => animation?.RunOn(this);
+        public void StartAnimation(Android.Views.Animations.Animation animation)
+        {
+        }
 
         public ActionMode StartActionMode(ActionMode.ICallback callback) => ActionMode.Start(Context, callback);
 

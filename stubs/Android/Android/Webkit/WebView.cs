@@ -64,8 +64,6 @@ namespace Android.Webkit
                 LoadUrl(url);
         }
 
-        public bool CanGoBack() => history.Count > 1;
-
         public void Destroy()
         {
         }

@@ -31,7 +31,6 @@ namespace Android.Widget
         }
 
         bool isChecked;
-        IOnCheckedChangeListener listener;
 
         public virtual bool Checked {
             get => isChecked;
@@ -39,7 +38,7 @@ namespace Android.Widget
                 if (isChecked == value)
                     return;
                 isChecked = value;
-                listener?.OnCheckedChanged(this, value);
+                CheckedChange?.Invoke(this, new CheckedChangeEventArgs(value));
             }
         }
 
@@ -54,30 +53,7 @@ namespace Android.Widget
 
         public Android.Content.Res.ColorStateList ButtonTintList { get; set; }
 
-        public event EventHandler<CheckedChangeEventArgs> CheckedChange {
-            add {
-                if (!(listener is CheckedHandlers h))
-                    listener = h = new CheckedHandlers();
-                h.Changed += value;
-            }
-            remove {
-                if (listener is CheckedHandlers h)
-                    h.Changed -= value;
-            }
-        }
-
-        sealed class CheckedHandlers : Java.Lang.Object, IOnCheckedChangeListener
-        {
-            public event EventHandler<CheckedChangeEventArgs> Changed;
-
-            public void OnCheckedChanged(CompoundButton buttonView, bool isChecked) => Changed?.Invoke(buttonView, new CheckedChangeEventArgs(isChecked));
-        }
-
-        [Register("android/widget/CompoundButton$OnCheckedChangeListener", "", "Android.Widget.CompoundButton/IOnCheckedChangeListenerInvoker")]
-        public interface IOnCheckedChangeListener : IJavaObject
-        {
-            void OnCheckedChanged(CompoundButton buttonView, bool isChecked);
-        }
+        public event EventHandler<CheckedChangeEventArgs> CheckedChange;
 
         public class CheckedChangeEventArgs : EventArgs
         {

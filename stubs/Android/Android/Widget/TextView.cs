@@ -25,7 +25,6 @@ namespace Android.Widget
         readonly List<ITextWatcher> watchers = new List<ITextWatcher>();
         Watcher events;
         IInputFilter[] filters = new IInputFilter[0];
-        IOnEditorActionListener onEditorAction;
         ColorStateList textColors = ColorStateList.ValueOf(Color.Black);
 
         public TextView(Context context)
@@ -80,8 +79,6 @@ namespace Android.Widget
         public void SetText(string value) => Text = value;
 
         public void SetText(int resid) => Text = Context.GetString(resid);
-
-        public void SetText(ICharSequence value, BufferType type) => SetText(value);
 
         public void SetText(char[] value, int start, int len) => Text = new string(value, start, len);
 
@@ -181,39 +178,11 @@ namespace Android.Widget
 
         // Editor actions (the keyboard's action key).
 
-        public event EventHandler<EditorActionEventArgs> EditorAction {
-            add {
-                if (!(onEditorAction is EditorActionHandlers h))
-                    onEditorAction = h = new EditorActionHandlers();
-                h.Action += value;
-            }
-            remove {
-                if (onEditorAction is EditorActionHandlers h)
-                    h.Action -= value;
-            }
-        }
+        public event EventHandler<EditorActionEventArgs> EditorAction;
 
         public virtual void OnEditorAction([GeneratedEnum] ImeAction actionCode)
         {
-            onEditorAction?.OnEditorAction(this, actionCode, null);
-        }
-
-        sealed class EditorActionHandlers : Java.Lang.Object, IOnEditorActionListener
-        {
-            public event EventHandler<EditorActionEventArgs> Action;
-
-            public bool OnEditorAction(TextView v, ImeAction actionId, KeyEvent e)
-            {
-                var args = new EditorActionEventArgs(true, actionId, e);
-                Action?.Invoke(v, args);
-                return args.Handled;
-            }
-        }
-
-        [Register("android/widget/TextView$OnEditorActionListener", "", "Android.Widget.TextView/IOnEditorActionListenerInvoker")]
-        public interface IOnEditorActionListener : IJavaObject
-        {
-            bool OnEditorAction(TextView v, [GeneratedEnum] ImeAction actionId, KeyEvent e);
+            EditorAction?.Invoke(this, new EditorActionEventArgs(true, actionCode, null));
         }
 
         public class EditorActionEventArgs : EventArgs
@@ -291,13 +260,6 @@ namespace Android.Widget
         public void SetCompoundDrawablesWithIntrinsicBounds(int left, int top, int right, int bottom)
         {
             SetCompoundDrawables(Drawable.FromResource(Context, left), Drawable.FromResource(Context, top), Drawable.FromResource(Context, right), Drawable.FromResource(Context, bottom));
-        }
-
-        public enum BufferType
-        {
-            Normal = 0,
-            Spannable = 1,
-            Editable = 2,
         }
     }
 }

@@ -56,14 +56,6 @@ namespace Java.IO
             return true;
         }
 
-        public bool CreateNewFile()
-        {
-            if (Exists())
-                return false;
-            System.IO.File.WriteAllBytes(path, Array.Empty<byte>());
-            return true;
-        }
-
         public bool Delete()
         {
             if (IsFile)

@@ -15,8 +15,4 @@ namespace Java.Lang
 
         string ToString();
     }
-
-    public static class ICharSequenceExtensions
-    {
-    }
 }

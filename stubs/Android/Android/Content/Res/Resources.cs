@@ -77,8 +77,6 @@ namespace Android.Content.Res
 
         public string GetResourceEntryName(int resid) => ResourceTable.NameOf(resid) ?? throw new NotFoundException("Unable to find resource ID #0x" + resid.ToString("x"));
 
-        public string GetResourceTypeName(int resid) => ResourceTable.Lookup(resid).Type ?? throw new NotFoundException("Unable to find resource ID #0x" + resid.ToString("x"));
-
         public Stream OpenRawResource(int id)
         {
             var path = ResourceTable.FilePath(id) ?? throw new NotFoundException("Resource ID #0x" + id.ToString("x"));

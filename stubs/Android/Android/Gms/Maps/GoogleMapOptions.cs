@@ -9,7 +9,6 @@ namespace Android.Gms.Maps
         public int MapType { get; private set; } = GoogleMap.MapTypeNormal;
         public bool ZoomControlsEnabled { get; private set; }
         public bool CompassEnabled { get; private set; } = true;
-        public bool LiteMode { get; private set; }
 
         public GoogleMapOptions InvokeMapType(int mapType) { MapType = mapType; return this; }
         public GoogleMapOptions InvokeZoomControlsEnabled(bool enabled) { ZoomControlsEnabled = enabled; return this; }

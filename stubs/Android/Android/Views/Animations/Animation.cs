@@ -1,5 +1,4 @@
-// Stand-in for android.view.animation.Animation: started on a view, it ends after its duration on the
-// main loop and tells its listener.
+// Stand-in for android.view.animation.Animation: its timing; started on a view, it shows nothing.
 using System;
 using Android.Runtime;
 
@@ -8,8 +7,6 @@ namespace Android.Views.Animations
     [Register("android/view/animation/Animation", DoNotGenerateAcw = true)]
     public class Animation : Java.Lang.Object
     {
-        IAnimationListener listener;
-
         public Animation()
         {
         }
@@ -25,23 +22,6 @@ namespace Android.Views.Animations
 
         public void Cancel()
         {
-        }
-
-        internal void RunOn(View view)
-        {
-            listener?.OnAnimationStart(this);
-            if (RepeatCount != -1)
-                Android.App.AppHost.Post(() => listener?.OnAnimationEnd(this), StartOffset + Duration);
-        }
-
-        [Register("android/view/animation/Animation$AnimationListener", "", "Android.Views.Animations.Animation/IAnimationListenerInvoker")]
-        public interface IAnimationListener : IJavaObject
-        {
-            void OnAnimationEnd(Animation animation);
-
-            void OnAnimationRepeat(Animation animation);
-
-            void OnAnimationStart(Animation animation);
         }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for android.support.design.widget.TabLayout: a row of tabs, each a clickable view. Set up with
 // a ViewPager, it has a tab per page (the adapter's titles); a tab click shows its page, and the page
-// shown selects its tab. Selecting tells the tab listeners.
+// shown selects its tab.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,10 +19,7 @@ namespace Android.Support.Design.Widget
     [Register("android/support/design/widget/TabLayout", DoNotGenerateAcw = true)]
     public class TabLayout : FrameLayout
     {
-        public const int ModeFixed = 1;
-
         readonly List<Tab> tabs = new List<Tab>();
-        readonly List<IOnTabSelectedListener> listeners = new List<IOnTabSelectedListener>();
         readonly LinearLayout strip;
         Tab selected;
         ViewPager pager;
@@ -74,20 +71,11 @@ namespace Android.Support.Design.Widget
 
         internal void SelectTab(Tab tab)
         {
-            if (tab == selected) {
-                foreach (var l in listeners.ToArray())
-                    l.OnTabReselected(tab);
+            if (tab == selected)
                 return;
-            }
-            var old = selected;
             selected = tab;
             foreach (var t in tabs)
                 t.View.Selected = t == tab;
-            if (old != null)
-                foreach (var l in listeners.ToArray())
-                    l.OnTabUnselected(old);
-            foreach (var l in listeners.ToArray())
-                l.OnTabSelected(tab);
             if (pager != null && tab.Position != pager.CurrentItem)
                 pager.SetCurrentItem(tab.Position, true);
         }
@@ -200,16 +188,5 @@ namespace Android.Support.Design.Widget
 
             public void Select() => Parent.SelectTab(this);
         }
-
-        [Register("android/support/design/widget/TabLayout$OnTabSelectedListener", "", "Android.Support.Design.Widget.TabLayout/IOnTabSelectedListenerInvoker")]
-        public interface IOnTabSelectedListener : IJavaObject
-        {
-            void OnTabReselected(Tab tab);
-
-            void OnTabSelected(Tab tab);
-
-            void OnTabUnselected(Tab tab);
-        }
-
     }
 }

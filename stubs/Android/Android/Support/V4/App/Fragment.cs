@@ -57,8 +57,6 @@ namespace Android.Support.V4.App
 
         public bool IsStateSaved => false;
 
-        public bool HasOptionsMenu { get; private set; }
-
         public FragmentManager FragmentManager => Manager;
 
         public FragmentManager ChildFragmentManager => childManager ??= new FragmentManager(this);
@@ -66,10 +64,6 @@ namespace Android.Support.V4.App
         internal FragmentManager ChildManagerIfAny => childManager;
 
         public Fragment ParentFragment => Manager?.ParentFragment;
-
-        public Fragment TargetFragment { get; private set; }
-
-        public int TargetRequestCode { get; private set; }
 
         public LayoutInflater LayoutInflater => LayoutInflater.From(Context);
 

@@ -98,12 +98,6 @@ namespace Android.Support.V4.App
 
             string Name { get; }
         }
-
-        [Register("android/support/v4/app/FragmentManager$OnBackStackChangedListener", "", "Android.Support.V4.App.FragmentManager/IOnBackStackChangedListenerInvoker")]
-        public interface IOnBackStackChangedListener : IJavaObject
-        {
-            void OnBackStackChanged();
-        }
     }
 
     // The working part of a FragmentManager.
@@ -137,8 +131,6 @@ namespace Android.Support.V4.App
         public readonly List<Fragment> Active = new List<Fragment>();
 
         public readonly List<BackStackRecord> BackStack = new List<BackStackRecord>();
-
-        public readonly List<FragmentManager.IOnBackStackChangedListener> Listeners = new List<FragmentManager.IOnBackStackChangedListener>();
 
         public int Enqueue(BackStackRecord record)
         {
@@ -178,14 +170,7 @@ namespace Android.Support.V4.App
             if (record.InBackStack) {
                 record.Index = nextIndex++;
                 BackStack.Add(record);
-                NotifyBackStack();
             }
-        }
-
-        void NotifyBackStack()
-        {
-            foreach (var l in Listeners.ToArray())
-                l.OnBackStackChanged();
         }
 
         public bool Pop(string name, int flags)
@@ -218,7 +203,6 @@ namespace Android.Support.V4.App
                 BackStack.RemoveAt(BackStack.Count - 1);
                 record.Undo(this);
             }
-            NotifyBackStack();
             return true;
         }
 

@@ -10,8 +10,6 @@ namespace Android.Support.V4.View
     [Register("android/support/v4/view/PagerAdapter", DoNotGenerateAcw = true)]
     public abstract class PagerAdapter : Java.Lang.Object
     {
-        public const int PositionUnchanged = -1;
-
         readonly List<DataSetObserver> observers = new List<DataSetObserver>();
 
         protected PagerAdapter()

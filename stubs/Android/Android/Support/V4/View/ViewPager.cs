@@ -42,19 +42,14 @@ namespace Android.Support.V4.View
                     Clear();
                     adapter.UnregisterDataSetObserver(observer);
                 }
-                var old = adapter;
                 adapter = value;
                 current = 0;
                 if (adapter != null) {
                     adapter.RegisterDataSetObserver(observer ??= new Observer(this));
                     Populate();
                 }
-                foreach (var l in adapterListeners.ToArray())
-                    l.OnAdapterChanged(this, old, value);
             }
         }
-
-        readonly List<IOnAdapterChangeListener> adapterListeners = new List<IOnAdapterChangeListener>();
 
         public int CurrentItem {
             get => current;
@@ -151,12 +146,6 @@ namespace Android.Support.V4.View
             void OnPageScrolled(int position, float positionOffset, int positionOffsetPixels);
 
             void OnPageSelected(int position);
-        }
-
-        [Register("android/support/v4/view/ViewPager$OnAdapterChangeListener", "", "Android.Support.V4.View.ViewPager/IOnAdapterChangeListenerInvoker")]
-        public interface IOnAdapterChangeListener : IJavaObject
-        {
-            void OnAdapterChanged(ViewPager viewPager, PagerAdapter oldAdapter, PagerAdapter newAdapter);
         }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for android.support.v7.preference.CheckBoxPreference: a checked setting; a click toggles it
-// (when the change listener agrees) and keeps it in the shared preferences.
+// and keeps it in the shared preferences.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -42,9 +42,7 @@ namespace Android.Support.V7.Preferences
 
         protected override void OnClick()
         {
-            var value = !Checked;
-            if (CallChangeListener(value))
-                Checked = value;
+            Checked = !Checked;
         }
     }
 }

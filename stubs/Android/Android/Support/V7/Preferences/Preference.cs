@@ -65,8 +65,6 @@ namespace Android.Support.V7.Preferences
 
         public IOnPreferenceClickListener OnPreferenceClickListener { get; set; }
 
-        public IOnPreferenceChangeListener OnPreferenceChangeListener { get; set; }
-
         public void SetIcon(int iconResId) => Icon = Context.Resources.GetDrawable(iconResId);
 
         public void SetIcon(Drawable icon) => Icon = icon;
@@ -86,8 +84,6 @@ namespace Android.Support.V7.Preferences
         {
         }
 
-        protected bool CallChangeListener(Java.Lang.Object newValue) => OnPreferenceChangeListener?.OnPreferenceChange(this, newValue) ?? true;
-
         protected ISharedPreferences SharedPreferences => Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(Context);
 
         protected void NotifyChanged() => Manager?.NotifyChanged();
@@ -99,12 +95,5 @@ namespace Android.Support.V7.Preferences
         {
             bool OnPreferenceClick(Preference preference);
         }
-
-        [Register("android/support/v7/preference/Preference$OnPreferenceChangeListener", "", "Android.Support.V7.Preferences.Preference/IOnPreferenceChangeListenerInvoker")]
-        public interface IOnPreferenceChangeListener : IJavaObject
-        {
-            bool OnPreferenceChange(Preference preference, Java.Lang.Object newValue);
-        }
-
     }
 }

@@ -25,12 +25,5 @@ namespace Android.Support.V7.Widget
         }
 
         public int SpanCount { get; set; }
-
-        SpanSizeLookup lookup;
-
-        [Register("android/support/v7/widget/GridLayoutManager$SpanSizeLookup", DoNotGenerateAcw = true)]
-        public abstract class SpanSizeLookup : Java.Lang.Object
-        {
-        }
     }
 }

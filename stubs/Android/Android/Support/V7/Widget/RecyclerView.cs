@@ -22,7 +22,6 @@ namespace Android.Support.V7.Widget
         public const long NoId = -1;
         public const int Horizontal = 0;
         public const int Vertical = 1;
-        public const int ScrollStateIdle = 0;
 
         Adapter adapter;
         LayoutManager layout;
@@ -55,8 +54,6 @@ namespace Android.Support.V7.Widget
         }
 
         public bool HasFixedSize { get; set; }
-
-        ItemAnimator itemAnimator;
 
         public virtual Adapter GetAdapter() => adapter;
 
@@ -112,8 +109,6 @@ namespace Android.Support.V7.Widget
         }
 
         public ViewHolder GetChildViewHolder(View child) => holders.FirstOrDefault(h => h.ItemView == child);
-
-        public ViewHolder FindViewHolderForLayoutPosition(int position) => holders.FirstOrDefault(h => h.LayoutPosition == position);
 
         public int GetChildLayoutPosition(View child) => GetChildViewHolder(child)?.LayoutPosition ?? NoPosition;
 
@@ -316,8 +311,6 @@ namespace Android.Support.V7.Widget
             public int LayoutPosition => Position;
 
             public int AdapterPosition => Owner == null ? NoPosition : Position;
-
-            public bool IsRecyclable { get; private set; } = true;
 
             public override string ToString() => "ViewHolder{position=" + Position + "}";
         }
@@ -570,11 +563,6 @@ namespace Android.Support.V7.Widget
             public int ItemCount { get; }
 
             public bool IsPreLayout => false;
-        }
-
-        [Register("android/support/v7/widget/RecyclerView$ItemAnimator", DoNotGenerateAcw = true)]
-        public abstract class ItemAnimator : Java.Lang.Object
-        {
         }
     }
 }

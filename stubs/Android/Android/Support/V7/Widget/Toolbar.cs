@@ -1,4 +1,4 @@
-// Stand-in for android.support.v7.widget.Toolbar: a bar with a title, subtitle and navigation button.
+// Stand-in for android.support.v7.widget.Toolbar: a bar with a title and subtitle.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -28,17 +28,5 @@ namespace Android.Support.V7.Widget
 
         public string Title { get; set; }
         public string Subtitle { get; set; }
-
-        public event EventHandler<NavigationClickEventArgs> NavigationClick;
-
-        public class NavigationClickEventArgs : EventArgs
-        {
-            public NavigationClickEventArgs(View view)
-            {
-                View = view;
-            }
-
-            public View View { get; }
-        }
     }
 }
