@@ -10,7 +10,6 @@ namespace Android
             public const string ActivityRecognition = "android.permission.ACTIVITY_RECOGNITION";
             public const string CallPhone = "android.permission.CALL_PHONE";
             public const string Camera = "android.permission.CAMERA";
-            public const string GetAccounts = "android.permission.GET_ACCOUNTS";
             public const string Internet = "android.permission.INTERNET";
             public const string ReadCalendar = "android.permission.READ_CALENDAR";
             public const string ReadExternalStorage = "android.permission.READ_EXTERNAL_STORAGE";

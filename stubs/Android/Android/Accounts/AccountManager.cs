@@ -73,12 +73,6 @@ namespace Android.Accounts
 
         static Entry Find(Account account) => Entries.FirstOrDefault(e => e.Account.Equals(account));
 
-        public Account[] GetAccounts()
-        {
-            lock (gate)
-                return Entries.Select(e => e.Account).ToArray();
-        }
-
         public Account[] GetAccountsByType(string type)
         {
             lock (gate)

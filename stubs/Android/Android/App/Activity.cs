@@ -38,8 +38,6 @@ namespace Android.App
 
         public bool IsFinishing { get; internal set; }
 
-        public bool IsDestroyed => State == LifecycleState.Destroyed;
-
         public virtual Application Application => AppHost.Application;
 
         public ComponentName ComponentName => new ComponentName(this, GetType());
@@ -81,13 +79,9 @@ namespace Android.App
 
         public virtual void SetContentView(View view, ViewGroup.LayoutParams @params) => Window.SetContentView(view, @params);
 
-        public virtual void AddContentView(View view, ViewGroup.LayoutParams @params) => Window.AddContentView(view, @params);
-
         public View FindViewById(int id) => Window.FindViewById(id);
 
         public T FindViewById<T>(int id) where T : View => (T) FindViewById(id);
-
-        public bool RequestWindowFeature([GeneratedEnum] WindowFeatures featureId) => Window.RequestFeature(featureId);
 
         // Lifecycle, called by the host.
 
@@ -186,8 +180,6 @@ namespace Android.App
             foreach (var activity in AppHost.Activities)
                 activity.Finish();
         }
-
-        public void FinishAndRemoveTask() => FinishAffinity();
 
         public void SetResult([GeneratedEnum] Result resultCode) => SetResult(resultCode, null);
 

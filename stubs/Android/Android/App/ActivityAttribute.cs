@@ -15,7 +15,6 @@ namespace Android.App
         public string Name { get; set; }
         public string Theme { get; set; }
         public bool NoHistory { get; set; }
-        public bool Exported { get; set; }
         public bool ExcludeFromRecents { get; set; }
         public LaunchMode LaunchMode { get; set; }
         public ScreenOrientation ScreenOrientation { get; set; }

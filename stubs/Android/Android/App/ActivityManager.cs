@@ -40,12 +40,6 @@ namespace Android.App
                     return new RecentTaskInfo { BaseActivity = t.BaseActivity, TopActivity = t.TopActivity, NumActivities = t.NumActivities };
                 }
             }
-
-            public void FinishAndRemoveTask()
-            {
-                foreach (var a in AppHost.Activities)
-                    a.Finish();
-            }
         }
 
         [Register("android/app/ActivityManager$RunningTaskInfo", DoNotGenerateAcw = true)]

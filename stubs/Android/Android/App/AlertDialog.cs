@@ -1,5 +1,5 @@
 // Stand-in for android.app.AlertDialog and its Builder: a dialog of title, message, view, items and
-// buttons (see AlertParams); pressing a button (PerformClick on it, or GetButton) runs its handler.
+// buttons (see AlertParams); pressing a button (PerformClick on it) runs its handler.
 using System;
 using Android.Content;
 using Android.Graphics.Drawables;
@@ -33,12 +33,6 @@ namespace Android.App
         protected override void OnCreate(Android.OS.Bundle savedInstanceState) => P.Apply(this);
 
         internal override string Describe() => P.Describe();
-
-        public Button GetButton(int whichButton)
-        {
-            Create();
-            return FindViewById<Button>(AlertParams.ButtonId((DialogButtonType) whichButton));
-        }
 
         public override void SetTitle(string title)
         {

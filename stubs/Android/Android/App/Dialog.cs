@@ -81,8 +81,6 @@ namespace Android.App
 
         public T FindViewById<T>(int id) where T : View => (T) FindViewById(id);
 
-        public bool RequestWindowFeature(int featureId) => true;
-
         protected virtual void OnCreate(Bundle savedInstanceState)
         {
         }

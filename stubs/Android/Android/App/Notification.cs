@@ -9,8 +9,6 @@ namespace Android.App
     public class Notification : Java.Lang.Object
     {
         public const string CategoryService = "service";
-        public const string CategoryMessage = "msg";
-        public const string CategoryProgress = "progress";
 
         public Notification()
         {

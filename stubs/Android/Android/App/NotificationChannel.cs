@@ -25,9 +25,5 @@ namespace Android.App
         public bool CanShowBadge { get; private set; } = true;
 
         public void SetShowBadge(bool showBadge) => CanShowBadge = showBadge;
-
-        public void SetSound(Android.Net.Uri sound, Java.Lang.Object audioAttributes)
-        {
-        }
     }
 }

@@ -11,6 +11,5 @@ namespace Android.App
         public string Permission { get; set; }
         public string Process { get; set; }
         public bool Enabled { get; set; }
-        public bool Exported { get; set; }
     }
 }

@@ -10,6 +10,5 @@ namespace Android.Content
         public string Label { get; set; }
         public string Permission { get; set; }
         public bool Enabled { get; set; }
-        public bool Exported { get; set; }
     }
 }

@@ -19,9 +19,5 @@ namespace Android.Database
         public virtual void OnChanged()
         {
         }
-
-        public virtual void OnInvalidated()
-        {
-        }
     }
 }

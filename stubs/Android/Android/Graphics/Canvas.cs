@@ -27,21 +27,5 @@ namespace Android.Graphics
         public void Translate(float dx, float dy)
         {
         }
-
-        public void DrawColor(Color color)
-        {
-        }
-
-        public void DrawColor(int color)
-        {
-        }
-
-        public void DrawRect(Rect rect, Paint paint)
-        {
-        }
-
-        public void DrawRect(float left, float top, float right, float bottom, Paint paint)
-        {
-        }
     }
 }

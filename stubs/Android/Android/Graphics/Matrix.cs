@@ -6,6 +6,5 @@ namespace Android.Graphics
     [Register("android/graphics/Matrix", DoNotGenerateAcw = true)]
     public class Matrix : Java.Lang.Object
     {
-        public float Rotation { get; private set; }
     }
 }

@@ -43,10 +43,6 @@ namespace Android.Net
         public string Query => query;
         public string Fragment => fragment;
 
-        public string EncodedPath => Path;
-        public string EncodedQuery => Query;
-        public string EncodedAuthority => Authority;
-
         public string Host => Authority?.Split('@').Last().Split(':')[0];
 
         public IList<string> PathSegments => (Path ?? "").Split('/', StringSplitOptions.RemoveEmptyEntries).Select(Decode).ToList();
@@ -116,11 +112,8 @@ namespace Android.Net
 
             public Builder Scheme(string value) { scheme = value; return this; }
             public Builder Authority(string value) { authority = value; return this; }
-            public Builder EncodedAuthority(string value) { authority = value; return this; }
             public Builder Path(string value) { path = value ?? ""; return this; }
-            public Builder EncodedPath(string value) { path = value ?? ""; return this; }
             public Builder Fragment(string value) { fragment = value; return this; }
-            public Builder EncodedQuery(string value) { query = value; return this; }
 
             public Uri Build()
             {

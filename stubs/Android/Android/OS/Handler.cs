@@ -79,12 +79,6 @@ namespace Android.OS
                     RemoveCallbacks(r);
         }
 
-        public Message ObtainMessage() => Message.Obtain(this, 0);
-
-        public Message ObtainMessage(int what) => Message.Obtain(this, what);
-
-        public Message ObtainMessage(int what, Java.Lang.Object obj) => Message.Obtain(this, what, obj);
-
         public bool SendMessage(Message msg) => SendMessageDelayed(msg, 0);
 
         public bool SendMessageDelayed(Message msg, long delayMillis)

@@ -1,5 +1,4 @@
-// Stand-in for android.text.SpannableString: text with spans kept by range (nothing is drawn; a
-// ClickableSpan can be clicked through ClickSpan).
+// Stand-in for android.text.SpannableString: text with spans kept by range (nothing is drawn).
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,5 @@
 // Stand-in for android.view.ActionMode: a contextual action bar with its own menu. Starting one asks the
-// callback to fill the menu; an item picked (PerformItem) goes to the callback; Finish ends it.
+// callback to fill the menu; Finish ends it.
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -65,12 +65,7 @@ namespace Android.Views
             }
 
             public override void Invalidate() => callback.OnPrepareActionMode(this, Menu);
-
-            internal override bool PerformItem(int itemId) => Menu.FindItem(itemId) is IMenuItem item && callback.OnActionItemClicked(this, item);
         }
-
-        // Picks an item of the action mode's menu.
-        internal virtual bool PerformItem(int itemId) => false;
 
         [Register("android/view/ActionMode$Callback", "", "Android.Views.ActionMode/ICallbackInvoker")]
         public interface ICallback : IJavaObject

@@ -101,12 +101,10 @@ namespace Android.Views
         public virtual bool Pressed { get; set; }
         public virtual bool NestedScrollingEnabled { get; set; } = true;
         public virtual string ContentDescription { get; set; }
-        public virtual float Alpha { get; set; } = 1f;
         public virtual float TranslationX { get; set; }
         public virtual float TranslationY { get; set; }
         public virtual float TranslationZ { get; set; }
         public virtual float Elevation { get; set; }
-        public virtual float Rotation { get; set; }
         public virtual float X { get => Left + TranslationX; set => TranslationX = value - Left; }
         public virtual float Y { get => Top + TranslationY; set => TranslationY = value - Top; }
         public virtual int MinimumHeight { get; set; }
@@ -133,15 +131,6 @@ namespace Android.Views
                 while (view.Parent is View parent)
                     view = parent;
                 return view;
-            }
-        }
-
-        public bool IsShown {
-            get {
-                for (View view = this; view != null; view = view.Parent as View)
-                    if (view.Visibility != ViewStates.Visible)
-                        return false;
-                return true;
             }
         }
 

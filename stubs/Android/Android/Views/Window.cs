@@ -48,8 +48,6 @@ namespace Android.Views
 
         public Color NavigationBarColor { get; set; }
 
-        public SoftInput SoftInputMode { get; private set; }
-
         public Drawable Background { get; private set; }
 
         public View FindViewById(int id) => decor.FindViewById(id);
@@ -69,8 +67,6 @@ namespace Android.Views
             content.RemoveAllViews();
             content.AddView(view, @params);
         }
-
-        public void AddContentView(View view, ViewGroup.LayoutParams @params) => content.AddView(view, @params);
 
         public void AddFlags([GeneratedEnum] WindowManagerFlags flags) => Attributes.Flags |= flags;
 

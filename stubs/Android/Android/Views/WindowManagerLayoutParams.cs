@@ -13,7 +13,6 @@ namespace Android.Views
 
         public WindowManagerFlags Flags { get; set; }
         public GravityFlags Gravity { get; set; }
-        public SoftInput SoftInputMode { get; set; }
         public int X { get; set; }
         public int Y { get; set; }
     }

@@ -32,9 +32,5 @@ namespace Android.Webkit
         }
 
         public void RemoveAllCookie() => cookies.Clear();
-
-        public void Flush()
-        {
-        }
     }
 }

@@ -44,7 +44,5 @@ namespace Android.Widget
         public void SmoothScrollToPosition(int position)
         {
         }
-
-        public ChoiceMode ChoiceMode { get; set; }
     }
 }

@@ -159,8 +159,6 @@ namespace Android.Widget
             }
 
             public override void OnChanged() => view.Populate();
-
-            public override void OnInvalidated() => view.Populate();
         }
 
         [Register("android/widget/AdapterView$OnItemClickListener", "", "Android.Widget.AdapterView/IOnItemClickListenerInvoker")]

@@ -48,14 +48,6 @@ namespace Android.Widget
                 : base(c, attrs)
             {
             }
-
-            public void AddRule([GeneratedEnum] LayoutRules verb)
-            {
-            }
-
-            public void AddRule([GeneratedEnum] LayoutRules verb, int subject)
-            {
-            }
         }
     }
 }

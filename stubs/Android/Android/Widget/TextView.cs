@@ -1,6 +1,5 @@
 // Stand-in for android.widget.TextView: holds its text (plain or with spans), hint, colour, size, filters
-// and listeners. Setting the text runs the input filters and tells the text watchers; OnEditorAction raises
-// EditorAction as the keyboard's action key does; ClickSpan clicks a clickable span of the text.
+// and listeners. Setting the text runs the input filters and tells the text watchers.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -124,11 +123,6 @@ namespace Android.Widget
 
         public string Hint { get; set; }
 
-        public ICharSequence HintFormatted {
-            get => Hint == null ? null : new Java.Lang.String(Hint);
-            set => Hint = value?.ToString();
-        }
-
         public string Error { get; set; }
 
         // Text watchers and the events over them.
@@ -180,11 +174,6 @@ namespace Android.Widget
 
         public event EventHandler<EditorActionEventArgs> EditorAction;
 
-        public virtual void OnEditorAction([GeneratedEnum] ImeAction actionCode)
-        {
-            EditorAction?.Invoke(this, new EditorActionEventArgs(true, actionCode, null));
-        }
-
         public class EditorActionEventArgs : EventArgs
         {
             public EditorActionEventArgs(bool handled, ImeAction actionId, KeyEvent e)
@@ -197,16 +186,6 @@ namespace Android.Widget
             public bool Handled { get; set; }
             public ImeAction ActionId { get; }
             public KeyEvent Event { get; }
-        }
-
-        // Clicks the clickable span at index (in order of position) of the text, as a tap on a link does.
-        public bool ClickSpan(int index)
-        {
-            var spans = (text as SpannableString)?.Spans.Where(s => s.What is Android.Text.Style.ClickableSpan).OrderBy(s => s.Start).ToList();
-            if (spans == null || index < 0 || index >= spans.Count)
-                return false;
-            ((Android.Text.Style.ClickableSpan) spans[index].What).OnClick(this);
-            return true;
         }
 
         // Looks.
@@ -246,10 +225,6 @@ namespace Android.Widget
         public void SetTextAppearance(int resId) => TextAppearance = resId;
 
         public void SetTextAppearance(Context context, int resId) => TextAppearance = resId;
-
-        public void SetSingleLine() => MaxLines = 1;
-
-        public void SetSingleLine(bool singleLine) => MaxLines = singleLine ? 1 : int.MaxValue;
 
         Drawable[] compound = new Drawable[4];
 

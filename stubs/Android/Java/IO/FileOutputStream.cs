@@ -35,8 +35,6 @@ namespace Java.IO
 
         public void Write(int b) => stream.WriteByte((byte) b);
 
-        public void Flush() => stream.Flush();
-
         public void Close() => stream.Dispose();
     }
 }

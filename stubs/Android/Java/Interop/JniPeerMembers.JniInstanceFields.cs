@@ -42,15 +42,9 @@ namespace Java.Interop
 
             public void SetValue(string encodedMember, IJavaPeerable self, bool value) => Write(encodedMember, self, value);
 
-            public sbyte GetSByteValue(string encodedMember, IJavaPeerable self) => JniHandles.ValueOr<sbyte>(Read(encodedMember, self));
-
             public void SetValue(string encodedMember, IJavaPeerable self, sbyte value) => Write(encodedMember, self, value);
 
-            public char GetCharValue(string encodedMember, IJavaPeerable self) => JniHandles.ValueOr<char>(Read(encodedMember, self));
-
             public void SetValue(string encodedMember, IJavaPeerable self, char value) => Write(encodedMember, self, value);
-
-            public short GetInt16Value(string encodedMember, IJavaPeerable self) => JniHandles.ValueOr<short>(Read(encodedMember, self));
 
             public void SetValue(string encodedMember, IJavaPeerable self, short value) => Write(encodedMember, self, value);
 
@@ -62,11 +56,7 @@ namespace Java.Interop
 
             public void SetValue(string encodedMember, IJavaPeerable self, long value) => Write(encodedMember, self, value);
 
-            public float GetSingleValue(string encodedMember, IJavaPeerable self) => JniHandles.ValueOr<float>(Read(encodedMember, self));
-
             public void SetValue(string encodedMember, IJavaPeerable self, float value) => Write(encodedMember, self, value);
-
-            public double GetDoubleValue(string encodedMember, IJavaPeerable self) => JniHandles.ValueOr<double>(Read(encodedMember, self));
 
             public void SetValue(string encodedMember, IJavaPeerable self, double value) => Write(encodedMember, self, value);
         }

@@ -34,15 +34,9 @@ namespace Java.Interop
 
             public void SetValue(string encodedMember, bool value) => Write(encodedMember, value);
 
-            public sbyte GetSByteValue(string encodedMember) => JniHandles.ValueOr<sbyte>(Read(encodedMember));
-
             public void SetValue(string encodedMember, sbyte value) => Write(encodedMember, value);
 
-            public char GetCharValue(string encodedMember) => JniHandles.ValueOr<char>(Read(encodedMember));
-
             public void SetValue(string encodedMember, char value) => Write(encodedMember, value);
-
-            public short GetInt16Value(string encodedMember) => JniHandles.ValueOr<short>(Read(encodedMember));
 
             public void SetValue(string encodedMember, short value) => Write(encodedMember, value);
 
@@ -54,11 +48,7 @@ namespace Java.Interop
 
             public void SetValue(string encodedMember, long value) => Write(encodedMember, value);
 
-            public float GetSingleValue(string encodedMember) => JniHandles.ValueOr<float>(Read(encodedMember));
-
             public void SetValue(string encodedMember, float value) => Write(encodedMember, value);
-
-            public double GetDoubleValue(string encodedMember) => JniHandles.ValueOr<double>(Read(encodedMember));
 
             public void SetValue(string encodedMember, double value) => Write(encodedMember, value);
         }

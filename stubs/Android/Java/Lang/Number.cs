@@ -20,8 +20,6 @@ namespace Java.Lang
 
         public abstract long LongValue();
 
-        public virtual int IntValue() => (int) LongValue();
-
         // A parsed number: whole numbers keep every digit.
         internal static Number Of(decimal value) => new Parsed(value);
 

@@ -28,7 +28,5 @@ namespace Android.Arch.Lifecycle
                     o.OnChanged(value);
             }
         }
-
-        public bool HasObservers => observers.Count > 0;
     }
 }

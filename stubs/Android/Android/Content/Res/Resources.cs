@@ -34,10 +34,6 @@ namespace Android.Content.Res
 
         public string GetString(int id, params Java.Lang.Object[] formatArgs) => Java.Lang.String.Format(GetString(id), formatArgs);
 
-        public Java.Lang.ICharSequence GetTextFormatted(int id) => new Java.Lang.String(GetString(id));
-
-        public string GetText(int id) => GetString(id);
-
         public string[] GetStringArray(int id) => ResourceTable.GetStringArray(id);
 
         public Android.Graphics.Color GetColor(int id) => new Android.Graphics.Color(ResourceTable.GetColor(id));
@@ -51,10 +47,6 @@ namespace Android.Content.Res
         public float GetDimension(int id) => ResourceTable.GetDimension(id, DisplayMetrics);
 
         public int GetDimensionPixelSize(int id) => (int) Math.Round(GetDimension(id));
-
-        public int GetDimensionPixelOffset(int id) => (int) GetDimension(id);
-
-        public int GetInteger(int id) => int.Parse(ResourceTable.GetValueText(id) ?? throw new NotFoundException("Integer resource ID #0x" + id.ToString("x")));
 
         public bool GetBoolean(int id) => ResourceTable.GetValueText(id) == "true";
 

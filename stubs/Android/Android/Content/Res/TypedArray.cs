@@ -47,8 +47,6 @@ namespace Android.Content.Res
 
         public string GetString(int index) => ResourceTable.ResolveString(Raw(index));
 
-        public Java.Lang.ICharSequence GetText(int index) => GetString(index) is string s ? new Java.Lang.String(s) : null;
-
         public int GetResourceId(int index, int defValue)
         {
             var id = ResourceTable.IdOfReference(Raw(index));
@@ -63,8 +61,6 @@ namespace Android.Content.Res
 
         public int GetInt(int index, int defValue) => int.TryParse(GetString(index), out var n) ? n : defValue;
 
-        public int GetInteger(int index, int defValue) => GetInt(index, defValue);
-
         public float GetFloat(int index, float defValue) => float.TryParse(GetString(index), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var n) ? n : defValue;
 
         public Android.Graphics.Color GetColor(int index, int defValue) => new Android.Graphics.Color(ResourceTable.ResolveColor(Raw(index)) ?? defValue);
@@ -78,8 +74,6 @@ namespace Android.Content.Res
         public float GetDimension(int index, float defValue) => ResourceTable.ResolveDimension(Raw(index), resources.DisplayMetrics) ?? defValue;
 
         public int GetDimensionPixelSize(int index, int defValue) => (int) Math.Round(GetDimension(index, defValue));
-
-        public int GetDimensionPixelOffset(int index, int defValue) => (int) GetDimension(index, defValue);
 
         public Drawable GetDrawable(int index)
         {

@@ -12,7 +12,6 @@ namespace Android.Gms.Common
         public const int ServiceVersionUpdateRequired = 2;
         public const int ServiceDisabled = 3;
         public const int SignInRequired = 4;
-        public const int NetworkError = 7;
         public const int ResolutionRequired = 6;
 
         public ConnectionResult(int statusCode)
@@ -23,8 +22,6 @@ namespace Android.Gms.Common
         public int ErrorCode { get; }
 
         public bool IsSuccess => ErrorCode == Success;
-
-        public bool HasResolution => false;
 
         public string ErrorMessage => IsSuccess ? null : "error " + ErrorCode;
 

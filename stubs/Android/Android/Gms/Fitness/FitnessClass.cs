@@ -8,8 +8,6 @@ namespace Android.Gms.Fitness
     public class FitnessClass : Java.Lang.Object
     {
         public static readonly Api HISTORY_API = new Api("Fitness.HISTORY_API");
-        public static readonly Api SENSORS_API = new Api("Fitness.SENSORS_API");
-        public static readonly Api RECORDING_API = new Api("Fitness.RECORDING_API");
         public static readonly IHistoryApi HistoryApi = new HistoryApi();
     }
 }

@@ -18,15 +18,11 @@ namespace Android.Gms.Tasks
         {
         }
 
-        public abstract bool IsComplete { get; }
         public abstract bool IsSuccessful { get; }
-        public abstract bool IsCanceled { get; }
         public abstract Java.Lang.Exception Exception { get; }
         public abstract Java.Lang.Object Result { get; }
 
         public abstract Task AddOnCompleteListener(IOnCompleteListener listener);
-        public abstract Task AddOnSuccessListener(IOnSuccessListener listener);
-        public abstract Task AddOnFailureListener(IOnFailureListener listener);
 
         // A finished task with this result (or, given an exception, failed).
         internal static Task Done(Java.Lang.Object result, Java.Lang.Exception error = null) => new Finished(result, error);
@@ -42,29 +38,13 @@ namespace Android.Gms.Tasks
                 this.error = error;
             }
 
-            public override bool IsComplete => true;
             public override bool IsSuccessful => error == null;
-            public override bool IsCanceled => false;
             public override Java.Lang.Exception Exception => error;
             public override Java.Lang.Object Result => error == null ? result : throw new RuntimeExecutionException(error);
 
             public override Task AddOnCompleteListener(IOnCompleteListener listener)
             {
                 Android.App.AppHost.Post(() => listener.OnComplete(this));
-                return this;
-            }
-
-            public override Task AddOnSuccessListener(IOnSuccessListener listener)
-            {
-                if (error == null)
-                    Android.App.AppHost.Post(() => listener.OnSuccess(result));
-                return this;
-            }
-
-            public override Task AddOnFailureListener(IOnFailureListener listener)
-            {
-                if (error != null)
-                    Android.App.AppHost.Post(() => listener.OnFailure(error));
                 return this;
             }
         }

@@ -26,7 +26,6 @@ namespace Android.Graphics.Drawables
         public Rect Bounds { get; private set; } = new Rect();
         public virtual int IntrinsicWidth => -1;
         public virtual int IntrinsicHeight => -1;
-        public virtual int Alpha { get; set; } = 255;
         public ColorFilter ColorFilter { get; private set; }
         public ColorStateList TintList { get; private set; }
         public int[] State { get; private set; } = Array.Empty<int>();
@@ -41,8 +40,6 @@ namespace Android.Graphics.Drawables
         public void SetColorFilter(Color color, PorterDuff.Mode mode) => SetColorFilter(new PorterDuffColorFilter(color, mode));
 
         public void SetColorFilter(int color, PorterDuff.Mode mode) => SetColorFilter(new Color(color), mode);
-
-        public void ClearColorFilter() => ColorFilter = null;
 
         public virtual void SetTint(int tintColor) => TintList = ColorStateList.ValueOf(new Color(tintColor));
 

@@ -1,5 +1,4 @@
-// Stand-in for android.text.style.ClickableSpan: a span the user can click (the host clicks it through
-// TextView.ClickSpan).
+// Stand-in for android.text.style.ClickableSpan: a span the user can click.
 using System;
 using Android.Runtime;
 using Android.Views;

@@ -17,7 +17,6 @@ namespace Android.Views.Animations
         }
 
         public long Duration { get; set; }
-        public long StartOffset { get; set; }
         public int RepeatCount { get; set; }
 
         public void Cancel()

@@ -9,7 +9,6 @@ namespace Android.Gms.Common.Apis
         public const int Success = 0;
         public const int SignInRequired = 4;
         public const int ResolutionRequired = 6;
-        public const int NetworkError = 7;
         public const int Canceled = 16;
     }
 }

@@ -21,13 +21,10 @@ namespace Android.Gms.Common.Apis
         }
 
         public abstract bool IsConnected { get; }
-        public abstract bool IsConnecting { get; }
         public abstract void Connect();
         public abstract void Disconnect();
         public abstract void Reconnect();
         public abstract void StopAutoManage(Android.Support.V4.App.FragmentActivity lifecycleActivity);
-        public abstract void RegisterConnectionCallbacks(IConnectionCallbacks listener);
-        public abstract void RegisterConnectionFailedListener(IOnConnectionFailedListener listener);
 
         sealed class Client : GoogleApiClient
         {
@@ -44,7 +41,6 @@ namespace Android.Gms.Common.Apis
             }
 
             public override bool IsConnected => connected;
-            public override bool IsConnecting => false;
 
             public override void Connect()
             {
@@ -66,10 +62,6 @@ namespace Android.Gms.Common.Apis
             }
 
             public override void StopAutoManage(Android.Support.V4.App.FragmentActivity lifecycleActivity) => Disconnect();
-
-            public override void RegisterConnectionCallbacks(IConnectionCallbacks listener) => callbacks.Add(listener);
-
-            public override void RegisterConnectionFailedListener(IOnConnectionFailedListener listener) => failures.Add(listener);
         }
 
         [Register("com/google/android/gms/common/api/GoogleApiClient$Builder", DoNotGenerateAcw = true)]

@@ -16,8 +16,6 @@ namespace Android.Gms.Common.Apis
 
         public bool IsSuccess => StatusCode == CommonStatusCodes.Success;
 
-        public bool HasResolution => false;
-
         public Statuses Status => this;
 
         public void StartResolutionForResult(Activity activity, int requestCode)

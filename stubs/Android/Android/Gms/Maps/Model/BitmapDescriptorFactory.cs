@@ -11,9 +11,5 @@ namespace Android.Gms.Maps.Model
         public static BitmapDescriptor FromResource(int resourceId) => new BitmapDescriptor(Android.Content.Res.ResourceTable.NameOf(resourceId) ?? resourceId.ToString());
 
         public static BitmapDescriptor FromBitmap(Bitmap image) => new BitmapDescriptor("bitmap " + image?.Width + "x" + image?.Height);
-
-        public static BitmapDescriptor DefaultMarker() => new BitmapDescriptor("default");
-
-        public static BitmapDescriptor DefaultMarker(float hue) => new BitmapDescriptor("default " + hue);
     }
 }

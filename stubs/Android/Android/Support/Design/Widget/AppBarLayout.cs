@@ -28,13 +28,5 @@ namespace Android.Support.Design.Widget
             : base(javaReference, transfer)
         {
         }
-
-        public void SetExpanded(bool expanded)
-        {
-        }
-
-        public void SetExpanded(bool expanded, bool animate)
-        {
-        }
     }
 }

@@ -51,8 +51,6 @@ namespace Android.Support.Design.Widget
 
         public Android.Views.View View => layout;
 
-        public bool IsShown => shown;
-
         public Snackbar SetText(string message)
         {
             text.Text = message;

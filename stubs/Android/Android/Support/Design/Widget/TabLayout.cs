@@ -173,19 +173,6 @@ namespace Android.Support.Design.Widget
                 return this;
             }
 
-            public Tab SetCustomView(Android.Views.View view)
-            {
-                if (CustomView != null)
-                    frame.RemoveView(CustomView);
-                CustomView = view;
-                label.Visibility = view == null ? ViewStates.Visible : ViewStates.Gone;
-                if (view != null)
-                    frame.AddView(view);
-                return this;
-            }
-
-            public Tab SetCustomView(int layoutResId) => SetCustomView(LayoutInflater.From(Parent.Context).Inflate(layoutResId, frame, false));
-
             public void Select() => Parent.SelectTab(this);
         }
     }

@@ -44,11 +44,6 @@ namespace Android.Support.Design.Widget
             }
         }
 
-        public Java.Lang.ICharSequence HintFormatted {
-            get => hint == null ? null : new Java.Lang.String(hint);
-            set => Hint = value?.ToString();
-        }
-
         public string Error { get; set; }
 
         public override void OnViewAdded(Android.Views.View child)

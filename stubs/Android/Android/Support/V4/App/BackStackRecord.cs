@@ -65,13 +65,8 @@ namespace Android.Support.V4.App
             return this;
         }
 
-        public override FragmentTransaction DisallowAddToBackStack() => this;
-        public override FragmentTransaction SetCustomAnimations(int enter, int exit) => this;
-        public override FragmentTransaction SetCustomAnimations(int enter, int exit, int popEnter, int popExit) => this;
-        public override FragmentTransaction SetTransition(int transit) => this;
         public override FragmentTransaction SetReorderingAllowed(bool reorderingAllowed) => this;
         public override bool IsEmpty => ops.Count == 0;
-        public override bool IsAddToBackStackAllowed => true;
 
         void CheckCommit()
         {

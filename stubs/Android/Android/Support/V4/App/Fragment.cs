@@ -55,15 +55,11 @@ namespace Android.Support.V4.App
 
         public bool IsVisible => IsAdded && !IsHidden && View != null && View.Parent != null && View.Visibility == ViewStates.Visible;
 
-        public bool IsStateSaved => false;
-
         public FragmentManager FragmentManager => Manager;
 
         public FragmentManager ChildFragmentManager => childManager ??= new FragmentManager(this);
 
         internal FragmentManager ChildManagerIfAny => childManager;
-
-        public Fragment ParentFragment => Manager?.ParentFragment;
 
         public LayoutInflater LayoutInflater => LayoutInflater.From(Context);
 

@@ -47,15 +47,9 @@ namespace Android.Support.V4.App
 
         internal FragmentActivity Host => Impl.Host;
 
-        internal Fragment ParentFragment => Impl.Parent;
-
         public IList<Fragment> Fragments => Impl.Added.ToList();
 
         public int BackStackEntryCount => Impl.BackStack.Count;
-
-        public bool IsDestroyed => Impl.Destroyed;
-
-        public bool IsStateSaved => false;
 
         public virtual FragmentTransaction BeginTransaction() => new BackStackRecord(this);
 

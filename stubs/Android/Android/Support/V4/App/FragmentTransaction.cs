@@ -28,13 +28,8 @@ namespace Android.Support.V4.App
         public abstract FragmentTransaction Detach(Fragment fragment);
         public abstract FragmentTransaction Attach(Fragment fragment);
         public abstract FragmentTransaction AddToBackStack(string name);
-        public abstract FragmentTransaction DisallowAddToBackStack();
-        public abstract FragmentTransaction SetCustomAnimations(int enter, int exit);
-        public abstract FragmentTransaction SetCustomAnimations(int enter, int exit, int popEnter, int popExit);
-        public abstract FragmentTransaction SetTransition(int transit);
         public abstract FragmentTransaction SetReorderingAllowed(bool reorderingAllowed);
         public abstract bool IsEmpty { get; }
-        public abstract bool IsAddToBackStackAllowed { get; }
         public abstract int Commit();
         public abstract int CommitAllowingStateLoss();
         public abstract void CommitNow();

@@ -11,8 +11,6 @@ namespace Android.Support.V4.App
     public class NotificationCompat : Java.Lang.Object
     {
         public const string CategoryService = Notification.CategoryService;
-        public const string CategoryMessage = Notification.CategoryMessage;
-        public const string CategoryProgress = Notification.CategoryProgress;
 
         [Register("android/support/v4/app/NotificationCompat$Builder", DoNotGenerateAcw = true)]
         public class Builder : Java.Lang.Object
@@ -68,7 +66,6 @@ namespace Android.Support.V4.App
             }
 
             public Builder SetDefaults(int defaults) => this;
-            public Builder SetSound(Android.Net.Uri sound) => this;
 
             public Notification Build() => n;
         }

@@ -40,21 +40,9 @@ namespace Android.Support.V7.App
 
         public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) => HomeAsUp = showHomeAsUp;
 
-        public void SetCustomView(View view) => CustomView = view;
-
-        public void SetCustomView(int resId) => CustomView = LayoutInflater.From(context).Inflate(resId, null);
-
         public void SetIcon(int resId) => Icon = context.Resources.GetDrawable(resId);
 
         public void SetIcon(Drawable icon) => Icon = icon;
-
-        public void SetHomeAsUpIndicator(int resId)
-        {
-        }
-
-        public void SetHomeAsUpIndicator(Drawable indicator)
-        {
-        }
 
         public void SetBackgroundDrawable(Drawable d)
         {

@@ -39,10 +39,6 @@ namespace Android.Support.V7.Widget
             return new RecyclerView.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
         }
 
-        public override bool CanScrollHorizontally() => Orientation == Horizontal;
-
-        public override bool CanScrollVertically() => Orientation == Vertical;
-
         // Every row stands in the tree, so the first and last rows are the first and last items.
         public int FindFirstVisibleItemPosition() => ItemCount > 0 ? 0 : RecyclerView.NoPosition;
 

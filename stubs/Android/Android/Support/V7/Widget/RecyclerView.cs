@@ -236,8 +236,6 @@ namespace Android.Support.V7.Widget
 
             public bool HasStableIds { get; set; }
 
-            public bool HasObservers => observers.Count > 0;
-
             public ViewHolder CreateViewHolder(ViewGroup parent, int viewType)
             {
                 var holder = OnCreateViewHolder(parent, viewType);
@@ -278,8 +276,6 @@ namespace Android.Support.V7.Widget
             public void NotifyDataSetChanged() => Tell(o => o.OnChanged());
             public void NotifyItemChanged(int position) => Tell(o => o.OnItemRangeChanged(position, 1));
             public void NotifyItemChanged(int position, Java.Lang.Object payload) => Tell(o => o.OnItemRangeChanged(position, 1, payload));
-            public void NotifyItemRangeChanged(int positionStart, int itemCount) => Tell(o => o.OnItemRangeChanged(positionStart, itemCount));
-            public void NotifyItemRangeChanged(int positionStart, int itemCount, Java.Lang.Object payload) => Tell(o => o.OnItemRangeChanged(positionStart, itemCount, payload));
             public void NotifyItemInserted(int position) => Tell(o => o.OnItemRangeInserted(position, 1));
             public void NotifyItemRemoved(int position) => Tell(o => o.OnItemRangeRemoved(position, 1));
         }
@@ -336,10 +332,6 @@ namespace Android.Support.V7.Widget
             protected RecyclerView RecyclerView => view;
 
             public abstract LayoutParams GenerateDefaultLayoutParams();
-
-            public virtual bool CanScrollHorizontally() => false;
-
-            public virtual bool CanScrollVertically() => false;
 
             public int ChildCount => view?.ChildCount ?? 0;
 

@@ -17,9 +17,5 @@ namespace Com.Davemorrissey.Labs.Subscaleview
         public int Resource { get; private set; }
 
         public static ImageSource CachedBitmap(Bitmap bitmap) => new ImageSource { Bitmap = bitmap };
-
-        public static ImageSource InvokeUri(Android.Net.Uri uri) => new ImageSource { Uri = uri };
-
-        public static ImageSource InvokeUri(string uri) => new ImageSource { Uri = Android.Net.Uri.Parse(uri) };
     }
 }
