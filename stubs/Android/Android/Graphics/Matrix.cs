@@ -1,4 +1,4 @@
-// Stand-in for android.graphics.Matrix: a transform (kept, not applied).
+// Stand-in for android.graphics.Matrix: a transform (none is applied).
 using Android.Runtime;
 
 namespace Android.Graphics

@@ -218,8 +218,6 @@ namespace Android.Widget
 
         public InputTypes InputType { get; set; }
 
-        public int MaxLines { get; set; } = int.MaxValue;
-
         public int TextAppearance { get; private set; }
 
         public void SetTextAppearance(int resId) => TextAppearance = resId;

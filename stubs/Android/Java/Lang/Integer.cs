@@ -32,8 +32,6 @@ namespace Java.Lang
 
         public static string ToHexString(int i) => i.ToString("x", CultureInfo.InvariantCulture);
 
-        public override long LongValue() => value;
-
         public override double DoubleValue() => value;
 
         public override string ToString() => value.ToString(CultureInfo.InvariantCulture);

@@ -1,4 +1,4 @@
-// Stand-in for java.lang.Number: a number read as int, long, float or double.
+// Stand-in for java.lang.Number: a number read as a double.
 using System;
 using Android.Runtime;
 
@@ -18,8 +18,6 @@ namespace Java.Lang
 
         public abstract double DoubleValue();
 
-        public abstract long LongValue();
-
         // A parsed number: whole numbers keep every digit.
         internal static Number Of(decimal value) => new Parsed(value);
 
@@ -33,8 +31,6 @@ namespace Java.Lang
             }
 
             public override double DoubleValue() => (double) value;
-
-            public override long LongValue() => (long) decimal.Truncate(value);
 
             public override string ToString() => value.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }

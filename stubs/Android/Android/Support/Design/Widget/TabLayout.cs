@@ -149,8 +149,6 @@ namespace Android.Support.Design.Widget
 
             public Drawable Icon { get; private set; }
 
-            public Android.Views.View CustomView { get; private set; }
-
             public Java.Lang.Object Tag { get; set; }
 
             public Tab SetText(string text)

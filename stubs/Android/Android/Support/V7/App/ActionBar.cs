@@ -28,7 +28,6 @@ namespace Android.Support.V7.App
         public bool HomeAsUp { get; private set; }
         public float Elevation { get; set; }
         public int Height => 112;
-        public View CustomView { get; private set; }
         public Drawable Icon { get; private set; }
 
         public Java.Lang.ICharSequence TitleFormatted {

@@ -16,7 +16,7 @@ namespace Com.Airbnb.Lottie
         // How long a played animation lasts (the stand-in reads no animation files).
         public const long DefaultDuration = 1000;
 
-        readonly Player player = new Player();
+        readonly ValueAnimator player = new ValueAnimator();
 
         public LottieAnimationView(Context context)
             : base(context)
@@ -67,10 +67,6 @@ namespace Com.Airbnb.Lottie
         public void AddAnimatorListener(Animator.IAnimatorListener listener) => player.AddListener(listener);
 
         public void AddValueCallback(Model.KeyPath keyPath, Java.Lang.Object property, Value.LottieValueCallback callback)
-        {
-        }
-
-        sealed class Player : ValueAnimator
         {
         }
     }
