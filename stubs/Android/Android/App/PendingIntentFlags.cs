@@ -7,10 +7,6 @@ namespace Android.App
     public enum PendingIntentFlags
     {
         OneShot = 1073741824,
-        NoCreate = 536870912,
-        CancelCurrent = 268435456,
-        UpdateCurrent = 134217728,
         Immutable = 67108864,
-        Mutable = 33554432,
     }
 }

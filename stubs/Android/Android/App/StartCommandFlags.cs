@@ -6,7 +6,5 @@ namespace Android.App
     [Flags]
     public enum StartCommandFlags
     {
-        Redelivery = 1,
-        Retry = 2,
     }
 }

@@ -3,9 +3,7 @@ namespace Android.App
 {
     public enum StartCommandResult
     {
-        StickyCompatibility = 0,
         Sticky = 1,
         NotSticky = 2,
-        RedeliverIntent = 3,
     }
 }

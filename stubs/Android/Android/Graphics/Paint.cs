@@ -33,8 +33,6 @@ namespace Android.Graphics
         public enum Style
         {
             Fill = 0,
-            Stroke = 1,
-            FillAndStroke = 2,
         }
     }
 }

@@ -7,10 +7,7 @@ namespace Android.Graphics
     public enum PaintFlags
     {
         AntiAlias = 1,
-        FilterBitmap = 2,
-        Dither = 4,
         UnderlineText = 8,
-        StrikeThruText = 16,
         FakeBoldText = 32,
     }
 }

@@ -5,7 +5,5 @@ namespace Android.Graphics
     {
         Normal = 0,
         Bold = 1,
-        Italic = 2,
-        BoldItalic = 3,
     }
 }

@@ -5,6 +5,5 @@ namespace Android.Net
     {
         Mobile = 0,
         Wifi = 1,
-        Ethernet = 9,
     }
 }

@@ -7,10 +7,8 @@ namespace Android.OS
     public enum ParcelFileMode
     {
         ReadOnly = 0x10000000,
-        WriteOnly = 0x20000000,
         ReadWrite = 0x30000000,
         Create = 0x08000000,
-        Truncate = 0x04000000,
         Append = 0x02000000,
     }
 }

@@ -6,7 +6,5 @@ namespace Android.Provider
         Default = 0,
         Alert = 1,
         Email = 2,
-        Sms = 3,
-        Alarm = 4,
     }
 }

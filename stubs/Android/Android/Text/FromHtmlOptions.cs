@@ -7,7 +7,5 @@ namespace Android.Text
     public enum FromHtmlOptions
     {
         ModeLegacy = 0,
-        ModeCompact = 63,
-        OptionUseCssColors = 256,
     }
 }

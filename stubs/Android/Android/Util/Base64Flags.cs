@@ -9,8 +9,6 @@ namespace Android.Util
         Default = 0,
         NoPadding = 1,
         NoWrap = 2,
-        Crlf = 4,
         UrlSafe = 8,
-        NoClose = 16,
     }
 }

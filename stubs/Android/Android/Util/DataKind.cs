@@ -9,10 +9,5 @@ namespace Android.Util
         String = 3,
         Float = 4,
         Dimension = 5,
-        Fraction = 6,
-        IntDec = 16,
-        IntHex = 17,
-        IntBoolean = 18,
-        IntColorArgb8 = 28,
     }
 }

@@ -3,7 +3,6 @@ namespace Android.Views
 {
     public enum KeyEventActions
     {
-        Down = 0,
         Up = 1,
         Multiple = 2,
     }

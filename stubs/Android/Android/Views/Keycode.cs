@@ -7,8 +7,6 @@ namespace Android.Views
         Home = 3,
         Back = 4,
         Call = 5,
-        Enter = 66,
-        Del = 67,
         Menu = 82,
         Search = 84,
     }

@@ -7,14 +7,5 @@ namespace Android.Content.PM
         Landscape = 0,
         Portrait = 1,
         User = 2,
-        Behind = 3,
-        Sensor = 4,
-        Nosensor = 5,
-        SensorLandscape = 6,
-        SensorPortrait = 7,
-        ReverseLandscape = 8,
-        ReversePortrait = 9,
-        FullSensor = 10,
-        Locked = 14,
     }
 }

@@ -4,6 +4,5 @@ namespace Android.Graphics.Pdf
     public enum PdfRenderMode
     {
         ForDisplay = 1,
-        ForPrint = 2,
     }
 }
