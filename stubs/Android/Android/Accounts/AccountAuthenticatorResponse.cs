@@ -9,12 +9,6 @@ namespace Android.Accounts
     {
         public Bundle Result { get; private set; }
 
-        public void OnResult(Bundle value) => Result = value;
-
-        public void OnError(int errorCode, string errorMessage)
-        {
-        }
-
         public int DescribeContents() => 0;
 
         public void WriteToParcel(Parcel dest, [GeneratedEnum] ParcelableWriteFlags flags) => dest.WriteValue(this);

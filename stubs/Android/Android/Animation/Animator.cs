@@ -23,10 +23,6 @@ namespace Android.Animation
 
         public void AddListener(IAnimatorListener listener) => listeners.Add(listener);
 
-        public void RemoveListener(IAnimatorListener listener) => listeners.Remove(listener);
-
-        public void RemoveAllListeners() => listeners.Clear();
-
         [Register("android/animation/Animator$AnimatorListener", "", "Android.Animation.Animator/IAnimatorListenerInvoker")]
         public interface IAnimatorListener : IJavaObject
         {

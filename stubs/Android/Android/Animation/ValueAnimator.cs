@@ -41,14 +41,5 @@ namespace Android.Animation
             foreach (var l in Listeners)
                 l.OnAnimationEnd(this);
         }
-
-        public void Cancel()
-        {
-            if (!IsRunning)
-                return;
-            foreach (var l in Listeners)
-                l.OnAnimationCancel(this);
-            End();
-        }
     }
 }

@@ -62,13 +62,6 @@ namespace Android.App
             }
         }
 
-        public Java.Lang.ICharSequence TitleFormatted {
-            get => title == null ? null : new Java.Lang.String(title);
-            set => Title = value?.ToString();
-        }
-
-        public void SetTitle(int titleId) => Title = GetString(titleId);
-
         protected virtual void OnTitleChanged(Java.Lang.ICharSequence title, int color)
         {
         }
@@ -146,10 +139,6 @@ namespace Android.App
         }
 
         public virtual void OnAttachedToWindow()
-        {
-        }
-
-        public virtual void OnAttachFragment(Fragment fragment)
         {
         }
 

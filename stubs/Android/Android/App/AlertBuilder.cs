@@ -22,21 +22,15 @@ namespace Android.App
 
         TBuilder Self => (TBuilder) this;
 
-        public Context Context => p.Context;
-
         public TBuilder SetTitle(string title) { p.Title = title; return Self; }
         public TBuilder SetTitle(int titleId) => SetTitle(p.Text(titleId));
         public TBuilder SetTitle(Java.Lang.ICharSequence title) => SetTitle(title?.ToString());
         public TBuilder SetMessage(string message) { p.Message = message; return Self; }
         public TBuilder SetMessage(int messageId) => SetMessage(p.Text(messageId));
         public TBuilder SetMessage(Java.Lang.ICharSequence message) => SetMessage(message?.ToString());
-        public TBuilder SetIcon(int iconId) { p.Icon = Drawable.FromResource(p.Context, iconId); return Self; }
-        public TBuilder SetIcon(Drawable icon) { p.Icon = icon; return Self; }
         public TBuilder SetView(View view) { p.View = view; return Self; }
         public TBuilder SetView(int layoutResId) { p.ViewLayoutId = layoutResId; return Self; }
         public TBuilder SetCancelable(bool cancelable) { p.Cancelable = cancelable; return Self; }
-        public TBuilder SetOnDismissListener(IDialogInterfaceOnDismissListener listener) { p.OnDismiss = listener; return Self; }
-        public TBuilder SetOnCancelListener(IDialogInterfaceOnCancelListener listener) { p.OnCancel = listener; return Self; }
 
         public TBuilder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { p.SetButton(DialogButtonType.Positive, text, handler); return Self; }
         public TBuilder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton(p.Text(textId), handler);

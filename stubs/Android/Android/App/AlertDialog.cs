@@ -40,12 +40,6 @@ namespace Android.App
             P.Title = title;
         }
 
-        public void SetMessage(string message) => P.Message = message;
-
-        public void SetView(View view) => P.View = view;
-
-        public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler) => P.SetButton((DialogButtonType) whichButton, text, handler);
-
         [Register("android/app/AlertDialog$Builder", DoNotGenerateAcw = true)]
         public class Builder : AlertBuilder<Builder, AlertDialog>
         {

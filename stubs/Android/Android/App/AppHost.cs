@@ -87,8 +87,6 @@ namespace Android.App
         // Intents that no activity of the app handles (a browser, the dialer, a share sheet...), oldest first.
         public static IReadOnlyList<Intent> ExternalIntents => externalIntents.ToArray();
 
-        public static event Action<Intent> ExternalIntentStarted;
-
         // The activity that started the last outside intent for a result, and its request code.
         static (Activity Caller, int RequestCode) externalRequest;
 
@@ -235,7 +233,6 @@ namespace Android.App
                 if (requestCode >= 0)
                     externalRequest = (caller, requestCode);
                 Print("[intent] " + intent);
-                ExternalIntentStarted?.Invoke(intent);
                 return;
             }
             var attr = type.GetCustomAttribute<ActivityAttribute>();

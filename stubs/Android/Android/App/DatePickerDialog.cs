@@ -31,8 +31,6 @@ namespace Android.App
 
         public DatePicker DatePicker { get; }
 
-        public void UpdateDate(int year, int month, int dayOfMonth) => DatePicker.UpdateDate(year, month, dayOfMonth);
-
         public class DateSetEventArgs : EventArgs
         {
             public DateSetEventArgs(int year, int monthOfYear, int dayOfMonth)

@@ -121,8 +121,6 @@ namespace Android.App
 
         internal virtual string Describe() => TitleText ?? GetType().Name;
 
-        public void Hide() => AppHost.HideWindow(Decor);
-
         public virtual void Dismiss()
         {
             if (!IsShowing)

@@ -21,14 +21,11 @@ namespace Android.App
         }
 
         public Activity Activity { get; internal set; }
-        public Context Context => Activity;
-        public Bundle Arguments { get; set; }
         public View View { get; internal set; }
         public int Id { get; internal set; }
         public string Tag { get; internal set; }
         public bool IsAdded => Activity != null;
         public FragmentManager FragmentManager => Activity?.FragmentManager;
-        public Android.Content.Res.Resources Resources => Activity.Resources;
 
         public virtual void OnAttach(Context context)
         {

@@ -28,11 +28,7 @@ namespace Android.App
 
         public Fragment FindFragmentById(int id) => fragments.LastOrDefault(f => f.Id == id);
 
-        public Fragment FindFragmentByTag(string tag) => fragments.LastOrDefault(f => f.Tag == tag);
-
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
-
-        public bool ExecutePendingTransactions() => false;
 
         internal View AddFromLayout(Fragment fragment, int id, string tag, ViewGroup parent)
         {

@@ -44,14 +44,6 @@ namespace Android.App
             return this;
         }
 
-        public FragmentTransaction Remove(Fragment fragment)
-        {
-            ops.Add(() => manager.Remove(fragment));
-            return this;
-        }
-
-        public FragmentTransaction AddToBackStack(string name) => this;
-
         public int Commit()
         {
             foreach (var op in ops)
@@ -59,7 +51,5 @@ namespace Android.App
             ops.Clear();
             return 0;
         }
-
-        public int CommitAllowingStateLoss() => Commit();
     }
 }

@@ -24,8 +24,6 @@ namespace Android.App
 
         internal PendingIntentFlags Flags { get; }
 
-        public Intent Intent => new Intent(intent);
-
         public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags)
         {
             return new PendingIntent(context, intent, 'a', flags);
@@ -34,11 +32,6 @@ namespace Android.App
         public static PendingIntent GetActivity(Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags, Android.OS.Bundle options)
         {
             return GetActivity(context, requestCode, intent, flags);
-        }
-
-        public static PendingIntent GetService(Context context, int requestCode, Intent intent, [GeneratedEnum] PendingIntentFlags flags)
-        {
-            return new PendingIntent(context, intent, 's', flags);
         }
 
         public void Send()
@@ -59,10 +52,6 @@ namespace Android.App
                 AppHost.StartService(context, target);
                 break;
             }
-        }
-
-        public void Cancel()
-        {
         }
 
         [Register("android/app/PendingIntent$CanceledException", DoNotGenerateAcw = true)]

@@ -22,8 +22,6 @@ namespace Android.App
         {
         }
 
-        public Application Application => AppHost.Application;
-
         public virtual void OnCreate()
         {
         }

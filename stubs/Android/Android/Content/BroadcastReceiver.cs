@@ -19,15 +19,9 @@ namespace Android.Content
 
         public abstract void OnReceive(Context context, Intent intent);
 
-        public int ResultCode { get; set; }
-        public string ResultData { get; set; }
-
         [Register("android/content/BroadcastReceiver$PendingResult", DoNotGenerateAcw = true)]
         public sealed class PendingResult : Java.Lang.Object
         {
-            public void Finish()
-            {
-            }
         }
     }
 }

@@ -42,15 +42,5 @@ namespace Android.Content
             default: return new Java.Lang.Object.Boxed(v);
             }
         }
-
-        public bool ContainsKey(string key) => Values.ContainsKey(key);
-
-        public void Remove(string key) => Values.Remove(key);
-
-        public void Clear() => Values.Clear();
-
-        public int Size() => Values.Count;
-
-        public ICollection<string> KeySet() => new List<string>(Values.Keys);
     }
 }

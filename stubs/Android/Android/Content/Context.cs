@@ -42,8 +42,6 @@ namespace Android.Content
 
         public virtual Resources Resources => AppHost.Resources;
 
-        public virtual AssetManager Assets { get; } = new AssetManager();
-
         public virtual string PackageName => AppHost.PackageName;
 
         public virtual ApplicationInfo ApplicationInfo => ApplicationInfo.ForApp;
@@ -63,10 +61,6 @@ namespace Android.Content
         public string GetString(int resId) => Resources.GetString(resId);
 
         public string GetString(int resId, params Java.Lang.Object[] formatArgs) => Resources.GetString(resId, formatArgs);
-
-        public Android.Graphics.Color GetColor(int id) => Resources.GetColor(id);
-
-        public ColorStateList GetColorStateList(int id) => Resources.GetColorStateList(id);
 
         public Drawable GetDrawable(int id) => Resources.GetDrawable(id);
 
@@ -151,14 +145,5 @@ namespace Android.Content
         public virtual Java.IO.File CacheDir => new Java.IO.File(AppDir("cache"));
 
         public virtual Java.IO.File GetExternalFilesDir(string type) => new Java.IO.File(AppDir(Path.Combine("external", "files", type ?? "")));
-
-        public virtual bool DeleteFile(string name)
-        {
-            var path = Path.Combine(AppDir("files"), name);
-            if (!File.Exists(path))
-                return false;
-            File.Delete(path);
-            return true;
-        }
     }
 }

@@ -30,10 +30,6 @@ namespace Android.Content
                 actions.Add(action);
         }
 
-        public void AddCategory(string category) => categories.Add(category);
-
-        public int Priority { get; set; }
-
         internal bool Matches(Intent intent) => intent.Action != null && actions.Contains(intent.Action);
     }
 }

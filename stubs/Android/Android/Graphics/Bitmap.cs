@@ -42,8 +42,6 @@ namespace Android.Graphics
             return true;
         }
 
-        public void Recycle() => IsRecycled = true;
-
         [Register("android/graphics/Bitmap$Config", DoNotGenerateAcw = true)]
         public sealed class Config : Java.Lang.Object
         {

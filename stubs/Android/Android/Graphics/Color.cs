@@ -33,7 +33,6 @@ namespace Android.Graphics
         {
         }
 
-        public byte A => (byte) (argb >> 24);
         public byte R => (byte) (argb >> 16);
         public byte G => (byte) (argb >> 8);
         public byte B => (byte) argb;
@@ -52,7 +51,6 @@ namespace Android.Graphics
         public static Color LightGray => new Color(unchecked((int) 0xffcccccc));
         public static Color Cyan => new Color(unchecked((int) 0xff00ffff));
         public static Color Magenta => new Color(unchecked((int) 0xffff00ff));
-        public static Color Orange => new Color(unchecked((int) 0xffffa500));
 
         // "#rrggbb", "#aarrggbb" or a colour name Android knows.
         public static Color ParseColor(string colorString)

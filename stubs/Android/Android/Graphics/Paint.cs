@@ -18,15 +18,10 @@ namespace Android.Graphics
         public PaintFlags Flags { get; set; }
         public Color Color { get; set; }
         public float TextSize { get; set; } = 12f;
-        public bool AntiAlias { get; set; }
         public bool FakeBoldText { get; set; }
         public bool UnderlineText { get; set; }
         public Typeface Typeface { get; set; }
         public Style PaintStyle { get; set; }
-
-        public void SetStyle(Style style) => PaintStyle = style;
-
-        public Typeface SetTypeface(Typeface typeface) => Typeface = typeface;
 
         public float MeasureText(string text) => (text?.Length ?? 0) * TextSize / 2f;
 

@@ -8,16 +8,11 @@ namespace Android.Graphics
     {
         public PorterDuffColorFilter(Color color, PorterDuff.Mode mode)
         {
-            Color = color;
-            Mode = mode;
         }
 
         public PorterDuffColorFilter(int color, PorterDuff.Mode mode)
             : this(new Color(color), mode)
         {
         }
-
-        public Color Color { get; }
-        public PorterDuff.Mode Mode { get; }
     }
 }

@@ -20,10 +20,6 @@ namespace Android.Graphics
         public int Right { get; set; }
         public int Bottom { get; set; }
 
-        public int Width() => Right - Left;
-
-        public int Height() => Bottom - Top;
-
         public void Set(int left, int top, int right, int bottom)
         {
             Left = left;

@@ -9,12 +9,9 @@ namespace Android.Graphics
         Typeface(string family, TypefaceStyle style)
         {
             Family = family;
-            Style = style;
         }
 
         internal string Family { get; }
-
-        public TypefaceStyle Style { get; }
 
         public static readonly Typeface Default = new Typeface("sans-serif", TypefaceStyle.Normal);
 

@@ -8,14 +8,9 @@ namespace Android.Locations
     {
         public Location(string provider)
         {
-            Provider = provider;
         }
 
-        public string Provider { get; }
         public double Latitude { get; set; }
         public double Longitude { get; set; }
-        public double Altitude { get; set; }
-        public float Speed { get; set; }
-        public long Time { get; set; }
     }
 }

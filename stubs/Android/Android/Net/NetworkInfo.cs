@@ -12,7 +12,5 @@ namespace Android.Net
         }
 
         public bool IsConnected { get; }
-        public bool IsAvailable => IsConnected;
-        public ConnectivityType Type => ConnectivityType.Wifi;
     }
 }

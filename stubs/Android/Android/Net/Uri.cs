@@ -41,7 +41,6 @@ namespace Android.Net
         public string Authority => authority;
         public string Path => path;
         public string Query => query;
-        public string Fragment => fragment;
 
         public string Host => Authority?.Split('@').Last().Split(':')[0];
 
@@ -113,7 +112,6 @@ namespace Android.Net
             public Builder Scheme(string value) { scheme = value; return this; }
             public Builder Authority(string value) { authority = value; return this; }
             public Builder Path(string value) { path = value ?? ""; return this; }
-            public Builder Fragment(string value) { fragment = value; return this; }
 
             public Uri Build()
             {

@@ -47,11 +47,5 @@ namespace Android.OS
             });
             return this;
         }
-
-        public bool Cancel(bool mayInterruptIfRunning)
-        {
-            IsCancelled = true;
-            return true;
-        }
     }
 }

@@ -44,12 +44,6 @@ namespace Android.OS
                 Map.Remove(key);
         }
 
-        public void Clear()
-        {
-            lock (Map)
-                Map.Clear();
-        }
-
         public int Size()
         {
             lock (Map)
@@ -77,8 +71,6 @@ namespace Android.OS
         public bool GetBoolean(string key) => Read(key, false);
         public bool GetBoolean(string key, bool defaultValue) => Read(key, defaultValue);
         public void PutDouble(string key, double value) => Write(key, value);
-        public double GetDouble(string key) => Read(key, 0.0);
-        public double GetDouble(string key, double defaultValue) => Read(key, defaultValue);
         public void PutStringArray(string key, string[] value) => Write(key, value);
         public string[] GetStringArray(string key) => Read<string[]>(key, null);
         public void PutIntArray(string key, int[] value) => Write(key, value);

@@ -7,17 +7,12 @@ namespace Android.OS
     public class Build : Java.Lang.Object
     {
         public static string Model => "StandIn";
-        public static string Brand => "StandIn";
-        public static string Device => "standin";
-        public static string Product => "standin";
         public static string[] SupportedAbis => new[] { "x86_64" };
 
         [Register("android/os/Build$VERSION", DoNotGenerateAcw = true)]
         public class VERSION : Java.Lang.Object
         {
             public static BuildVersionCodes SdkInt => BuildVersionCodes.P;
-            public static string Release => "9";
-            public static int Sdk => (int) SdkInt;
         }
     }
 }

@@ -31,9 +31,6 @@ namespace Android.OS
 
         public void PutAll(Bundle bundle) => CopyFrom(bundle);
         public void PutFloat(string key, float value) => Write(key, value);
-        public float GetFloat(string key) => Read(key, 0f);
-        public float GetFloat(string key, float defaultValue) => Read(key, defaultValue);
-        public short GetShort(string key) => Read(key, (short) 0);
         public void PutBundle(string key, Bundle value) => Write(key, value);
         public Bundle GetBundle(string key) => Read<Bundle>(key, null);
         public void PutParcelable(string key, IParcelable value) => Write(key, value);

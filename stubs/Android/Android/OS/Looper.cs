@@ -23,10 +23,6 @@ namespace Android.OS
 
         public static Looper MainLooper => main;
 
-        public static void Loop()
-        {
-        }
-
         public MessageQueue Queue { get; } = new MessageQueue();
 
         public bool IsCurrentThread => Thread.CurrentThread.ManagedThreadId == mainThreadId;

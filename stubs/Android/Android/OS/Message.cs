@@ -8,7 +8,6 @@ namespace Android.OS
     {
         public int What { get; set; }
         public Java.Lang.Object Obj { get; set; }
-        public Bundle Data { get; set; } = new Bundle();
         public Handler Target { get; set; }
 
         public static Message Obtain() => new Message();

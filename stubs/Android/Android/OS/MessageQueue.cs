@@ -54,19 +54,6 @@ namespace Android.OS
                 entries.RemoveAll(e => e.Owner == owner && (token == null || Equals(e.Token, token)));
         }
 
-        internal bool Has(object owner, object token)
-        {
-            lock (gate)
-                return entries.Exists(e => e.Owner == owner && Equals(e.Token, token));
-        }
-
-        public int Count {
-            get {
-                lock (gate)
-                    return entries.Count;
-            }
-        }
-
         // Milliseconds until the next post is due (0 if one is due now), or -1 when the queue is empty.
         public long NextDelay {
             get {

@@ -20,14 +20,6 @@ namespace Android.OS
         {
         }
 
-        public static Parcel Obtain() => new Parcel();
-
-        public void Recycle()
-        {
-            values.Clear();
-            position = 0;
-        }
-
         internal void WriteValue(object value) => values.Add(value);
 
         T Next<T>()

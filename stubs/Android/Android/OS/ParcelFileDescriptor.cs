@@ -22,9 +22,5 @@ namespace Android.OS
                 throw new Java.IO.FileNotFoundException(file.AbsolutePath);
             return new ParcelFileDescriptor(file.AbsolutePath);
         }
-
-        public void Close()
-        {
-        }
     }
 }

@@ -29,12 +29,6 @@ namespace Android.OS
             public void Acquire() => count = counted ? count + 1 : 1;
 
             public void Acquire(long timeout) => Acquire();
-
-            public void Release()
-            {
-                if (count > 0)
-                    count = counted ? count - 1 : 0;
-            }
         }
     }
 }

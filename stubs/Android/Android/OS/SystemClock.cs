@@ -9,7 +9,5 @@ namespace Android.OS
         public static long ElapsedRealtime() => MessageQueue.Now;
 
         public static long UptimeMillis() => MessageQueue.Now;
-
-        public static void Sleep(long ms) => System.Threading.Thread.Sleep((int) ms);
     }
 }

@@ -9,8 +9,6 @@ namespace Android.Provider
     {
         public const string Authority = "com.android.calendar";
 
-        public static Android.Net.Uri ContentUri => Android.Net.Uri.Parse("content://" + Authority);
-
         [Register("android/provider/CalendarContract$Calendars", DoNotGenerateAcw = true)]
         public sealed class Calendars : Java.Lang.Object
         {

@@ -25,8 +25,6 @@ namespace Android.Text
                 Spans.AddRange(s.Spans);
         }
 
-        public static SpannableString ValueOf(ICharSequence source) => source as SpannableString ?? new SpannableString(source);
-
         public char CharAt(int index) => text[index];
 
         public int Length() => text.Length;

@@ -30,7 +30,5 @@ namespace Android.Util
                 text += "\n";
             return text;
         }
-
-        public static byte[] Encode(byte[] input, [GeneratedEnum] Base64Flags flags) => Encoding.ASCII.GetBytes(EncodeToString(input, flags));
     }
 }

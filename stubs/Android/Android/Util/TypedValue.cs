@@ -6,10 +6,6 @@ namespace Android.Util
     [Register("android/util/TypedValue", DoNotGenerateAcw = true)]
     public class TypedValue : Java.Lang.Object
     {
-        public int Data { get; set; }
-        public int ResourceId { get; set; }
-        public DataKind Type { get; set; }
-
         public static float ApplyDimension([GeneratedEnum] ComplexUnitType unit, float value, DisplayMetrics metrics)
         {
             switch (unit) {

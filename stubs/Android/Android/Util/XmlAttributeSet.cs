@@ -23,13 +23,6 @@ namespace Android.Util
                 values[pair.Key] = pair.Value;
         }
 
-        public void Set(string name, string value)
-        {
-            list.RemoveAll(p => p.Key == name);
-            list.Add(new KeyValuePair<string, string>(name, value));
-            values[name] = value;
-        }
-
         public bool Has(string name) => values.ContainsKey(name);
 
         public string GetRaw(string name) => values.TryGetValue(name, out var v) ? v : null;

@@ -22,7 +22,6 @@ namespace Android.Views
         public abstract MenuInflater MenuInflater { get; }
         public abstract string Title { get; set; }
         public abstract string Subtitle { get; set; }
-        public Java.Lang.Object Tag { get; set; }
 
         public abstract void Finish();
 

@@ -12,7 +12,6 @@ namespace Android.Views
         }
 
         public int Width => DisplayMetrics.Default.WidthPixels;
-        public int Height => DisplayMetrics.Default.HeightPixels;
 
         public void GetMetrics(DisplayMetrics outMetrics) => outMetrics.SetTo(DisplayMetrics.Default);
 

@@ -8,11 +8,6 @@ namespace Android.Views
     {
         public KeyEvent([GeneratedEnum] KeyEventActions action, [GeneratedEnum] Keycode code)
         {
-            Action = action;
-            KeyCode = code;
         }
-
-        public KeyEventActions Action { get; }
-        public Keycode KeyCode { get; }
     }
 }

@@ -34,8 +34,6 @@ namespace Android.Views
         {
         }
 
-        public Context Context => context;
-
         public static LayoutInflater From(Context context) => new LayoutInflater(context ?? Android.App.AppHost.Application);
 
         public static LayoutInflater FromContext(Context context) => From(context);

@@ -15,8 +15,6 @@ namespace Android.Views
             this.context = context;
         }
 
-        public IReadOnlyList<MenuItemImpl> Items => items;
-
         public IMenuItem Add(string title) => Add(0, 0, 0, title);
 
         public IMenuItem Add(int titleRes) => Add(0, 0, 0, context.GetString(titleRes));

@@ -227,11 +227,6 @@ namespace Android.Views
             }
         }
 
-        public IOnFocusChangeListener OnFocusChangeListener {
-            get => onFocusChangeListener;
-            set => onFocusChangeListener = value;
-        }
-
         public event EventHandler<FocusChangeEventArgs> FocusChange {
             add {
                 if (!(onFocusChangeListener is Handlers handlers))

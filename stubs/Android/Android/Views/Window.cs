@@ -34,15 +34,11 @@ namespace Android.Views
         {
         }
 
-        public Context Context => context;
-
         public View DecorView => decor;
 
         public View CurrentFocus => decor.FindFocus();
 
         public WindowManagerLayoutParams Attributes { get; set; } = new WindowManagerLayoutParams();
-
-        public WindowManagerFlags Flags => Attributes.Flags;
 
         public Color StatusBarColor { get; set; }
 
@@ -72,16 +68,10 @@ namespace Android.Views
 
         public void ClearFlags([GeneratedEnum] WindowManagerFlags flags) => Attributes.Flags &= ~flags;
 
-        public void SetFlags([GeneratedEnum] WindowManagerFlags flags, [GeneratedEnum] WindowManagerFlags mask) => Attributes.Flags = (Attributes.Flags & ~mask) | (flags & mask);
-
         public void SetStatusBarColor(Color color) => StatusBarColor = color;
 
         public void SetNavigationBarColor(Color color) => NavigationBarColor = color;
 
         public bool RequestFeature([GeneratedEnum] WindowFeatures featureId) => true;
-
-        public void SetBackgroundDrawable(Drawable drawable) => Background = drawable;
-
-        public void SetGravity([GeneratedEnum] GravityFlags gravity) => Attributes.Gravity = gravity;
     }
 }

@@ -13,7 +13,5 @@ namespace Android.Views
 
         public WindowManagerFlags Flags { get; set; }
         public GravityFlags Gravity { get; set; }
-        public int X { get; set; }
-        public int Y { get; set; }
     }
 }

@@ -6,7 +6,5 @@ namespace Android.Webkit
     [Register("android/webkit/WebResourceError", DoNotGenerateAcw = true)]
     public class WebResourceError : Java.Lang.Object
     {
-        public int ErrorCode { get; set; }
-        public string Description { get; set; }
     }
 }

@@ -40,9 +40,5 @@ namespace Android.Widget
         }
 
         public override void SetSelection(int position) => SelectedItemPosition = position;
-
-        public void SmoothScrollToPosition(int position)
-        {
-        }
     }
 }

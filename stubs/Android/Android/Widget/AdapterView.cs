@@ -1,6 +1,5 @@
 // Stand-in for android.widget.AdapterView: a view whose children are its adapter's item views, made again
-// when the adapter's data changes. A click on a row (PerformItemClick, or the row's own click) raises
-// ItemClick; SetSelection raises ItemSelected.
+// when the adapter's data changes. SetSelection raises ItemSelected.
 using System;
 using Android.Content;
 using Android.Database;
@@ -15,7 +14,6 @@ namespace Android.Widget
     {
         public const int InvalidPosition = -1;
 
-        IOnItemClickListener onItemClick;
         IOnItemSelectedListener onItemSelected;
         Observer observer;
         IAdapter observed;
@@ -50,10 +48,6 @@ namespace Android.Widget
 
         public virtual int SelectedItemPosition { get; protected set; } = InvalidPosition;
 
-        public Java.Lang.Object SelectedItem => SelectedItemPosition < 0 ? null : GetItemAtPosition(SelectedItemPosition);
-
-        public long SelectedItemId => SelectedItemPosition < 0 ? long.MinValue : GetItemIdAtPosition(SelectedItemPosition);
-
         public virtual void SetSelection(int position) => SelectedItemPosition = position;
 
         // Watches the adapter and makes the rows again when its data changes.
@@ -74,25 +68,7 @@ namespace Android.Widget
             if (adapter == null)
                 return;
             for (int i = 0; i < adapter.Count; i++)
-                AddView(MakeRow(adapter, i));
-        }
-
-        internal View MakeRow(IAdapter adapter, int position)
-        {
-            var row = adapter.GetView(position, null, this);
-            if (!row.HasOnClickListeners) {
-                int p = position;
-                row.Click += (s, e) => PerformItemClick(row, p, adapter.GetItemId(p));
-            }
-            return row;
-        }
-
-        public bool PerformItemClick(View view, int position, long id)
-        {
-            if (onItemClick == null)
-                return false;
-            onItemClick.OnItemClick(this, view, position, id);
-            return true;
+                AddView(adapter.GetView(i, null, this));
         }
 
         internal void FireItemSelected(int position)
@@ -103,31 +79,12 @@ namespace Android.Widget
                 onItemSelected?.OnItemSelected(this, GetChildAt(0), position, GetItemIdAtPosition(position));
         }
 
-        public IOnItemClickListener OnItemClickListener {
-            get => onItemClick;
-            set => onItemClick = value;
-        }
-
-        public IOnItemSelectedListener OnItemSelectedListener {
-            get => onItemSelected;
-            set => onItemSelected = value;
-        }
-
         Handlers Events {
             get {
-                if (!(onItemClick is Handlers h)) {
-                    h = onItemSelected as Handlers ?? new Handlers();
-                    onItemClick = h;
-                }
-                if (onItemSelected != h)
-                    onItemSelected = h;
+                if (!(onItemSelected is Handlers h))
+                    onItemSelected = h = new Handlers();
                 return h;
             }
-        }
-
-        public event EventHandler<ItemClickEventArgs> ItemClick {
-            add => Events.ItemClick += value;
-            remove => Events.ItemClick -= value;
         }
 
         public event EventHandler<ItemSelectedEventArgs> ItemSelected {
@@ -135,12 +92,9 @@ namespace Android.Widget
             remove => Events.ItemSelected -= value;
         }
 
-        sealed class Handlers : Java.Lang.Object, IOnItemClickListener, IOnItemSelectedListener
+        sealed class Handlers : Java.Lang.Object, IOnItemSelectedListener
         {
-            public event EventHandler<ItemClickEventArgs> ItemClick;
             public event EventHandler<ItemSelectedEventArgs> ItemSelected;
-
-            public void OnItemClick(AdapterView parent, View view, int position, long id) => ItemClick?.Invoke(parent, new ItemClickEventArgs(parent, view, position, id));
 
             public void OnItemSelected(AdapterView parent, View view, int position, long id) => ItemSelected?.Invoke(parent, new ItemSelectedEventArgs(parent, view, position, id));
 
@@ -179,16 +133,10 @@ namespace Android.Widget
         {
             public ItemClickEventArgs(AdapterView parent, View view, int position, long id)
             {
-                Parent = parent;
-                View = view;
                 Position = position;
-                Id = id;
             }
 
-            public AdapterView Parent { get; }
-            public View View { get; }
             public int Position { get; }
-            public long Id { get; }
         }
 
         public class ItemSelectedEventArgs : ItemClickEventArgs

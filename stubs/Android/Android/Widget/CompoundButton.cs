@@ -59,10 +59,7 @@ namespace Android.Widget
         {
             public CheckedChangeEventArgs(bool isChecked)
             {
-                IsChecked = isChecked;
             }
-
-            public bool IsChecked { get; }
         }
     }
 }

@@ -29,7 +29,6 @@ namespace Android.Widget
         public int Year => date.Year;
         public int Month => date.Month - 1;
         public int DayOfMonth => date.Day;
-        public DateTime DateTime => date;
         public long MinDate { get; set; }
         public long MaxDate { get; set; }
 

@@ -66,10 +66,7 @@ namespace Android.Widget
         {
             ScaleType(string name)
             {
-                Name = name;
             }
-
-            public string Name { get; }
 
             public static readonly ScaleType Center = new ScaleType("CENTER");
             public static readonly ScaleType CenterCrop = new ScaleType("CENTER_CROP");

@@ -47,8 +47,6 @@ namespace Android.Widget
             set => progress = Math.Max(Min, Math.Min(Max, value));
         }
 
-        public void SetProgress(int value, bool animate) => Progress = value;
-
         public Android.Graphics.Drawables.Drawable ProgressDrawable { get; set; }
 
         public Android.Graphics.Drawables.Drawable IndeterminateDrawable { get; set; } = new Android.Graphics.Drawables.ColorDrawable();

@@ -30,10 +30,6 @@ namespace Android.Widget
         {
         }
 
-        public void SetGravity([GeneratedEnum] GravityFlags gravity)
-        {
-        }
-
         public override ViewGroup.LayoutParams GenerateLayoutParams(IAttributeSet attrs) => new LayoutParams(Context, attrs);
 
         [Register("android/widget/RelativeLayout$LayoutParams", DoNotGenerateAcw = true)]

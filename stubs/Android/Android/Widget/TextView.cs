@@ -103,12 +103,6 @@ namespace Android.Widget
             }
         }
 
-        public void Append(string value) => Text = Text + value;
-
-        public void Append(ICharSequence value) => Text = Text + value;
-
-        public int Length() => text.Length();
-
         public int SelectionStart { get; private set; }
 
         public int SelectionEnd { get; private set; }
@@ -122,8 +116,6 @@ namespace Android.Widget
         }
 
         public string Hint { get; set; }
-
-        public string Error { get; set; }
 
         // Text watchers and the events over them.
 
@@ -180,12 +172,10 @@ namespace Android.Widget
             {
                 Handled = handled;
                 ActionId = actionId;
-                Event = e;
             }
 
             public bool Handled { get; set; }
             public ImeAction ActionId { get; }
-            public KeyEvent Event { get; }
         }
 
         // Looks.

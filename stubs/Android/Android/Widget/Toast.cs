@@ -36,10 +36,6 @@ namespace Android.Widget
 
         public static Toast MakeText(Context context, int resId, [GeneratedEnum] ToastLength duration) => MakeText(context, context.GetString(resId), duration);
 
-        public void SetText(string s) => text = s;
-
-        public void SetText(int resId) => text = context.GetString(resId);
-
         public void SetGravity([GeneratedEnum] GravityFlags gravity, int xOffset, int yOffset)
         {
         }
@@ -49,10 +45,6 @@ namespace Android.Widget
             var shown = text ?? (View is TextView t ? t.Text : null);
             AppHost.LastToast = shown;
             AppHost.Print("[toast] " + shown);
-        }
-
-        public void Cancel()
-        {
         }
     }
 }

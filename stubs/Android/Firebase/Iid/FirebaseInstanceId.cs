@@ -28,8 +28,6 @@ namespace Firebase.Iid
             return value;
         }
 
-        public string Id => Stored("id");
-
         public string Token => Stored("token");
     }
 }

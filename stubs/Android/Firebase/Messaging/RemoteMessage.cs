@@ -26,20 +26,12 @@ namespace Firebase.Messaging
             }
         }
 
-        public string From => bundle.GetString("from");
-        public string To => bundle.GetString("google.to");
-
         [Register("com/google/firebase/messaging/RemoteMessage$Notification", DoNotGenerateAcw = true)]
         public sealed class Notification : Java.Lang.Object
         {
             internal Notification(string title, string body)
             {
-                Title = title;
-                Body = body;
             }
-
-            public string Title { get; }
-            public string Body { get; }
         }
 
         [Register("com/google/firebase/messaging/RemoteMessage$Builder", DoNotGenerateAcw = true)]

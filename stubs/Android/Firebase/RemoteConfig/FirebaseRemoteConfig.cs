@@ -52,11 +52,5 @@ namespace Firebase.RemoteConfig
         public bool ActivateFetched() => false;
 
         public string GetString(string key) => key != null && defaults.TryGetValue(key, out var v) ? v ?? DefaultValueForString : DefaultValueForString;
-
-        public bool GetBoolean(string key) => GetString(key) is var v && (v == "true" || v == "1");
-
-        public long GetLong(string key) => long.TryParse(GetString(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out var n) ? n : DefaultValueForLong;
-
-        public double GetDouble(string key) => double.TryParse(GetString(key), NumberStyles.Float, CultureInfo.InvariantCulture, out var n) ? n : DefaultValueForDouble;
     }
 }

@@ -8,10 +8,7 @@ namespace Firebase.RemoteConfig
     {
         FirebaseRemoteConfigSettings(bool developerMode)
         {
-            IsDeveloperModeEnabled = developerMode;
         }
-
-        public bool IsDeveloperModeEnabled { get; }
 
         [Register("com/google/firebase/remoteconfig/FirebaseRemoteConfigSettings$Builder", DoNotGenerateAcw = true)]
         public sealed class Builder : Java.Lang.Object

@@ -33,8 +33,6 @@ namespace Java.IO
         {
         }
 
-        public string Path => path;
-        public string Name => System.IO.Path.GetFileName(path.TrimEnd('/'));
         public string AbsolutePath => System.IO.Path.GetFullPath(path);
         public File AbsoluteFile => new File(AbsolutePath);
         public File CanonicalFile => AbsoluteFile;
@@ -45,25 +43,12 @@ namespace Java.IO
 
         public bool Exists() => IsFile || IsDirectory;
         public long Length() => IsFile ? new FileInfo(path).Length : 0;
-        public bool CanRead() => Exists();
-        public bool CanWrite() => Exists();
 
         public bool Mkdirs()
         {
             if (IsDirectory)
                 return false;
             Directory.CreateDirectory(path);
-            return true;
-        }
-
-        public bool Delete()
-        {
-            if (IsFile)
-                System.IO.File.Delete(path);
-            else if (IsDirectory && !Directory.EnumerateFileSystemEntries(path).Any())
-                Directory.Delete(path);
-            else
-                return false;
             return true;
         }
 

@@ -15,11 +15,8 @@ namespace Java.Interop
         public JniObjectReference(IntPtr handle, JniObjectReferenceType type = JniObjectReferenceType.Invalid)
         {
             Handle = handle;
-            Type = type;
         }
 
         public IntPtr Handle { get; }
-        public JniObjectReferenceType Type { get; }
-        public bool IsValid => Handle != IntPtr.Zero;
     }
 }

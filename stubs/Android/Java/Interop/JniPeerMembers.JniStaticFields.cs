@@ -30,8 +30,6 @@ namespace Java.Interop
                 Write(encodedMember, JniHandles.Get(value.Handle));
             }
 
-            public bool GetBooleanValue(string encodedMember) => JniHandles.ValueOr<bool>(Read(encodedMember));
-
             public void SetValue(string encodedMember, bool value) => Write(encodedMember, value);
 
             public void SetValue(string encodedMember, sbyte value) => Write(encodedMember, value);
@@ -43,8 +41,6 @@ namespace Java.Interop
             public int GetInt32Value(string encodedMember) => JniHandles.ValueOr<int>(Read(encodedMember));
 
             public void SetValue(string encodedMember, int value) => Write(encodedMember, value);
-
-            public long GetInt64Value(string encodedMember) => JniHandles.ValueOr<long>(Read(encodedMember));
 
             public void SetValue(string encodedMember, long value) => Write(encodedMember, value);
 

@@ -7,11 +7,9 @@ namespace Java.Interop
     {
         public JniType(string classname)
         {
-            Name = classname;
             PeerReference = new JniObjectReference(JniHandles.NewRef(JniHandles.Class(classname)), JniObjectReferenceType.Global);
         }
 
-        public string Name { get; }
         public JniObjectReference PeerReference { get; }
     }
 }

@@ -20,8 +20,6 @@ namespace Java.Lang
         {
         }
 
-        public static Integer ValueOf(int i) => new Integer(i);
-
         // Throws NumberFormatException for text that is not a 32-bit integer.
         public static int ParseInt(string s)
         {

@@ -26,10 +26,5 @@ namespace Java.Lang
         public static void Sleep(long millis) => System.Threading.Thread.Sleep((int) millis);
 
         public virtual void Run() => target?.Run();
-
-        public void Start()
-        {
-            new System.Threading.Thread(Run) { IsBackground = true }.Start();
-        }
     }
 }

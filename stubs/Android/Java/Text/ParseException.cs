@@ -9,9 +9,6 @@ namespace Java.Text
         public ParseException(string detailMessage, int errorOffset)
             : base(detailMessage)
         {
-            ErrorOffset = errorOffset;
         }
-
-        public int ErrorOffset { get; }
     }
 }

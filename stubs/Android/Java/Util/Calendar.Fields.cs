@@ -14,8 +14,6 @@ namespace Java.Util
 
         public static Calendar Instance => new GregorianCalendar();
 
-        public static Calendar GetInstance() => Instance;
-
         public virtual void Set(CalendarField field, int value)
         {
             var d = local;
@@ -38,22 +36,6 @@ namespace Java.Util
             Set(CalendarField.Year, year);
             Set(CalendarField.Month, month);
             Set(CalendarField.DayOfMonth, date);
-        }
-
-        public virtual int Get(CalendarField field)
-        {
-            switch (field) {
-            case CalendarField.Year: return local.Year;
-            case CalendarField.Month: return local.Month - 1;
-            case CalendarField.DayOfMonth: return local.Day;
-            case CalendarField.HourOfDay: return local.Hour;
-            case CalendarField.Minute: return local.Minute;
-            case CalendarField.Second: return local.Second;
-            case CalendarField.Millisecond: return local.Millisecond;
-            case CalendarField.DayOfWeek: return (int) local.DayOfWeek + 1;
-            case CalendarField.DayOfYear: return local.DayOfYear;
-            default: return 0;
-            }
         }
 
         public virtual void Add(CalendarField field, int amount)

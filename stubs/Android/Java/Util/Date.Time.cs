@@ -17,10 +17,6 @@ namespace Java.Util
 
         public long Time { get; set; }
 
-        public bool Before(Date when) => Time < when.Time;
-
-        public bool After(Date when) => Time > when.Time;
-
         public override bool Equals(object obj) => obj is Date d && d.Time == Time;
 
         public override int GetHashCode() => Time.GetHashCode();

@@ -6,8 +6,5 @@ namespace Java.Util
     [Register("java/util/Timer", DoNotGenerateAcw = true)]
     public class Timer : Java.Lang.Object
     {
-        public void Cancel()
-        {
-        }
     }
 }

@@ -19,7 +19,5 @@ namespace Android.Arch.Lifecycle
         protected virtual void OnCleared()
         {
         }
-
-        internal void Clear() => OnCleared();
     }
 }

@@ -61,15 +61,12 @@ namespace Android.Arch.Lifecycle
         {
             public AndroidViewModelFactory(Application application)
             {
-                Application = application;
             }
 
             protected AndroidViewModelFactory(IntPtr javaReference, JniHandleOwnership transfer)
                 : base(javaReference, transfer)
             {
             }
-
-            protected Application Application { get; }
 
             public static AndroidViewModelFactory GetInstance(Application application) => new AndroidViewModelFactory(application);
         }

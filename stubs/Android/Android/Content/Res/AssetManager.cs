@@ -12,13 +12,5 @@ namespace Android.Content.Res
         }
 
         static string Root => Path.Combine(Path.GetDirectoryName(Android.App.AppHost.ResourceDir.TrimEnd('/')) ?? ".", "Assets");
-
-        public Stream Open(string fileName) => File.OpenRead(Path.Combine(Root, fileName));
-
-        public string[] List(string path)
-        {
-            var dir = Path.Combine(Root, path);
-            return Directory.Exists(dir) ? System.Array.ConvertAll(Directory.GetFileSystemEntries(dir), Path.GetFileName) : new string[0];
-        }
     }
 }

@@ -6,7 +6,5 @@ namespace Android.Content.Res
     [Register("android/content/res/Configuration", DoNotGenerateAcw = true)]
     public sealed class Configuration : Java.Lang.Object
     {
-        public Orientation Orientation { get; set; } = Orientation.Portrait;
-        public float FontScale { get; set; } = 1f;
     }
 }

@@ -28,8 +28,6 @@ namespace Android.Content.Res
 
         public virtual DisplayMetrics DisplayMetrics => metrics;
 
-        public virtual Configuration Configuration { get; } = new Configuration();
-
         public string GetString(int id) => ResourceTable.GetString(id);
 
         public string GetString(int id, params Java.Lang.Object[] formatArgs) => Java.Lang.String.Format(GetString(id), formatArgs);
@@ -47,8 +45,6 @@ namespace Android.Content.Res
         public float GetDimension(int id) => ResourceTable.GetDimension(id, DisplayMetrics);
 
         public int GetDimensionPixelSize(int id) => (int) Math.Round(GetDimension(id));
-
-        public bool GetBoolean(int id) => ResourceTable.GetValueText(id) == "true";
 
         public Drawable GetDrawable(int id) => Drawable.FromResource(null, id);
 
@@ -88,8 +84,6 @@ namespace Android.Content.Res
             }
 
             internal int StyleId { get; set; }
-
-            public Resources Resources => resources;
 
             public void ApplyStyle(int resId, bool force) => StyleId = resId;
 

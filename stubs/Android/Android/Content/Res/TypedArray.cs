@@ -26,10 +26,6 @@ namespace Android.Content.Res
         {
         }
 
-        public int Length() => attrs.Length;
-
-        public Resources Resources => resources;
-
         string Raw(int index)
         {
             if (set == null || index < 0 || index >= attrs.Length)
@@ -53,27 +49,9 @@ namespace Android.Content.Res
             return id == 0 ? defValue : id;
         }
 
-        public bool GetBoolean(int index, bool defValue)
-        {
-            var v = GetString(index);
-            return v == null ? defValue : v == "true";
-        }
-
-        public int GetInt(int index, int defValue) => int.TryParse(GetString(index), out var n) ? n : defValue;
-
-        public float GetFloat(int index, float defValue) => float.TryParse(GetString(index), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out var n) ? n : defValue;
-
         public Android.Graphics.Color GetColor(int index, int defValue) => new Android.Graphics.Color(ResourceTable.ResolveColor(Raw(index)) ?? defValue);
 
-        public ColorStateList GetColorStateList(int index)
-        {
-            var color = ResourceTable.ResolveColor(Raw(index));
-            return color.HasValue ? ColorStateList.ValueOf(new Android.Graphics.Color(color.Value)) : null;
-        }
-
         public float GetDimension(int index, float defValue) => ResourceTable.ResolveDimension(Raw(index), resources.DisplayMetrics) ?? defValue;
-
-        public int GetDimensionPixelSize(int index, int defValue) => (int) Math.Round(GetDimension(index, defValue));
 
         public Drawable GetDrawable(int index)
         {

@@ -31,7 +31,6 @@ namespace Android.Gms.Analytics
             public EventBuilder SetCategory(string category) { Fields["&ec"] = category; return this; }
             public EventBuilder SetAction(string action) { Fields["&ea"] = action; return this; }
             public EventBuilder SetLabel(string label) { Fields["&el"] = label; return this; }
-            public EventBuilder SetValue(long value) { Fields["&ev"] = value.ToString(); return this; }
         }
 
         [Register("com/google/android/gms/analytics/HitBuilders$ExceptionBuilder", DoNotGenerateAcw = true)]

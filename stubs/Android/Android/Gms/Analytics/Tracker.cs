@@ -12,16 +12,11 @@ namespace Android.Gms.Analytics
 
         internal Tracker(string trackingId)
         {
-            TrackingId = trackingId;
         }
-
-        public string TrackingId { get; }
 
         public IList<IDictionary<string, string>> Hits { get; } = new List<IDictionary<string, string>>();
 
         public void Set(string key, string value) => fields[key] = value;
-
-        public string Get(string key) => fields.TryGetValue(key, out var v) ? v : null;
 
         public void SetScreenName(string screenName) => Set("&cd", screenName);
 

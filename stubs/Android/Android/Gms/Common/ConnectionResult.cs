@@ -23,8 +23,6 @@ namespace Android.Gms.Common
 
         public bool IsSuccess => ErrorCode == Success;
 
-        public string ErrorMessage => IsSuccess ? null : "error " + ErrorCode;
-
         public void StartResolutionForResult(Activity activity, int requestCode)
         {
         }

@@ -9,8 +9,6 @@ namespace Android.Gms.Location
         public const int PriorityHighAccuracy = 100;
         public const int PriorityBalancedPowerAccuracy = 102;
 
-        public static LocationRequest Create() => new LocationRequest();
-
         public long Interval { get; private set; }
         public long FastestInterval { get; private set; }
         public int Priority { get; private set; } = PriorityBalancedPowerAccuracy;

@@ -9,13 +9,7 @@ namespace Android.Gms.Location
     {
         LocationSettingsRequest(IList<LocationRequest> requests, bool alwaysShow)
         {
-            Requests = requests;
-            AlwaysShow = alwaysShow;
         }
-
-        public IList<LocationRequest> Requests { get; }
-
-        public bool AlwaysShow { get; }
 
         [Register("com/google/android/gms/location/LocationSettingsRequest$Builder", DoNotGenerateAcw = true)]
         public sealed class Builder : Java.Lang.Object

@@ -21,8 +21,6 @@ namespace Android.Gms.Maps
         {
         }
 
-        public static MapFragment NewInstance() => new MapFragment();
-
         public override Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => new MapView(Activity, map);
 
         public void GetMapAsync(IOnMapReadyCallback callback) => Android.App.AppHost.Post(() => callback.OnMapReady(map));

@@ -32,23 +32,5 @@ namespace Android.Gms.Maps
             : base(javaReference, transfer)
         {
         }
-
-        public void GetMapAsync(IOnMapReadyCallback callback) => Android.App.AppHost.Post(() => callback.OnMapReady(map));
-
-        public void OnCreate(Android.OS.Bundle savedInstanceState)
-        {
-        }
-
-        public void OnResume()
-        {
-        }
-
-        public void OnPause()
-        {
-        }
-
-        public void OnDestroy()
-        {
-        }
     }
 }

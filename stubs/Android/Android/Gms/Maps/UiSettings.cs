@@ -12,7 +12,6 @@ namespace Android.Gms.Maps
 
         public bool MapToolbarEnabled { get; set; } = true;
         public bool ZoomControlsEnabled { get; set; }
-        public bool CompassEnabled { get; set; } = true;
         public bool ScrollGesturesEnabled { get; set; } = true;
         public bool ZoomGesturesEnabled { get; set; } = true;
         public bool RotateGesturesEnabled { get; set; } = true;

@@ -8,7 +8,6 @@ namespace Android.Graphics.Drawables
     public class GradientDrawable : Drawable
     {
         public ColorStateList Color { get; private set; }
-        public float CornerRadius { get; set; }
 
         public void SetColor(int argb) => Color = ColorStateList.ValueOf(new Graphics.Color(argb));
 

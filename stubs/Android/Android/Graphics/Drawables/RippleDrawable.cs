@@ -10,12 +10,8 @@ namespace Android.Graphics.Drawables
         public RippleDrawable(ColorStateList color, Drawable content, Drawable mask)
         {
             Color = color;
-            Content = content;
         }
 
         public ColorStateList Color { get; private set; }
-        public Drawable Content { get; }
-
-        public void SetColor(ColorStateList color) => Color = color;
     }
 }

@@ -37,10 +37,8 @@ namespace Android.Graphics.Pdf
         {
             internal Page(int index)
             {
-                Index = index;
             }
 
-            public int Index { get; }
             public int Width => 612;
             public int Height => 792;
 

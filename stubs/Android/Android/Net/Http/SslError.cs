@@ -6,6 +6,5 @@ namespace Android.Net.Http
     [Register("android/net/http/SslError", DoNotGenerateAcw = true)]
     public class SslError : Java.Lang.Object
     {
-        public string Url { get; set; }
     }
 }

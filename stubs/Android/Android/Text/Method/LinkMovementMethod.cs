@@ -9,7 +9,5 @@ namespace Android.Text.Method
         static LinkMovementMethod instance;
 
         public static IMovementMethod Instance => instance ??= new LinkMovementMethod();
-
-        public static IMovementMethod GetInstance() => Instance;
     }
 }

@@ -17,10 +17,5 @@ namespace Android.Views.Animations
         }
 
         public long Duration { get; set; }
-        public int RepeatCount { get; set; }
-
-        public void Cancel()
-        {
-        }
     }
 }

@@ -15,21 +15,5 @@ namespace Java.Util.Concurrent
         {
             slots = new SemaphoreSlim(Math.Max(1, maximumPoolSize));
         }
-
-        public void Execute(Java.Lang.IRunnable command)
-        {
-            if (shutdown)
-                throw new RejectedExecutionException();
-            System.Threading.Tasks.Task.Run(() => {
-                slots.Wait();
-                try {
-                    command.Run();
-                } finally {
-                    slots.Release();
-                }
-            });
-        }
-
-        public void Shutdown() => shutdown = true;
     }
 }

@@ -12,7 +12,5 @@ namespace Lilarcor.Cheeseknife
         public static void Inject(object parent) => Com.Lilarcor.Cheeseknife.Cheeseknife.Inject(parent);
 
         public static void Inject(object parent, View view) => Com.Lilarcor.Cheeseknife.Cheeseknife.Inject(parent, view);
-
-        public static void Reset(object parent) => Com.Lilarcor.Cheeseknife.Cheeseknife.Reset(parent);
     }
 }

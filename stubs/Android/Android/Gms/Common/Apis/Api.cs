@@ -8,9 +8,6 @@ namespace Android.Gms.Common.Apis
     {
         internal Api(string name)
         {
-            Name = name;
         }
-
-        public string Name { get; }
     }
 }

@@ -16,9 +16,5 @@ namespace Android.Gms.Common.Apis
         public Java.Lang.Object Await() => result;
 
         public void SetResultCallback(IResultCallback callback) => Android.App.AppHost.Post(() => callback.OnResult(result));
-
-        public void Cancel()
-        {
-        }
     }
 }

@@ -8,9 +8,6 @@ namespace Android.Gms.Common.Apis
     {
         public Scope(string scopeUri)
         {
-            ScopeUri = scopeUri;
         }
-
-        public string ScopeUri { get; }
     }
 }

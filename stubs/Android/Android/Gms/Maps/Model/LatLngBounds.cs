@@ -19,9 +19,6 @@ namespace Android.Gms.Maps.Model
         public LatLng Northeast { get; }
         public LatLng Center => new LatLng((Southwest.Latitude + Northeast.Latitude) / 2, (Southwest.Longitude + Northeast.Longitude) / 2);
 
-        public bool Contains(LatLng point) => point.Latitude >= Southwest.Latitude && point.Latitude <= Northeast.Latitude
-            && point.Longitude >= Southwest.Longitude && point.Longitude <= Northeast.Longitude;
-
         [Register("com/google/android/gms/maps/model/LatLngBounds$Builder", DoNotGenerateAcw = true)]
         public sealed class Builder : Java.Lang.Object
         {

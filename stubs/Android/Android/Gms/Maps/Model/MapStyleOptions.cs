@@ -10,10 +10,7 @@ namespace Android.Gms.Maps.Model
     {
         public MapStyleOptions(string json)
         {
-            Json = json;
         }
-
-        public string Json { get; }
 
         public static MapStyleOptions LoadRawResourceStyle(Context context, int resourceId)
         {

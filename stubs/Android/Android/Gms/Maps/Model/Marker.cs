@@ -17,17 +17,9 @@ namespace Android.Gms.Maps.Model
             Visible = options.Visible;
         }
 
-        public string Id => "m" + GetHashCode();
         public LatLng Position { get; set; }
         public string Title { get; set; }
         public string Snippet { get; set; }
         public bool Visible { get; set; }
-        public Java.Lang.Object Tag { get; set; }
-
-        public void SetIcon(BitmapDescriptor icon)
-        {
-        }
-
-        public void Remove() => map.Remove(this);
     }
 }

@@ -13,9 +13,5 @@ namespace Android.Gms.Maps.Model
         }
 
         public IList<LatLng> Points { get; set; }
-
-        public void Remove()
-        {
-        }
     }
 }

@@ -39,8 +39,6 @@ namespace Android.Support.Design.Widget
         {
         }
 
-        public IMenu Menu => menu;
-
         public int LabelVisibilityMode { get; set; }
 
         public bool ItemHorizontalTranslationEnabled { get; set; }
@@ -85,42 +83,6 @@ namespace Android.Support.Design.Widget
         }
 
         public void SetOnNavigationItemSelectedListener(IOnNavigationItemSelectedListener l) => listener = l;
-
-        public event EventHandler<NavigationItemSelectedEventArgs> NavigationItemSelected {
-            add => listener = new SelectedHandler(this, value);
-            remove => listener = null;
-        }
-
-        sealed class SelectedHandler : Java.Lang.Object, IOnNavigationItemSelectedListener
-        {
-            readonly BottomNavigationView view;
-            readonly EventHandler<NavigationItemSelectedEventArgs> handler;
-
-            public SelectedHandler(BottomNavigationView view, EventHandler<NavigationItemSelectedEventArgs> handler)
-            {
-                this.view = view;
-                this.handler = handler;
-            }
-
-            public bool OnNavigationItemSelected(IMenuItem item)
-            {
-                var args = new NavigationItemSelectedEventArgs(true, item);
-                handler?.Invoke(view, args);
-                return args.Handled;
-            }
-        }
-
-        public class NavigationItemSelectedEventArgs : EventArgs
-        {
-            public NavigationItemSelectedEventArgs(bool handled, IMenuItem item)
-            {
-                Handled = handled;
-                Item = item;
-            }
-
-            public bool Handled { get; set; }
-            public IMenuItem Item { get; }
-        }
 
         [Register("android/support/design/widget/BottomNavigationView$OnNavigationItemSelectedListener", "", "Android.Support.Design.Widget.BottomNavigationView/IOnNavigationItemSelectedListenerInvoker")]
         public interface IOnNavigationItemSelectedListener : IJavaObject

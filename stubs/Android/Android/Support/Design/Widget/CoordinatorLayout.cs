@@ -39,10 +39,6 @@ namespace Android.Support.Design.Widget
                 : base(c, attrs)
             {
             }
-
-            public Behavior Behavior { get; set; }
-
-            public GravityFlags Gravity { get; set; }
         }
 
         [Register("android/support/design/widget/CoordinatorLayout$Behavior", DoNotGenerateAcw = true)]

@@ -51,12 +51,6 @@ namespace Android.Support.Design.Widget
 
         public Android.Views.View View => layout;
 
-        public Snackbar SetText(string message)
-        {
-            text.Text = message;
-            return this;
-        }
-
         public Snackbar SetAction(string label, Action<Android.Views.View> listener)
         {
             action.Text = label;
@@ -93,12 +87,6 @@ namespace Android.Support.Design.Widget
         {
             callbacks.Add(callback);
             return this;
-        }
-
-        public Snackbar SetCallback(Callback callback)
-        {
-            callbacks.Clear();
-            return AddCallback(callback);
         }
 
         public void Show()

@@ -121,7 +121,7 @@ namespace Android.Support.Design.Widget
             }
         }
 
-        // A tab: its text, icon or custom view, shown by a clickable view in the tab row.
+        // A tab: its text, shown by a clickable view in the tab row.
         [Register("android/support/design/widget/TabLayout$Tab", DoNotGenerateAcw = true)]
         public sealed class Tab : Java.Lang.Object
         {
@@ -143,13 +143,7 @@ namespace Android.Support.Design.Widget
 
             public int Position => Parent.tabs.IndexOf(this);
 
-            public string Text => label.Text;
-
-            public Java.Lang.ICharSequence TextFormatted => label.TextFormatted;
-
             public Drawable Icon { get; private set; }
-
-            public Java.Lang.Object Tag { get; set; }
 
             public Tab SetText(string text)
             {
@@ -158,18 +152,6 @@ namespace Android.Support.Design.Widget
             }
 
             public Tab SetText(int resId) => SetText(Parent.Context.GetString(resId));
-
-            public Tab SetIcon(int resId)
-            {
-                Icon = Parent.Context.Resources.GetDrawable(resId);
-                return this;
-            }
-
-            public Tab SetIcon(Drawable icon)
-            {
-                Icon = icon;
-                return this;
-            }
 
             public void Select() => Parent.SelectTab(this);
         }

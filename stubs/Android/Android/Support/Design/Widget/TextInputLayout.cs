@@ -44,8 +44,6 @@ namespace Android.Support.Design.Widget
             }
         }
 
-        public string Error { get; set; }
-
         public override void OnViewAdded(Android.Views.View child)
         {
             base.OnViewAdded(child);

@@ -11,9 +11,5 @@ namespace Android.Support.V4.App
         public static void RequestPermissions(Activity activity, string[] permissions, int requestCode) => activity.RequestPermissions(permissions, requestCode);
 
         public static bool ShouldShowRequestPermissionRationale(Activity activity, string permission) => activity.ShouldShowRequestPermissionRationale(permission);
-
-        public static void FinishAffinity(Activity activity) => activity.FinishAffinity();
-
-        public static void StartActivityForResult(Activity activity, Intent intent, int requestCode, Android.OS.Bundle options) => activity.StartActivityForResult(intent, requestCode, options);
     }
 }

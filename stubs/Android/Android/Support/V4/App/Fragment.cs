@@ -53,19 +53,9 @@ namespace Android.Support.V4.App
 
         public bool IsHidden { get; internal set; }
 
-        public bool IsVisible => IsAdded && !IsHidden && View != null && View.Parent != null && View.Visibility == ViewStates.Visible;
-
-        public FragmentManager FragmentManager => Manager;
-
         public FragmentManager ChildFragmentManager => childManager ??= new FragmentManager(this);
 
         internal FragmentManager ChildManagerIfAny => childManager;
-
-        public LayoutInflater LayoutInflater => LayoutInflater.From(Context);
-
-        public string GetString(int resId) => Resources.GetString(resId);
-
-        public string GetString(int resId, params Java.Lang.Object[] formatArgs) => Resources.GetString(resId, formatArgs);
 
         public FragmentActivity RequireActivity() => Activity ?? throw new Java.Lang.IllegalStateException("Fragment " + this + " not attached to an activity.");
 

@@ -47,8 +47,6 @@ namespace Android.Support.V4.App
 
         internal FragmentActivity Host => Impl.Host;
 
-        public IList<Fragment> Fragments => Impl.Added.ToList();
-
         public int BackStackEntryCount => Impl.BackStack.Count;
 
         public virtual FragmentTransaction BeginTransaction() => new BackStackRecord(this);

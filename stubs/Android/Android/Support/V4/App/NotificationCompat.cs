@@ -65,8 +65,6 @@ namespace Android.Support.V4.App
                 return this;
             }
 
-            public Builder SetDefaults(int defaults) => this;
-
             public Notification Build() => n;
         }
 

@@ -17,7 +17,5 @@ namespace Android.Support.V4.Content
         public static Drawable GetDrawable(Context context, int id) => context.Resources.GetDrawable(id);
 
         public static Permission CheckSelfPermission(Context context, string permission) => context.CheckSelfPermission(permission);
-
-        public static void StartActivity(Context context, Intent intent, Android.OS.Bundle options) => context.StartActivity(intent, options);
     }
 }

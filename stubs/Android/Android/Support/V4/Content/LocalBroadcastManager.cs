@@ -22,10 +22,6 @@ namespace Android.Support.V4.Content
 
         public static LocalBroadcastManager GetInstance(Context context) => instance ??= new LocalBroadcastManager(context.ApplicationContext ?? context);
 
-        public void RegisterReceiver(BroadcastReceiver receiver, IntentFilter filter) => receivers.Add((receiver, filter));
-
-        public void UnregisterReceiver(BroadcastReceiver receiver) => receivers.RemoveAll(r => r.Receiver == receiver);
-
         public bool SendBroadcast(Intent intent)
         {
             var targets = receivers.Where(r => r.Filter.Matches(intent)).Select(r => r.Receiver).ToList();

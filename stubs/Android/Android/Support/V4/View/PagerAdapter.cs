@@ -46,11 +46,5 @@ namespace Android.Support.V4.View
         public void RegisterDataSetObserver(DataSetObserver observer) => observers.Add(observer);
 
         public void UnregisterDataSetObserver(DataSetObserver observer) => observers.Remove(observer);
-
-        public virtual void NotifyDataSetChanged()
-        {
-            foreach (var o in observers.ToArray())
-                o.OnChanged();
-        }
     }
 }

@@ -26,28 +26,13 @@ namespace Android.Support.V7.App
         public string Subtitle { get; set; }
         public bool IsShowing { get; private set; } = true;
         public bool HomeAsUp { get; private set; }
-        public float Elevation { get; set; }
-        public int Height => 112;
         public Drawable Icon { get; private set; }
-
-        public Java.Lang.ICharSequence TitleFormatted {
-            get => Title == null ? null : new Java.Lang.String(Title);
-            set => Title = value?.ToString();
-        }
-
-        public void SetTitle(int resId) => Title = context.GetString(resId);
 
         public void SetDisplayHomeAsUpEnabled(bool showHomeAsUp) => HomeAsUp = showHomeAsUp;
 
         public void SetIcon(int resId) => Icon = context.Resources.GetDrawable(resId);
 
         public void SetIcon(Drawable icon) => Icon = icon;
-
-        public void SetBackgroundDrawable(Drawable d)
-        {
-        }
-
-        public void Show() => IsShowing = true;
 
         public void Hide() => IsShowing = false;
     }

@@ -47,8 +47,6 @@ namespace Android.Support.V7.Preferences
 
         public string Summary { get => summary; set { summary = value; NotifyChanged(); } }
 
-        public Java.Lang.ICharSequence TitleFormatted { get => title == null ? null : new Java.Lang.String(title); set => Title = value?.ToString(); }
-
         public bool Enabled { get => enabled; set { enabled = value; NotifyChanged(); } }
 
         public bool Visible { get => visible; set { visible = value; NotifyChanged(); } }
@@ -59,8 +57,6 @@ namespace Android.Support.V7.Preferences
 
         public bool IconSpaceReserved { get; set; }
 
-        public int Order { get; set; }
-
         public Drawable Icon { get; private set; }
 
         public IOnPreferenceClickListener OnPreferenceClickListener { get; set; }
@@ -68,8 +64,6 @@ namespace Android.Support.V7.Preferences
         public void SetIcon(int iconResId) => Icon = Context.Resources.GetDrawable(iconResId);
 
         public void SetIcon(Drawable icon) => Icon = icon;
-
-        public void SetTitle(int titleResId) => Title = Context.GetString(titleResId);
 
         // A tap on the preference.
         public virtual void PerformClick()

@@ -35,23 +35,6 @@ namespace Android.Support.V7.Preferences
             return true;
         }
 
-        public bool RemovePreference(Preference preference)
-        {
-            if (!children.Remove(preference))
-                return false;
-            preference.Parent = null;
-            NotifyChanged();
-            return true;
-        }
-
-        public void RemoveAll()
-        {
-            foreach (var p in children)
-                p.Parent = null;
-            children.Clear();
-            NotifyChanged();
-        }
-
         public Preference FindPreference(string key)
         {
             if (Key == key)

@@ -23,8 +23,6 @@ namespace Android.Support.V7.Preferences
 
         public PreferenceScreen PreferenceScreen { get; private set; }
 
-        public ISharedPreferences SharedPreferences => Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(Context);
-
         internal event Action Changed;
 
         internal void NotifyChanged() => Changed?.Invoke();
@@ -43,7 +41,5 @@ namespace Android.Support.V7.Preferences
         }
 
         public Preference FindPreference(string key) => PreferenceScreen?.FindPreference(key);
-
-        public static ISharedPreferences GetDefaultSharedPreferences(Context context) => Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(context);
     }
 }

@@ -73,8 +73,6 @@ namespace Android.Support.V7.Widget
             Rebuild();
         }
 
-        public virtual LayoutManager GetLayoutManager() => layout;
-
         public virtual void SetLayoutManager(LayoutManager value)
         {
             layout?.Attach(null);
@@ -91,11 +89,6 @@ namespace Android.Support.V7.Widget
         public void AddItemDecoration(ItemDecoration decor, int index) => decorations.Insert(index < 0 ? decorations.Count : index, decor);
 
         public void AddOnScrollListener(OnScrollListener listener) => scrollListeners.Add(listener);
-
-        public event EventHandler<ScrollEventArgs> Scroll {
-            add => AddOnScrollListener(new ScrollHandler(value));
-            remove => scrollListeners.RemoveAll(l => l is ScrollHandler h && h.Handler == value);
-        }
 
         // Scrolling: the stand-in shows every row, so a scroll only tells the listeners.
         public virtual void ScrollToPosition(int position) => layout?.ScrollToPosition(position);
@@ -181,30 +174,6 @@ namespace Android.Support.V7.Widget
             public override void OnItemRangeRemoved(int positionStart, int itemCount) => view.Rebuild();
 
             public override void OnItemRangeMoved(int fromPosition, int toPosition, int itemCount) => view.Rebuild();
-        }
-
-        sealed class ScrollHandler : OnScrollListener
-        {
-            public ScrollHandler(EventHandler<ScrollEventArgs> handler)
-            {
-                Handler = handler;
-            }
-
-            public EventHandler<ScrollEventArgs> Handler { get; }
-
-            public override void OnScrolled(RecyclerView recyclerView, int dx, int dy) => Handler?.Invoke(recyclerView, new ScrollEventArgs(dx, dy));
-        }
-
-        public class ScrollEventArgs : EventArgs
-        {
-            public ScrollEventArgs(int dx, int dy)
-            {
-                Dx = dx;
-                Dy = dy;
-            }
-
-            public int Dx { get; }
-            public int Dy { get; }
         }
 
         // The adapter: item count, view types and holders.
@@ -328,8 +297,6 @@ namespace Android.Support.V7.Widget
             }
 
             internal void Attach(RecyclerView recyclerView) => view = recyclerView;
-
-            protected RecyclerView RecyclerView => view;
 
             public abstract LayoutParams GenerateDefaultLayoutParams();
 
@@ -549,10 +516,7 @@ namespace Android.Support.V7.Widget
         {
             internal State(int itemCount)
             {
-                ItemCount = itemCount;
             }
-
-            public int ItemCount { get; }
 
             public bool IsPreLayout => false;
         }

@@ -27,6 +27,5 @@ namespace Android.Support.V7.Widget
         }
 
         public string Title { get; set; }
-        public string Subtitle { get; set; }
     }
 }

@@ -43,20 +43,11 @@ namespace Com.Airbnb.Lottie
 
         public float Speed { get; set; } = 1f;
 
-        public float Progress { get; set; }
-
-        public int RepeatCount {
-            get => player.RepeatCount;
-            set => player.RepeatCount = value;
-        }
-
         public long Duration => (long) (DefaultDuration / Math.Max(0.01f, Math.Abs(Speed)));
 
         public void SetAnimation(string assetName) => Animation = assetName;
 
         public void SetAnimation(int rawRes) => Animation = Resources.GetResourceEntryName(rawRes);
-
-        public void Loop(bool loop) => player.RepeatCount = loop ? -1 : 0;
 
         public void PlayAnimation()
         {

@@ -8,11 +8,9 @@ namespace Com.Zendrive.Sdk
     public class DriveInfo : Java.Lang.Object
     {
         public string DriveId { get; set; }
-        public string TrackingId { get; set; }
         public long StartTimeMillis { get; set; }
         public long EndTimeMillis { get; set; }
         public double DistanceMeters { get; set; }
-        public double AverageSpeed { get; set; }
         public Java.Lang.Object DriveType { get; set; }
         public Java.Lang.Object UserMode { get; set; }
         public IList Waypoints { get; set; } = new ArrayList();

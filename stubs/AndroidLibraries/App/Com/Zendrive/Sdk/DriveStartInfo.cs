@@ -6,7 +6,5 @@ namespace Com.Zendrive.Sdk
     [Register("com/zendrive/sdk/DriveStartInfo", DoNotGenerateAcw = true)]
     public class DriveStartInfo : Java.Lang.Object
     {
-        public string DriveId { get; set; }
-        public long StartTimeMillis { get; set; }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for com.zendrive.sdk.ZendriveNotificationContainer: a notification and its id.
+// Stand-in for com.zendrive.sdk.ZendriveNotificationContainer: the notification the app hands the SDK (none is shown).
 using Android.App;
 using Android.Runtime;
 
@@ -9,11 +9,6 @@ namespace Com.Zendrive.Sdk
     {
         public ZendriveNotificationContainer(int id, Notification notification)
         {
-            Id = id;
-            Notification = notification;
         }
-
-        public int Id { get; }
-        public Notification Notification { get; }
     }
 }

@@ -16,7 +16,5 @@ namespace Com.Airbnb.Lottie.Value
         }
 
         public Java.Lang.Object Value { get; set; }
-
-        public void SetValue(Java.Lang.Object value) => Value = value;
     }
 }

@@ -13,8 +13,6 @@ namespace Com.Davemorrissey.Labs.Subscaleview
         }
 
         public Bitmap Bitmap { get; private set; }
-        public Android.Net.Uri Uri { get; private set; }
-        public int Resource { get; private set; }
 
         public static ImageSource CachedBitmap(Bitmap bitmap) => new ImageSource { Bitmap = bitmap };
     }

@@ -30,7 +30,5 @@ namespace Com.Davemorrissey.Labs.Subscaleview
         public bool ZoomEnabled { get; set; } = true;
 
         public void SetImage(ImageSource imageSource) => Image = imageSource;
-
-        public void Recycle() => Image = null;
     }
 }
