@@ -7,8 +7,6 @@ namespace Android.Accounts
     [Register("android/accounts/AccountAuthenticatorResponse", DoNotGenerateAcw = true)]
     public class AccountAuthenticatorResponse : Java.Lang.Object, IParcelable
     {
-        public Bundle Result { get; private set; }
-
         public int DescribeContents() => 0;
 
         public void WriteToParcel(Parcel dest, [GeneratedEnum] ParcelableWriteFlags flags) => dest.WriteValue(this);

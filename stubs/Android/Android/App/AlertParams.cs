@@ -22,7 +22,6 @@ namespace Android.App
         public Context Context { get; }
         public string Title { get; set; }
         public string Message { get; set; }
-        public Drawable Icon { get; set; }
         public View View { get; set; }
         public int ViewLayoutId { get; set; }
         public bool Cancelable { get; set; } = true;

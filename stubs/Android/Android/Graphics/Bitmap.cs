@@ -28,7 +28,6 @@ namespace Android.Graphics
         public int Width { get; }
         public int Height { get; }
         public Config BitmapConfig { get; }
-        public bool IsRecycled { get; private set; }
 
         public static Bitmap CreateBitmap(int width, int height, Config config) => new Bitmap(width, height, config, null);
 

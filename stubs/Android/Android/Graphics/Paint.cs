@@ -20,8 +20,6 @@ namespace Android.Graphics
         public float TextSize { get; set; } = 12f;
         public bool FakeBoldText { get; set; }
         public bool UnderlineText { get; set; }
-        public Typeface Typeface { get; set; }
-        public Style PaintStyle { get; set; }
 
         public float MeasureText(string text) => (text?.Length ?? 0) * TextSize / 2f;
 

@@ -18,17 +18,5 @@ namespace Android.Util
         }
 
         public static byte[] Decode(byte[] input, [GeneratedEnum] Base64Flags flags) => Decode(Encoding.ASCII.GetString(input), flags);
-
-        public static string EncodeToString(byte[] input, [GeneratedEnum] Base64Flags flags)
-        {
-            var text = Convert.ToBase64String(input);
-            if ((flags & Base64Flags.UrlSafe) != 0)
-                text = text.Replace('+', '-').Replace('/', '_');
-            if ((flags & Base64Flags.NoPadding) != 0)
-                text = text.TrimEnd('=');
-            if ((flags & Base64Flags.NoWrap) == 0)
-                text += "\n";
-            return text;
-        }
     }
 }

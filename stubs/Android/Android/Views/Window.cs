@@ -44,8 +44,6 @@ namespace Android.Views
 
         public Color NavigationBarColor { get; set; }
 
-        public Drawable Background { get; private set; }
-
         public View FindViewById(int id) => decor.FindViewById(id);
 
         public T FindViewById<T>(int id) where T : View => (T) FindViewById(id);

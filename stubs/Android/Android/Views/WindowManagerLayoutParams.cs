@@ -12,6 +12,5 @@ namespace Android.Views
         }
 
         public WindowManagerFlags Flags { get; set; }
-        public GravityFlags Gravity { get; set; }
     }
 }

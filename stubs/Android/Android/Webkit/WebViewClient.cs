@@ -18,10 +18,6 @@ namespace Android.Webkit
         {
         }
 
-        public virtual bool ShouldOverrideUrlLoading(WebView view, string url) => false;
-
-        public virtual bool ShouldOverrideUrlLoading(WebView view, IWebResourceRequest request) => false;
-
         public virtual void OnPageStarted(WebView view, string url, Bitmap favicon)
         {
         }

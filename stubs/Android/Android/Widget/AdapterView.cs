@@ -42,8 +42,6 @@ namespace Android.Widget
 
         public int Count => RawAdapter?.Count ?? 0;
 
-        public Java.Lang.Object GetItemAtPosition(int position) => RawAdapter?.GetItem(position);
-
         public long GetItemIdAtPosition(int position) => RawAdapter?.GetItemId(position) ?? long.MinValue;
 
         public virtual int SelectedItemPosition { get; protected set; } = InvalidPosition;

@@ -1,5 +1,4 @@
-// Stand-in for android.content.res.AssetManager: files of the app's Assets folder (beside Resources).
-using System.IO;
+// Stand-in for android.content.res.AssetManager: a plain handle (the app opens no asset through it).
 using Android.Runtime;
 
 namespace Android.Content.Res
@@ -10,7 +9,5 @@ namespace Android.Content.Res
         internal AssetManager()
         {
         }
-
-        static string Root => Path.Combine(Path.GetDirectoryName(Android.App.AppHost.ResourceDir.TrimEnd('/')) ?? ".", "Assets");
     }
 }

@@ -259,8 +259,6 @@ namespace Android.Content.Res
             return ResolveDimension(e.Value.Trim(), metrics) ?? 0;
         }
 
-        public static string GetValueText(int id) => Value(id)?.Value.Trim();
-
         // The file of a resource (layout/x.xml, menu/x.xml, xml/x.xml, raw/x.*, drawable/x.*), or null.
         public static string FilePath(int id)
         {

@@ -51,8 +51,6 @@ namespace Android.Content.Res
 
         public Android.Graphics.Color GetColor(int index, int defValue) => new Android.Graphics.Color(ResourceTable.ResolveColor(Raw(index)) ?? defValue);
 
-        public float GetDimension(int index, float defValue) => ResourceTable.ResolveDimension(Raw(index), resources.DisplayMetrics) ?? defValue;
-
         public Drawable GetDrawable(int index)
         {
             var raw = Raw(index);

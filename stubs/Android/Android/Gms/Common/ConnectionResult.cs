@@ -21,8 +21,6 @@ namespace Android.Gms.Common
 
         public int ErrorCode { get; }
 
-        public bool IsSuccess => ErrorCode == Success;
-
         public void StartResolutionForResult(Activity activity, int requestCode)
         {
         }

@@ -32,8 +32,6 @@ namespace Android.Gms.Maps
             return marker;
         }
 
-        internal void Remove(Marker marker) => markers.Remove(marker);
-
         public Polyline AddPolyline(PolylineOptions options)
         {
             var line = new Polyline(options);

@@ -2,7 +2,6 @@
 // it ("[snackbar] text [ACTION]") and puts its view (a text and an action button) in the host's windows,
 // where the action can be clicked; short and long ones go after their time on the main loop.
 using System;
-using System.Collections.Generic;
 using Android.App;
 using Android.Content.Res;
 using Android.Graphics;
@@ -22,7 +21,6 @@ namespace Android.Support.Design.Widget
         readonly LinearLayout layout;
         readonly TextView text;
         readonly Button action;
-        readonly List<Callback> callbacks = new List<Callback>();
         bool shown;
 
         Snackbar(Android.Views.View anchor, string message, int duration)
@@ -58,7 +56,7 @@ namespace Android.Support.Design.Widget
             action.SetOnClickListener(null);
             action.Click += (s, e) => {
                 listener?.Invoke(action);
-                Dismiss(1);
+                Dismiss();
             };
             return this;
         }
@@ -83,12 +81,6 @@ namespace Android.Support.Design.Widget
             return this;
         }
 
-        public Snackbar AddCallback(Callback callback)
-        {
-            callbacks.Add(callback);
-            return this;
-        }
-
         public void Show()
         {
             if (shown)
@@ -96,22 +88,16 @@ namespace Android.Support.Design.Widget
             shown = true;
             AppHost.ShowWindow(layout);
             AppHost.Print("[snackbar] " + text.Text + (action.Visibility == ViewStates.Visible ? " [" + action.Text + "]" : ""));
-            foreach (var c in callbacks.ToArray())
-                c.OnShown(this);
             if (Duration != LengthIndefinite)
-                AppHost.Post(() => Dismiss(2), Duration == LengthShort ? 1500 : Duration == LengthLong ? 2750 : Duration);
+                AppHost.Post(Dismiss, Duration == LengthShort ? 1500 : Duration == LengthLong ? 2750 : Duration);
         }
 
-        public void Dismiss() => Dismiss(3);
-
-        void Dismiss(int @event)
+        public void Dismiss()
         {
             if (!shown)
                 return;
             shown = false;
             AppHost.HideWindow(layout);
-            foreach (var c in callbacks.ToArray())
-                c.OnDismissed(this, @event);
         }
 
         [Register("android/support/design/widget/Snackbar$Callback", DoNotGenerateAcw = true)]
@@ -123,14 +109,6 @@ namespace Android.Support.Design.Widget
 
             protected Callback(IntPtr javaReference, JniHandleOwnership transfer)
                 : base(javaReference, transfer)
-            {
-            }
-
-            public virtual void OnShown(Snackbar sb)
-            {
-            }
-
-            public virtual void OnDismissed(Snackbar transientBottomBar, int @event)
             {
             }
         }

@@ -143,8 +143,6 @@ namespace Android.Support.Design.Widget
 
             public int Position => Parent.tabs.IndexOf(this);
 
-            public Drawable Icon { get; private set; }
-
             public Tab SetText(string text)
             {
                 label.Text = text;

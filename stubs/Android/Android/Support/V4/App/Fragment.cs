@@ -47,8 +47,6 @@ namespace Android.Support.V4.App
 
         public string Tag { get; internal set; }
 
-        public bool IsAdded => Manager != null && !Removing;
-
         public bool IsDetached { get; internal set; }
 
         public bool IsHidden { get; internal set; }

@@ -11,15 +11,12 @@ namespace Android.Support.V7.Preferences
     {
         public PreferenceManager(Context context)
         {
-            Context = context;
         }
 
         protected PreferenceManager(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
         {
         }
-
-        public Context Context { get; }
 
         public PreferenceScreen PreferenceScreen { get; private set; }
 
