@@ -3,8 +3,6 @@
 // so the defaults stay in force.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
-using System.Linq;
 using Android.Content.Res;
 using Android.Gms.Tasks;
 using Android.Runtime;
@@ -15,8 +13,6 @@ namespace Firebase.RemoteConfig
     public sealed class FirebaseRemoteConfig : Java.Lang.Object
     {
         public const string DefaultValueForString = "";
-        public const long DefaultValueForLong = 0;
-        public const double DefaultValueForDouble = 0;
 
         static FirebaseRemoteConfig instance;
         readonly Dictionary<string, string> defaults = new Dictionary<string, string>();
