@@ -1,4 +1,4 @@
-// Stand-in for android.net.Uri: a parsed URI string (scheme, authority, path, query, fragment).
+// Stand-in for android.net.Uri: a parsed URI string (scheme, authority, path, query).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,7 +12,7 @@ namespace Android.Net
         public static readonly Uri Empty = Parse("");
 
         readonly string text = "";
-        readonly string scheme, ssp, authority, path, query, fragment;
+        readonly string scheme, authority, path, query;
 
         protected Uri(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
@@ -75,17 +75,14 @@ namespace Android.Net
             this.text = text;
             var rest = text;
             var hash = rest.IndexOf('#');
-            if (hash >= 0) {
-                fragment = Decode(rest.Substring(hash + 1));
+            if (hash >= 0)
                 rest = rest.Substring(0, hash);
-            }
             var colon = rest.IndexOf(':');
             var slash = rest.IndexOf('/');
             if (colon > 0 && (slash < 0 || colon < slash)) {
                 scheme = rest.Substring(0, colon);
                 rest = rest.Substring(colon + 1);
             }
-            ssp = rest;
             if (scheme != null && !rest.StartsWith("/"))
                 return;
             var q = rest.IndexOf('?');

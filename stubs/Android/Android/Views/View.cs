@@ -1,6 +1,6 @@
 // Stand-in for android.view.View: holds the state the app sets and reads (id, tag, visibility, enabled,
-// clickable, position, padding, background, layout params, listeners) and raises Click, LongClick and
-// FocusChange when the host acts on it. It draws nothing; sizes stay 0 unless the app sets them.
+// clickable, position, padding, background, layout params, listeners) and raises Click and FocusChange
+// when the host acts on it (no host long-clicks). It draws nothing; sizes stay 0 unless the app sets them.
 using System;
 using System.Collections.Generic;
 using Android.Content;
