@@ -38,17 +38,9 @@ namespace Android.App
 
         public bool IsFinishing { get; internal set; }
 
-        public bool IsDestroyed => State == LifecycleState.Destroyed;
-
-        public bool IsChangingConfigurations => false;
-
-        public bool IsTaskRoot => AppHost.Activities.Count > 0 && AppHost.Activities[0] == this;
-
         public virtual Application Application => AppHost.Application;
 
         public ComponentName ComponentName => new ComponentName(this, GetType());
-
-        public string LocalClassName => GetType().Name;
 
         public virtual Window Window => window ??= new Window(this);
 
@@ -70,13 +62,6 @@ namespace Android.App
             }
         }
 
-        public Java.Lang.ICharSequence TitleFormatted {
-            get => title == null ? null : new Java.Lang.String(title);
-            set => Title = value?.ToString();
-        }
-
-        public void SetTitle(int titleId) => Title = GetString(titleId);
-
         protected virtual void OnTitleChanged(Java.Lang.ICharSequence title, int color)
         {
         }
@@ -87,13 +72,9 @@ namespace Android.App
 
         public virtual void SetContentView(View view, ViewGroup.LayoutParams @params) => Window.SetContentView(view, @params);
 
-        public virtual void AddContentView(View view, ViewGroup.LayoutParams @params) => Window.AddContentView(view, @params);
-
         public View FindViewById(int id) => Window.FindViewById(id);
 
         public T FindViewById<T>(int id) where T : View => (T) FindViewById(id);
-
-        public bool RequestWindowFeature([GeneratedEnum] WindowFeatures featureId) => Window.RequestFeature(featureId);
 
         // Lifecycle, called by the host.
 
@@ -157,39 +138,11 @@ namespace Android.App
         {
         }
 
-        protected virtual void OnUserLeaveHint()
-        {
-        }
-
-        public virtual void OnWindowFocusChanged(bool hasFocus)
-        {
-        }
-
         public virtual void OnAttachedToWindow()
         {
         }
 
-        public virtual void OnConfigurationChanged(Android.Content.Res.Configuration newConfig)
-        {
-        }
-
-        public virtual void OnUserInteraction()
-        {
-        }
-
-        public virtual void OnAttachFragment(Fragment fragment)
-        {
-        }
-
         public virtual void OnBackPressed() => Finish();
-
-        public virtual bool OnKeyDown([GeneratedEnum] Keycode keyCode, KeyEvent e)
-        {
-            if (keyCode != Keycode.Back)
-                return false;
-            OnBackPressed();
-            return true;
-        }
 
         public virtual bool OnCreateOptionsMenu(IMenu menu) => true;
 
@@ -217,17 +170,6 @@ namespace Android.App
                 activity.Finish();
         }
 
-        public void FinishAndRemoveTask() => FinishAffinity();
-
-        public virtual void FinishActivity(int requestCode)
-        {
-            foreach (var activity in AppHost.Activities)
-                if (activity.ResultTo == this && activity.RequestCode == requestCode)
-                    activity.Finish();
-        }
-
-        public bool MoveTaskToBack(bool nonRoot) => true;
-
         public void SetResult([GeneratedEnum] Result resultCode) => SetResult(resultCode, null);
 
         public void SetResult([GeneratedEnum] Result resultCode, Intent data)
@@ -246,10 +188,6 @@ namespace Android.App
 
         public override void StartActivity(Intent intent, Bundle options) => StartActivityForResult(intent, -1, options);
 
-        public void OverridePendingTransition(int enterAnim, int exitAnim)
-        {
-        }
-
         // Runs now on the main thread, else on the main loop.
         public void RunOnUiThread(Action action)
         {
@@ -260,8 +198,6 @@ namespace Android.App
         }
 
         public void RunOnUiThread(Java.Lang.IRunnable action) => RunOnUiThread(action.Run);
-
-        public ISharedPreferences GetPreferences([GeneratedEnum] FileCreationMode mode) => GetSharedPreferences(LocalClassName, mode);
 
         internal void Perform(LifecycleState next, Bundle state = null)
         {

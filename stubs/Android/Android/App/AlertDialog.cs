@@ -1,5 +1,5 @@
 // Stand-in for android.app.AlertDialog and its Builder: a dialog of title, message, view, items and
-// buttons (see AlertParams); pressing a button (PerformClick on it, or GetButton) runs its handler.
+// buttons (see AlertParams); pressing a button (PerformClick on it) runs its handler.
 using System;
 using Android.Content;
 using Android.Graphics.Drawables;
@@ -34,23 +34,11 @@ namespace Android.App
 
         internal override string Describe() => P.Describe();
 
-        public Button GetButton(int whichButton)
-        {
-            Create();
-            return FindViewById<Button>(AlertParams.ButtonId((DialogButtonType) whichButton));
-        }
-
         public override void SetTitle(string title)
         {
             base.SetTitle(title);
             P.Title = title;
         }
-
-        public void SetMessage(string message) => P.Message = message;
-
-        public void SetView(View view) => P.View = view;
-
-        public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler) => P.SetButton((DialogButtonType) whichButton, text, handler);
 
         [Register("android/app/AlertDialog$Builder", DoNotGenerateAcw = true)]
         public class Builder : AlertBuilder<Builder, AlertDialog>

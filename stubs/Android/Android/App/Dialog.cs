@@ -65,10 +65,6 @@ namespace Android.App
 
         public void SetCancelable(bool flag) => Cancelable = flag;
 
-        public void SetCanceledOnTouchOutside(bool cancel)
-        {
-        }
-
         public virtual void SetTitle(string title) => TitleText = title;
 
         public void SetTitle(int titleId) => SetTitle(context.GetString(titleId));
@@ -84,8 +80,6 @@ namespace Android.App
         public View FindViewById(int id) => Window.FindViewById(id);
 
         public T FindViewById<T>(int id) where T : View => (T) FindViewById(id);
-
-        public bool RequestWindowFeature(int featureId) => true;
 
         protected virtual void OnCreate(Bundle savedInstanceState)
         {
@@ -127,8 +121,6 @@ namespace Android.App
 
         internal virtual string Describe() => TitleText ?? GetType().Name;
 
-        public void Hide() => AppHost.HideWindow(Decor);
-
         public virtual void Dismiss()
         {
             if (!IsShowing)
@@ -148,7 +140,5 @@ namespace Android.App
         public void SetOnDismissListener(IDialogInterfaceOnDismissListener listener) => onDismiss = listener;
 
         public void SetOnCancelListener(IDialogInterfaceOnCancelListener listener) => onCancel = listener;
-
-        public void SetOnShowListener(IDialogInterfaceOnShowListener listener) => onShow = listener;
     }
 }

@@ -19,22 +19,9 @@ namespace Android.Content
 
         public abstract void OnReceive(Context context, Intent intent);
 
-        public int ResultCode { get; set; }
-        public string ResultData { get; set; }
-        public bool IsOrderedBroadcast => false;
-
-        public PendingResult GoAsync() => new PendingResult();
-
-        public void AbortBroadcast()
-        {
-        }
-
         [Register("android/content/BroadcastReceiver$PendingResult", DoNotGenerateAcw = true)]
         public sealed class PendingResult : Java.Lang.Object
         {
-            public void Finish()
-            {
-            }
         }
     }
 }

@@ -26,7 +26,6 @@ namespace Android.Content
         public void Put(string key, double value) => Values[key] = value;
         public void Put(string key, float value) => Values[key] = value;
         public void Put(string key, byte[] value) => Values[key] = value;
-        public void PutNull(string key) => Values[key] = null;
 
         public Java.Lang.Object Get(string key) => Values.TryGetValue(key, out var v) ? ToJava(v) : null;
 
@@ -43,17 +42,5 @@ namespace Android.Content
             default: return new Java.Lang.Object.Boxed(v);
             }
         }
-
-        public string GetAsString(string key) => Values.TryGetValue(key, out var v) ? System.Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture) : null;
-
-        public bool ContainsKey(string key) => Values.ContainsKey(key);
-
-        public void Remove(string key) => Values.Remove(key);
-
-        public void Clear() => Values.Clear();
-
-        public int Size() => Values.Count;
-
-        public ICollection<string> KeySet() => new List<string>(Values.Keys);
     }
 }

@@ -12,8 +12,5 @@ namespace Android.Net
         }
 
         public bool IsConnected { get; }
-        public bool IsAvailable => IsConnected;
-        public bool IsConnectedOrConnecting => IsConnected;
-        public ConnectivityType Type => ConnectivityType.Wifi;
     }
 }

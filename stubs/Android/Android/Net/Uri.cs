@@ -1,4 +1,4 @@
-// Stand-in for android.net.Uri: a parsed URI string (scheme, authority, path, query, fragment).
+// Stand-in for android.net.Uri: a parsed URI string (scheme, authority, path, query).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,7 +12,7 @@ namespace Android.Net
         public static readonly Uri Empty = Parse("");
 
         readonly string text = "";
-        readonly string scheme, ssp, authority, path, query, fragment;
+        readonly string scheme, authority, path, query;
 
         protected Uri(IntPtr javaReference, JniHandleOwnership transfer)
             : base(javaReference, transfer)
@@ -41,36 +41,12 @@ namespace Android.Net
         public string Authority => authority;
         public string Path => path;
         public string Query => query;
-        public string Fragment => fragment;
-        public string SchemeSpecificPart => ssp;
-
-        public string EncodedPath => Path;
-        public string EncodedQuery => Query;
-        public string EncodedAuthority => Authority;
 
         public string Host => Authority?.Split('@').Last().Split(':')[0];
-
-        public int Port => Authority != null && Authority.Contains(':') && int.TryParse(Authority.Split(':').Last(), out var p) ? p : -1;
 
         public IList<string> PathSegments => (Path ?? "").Split('/', StringSplitOptions.RemoveEmptyEntries).Select(Decode).ToList();
 
         public string LastPathSegment => PathSegments.LastOrDefault();
-
-        public bool IsAbsolute => Scheme != null;
-
-        public bool IsRelative => Scheme == null;
-
-        public ICollection<string> QueryParameterNames => QueryPairs().Select(p => p.Key).Distinct().ToList();
-
-        public string GetQueryParameter(string key) => QueryPairs().Where(p => p.Key == key).Select(p => p.Value).FirstOrDefault();
-
-        public IList<string> GetQueryParameters(string key) => QueryPairs().Where(p => p.Key == key).Select(p => p.Value).ToList();
-
-        public bool GetBooleanQueryParameter(string key, bool defaultValue)
-        {
-            var v = GetQueryParameter(key);
-            return v == null ? defaultValue : v != "false" && v != "0";
-        }
 
         IEnumerable<KeyValuePair<string, string>> QueryPairs()
         {
@@ -82,13 +58,6 @@ namespace Android.Net
                 var value = eq < 0 ? "" : Decode(part.Substring(eq + 1).Replace('+', ' '));
                 yield return new KeyValuePair<string, string>(key, value);
             }
-        }
-
-        public Builder BuildUpon()
-        {
-            var b = new Builder().Scheme(Scheme).EncodedAuthority(Authority).EncodedPath(Path).Fragment(Fragment);
-            b.EncodedQuery(Query);
-            return b;
         }
 
         public int DescribeContents() => 0;
@@ -106,17 +75,14 @@ namespace Android.Net
             this.text = text;
             var rest = text;
             var hash = rest.IndexOf('#');
-            if (hash >= 0) {
-                fragment = Decode(rest.Substring(hash + 1));
+            if (hash >= 0)
                 rest = rest.Substring(0, hash);
-            }
             var colon = rest.IndexOf(':');
             var slash = rest.IndexOf('/');
             if (colon > 0 && (slash < 0 || colon < slash)) {
                 scheme = rest.Substring(0, colon);
                 rest = rest.Substring(colon + 1);
             }
-            ssp = rest;
             if (scheme != null && !rest.StartsWith("/"))
                 return;
             var q = rest.IndexOf('?');
@@ -142,32 +108,7 @@ namespace Android.Net
 
             public Builder Scheme(string value) { scheme = value; return this; }
             public Builder Authority(string value) { authority = value; return this; }
-            public Builder EncodedAuthority(string value) { authority = value; return this; }
             public Builder Path(string value) { path = value ?? ""; return this; }
-            public Builder EncodedPath(string value) { path = value ?? ""; return this; }
-            public Builder Fragment(string value) { fragment = value; return this; }
-            public Builder EncodedQuery(string value) { query = value; return this; }
-
-            public Builder AppendPath(string segment)
-            {
-                path = path.TrimEnd('/') + "/" + Encode(segment);
-                return this;
-            }
-
-            public Builder AppendEncodedPath(string segment)
-            {
-                path = path.TrimEnd('/') + "/" + segment;
-                return this;
-            }
-
-            public Builder AppendQueryParameter(string key, string value)
-            {
-                var pair = Encode(key) + "=" + Encode(value);
-                query = string.IsNullOrEmpty(query) ? pair : query + "&" + pair;
-                return this;
-            }
-
-            public Builder ClearQuery() { query = null; return this; }
 
             public Uri Build()
             {

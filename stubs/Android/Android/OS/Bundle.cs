@@ -31,24 +31,11 @@ namespace Android.OS
 
         public void PutAll(Bundle bundle) => CopyFrom(bundle);
         public void PutFloat(string key, float value) => Write(key, value);
-        public float GetFloat(string key) => Read(key, 0f);
-        public float GetFloat(string key, float defaultValue) => Read(key, defaultValue);
-        public void PutShort(string key, short value) => Write(key, value);
-        public short GetShort(string key) => Read(key, (short) 0);
-        public void PutChar(string key, char value) => Write(key, value);
-        public char GetChar(string key) => Read(key, '\0');
-        public void PutByte(string key, sbyte value) => Write(key, value);
-        public sbyte GetByte(string key) => Read(key, (sbyte) 0);
         public void PutBundle(string key, Bundle value) => Write(key, value);
         public Bundle GetBundle(string key) => Read<Bundle>(key, null);
         public void PutParcelable(string key, IParcelable value) => Write(key, value);
         public Java.Lang.Object GetParcelable(string key) => Read<IParcelable>(key, null) as Java.Lang.Object;
         public void PutParcelableArray(string key, IParcelable[] value) => Write(key, value);
-        public IParcelable[] GetParcelableArray(string key) => Read<IParcelable[]>(key, null);
-        public void PutParcelableArrayList(string key, IList<IParcelable> value) => Write(key, value);
-        public IList<IParcelable> GetParcelableArrayList(string key) => Read<IList<IParcelable>>(key, null);
-        public void PutStringArrayList(string key, IList<string> value) => Write(key, value);
-        public IList<string> GetStringArrayList(string key) => Read<IList<string>>(key, null);
         public void PutSerializable(string key, Java.IO.ISerializable value) => Write(key, value);
         public Java.IO.ISerializable GetSerializable(string key) => Read<Java.IO.ISerializable>(key, null);
         public void PutCharSequence(string key, Java.Lang.ICharSequence value) => Write(key, value);

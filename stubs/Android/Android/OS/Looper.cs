@@ -23,16 +23,6 @@ namespace Android.OS
 
         public static Looper MainLooper => main;
 
-        public static Looper MyLooper() => main;
-
-        public static void Prepare()
-        {
-        }
-
-        public static void Loop()
-        {
-        }
-
         public MessageQueue Queue { get; } = new MessageQueue();
 
         public bool IsCurrentThread => Thread.CurrentThread.ManagedThreadId == mainThreadId;
@@ -40,14 +30,6 @@ namespace Android.OS
         internal static void SetMainThread()
         {
             mainThreadId = Thread.CurrentThread.ManagedThreadId;
-        }
-
-        public void Quit()
-        {
-        }
-
-        public void QuitSafely()
-        {
         }
     }
 }

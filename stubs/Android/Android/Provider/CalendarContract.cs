@@ -9,8 +9,6 @@ namespace Android.Provider
     {
         public const string Authority = "com.android.calendar";
 
-        public static Android.Net.Uri ContentUri => Android.Net.Uri.Parse("content://" + Authority);
-
         [Register("android/provider/CalendarContract$Calendars", DoNotGenerateAcw = true)]
         public sealed class Calendars : Java.Lang.Object
         {
@@ -21,8 +19,6 @@ namespace Android.Provider
                 public const string Id = "_id";
                 public const string AccountName = "account_name";
                 public const string AccountType = "account_type";
-                public const string CalendarDisplayName = "calendar_displayName";
-                public const string OwnerAccount = "ownerAccount";
             }
         }
 
@@ -43,8 +39,6 @@ namespace Android.Provider
                 public const string EventStatus = "eventStatus";
                 public const string EventTimezone = "eventTimezone";
                 public const string EventEndTimezone = "eventEndTimezone";
-                public const string HasAlarm = "hasAlarm";
-                public const string AllDay = "allDay";
             }
         }
 

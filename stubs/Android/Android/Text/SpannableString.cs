@@ -1,5 +1,4 @@
-// Stand-in for android.text.SpannableString: text with spans kept by range (nothing is drawn; a
-// ClickableSpan can be clicked through ClickSpan).
+// Stand-in for android.text.SpannableString: text with spans kept by range (nothing is drawn).
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,8 +24,6 @@ namespace Android.Text
             if (source is SpannableString s)
                 Spans.AddRange(s.Spans);
         }
-
-        public static SpannableString ValueOf(ICharSequence source) => source as SpannableString ?? new SpannableString(source);
 
         public char CharAt(int index) => text[index];
 

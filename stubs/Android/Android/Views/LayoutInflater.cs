@@ -34,13 +34,9 @@ namespace Android.Views
         {
         }
 
-        public Context Context => context;
-
         public static LayoutInflater From(Context context) => new LayoutInflater(context ?? Android.App.AppHost.Application);
 
         public static LayoutInflater FromContext(Context context) => From(context);
-
-        public LayoutInflater CloneInContext(Context newContext) => new LayoutInflater(newContext);
 
         public View Inflate(int resource, ViewGroup root) => Inflate(resource, root, root != null);
 

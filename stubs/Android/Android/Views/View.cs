@@ -1,6 +1,6 @@
 // Stand-in for android.view.View: holds the state the app sets and reads (id, tag, visibility, enabled,
-// clickable, position, padding, background, layout params, listeners) and raises Click, LongClick and
-// FocusChange when the host acts on it. It draws nothing; sizes stay 0 unless the app sets them.
+// clickable, position, padding, background, layout params, listeners) and raises Click and FocusChange
+// when the host acts on it (no host long-clicks). It draws nothing; sizes stay 0 unless the app sets them.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -80,10 +80,6 @@ namespace Android.Views
 
         public virtual Java.Lang.Object Tag { get; set; }
 
-        public Java.Lang.Object GetTag(int key) => keyedTags != null && keyedTags.TryGetValue(key, out var tag) ? tag : null;
-
-        public void SetTag(int key, Java.Lang.Object tag) => (keyedTags ??= new Dictionary<int, Java.Lang.Object>())[key] = tag;
-
         public virtual ViewStates Visibility {
             get => visibility;
             set => visibility = value;
@@ -102,25 +98,16 @@ namespace Android.Views
         public virtual bool Focusable { get; set; }
         public virtual bool FocusableInTouchMode { get; set; }
         public virtual bool Selected { get; set; }
-        public virtual bool Activated { get; set; }
         public virtual bool Pressed { get; set; }
-        public virtual bool SoundEffectsEnabled { get; set; } = true;
         public virtual bool NestedScrollingEnabled { get; set; } = true;
         public virtual string ContentDescription { get; set; }
-        public virtual float Alpha { get; set; } = 1f;
         public virtual float TranslationX { get; set; }
         public virtual float TranslationY { get; set; }
         public virtual float TranslationZ { get; set; }
         public virtual float Elevation { get; set; }
-        public virtual float Rotation { get; set; }
-        public virtual float ScaleX { get; set; } = 1f;
-        public virtual float ScaleY { get; set; } = 1f;
         public virtual float X { get => Left + TranslationX; set => TranslationX = value - Left; }
         public virtual float Y { get => Top + TranslationY; set => TranslationY = value - Top; }
-        public virtual int ScrollX { get; set; }
-        public virtual int ScrollY { get; set; }
         public virtual int MinimumHeight { get; set; }
-        public virtual int MinimumWidth { get; set; }
         public virtual int Left { get; set; }
         public virtual int Top { get; set; }
         public virtual int Right { get; set; }
@@ -133,8 +120,6 @@ namespace Android.Views
         public int PaddingTop { get; private set; }
         public int PaddingRight { get; private set; }
         public int PaddingBottom { get; private set; }
-        public int PaddingStart => PaddingLeft;
-        public int PaddingEnd => PaddingRight;
 
         public virtual ViewGroup.LayoutParams LayoutParameters { get; set; }
 
@@ -146,15 +131,6 @@ namespace Android.Views
                 while (view.Parent is View parent)
                     view = parent;
                 return view;
-            }
-        }
-
-        public bool IsShown {
-            get {
-                for (View view = this; view != null; view = view.Parent as View)
-                    if (view.Visibility != ViewStates.Visible)
-                        return false;
-                return true;
             }
         }
 
@@ -184,11 +160,7 @@ namespace Android.Views
             PaddingBottom = bottom;
         }
 
-        public void SetPaddingRelative(int start, int top, int end, int bottom) => SetPadding(start, top, end, bottom);
-
         public void SetMinimumHeight(int minHeight) => MinimumHeight = minHeight;
-
-        public void SetMinimumWidth(int minWidth) => MinimumWidth = minWidth;
 
         public static View Inflate(Context context, int resource, ViewGroup root) => LayoutInflater.From(context).Inflate(resource, root);
 
@@ -236,8 +208,6 @@ namespace Android.Views
             return true;
         }
 
-        public bool CallOnClick() => PerformClick();
-
         public void SetOnLongClickListener(IOnLongClickListener l)
         {
             if (l != null && !LongClickable)
@@ -257,13 +227,6 @@ namespace Android.Views
             }
         }
 
-        public bool PerformLongClick() => onLongClickListener != null && onLongClickListener.OnLongClick(this);
-
-        public IOnFocusChangeListener OnFocusChangeListener {
-            get => onFocusChangeListener;
-            set => onFocusChangeListener = value;
-        }
-
         public event EventHandler<FocusChangeEventArgs> FocusChange {
             add {
                 if (!(onFocusChangeListener is Handlers handlers))
@@ -275,8 +238,6 @@ namespace Android.Views
                     handlers.FocusChange -= value;
             }
         }
-
-        public bool IsFocused => focused;
 
         public virtual bool HasFocus => focused;
 
@@ -292,8 +253,6 @@ namespace Android.Views
             SetFocused(true);
             return true;
         }
-
-        public void ClearFocus() => SetFocused(false);
 
         void SetFocused(bool value)
         {
@@ -326,8 +285,6 @@ namespace Android.Views
         public virtual void ForceLayout()
         {
         }
-
-        public void Measure(int widthMeasureSpec, int heightMeasureSpec) => OnMeasure(widthMeasureSpec, heightMeasureSpec);
 
         protected virtual void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
         {
@@ -369,10 +326,6 @@ namespace Android.Views
         {
         }
 
-        protected virtual void OnDetachedFromWindow()
-        {
-        }
-
         public virtual void InvalidateDrawable(Drawable drawable) => Invalidate();
 
         public virtual void ScheduleDrawable(Drawable who, IRunnable what, long when) => PostDelayed(what, when - SystemClock.UptimeMillis());
@@ -405,7 +358,9 @@ namespace Android.Views
         {
         }
 
-        public void StartAnimation(Android.Views.Animations.Animation animation) => animation?.RunOn(this);
+        public void StartAnimation(Android.Views.Animations.Animation animation)
+        {
+        }
 
         public ActionMode StartActionMode(ActionMode.ICallback callback) => ActionMode.Start(Context, callback);
 

@@ -34,23 +34,15 @@ namespace Android.Views
         {
         }
 
-        public Context Context => context;
-
         public View DecorView => decor;
 
         public View CurrentFocus => decor.FindFocus();
 
         public WindowManagerLayoutParams Attributes { get; set; } = new WindowManagerLayoutParams();
 
-        public WindowManagerFlags Flags => Attributes.Flags;
-
         public Color StatusBarColor { get; set; }
 
         public Color NavigationBarColor { get; set; }
-
-        public SoftInput SoftInputMode { get; private set; }
-
-        public Drawable Background { get; private set; }
 
         public View FindViewById(int id) => decor.FindViewById(id);
 
@@ -70,38 +62,14 @@ namespace Android.Views
             content.AddView(view, @params);
         }
 
-        public void AddContentView(View view, ViewGroup.LayoutParams @params) => content.AddView(view, @params);
-
         public void AddFlags([GeneratedEnum] WindowManagerFlags flags) => Attributes.Flags |= flags;
 
         public void ClearFlags([GeneratedEnum] WindowManagerFlags flags) => Attributes.Flags &= ~flags;
-
-        public void SetFlags([GeneratedEnum] WindowManagerFlags flags, [GeneratedEnum] WindowManagerFlags mask) => Attributes.Flags = (Attributes.Flags & ~mask) | (flags & mask);
 
         public void SetStatusBarColor(Color color) => StatusBarColor = color;
 
         public void SetNavigationBarColor(Color color) => NavigationBarColor = color;
 
         public bool RequestFeature([GeneratedEnum] WindowFeatures featureId) => true;
-
-        public void SetSoftInputMode([GeneratedEnum] SoftInput mode) => SoftInputMode = mode;
-
-        public void SetBackgroundDrawable(Drawable drawable) => Background = drawable;
-
-        public void SetBackgroundDrawableResource(int resId) => Background = context.Resources.GetDrawable(resId);
-
-        public void SetLayout(int width, int height)
-        {
-            Attributes.Width = width;
-            Attributes.Height = height;
-        }
-
-        public void SetGravity([GeneratedEnum] GravityFlags gravity) => Attributes.Gravity = gravity;
-
-        public void SetDimAmount(float amount) => Attributes.DimAmount = amount;
-
-        public void SetWindowAnimations(int resId)
-        {
-        }
     }
 }

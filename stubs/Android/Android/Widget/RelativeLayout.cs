@@ -30,10 +30,6 @@ namespace Android.Widget
         {
         }
 
-        public void SetGravity([GeneratedEnum] GravityFlags gravity)
-        {
-        }
-
         public override ViewGroup.LayoutParams GenerateLayoutParams(IAttributeSet attrs) => new LayoutParams(Context, attrs);
 
         [Register("android/widget/RelativeLayout$LayoutParams", DoNotGenerateAcw = true)]
@@ -46,14 +42,6 @@ namespace Android.Widget
 
             public LayoutParams(Context c, IAttributeSet attrs)
                 : base(c, attrs)
-            {
-            }
-
-            public void AddRule([GeneratedEnum] LayoutRules verb)
-            {
-            }
-
-            public void AddRule([GeneratedEnum] LayoutRules verb, int subject)
             {
             }
         }

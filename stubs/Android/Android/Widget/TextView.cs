@@ -1,6 +1,5 @@
 // Stand-in for android.widget.TextView: holds its text (plain or with spans), hint, colour, size, filters
-// and listeners. Setting the text runs the input filters and tells the text watchers; OnEditorAction raises
-// EditorAction as the keyboard's action key does; ClickSpan clicks a clickable span of the text.
+// and listeners. Setting the text runs the input filters and tells the text watchers.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -25,7 +24,6 @@ namespace Android.Widget
         readonly List<ITextWatcher> watchers = new List<ITextWatcher>();
         Watcher events;
         IInputFilter[] filters = new IInputFilter[0];
-        IOnEditorActionListener onEditorAction;
         ColorStateList textColors = ColorStateList.ValueOf(Color.Black);
 
         public TextView(Context context)
@@ -77,13 +75,9 @@ namespace Android.Widget
             set => SetText(value ?? new Java.Lang.String(""));
         }
 
-        public IEditable EditableText => new SpannableStringBuilder(text);
-
         public void SetText(string value) => Text = value;
 
         public void SetText(int resid) => Text = Context.GetString(resid);
-
-        public void SetText(ICharSequence value, BufferType type) => SetText(value);
 
         public void SetText(char[] value, int start, int len) => Text = new string(value, start, len);
 
@@ -109,12 +103,6 @@ namespace Android.Widget
             }
         }
 
-        public void Append(string value) => Text = Text + value;
-
-        public void Append(ICharSequence value) => Text = Text + value;
-
-        public int Length() => text.Length();
-
         public int SelectionStart { get; private set; }
 
         public int SelectionEnd { get; private set; }
@@ -128,17 +116,6 @@ namespace Android.Widget
         }
 
         public string Hint { get; set; }
-
-        public ICharSequence HintFormatted {
-            get => Hint == null ? null : new Java.Lang.String(Hint);
-            set => Hint = value?.ToString();
-        }
-
-        public void SetHint(int resid) => Hint = Context.GetString(resid);
-
-        public string Error { get; set; }
-
-        public void SetError(string error, Drawable icon) => Error = error;
 
         // Text watchers and the events over them.
 
@@ -185,46 +162,9 @@ namespace Android.Widget
 
         public void SetFilters(IInputFilter[] filters) => this.filters = filters ?? new IInputFilter[0];
 
-        public IInputFilter[] GetFilters() => filters;
-
         // Editor actions (the keyboard's action key).
 
-        public void SetOnEditorActionListener(IOnEditorActionListener l) => onEditorAction = l;
-
-        public event EventHandler<EditorActionEventArgs> EditorAction {
-            add {
-                if (!(onEditorAction is EditorActionHandlers h))
-                    onEditorAction = h = new EditorActionHandlers();
-                h.Action += value;
-            }
-            remove {
-                if (onEditorAction is EditorActionHandlers h)
-                    h.Action -= value;
-            }
-        }
-
-        public virtual void OnEditorAction([GeneratedEnum] ImeAction actionCode)
-        {
-            onEditorAction?.OnEditorAction(this, actionCode, null);
-        }
-
-        sealed class EditorActionHandlers : Java.Lang.Object, IOnEditorActionListener
-        {
-            public event EventHandler<EditorActionEventArgs> Action;
-
-            public bool OnEditorAction(TextView v, ImeAction actionId, KeyEvent e)
-            {
-                var args = new EditorActionEventArgs(true, actionId, e);
-                Action?.Invoke(v, args);
-                return args.Handled;
-            }
-        }
-
-        [Register("android/widget/TextView$OnEditorActionListener", "", "Android.Widget.TextView/IOnEditorActionListenerInvoker")]
-        public interface IOnEditorActionListener : IJavaObject
-        {
-            bool OnEditorAction(TextView v, [GeneratedEnum] ImeAction actionId, KeyEvent e);
-        }
+        public event EventHandler<EditorActionEventArgs> EditorAction;
 
         public class EditorActionEventArgs : EventArgs
         {
@@ -232,37 +172,17 @@ namespace Android.Widget
             {
                 Handled = handled;
                 ActionId = actionId;
-                Event = e;
             }
 
             public bool Handled { get; set; }
             public ImeAction ActionId { get; }
-            public KeyEvent Event { get; }
-        }
-
-        // Clicks the clickable span at index (in order of position) of the text, as a tap on a link does.
-        public bool ClickSpan(int index)
-        {
-            var spans = (text as SpannableString)?.Spans.Where(s => s.What is Android.Text.Style.ClickableSpan).OrderBy(s => s.Start).ToList();
-            if (spans == null || index < 0 || index >= spans.Count)
-                return false;
-            ((Android.Text.Style.ClickableSpan) spans[index].What).OnClick(this);
-            return true;
         }
 
         // Looks.
 
-        public ColorStateList TextColors => textColors;
-
-        public int CurrentTextColor => textColors.DefaultColor;
-
         public void SetTextColor(Color color) => textColors = ColorStateList.ValueOf(color);
 
         public void SetTextColor(ColorStateList colors) => textColors = colors;
-
-        public void SetHintTextColor(Color color)
-        {
-        }
 
         public void SetLinkTextColor(Color color) => LinkTextColor = color;
 
@@ -288,41 +208,13 @@ namespace Android.Widget
 
         public InputTypes InputType { get; set; }
 
-        public ImeAction ImeOptions { get; set; }
-
-        public int MaxLines { get; set; } = int.MaxValue;
-
-        public TextUtils.TruncateAt Ellipsize { get; set; }
-
-        public int LineCount => string.IsNullOrEmpty(Text) ? 0 : Text.Split('\n').Length;
-
         public int TextAppearance { get; private set; }
 
         public void SetTextAppearance(int resId) => TextAppearance = resId;
 
         public void SetTextAppearance(Context context, int resId) => TextAppearance = resId;
 
-        public void SetMaxLines(int maxLines) => MaxLines = maxLines;
-
-        public void SetLines(int lines) => MaxLines = lines;
-
-        public void SetSingleLine() => MaxLines = 1;
-
-        public void SetSingleLine(bool singleLine) => MaxLines = singleLine ? 1 : int.MaxValue;
-
-        public void SetAllCaps(bool allCaps)
-        {
-        }
-
-        public void SetTextIsSelectable(bool selectable)
-        {
-        }
-
-        public Drawable[] GetCompoundDrawables() => compound;
-
         Drawable[] compound = new Drawable[4];
-
-        public int CompoundDrawablePadding { get; set; }
 
         public void SetCompoundDrawables(Drawable left, Drawable top, Drawable right, Drawable bottom) => compound = new[] { left, top, right, bottom };
 
@@ -331,15 +223,6 @@ namespace Android.Widget
         public void SetCompoundDrawablesWithIntrinsicBounds(int left, int top, int right, int bottom)
         {
             SetCompoundDrawables(Drawable.FromResource(Context, left), Drawable.FromResource(Context, top), Drawable.FromResource(Context, right), Drawable.FromResource(Context, bottom));
-        }
-
-        public void SetCompoundDrawablesRelativeWithIntrinsicBounds(int start, int top, int end, int bottom) => SetCompoundDrawablesWithIntrinsicBounds(start, top, end, bottom);
-
-        public enum BufferType
-        {
-            Normal = 0,
-            Spannable = 1,
-            Editable = 2,
         }
     }
 }

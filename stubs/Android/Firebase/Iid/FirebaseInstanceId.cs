@@ -28,13 +28,6 @@ namespace Firebase.Iid
             return value;
         }
 
-        public string Id => Stored("id");
-
         public string Token => Stored("token");
-
-        public void DeleteInstanceId()
-        {
-            Android.App.AppHost.Application.GetSharedPreferences("com.google.android.gms.appid", FileCreationMode.Private).Edit().Clear().Apply();
-        }
     }
 }

@@ -3,8 +3,6 @@
 // so the defaults stay in force.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
-using System.Linq;
 using Android.Content.Res;
 using Android.Gms.Tasks;
 using Android.Runtime;
@@ -15,9 +13,6 @@ namespace Firebase.RemoteConfig
     public sealed class FirebaseRemoteConfig : Java.Lang.Object
     {
         public const string DefaultValueForString = "";
-        public const long DefaultValueForLong = 0;
-        public const double DefaultValueForDouble = 0;
-        public const bool DefaultValueForBoolean = false;
 
         static FirebaseRemoteConfig instance;
         readonly Dictionary<string, string> defaults = new Dictionary<string, string>();
@@ -53,13 +48,5 @@ namespace Firebase.RemoteConfig
         public bool ActivateFetched() => false;
 
         public string GetString(string key) => key != null && defaults.TryGetValue(key, out var v) ? v ?? DefaultValueForString : DefaultValueForString;
-
-        public bool GetBoolean(string key) => GetString(key) is var v && (v == "true" || v == "1");
-
-        public long GetLong(string key) => long.TryParse(GetString(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out var n) ? n : DefaultValueForLong;
-
-        public double GetDouble(string key) => double.TryParse(GetString(key), NumberStyles.Float, CultureInfo.InvariantCulture, out var n) ? n : DefaultValueForDouble;
-
-        public ICollection<string> GetKeysByPrefix(string prefix) => defaults.Keys.Where(k => k.StartsWith(prefix ?? "")).ToList();
     }
 }

@@ -15,12 +15,4 @@ namespace Java.Lang
 
         string ToString();
     }
-
-    public static class ICharSequenceExtensions
-    {
-        public static string SubSequence(this ICharSequence text, int start, int end)
-        {
-            return text?.ToString().Substring(start, end - start);
-        }
-    }
 }

@@ -20,8 +20,6 @@ namespace Java.Lang
         {
         }
 
-        public static Integer ValueOf(int i) => new Integer(i);
-
         // Throws NumberFormatException for text that is not a 32-bit integer.
         public static int ParseInt(string s)
         {
@@ -31,10 +29,6 @@ namespace Java.Lang
         }
 
         public static string ToHexString(int i) => i.ToString("x", CultureInfo.InvariantCulture);
-
-        public override int IntValue() => value;
-
-        public override long LongValue() => value;
 
         public override double DoubleValue() => value;
 

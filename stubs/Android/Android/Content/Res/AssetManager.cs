@@ -1,5 +1,4 @@
-// Stand-in for android.content.res.AssetManager: files of the app's Assets folder (beside Resources).
-using System.IO;
+// Stand-in for android.content.res.AssetManager: a plain handle (the app opens no asset through it).
 using Android.Runtime;
 
 namespace Android.Content.Res
@@ -9,16 +8,6 @@ namespace Android.Content.Res
     {
         internal AssetManager()
         {
-        }
-
-        static string Root => Path.Combine(Path.GetDirectoryName(Android.App.AppHost.ResourceDir.TrimEnd('/')) ?? ".", "Assets");
-
-        public Stream Open(string fileName) => File.OpenRead(Path.Combine(Root, fileName));
-
-        public string[] List(string path)
-        {
-            var dir = Path.Combine(Root, path);
-            return Directory.Exists(dir) ? System.Array.ConvertAll(Directory.GetFileSystemEntries(dir), Path.GetFileName) : new string[0];
         }
     }
 }

@@ -28,19 +28,11 @@ namespace Android.Content.Res
 
         public virtual DisplayMetrics DisplayMetrics => metrics;
 
-        public virtual Configuration Configuration { get; } = new Configuration();
-
         public string GetString(int id) => ResourceTable.GetString(id);
 
         public string GetString(int id, params Java.Lang.Object[] formatArgs) => Java.Lang.String.Format(GetString(id), formatArgs);
 
-        public Java.Lang.ICharSequence GetTextFormatted(int id) => new Java.Lang.String(GetString(id));
-
-        public string GetText(int id) => GetString(id);
-
         public string[] GetStringArray(int id) => ResourceTable.GetStringArray(id);
-
-        public string GetQuantityString(int id, int quantity) => GetString(id);
 
         public Android.Graphics.Color GetColor(int id) => new Android.Graphics.Color(ResourceTable.GetColor(id));
 
@@ -53,12 +45,6 @@ namespace Android.Content.Res
         public float GetDimension(int id) => ResourceTable.GetDimension(id, DisplayMetrics);
 
         public int GetDimensionPixelSize(int id) => (int) Math.Round(GetDimension(id));
-
-        public int GetDimensionPixelOffset(int id) => (int) GetDimension(id);
-
-        public int GetInteger(int id) => int.Parse(ResourceTable.GetValueText(id) ?? throw new NotFoundException("Integer resource ID #0x" + id.ToString("x")));
-
-        public bool GetBoolean(int id) => ResourceTable.GetValueText(id) == "true";
 
         public Drawable GetDrawable(int id) => Drawable.FromResource(null, id);
 
@@ -78,10 +64,6 @@ namespace Android.Content.Res
         }
 
         public string GetResourceEntryName(int resid) => ResourceTable.NameOf(resid) ?? throw new NotFoundException("Unable to find resource ID #0x" + resid.ToString("x"));
-
-        public string GetResourceTypeName(int resid) => ResourceTable.Lookup(resid).Type ?? throw new NotFoundException("Unable to find resource ID #0x" + resid.ToString("x"));
-
-        public string GetResourceName(int resid) => Android.App.AppHost.PackageName + ":" + GetResourceTypeName(resid) + "/" + GetResourceEntryName(resid);
 
         public Stream OpenRawResource(int id)
         {
@@ -103,8 +85,6 @@ namespace Android.Content.Res
 
             internal int StyleId { get; set; }
 
-            public Resources Resources => resources;
-
             public void ApplyStyle(int resId, bool force) => StyleId = resId;
 
             public TypedArray ObtainStyledAttributes(int[] attrs) => new TypedArray(resources, attrs, null);
@@ -115,8 +95,6 @@ namespace Android.Content.Res
             {
                 return new TypedArray(resources, attrs, set as XmlAttributeSet);
             }
-
-            public bool ResolveAttribute(int resid, TypedValue outValue, bool resolveRefs) => false;
         }
 
         [Register("android/content/res/Resources$NotFoundException", DoNotGenerateAcw = true)]

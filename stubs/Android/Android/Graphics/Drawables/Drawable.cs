@@ -26,7 +26,6 @@ namespace Android.Graphics.Drawables
         public Rect Bounds { get; private set; } = new Rect();
         public virtual int IntrinsicWidth => -1;
         public virtual int IntrinsicHeight => -1;
-        public virtual int Alpha { get; set; } = 255;
         public ColorFilter ColorFilter { get; private set; }
         public ColorStateList TintList { get; private set; }
         public int[] State { get; private set; } = Array.Empty<int>();
@@ -42,11 +41,7 @@ namespace Android.Graphics.Drawables
 
         public void SetColorFilter(int color, PorterDuff.Mode mode) => SetColorFilter(new Color(color), mode);
 
-        public void ClearColorFilter() => ColorFilter = null;
-
         public virtual void SetTint(int tintColor) => TintList = ColorStateList.ValueOf(new Color(tintColor));
-
-        public virtual void SetTintList(ColorStateList tint) => TintList = tint;
 
         public bool SetState(int[] stateSet)
         {
@@ -61,8 +56,6 @@ namespace Android.Graphics.Drawables
         public virtual void Draw(Canvas canvas)
         {
         }
-
-        public void InvalidateSelf() => Callback?.InvalidateDrawable(this);
 
         // A drawable for a resource id: a colour resource gives a ColorDrawable, a <shape> file a GradientDrawable,
         // a <ripple> file a RippleDrawable (as Android inflates them), others a placeholder.

@@ -8,16 +8,9 @@ namespace Android.Graphics.Drawables
     public class GradientDrawable : Drawable
     {
         public ColorStateList Color { get; private set; }
-        public float CornerRadius { get; set; }
 
         public void SetColor(int argb) => Color = ColorStateList.ValueOf(new Graphics.Color(argb));
 
         public void SetColor(ColorStateList colorStateList) => Color = colorStateList;
-
-        public void SetStroke(int width, int color)
-        {
-        }
-
-        public void SetCornerRadius(float radius) => CornerRadius = radius;
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for android.support.design.widget.TabLayout: a row of tabs, each a clickable view. Set up with
 // a ViewPager, it has a tab per page (the adapter's titles); a tab click shows its page, and the page
-// shown selects its tab. Selecting tells the tab listeners.
+// shown selects its tab.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,13 +19,7 @@ namespace Android.Support.Design.Widget
     [Register("android/support/design/widget/TabLayout", DoNotGenerateAcw = true)]
     public class TabLayout : FrameLayout
     {
-        public const int ModeScrollable = 0;
-        public const int ModeFixed = 1;
-        public const int GravityFill = 0;
-        public const int GravityCenter = 1;
-
         readonly List<Tab> tabs = new List<Tab>();
-        readonly List<IOnTabSelectedListener> listeners = new List<IOnTabSelectedListener>();
         readonly LinearLayout strip;
         Tab selected;
         ViewPager pager;
@@ -47,14 +41,6 @@ namespace Android.Support.Design.Widget
             : base(javaReference, transfer)
         {
         }
-
-        public int TabCount => tabs.Count;
-
-        public int SelectedTabPosition => selected?.Position ?? -1;
-
-        public int TabMode { get; set; } = ModeFixed;
-
-        public int TabGravity { get; set; }
 
         public ColorStateList TabTextColors { get; private set; }
 
@@ -83,32 +69,13 @@ namespace Android.Support.Design.Widget
 
         public void SetTabTextColors(ColorStateList textColor) => TabTextColors = textColor;
 
-        public void SetSelectedTabIndicatorColor(int color)
-        {
-        }
-
-        public void AddOnTabSelectedListener(IOnTabSelectedListener listener) => listeners.Add(listener);
-
-        public void RemoveOnTabSelectedListener(IOnTabSelectedListener listener) => listeners.Remove(listener);
-
-        public void ClearOnTabSelectedListeners() => listeners.Clear();
-
         internal void SelectTab(Tab tab)
         {
-            if (tab == selected) {
-                foreach (var l in listeners.ToArray())
-                    l.OnTabReselected(tab);
+            if (tab == selected)
                 return;
-            }
-            var old = selected;
             selected = tab;
             foreach (var t in tabs)
                 t.View.Selected = t == tab;
-            if (old != null)
-                foreach (var l in listeners.ToArray())
-                    l.OnTabUnselected(old);
-            foreach (var l in listeners.ToArray())
-                l.OnTabSelected(tab);
             if (pager != null && tab.Position != pager.CurrentItem)
                 pager.SetCurrentItem(tab.Position, true);
         }
@@ -154,7 +121,7 @@ namespace Android.Support.Design.Widget
             }
         }
 
-        // A tab: its text, icon or custom view, shown by a clickable view in the tab row.
+        // A tab: its text, shown by a clickable view in the tab row.
         [Register("android/support/design/widget/TabLayout$Tab", DoNotGenerateAcw = true)]
         public sealed class Tab : Java.Lang.Object
         {
@@ -176,18 +143,6 @@ namespace Android.Support.Design.Widget
 
             public int Position => Parent.tabs.IndexOf(this);
 
-            public bool IsSelected => Parent.selected == this;
-
-            public string Text => label.Text;
-
-            public Java.Lang.ICharSequence TextFormatted => label.TextFormatted;
-
-            public Drawable Icon { get; private set; }
-
-            public Android.Views.View CustomView { get; private set; }
-
-            public Java.Lang.Object Tag { get; set; }
-
             public Tab SetText(string text)
             {
                 label.Text = text;
@@ -196,43 +151,7 @@ namespace Android.Support.Design.Widget
 
             public Tab SetText(int resId) => SetText(Parent.Context.GetString(resId));
 
-            public Tab SetIcon(int resId)
-            {
-                Icon = Parent.Context.Resources.GetDrawable(resId);
-                return this;
-            }
-
-            public Tab SetIcon(Drawable icon)
-            {
-                Icon = icon;
-                return this;
-            }
-
-            public Tab SetCustomView(Android.Views.View view)
-            {
-                if (CustomView != null)
-                    frame.RemoveView(CustomView);
-                CustomView = view;
-                label.Visibility = view == null ? ViewStates.Visible : ViewStates.Gone;
-                if (view != null)
-                    frame.AddView(view);
-                return this;
-            }
-
-            public Tab SetCustomView(int layoutResId) => SetCustomView(LayoutInflater.From(Parent.Context).Inflate(layoutResId, frame, false));
-
             public void Select() => Parent.SelectTab(this);
         }
-
-        [Register("android/support/design/widget/TabLayout$OnTabSelectedListener", "", "Android.Support.Design.Widget.TabLayout/IOnTabSelectedListenerInvoker")]
-        public interface IOnTabSelectedListener : IJavaObject
-        {
-            void OnTabReselected(Tab tab);
-
-            void OnTabSelected(Tab tab);
-
-            void OnTabUnselected(Tab tab);
-        }
-
     }
 }

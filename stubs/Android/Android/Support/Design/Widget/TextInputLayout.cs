@@ -44,33 +44,6 @@ namespace Android.Support.Design.Widget
             }
         }
 
-        public Java.Lang.ICharSequence HintFormatted {
-            get => hint == null ? null : new Java.Lang.String(hint);
-            set => Hint = value?.ToString();
-        }
-
-        public bool HintEnabled { get; set; } = true;
-
-        public bool HintAnimationEnabled { get; set; } = true;
-
-        public string Error { get; set; }
-
-        public bool ErrorEnabled { get; set; }
-
-        public bool CounterEnabled { get; set; }
-
-        public int CounterMaxLength { get; set; }
-
-        public bool PasswordVisibilityToggleEnabled { get; set; }
-
-        public void SetHintTextAppearance(int resId)
-        {
-        }
-
-        public void SetErrorTextAppearance(int resId)
-        {
-        }
-
         public override void OnViewAdded(Android.Views.View child)
         {
             base.OnViewAdded(child);

@@ -47,59 +47,15 @@ namespace Android.Support.V4.App
 
         public string Tag { get; internal set; }
 
-        public bool IsAdded => Manager != null && !Removing;
-
         public bool IsDetached { get; internal set; }
 
         public bool IsHidden { get; internal set; }
-
-        public bool IsRemoving => Removing;
-
-        public bool IsResumed => State >= FragmentManager.Resumed;
-
-        public bool IsVisible => IsAdded && !IsHidden && View != null && View.Parent != null && View.Visibility == ViewStates.Visible;
-
-        public bool IsStateSaved => false;
-
-        public virtual bool UserVisibleHint { get; set; } = true;
-
-        public bool RetainInstance { get; set; }
-
-        public bool HasOptionsMenu { get; private set; }
-
-        public FragmentManager FragmentManager => Manager;
 
         public FragmentManager ChildFragmentManager => childManager ??= new FragmentManager(this);
 
         internal FragmentManager ChildManagerIfAny => childManager;
 
-        public Fragment ParentFragment => Manager?.ParentFragment;
-
-        public Fragment TargetFragment { get; private set; }
-
-        public int TargetRequestCode { get; private set; }
-
-        public void SetTargetFragment(Fragment fragment, int requestCode)
-        {
-            TargetFragment = fragment;
-            TargetRequestCode = requestCode;
-        }
-
-        public void SetHasOptionsMenu(bool hasMenu) => HasOptionsMenu = hasMenu;
-
-        public void SetMenuVisibility(bool menuVisible)
-        {
-        }
-
-        public LayoutInflater LayoutInflater => LayoutInflater.From(Context);
-
-        public string GetString(int resId) => Resources.GetString(resId);
-
-        public string GetString(int resId, params Java.Lang.Object[] formatArgs) => Resources.GetString(resId, formatArgs);
-
         public FragmentActivity RequireActivity() => Activity ?? throw new Java.Lang.IllegalStateException("Fragment " + this + " not attached to an activity.");
-
-        public Context RequireContext() => RequireActivity();
 
         // Lifecycle, called by the fragment manager.
 

@@ -47,17 +47,7 @@ namespace Android.Support.V4.App
 
         internal FragmentActivity Host => Impl.Host;
 
-        internal Fragment ParentFragment => Impl.Parent;
-
-        public IList<Fragment> Fragments => Impl.Added.ToList();
-
         public int BackStackEntryCount => Impl.BackStack.Count;
-
-        public IBackStackEntry GetBackStackEntryAt(int index) => Impl.BackStack[index];
-
-        public bool IsDestroyed => Impl.Destroyed;
-
-        public bool IsStateSaved => false;
 
         public virtual FragmentTransaction BeginTransaction() => new BackStackRecord(this);
 
@@ -85,10 +75,6 @@ namespace Android.Support.V4.App
             return Impl.Pop(name, flags);
         }
 
-        public void AddOnBackStackChangedListener(IOnBackStackChangedListener listener) => Impl.Listeners.Add(listener);
-
-        public void RemoveOnBackStackChangedListener(IOnBackStackChangedListener listener) => Impl.Listeners.Remove(listener);
-
         internal View AddFromLayout(Fragment fragment, int id, string tag, ViewGroup parent)
         {
             fragment.Id = id;
@@ -103,12 +89,6 @@ namespace Android.Support.V4.App
             int Id { get; }
 
             string Name { get; }
-        }
-
-        [Register("android/support/v4/app/FragmentManager$OnBackStackChangedListener", "", "Android.Support.V4.App.FragmentManager/IOnBackStackChangedListenerInvoker")]
-        public interface IOnBackStackChangedListener : IJavaObject
-        {
-            void OnBackStackChanged();
         }
     }
 
@@ -143,8 +123,6 @@ namespace Android.Support.V4.App
         public readonly List<Fragment> Active = new List<Fragment>();
 
         public readonly List<BackStackRecord> BackStack = new List<BackStackRecord>();
-
-        public readonly List<FragmentManager.IOnBackStackChangedListener> Listeners = new List<FragmentManager.IOnBackStackChangedListener>();
 
         public int Enqueue(BackStackRecord record)
         {
@@ -184,14 +162,7 @@ namespace Android.Support.V4.App
             if (record.InBackStack) {
                 record.Index = nextIndex++;
                 BackStack.Add(record);
-                NotifyBackStack();
             }
-        }
-
-        void NotifyBackStack()
-        {
-            foreach (var l in Listeners.ToArray())
-                l.OnBackStackChanged();
         }
 
         public bool Pop(string name, int flags)
@@ -224,7 +195,6 @@ namespace Android.Support.V4.App
                 BackStack.RemoveAt(BackStack.Count - 1);
                 record.Undo(this);
             }
-            NotifyBackStack();
             return true;
         }
 

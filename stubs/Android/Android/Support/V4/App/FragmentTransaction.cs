@@ -8,11 +8,6 @@ namespace Android.Support.V4.App
     [Register("android/support/v4/app/FragmentTransaction", DoNotGenerateAcw = true)]
     public abstract class FragmentTransaction : Java.Lang.Object
     {
-        public const int TransitNone = 0;
-        public const int TransitFragmentOpen = 4097;
-        public const int TransitFragmentClose = 8194;
-        public const int TransitFragmentFade = 4099;
-
         protected FragmentTransaction()
         {
         }
@@ -33,13 +28,8 @@ namespace Android.Support.V4.App
         public abstract FragmentTransaction Detach(Fragment fragment);
         public abstract FragmentTransaction Attach(Fragment fragment);
         public abstract FragmentTransaction AddToBackStack(string name);
-        public abstract FragmentTransaction DisallowAddToBackStack();
-        public abstract FragmentTransaction SetCustomAnimations(int enter, int exit);
-        public abstract FragmentTransaction SetCustomAnimations(int enter, int exit, int popEnter, int popExit);
-        public abstract FragmentTransaction SetTransition(int transit);
         public abstract FragmentTransaction SetReorderingAllowed(bool reorderingAllowed);
         public abstract bool IsEmpty { get; }
-        public abstract bool IsAddToBackStackAllowed { get; }
         public abstract int Commit();
         public abstract int CommitAllowingStateLoss();
         public abstract void CommitNow();

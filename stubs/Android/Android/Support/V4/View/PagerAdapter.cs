@@ -10,9 +10,6 @@ namespace Android.Support.V4.View
     [Register("android/support/v4/view/PagerAdapter", DoNotGenerateAcw = true)]
     public abstract class PagerAdapter : Java.Lang.Object
     {
-        public const int PositionUnchanged = -1;
-        public const int PositionNone = -2;
-
         readonly List<DataSetObserver> observers = new List<DataSetObserver>();
 
         protected PagerAdapter()
@@ -44,22 +41,10 @@ namespace Android.Support.V4.View
         {
         }
 
-        public virtual int GetItemPosition(Java.Lang.Object @object) => PositionUnchanged;
-
         public virtual Java.Lang.ICharSequence GetPageTitleFormatted(int position) => null;
-
-        public string GetPageTitle(int position) => GetPageTitleFormatted(position)?.ToString();
-
-        public virtual float GetPageWidth(int position) => 1f;
 
         public void RegisterDataSetObserver(DataSetObserver observer) => observers.Add(observer);
 
         public void UnregisterDataSetObserver(DataSetObserver observer) => observers.Remove(observer);
-
-        public virtual void NotifyDataSetChanged()
-        {
-            foreach (var o in observers.ToArray())
-                o.OnChanged();
-        }
     }
 }

@@ -42,21 +42,14 @@ namespace Android.Support.V4.View
                     Clear();
                     adapter.UnregisterDataSetObserver(observer);
                 }
-                var old = adapter;
                 adapter = value;
                 current = 0;
                 if (adapter != null) {
                     adapter.RegisterDataSetObserver(observer ??= new Observer(this));
                     Populate();
                 }
-                foreach (var l in adapterListeners.ToArray())
-                    l.OnAdapterChanged(this, old, value);
             }
         }
-
-        readonly List<IOnAdapterChangeListener> adapterListeners = new List<IOnAdapterChangeListener>();
-
-        public void AddOnAdapterChangeListener(IOnAdapterChangeListener listener) => adapterListeners.Add(listener);
 
         public int CurrentItem {
             get => current;
@@ -66,10 +59,6 @@ namespace Android.Support.V4.View
         public int OffscreenPageLimit { get; set; } = 1;
 
         public int PageMargin { get; set; }
-
-        public void SetPageTransformer(bool reverseDrawingOrder, Java.Lang.Object transformer)
-        {
-        }
 
         public void SetCurrentItem(int item, bool smoothScroll)
         {
@@ -157,12 +146,6 @@ namespace Android.Support.V4.View
             void OnPageScrolled(int position, float positionOffset, int positionOffsetPixels);
 
             void OnPageSelected(int position);
-        }
-
-        [Register("android/support/v4/view/ViewPager$OnAdapterChangeListener", "", "Android.Support.V4.View.ViewPager/IOnAdapterChangeListenerInvoker")]
-        public interface IOnAdapterChangeListener : IJavaObject
-        {
-            void OnAdapterChanged(ViewPager viewPager, PagerAdapter oldAdapter, PagerAdapter newAdapter);
         }
     }
 }

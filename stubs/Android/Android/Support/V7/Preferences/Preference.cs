@@ -47,10 +47,6 @@ namespace Android.Support.V7.Preferences
 
         public string Summary { get => summary; set { summary = value; NotifyChanged(); } }
 
-        public Java.Lang.ICharSequence TitleFormatted { get => title == null ? null : new Java.Lang.String(title); set => Title = value?.ToString(); }
-
-        public Java.Lang.ICharSequence SummaryFormatted { get => summary == null ? null : new Java.Lang.String(summary); set => Summary = value?.ToString(); }
-
         public bool Enabled { get => enabled; set { enabled = value; NotifyChanged(); } }
 
         public bool Visible { get => visible; set { visible = value; NotifyChanged(); } }
@@ -61,21 +57,13 @@ namespace Android.Support.V7.Preferences
 
         public bool IconSpaceReserved { get; set; }
 
-        public int Order { get; set; }
-
         public Drawable Icon { get; private set; }
 
         public IOnPreferenceClickListener OnPreferenceClickListener { get; set; }
 
-        public IOnPreferenceChangeListener OnPreferenceChangeListener { get; set; }
-
         public void SetIcon(int iconResId) => Icon = Context.Resources.GetDrawable(iconResId);
 
         public void SetIcon(Drawable icon) => Icon = icon;
-
-        public void SetTitle(int titleResId) => Title = Context.GetString(titleResId);
-
-        public void SetSummary(int summaryResId) => Summary = Context.GetString(summaryResId);
 
         // A tap on the preference.
         public virtual void PerformClick()
@@ -90,8 +78,6 @@ namespace Android.Support.V7.Preferences
         {
         }
 
-        protected bool CallChangeListener(Java.Lang.Object newValue) => OnPreferenceChangeListener?.OnPreferenceChange(this, newValue) ?? true;
-
         protected ISharedPreferences SharedPreferences => Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(Context);
 
         protected void NotifyChanged() => Manager?.NotifyChanged();
@@ -103,12 +89,5 @@ namespace Android.Support.V7.Preferences
         {
             bool OnPreferenceClick(Preference preference);
         }
-
-        [Register("android/support/v7/preference/Preference$OnPreferenceChangeListener", "", "Android.Support.V7.Preferences.Preference/IOnPreferenceChangeListenerInvoker")]
-        public interface IOnPreferenceChangeListener : IJavaObject
-        {
-            bool OnPreferenceChange(Preference preference, Java.Lang.Object newValue);
-        }
-
     }
 }

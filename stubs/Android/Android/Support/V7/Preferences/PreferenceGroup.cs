@@ -25,10 +25,6 @@ namespace Android.Support.V7.Preferences
 
         internal IReadOnlyList<Preference> Children => children;
 
-        public int PreferenceCount => children.Count;
-
-        public Preference GetPreference(int index) => children[index];
-
         public bool AddPreference(Preference preference)
         {
             if (children.Contains(preference))
@@ -37,23 +33,6 @@ namespace Android.Support.V7.Preferences
             children.Add(preference);
             NotifyChanged();
             return true;
-        }
-
-        public bool RemovePreference(Preference preference)
-        {
-            if (!children.Remove(preference))
-                return false;
-            preference.Parent = null;
-            NotifyChanged();
-            return true;
-        }
-
-        public void RemoveAll()
-        {
-            foreach (var p in children)
-                p.Parent = null;
-            children.Clear();
-            NotifyChanged();
         }
 
         public Preference FindPreference(string key)

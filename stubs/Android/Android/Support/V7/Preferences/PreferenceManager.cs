@@ -11,7 +11,6 @@ namespace Android.Support.V7.Preferences
     {
         public PreferenceManager(Context context)
         {
-            Context = context;
         }
 
         protected PreferenceManager(IntPtr javaReference, JniHandleOwnership transfer)
@@ -19,11 +18,7 @@ namespace Android.Support.V7.Preferences
         {
         }
 
-        public Context Context { get; }
-
         public PreferenceScreen PreferenceScreen { get; private set; }
-
-        public ISharedPreferences SharedPreferences => Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(Context);
 
         internal event Action Changed;
 
@@ -43,7 +38,5 @@ namespace Android.Support.V7.Preferences
         }
 
         public Preference FindPreference(string key) => PreferenceScreen?.FindPreference(key);
-
-        public static ISharedPreferences GetDefaultSharedPreferences(Context context) => Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(context);
     }
 }

@@ -34,25 +34,13 @@ namespace Android.Support.V7.Widget
 
         public bool ReverseLayout { get; set; }
 
-        public bool StackFromEnd { get; set; }
-
         public override RecyclerView.LayoutParams GenerateDefaultLayoutParams()
         {
             return new RecyclerView.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
         }
 
-        public override bool CanScrollHorizontally() => Orientation == Horizontal;
-
-        public override bool CanScrollVertically() => Orientation == Vertical;
-
         // Every row stands in the tree, so the first and last rows are the first and last items.
         public int FindFirstVisibleItemPosition() => ItemCount > 0 ? 0 : RecyclerView.NoPosition;
-
-        public int FindFirstCompletelyVisibleItemPosition() => FindFirstVisibleItemPosition();
-
-        public int FindLastVisibleItemPosition() => ItemCount - 1;
-
-        public int FindLastCompletelyVisibleItemPosition() => ItemCount - 1;
 
         public virtual void ScrollToPositionWithOffset(int position, int offset) => ScrollToPosition(position);
 

@@ -22,7 +22,6 @@ namespace Android.Support.V7.Widget
         public const long NoId = -1;
         public const int Horizontal = 0;
         public const int Vertical = 1;
-        public const int ScrollStateIdle = 0;
 
         Adapter adapter;
         LayoutManager layout;
@@ -56,18 +55,6 @@ namespace Android.Support.V7.Widget
 
         public bool HasFixedSize { get; set; }
 
-        public void SetHasFixedSize(bool hasFixedSize) => HasFixedSize = hasFixedSize;
-
-        public ItemAnimator GetItemAnimator() => itemAnimator;
-
-        ItemAnimator itemAnimator;
-
-        public void SetItemAnimator(ItemAnimator animator) => itemAnimator = animator;
-
-        public int ScrollState => ScrollStateIdle;
-
-        public int ItemDecorationCount => decorations.Count;
-
         public virtual Adapter GetAdapter() => adapter;
 
         public virtual void SetAdapter(Adapter value)
@@ -86,10 +73,6 @@ namespace Android.Support.V7.Widget
             Rebuild();
         }
 
-        public void SwapAdapter(Adapter value, bool removeAndRecycleExistingViews) => SetAdapter(value);
-
-        public virtual LayoutManager GetLayoutManager() => layout;
-
         public virtual void SetLayoutManager(LayoutManager value)
         {
             layout?.Attach(null);
@@ -105,27 +88,12 @@ namespace Android.Support.V7.Widget
 
         public void AddItemDecoration(ItemDecoration decor, int index) => decorations.Insert(index < 0 ? decorations.Count : index, decor);
 
-        public void RemoveItemDecoration(ItemDecoration decor) => decorations.Remove(decor);
-
         public void AddOnScrollListener(OnScrollListener listener) => scrollListeners.Add(listener);
-
-        public void RemoveOnScrollListener(OnScrollListener listener) => scrollListeners.Remove(listener);
-
-        public void ClearOnScrollListeners() => scrollListeners.Clear();
-
-        public event EventHandler<ScrollEventArgs> Scroll {
-            add => AddOnScrollListener(new ScrollHandler(value));
-            remove => scrollListeners.RemoveAll(l => l is ScrollHandler h && h.Handler == value);
-        }
 
         // Scrolling: the stand-in shows every row, so a scroll only tells the listeners.
         public virtual void ScrollToPosition(int position) => layout?.ScrollToPosition(position);
 
         public void SmoothScrollToPosition(int position) => ScrollToPosition(position);
-
-        public void ScrollBy(int x, int y) => NotifyScrolled(x, y);
-
-        public void SmoothScrollBy(int dx, int dy) => NotifyScrolled(dx, dy);
 
         internal void NotifyScrolled(int dx, int dy)
         {
@@ -134,22 +102,6 @@ namespace Android.Support.V7.Widget
         }
 
         public ViewHolder GetChildViewHolder(View child) => holders.FirstOrDefault(h => h.ItemView == child);
-
-        public ViewHolder FindContainingViewHolder(View view)
-        {
-            for (var v = view; v != null; v = v.Parent as View)
-                if (v.Parent == this)
-                    return GetChildViewHolder(v);
-            return null;
-        }
-
-        public ViewHolder FindViewHolderForAdapterPosition(int position) => holders.FirstOrDefault(h => h.AdapterPosition == position);
-
-        public ViewHolder FindViewHolderForLayoutPosition(int position) => holders.FirstOrDefault(h => h.LayoutPosition == position);
-
-        public ViewHolder FindViewHolderForItemId(long id) => holders.FirstOrDefault(h => h.ItemId == id);
-
-        public int GetChildAdapterPosition(View child) => GetChildViewHolder(child)?.AdapterPosition ?? NoPosition;
 
         public int GetChildLayoutPosition(View child) => GetChildViewHolder(child)?.LayoutPosition ?? NoPosition;
 
@@ -224,30 +176,6 @@ namespace Android.Support.V7.Widget
             public override void OnItemRangeMoved(int fromPosition, int toPosition, int itemCount) => view.Rebuild();
         }
 
-        sealed class ScrollHandler : OnScrollListener
-        {
-            public ScrollHandler(EventHandler<ScrollEventArgs> handler)
-            {
-                Handler = handler;
-            }
-
-            public EventHandler<ScrollEventArgs> Handler { get; }
-
-            public override void OnScrolled(RecyclerView recyclerView, int dx, int dy) => Handler?.Invoke(recyclerView, new ScrollEventArgs(dx, dy));
-        }
-
-        public class ScrollEventArgs : EventArgs
-        {
-            public ScrollEventArgs(int dx, int dy)
-            {
-                Dx = dx;
-                Dy = dy;
-            }
-
-            public int Dx { get; }
-            public int Dy { get; }
-        }
-
         // The adapter: item count, view types and holders.
         [Register("android/support/v7/widget/RecyclerView$Adapter", DoNotGenerateAcw = true)]
         public abstract class Adapter : Java.Lang.Object
@@ -277,8 +205,6 @@ namespace Android.Support.V7.Widget
 
             public bool HasStableIds { get; set; }
 
-            public bool HasObservers => observers.Count > 0;
-
             public ViewHolder CreateViewHolder(ViewGroup parent, int viewType)
             {
                 var holder = OnCreateViewHolder(parent, viewType);
@@ -295,14 +221,6 @@ namespace Android.Support.V7.Widget
             }
 
             public virtual void OnViewRecycled(ViewHolder holder)
-            {
-            }
-
-            public virtual void OnViewAttachedToWindow(Java.Lang.Object holder)
-            {
-            }
-
-            public virtual void OnViewDetachedFromWindow(Java.Lang.Object holder)
             {
             }
 
@@ -327,13 +245,8 @@ namespace Android.Support.V7.Widget
             public void NotifyDataSetChanged() => Tell(o => o.OnChanged());
             public void NotifyItemChanged(int position) => Tell(o => o.OnItemRangeChanged(position, 1));
             public void NotifyItemChanged(int position, Java.Lang.Object payload) => Tell(o => o.OnItemRangeChanged(position, 1, payload));
-            public void NotifyItemRangeChanged(int positionStart, int itemCount) => Tell(o => o.OnItemRangeChanged(positionStart, itemCount));
-            public void NotifyItemRangeChanged(int positionStart, int itemCount, Java.Lang.Object payload) => Tell(o => o.OnItemRangeChanged(positionStart, itemCount, payload));
             public void NotifyItemInserted(int position) => Tell(o => o.OnItemRangeInserted(position, 1));
-            public void NotifyItemRangeInserted(int positionStart, int itemCount) => Tell(o => o.OnItemRangeInserted(positionStart, itemCount));
             public void NotifyItemRemoved(int position) => Tell(o => o.OnItemRangeRemoved(position, 1));
-            public void NotifyItemRangeRemoved(int positionStart, int itemCount) => Tell(o => o.OnItemRangeRemoved(positionStart, itemCount));
-            public void NotifyItemMoved(int fromPosition, int toPosition) => Tell(o => o.OnItemRangeMoved(fromPosition, toPosition, 1));
         }
 
         // A row: its item view and where it stands.
@@ -364,12 +277,6 @@ namespace Android.Support.V7.Widget
 
             public int AdapterPosition => Owner == null ? NoPosition : Position;
 
-            public int OldPosition => NoPosition;
-
-            public bool IsRecyclable { get; private set; } = true;
-
-            public void SetIsRecyclable(bool recyclable) => IsRecyclable = recyclable;
-
             public override string ToString() => "ViewHolder{position=" + Position + "}";
         }
 
@@ -391,13 +298,7 @@ namespace Android.Support.V7.Widget
 
             internal void Attach(RecyclerView recyclerView) => view = recyclerView;
 
-            protected RecyclerView RecyclerView => view;
-
             public abstract LayoutParams GenerateDefaultLayoutParams();
-
-            public virtual bool CanScrollHorizontally() => false;
-
-            public virtual bool CanScrollVertically() => false;
 
             public int ChildCount => view?.ChildCount ?? 0;
 
@@ -420,8 +321,6 @@ namespace Android.Support.V7.Widget
             public int GetPosition(View child) => view?.GetChildLayoutPosition(child) ?? NoPosition;
 
             public int GetItemViewType(View child) => view?.GetChildViewHolder(child)?.ItemViewType ?? 0;
-
-            public View FindViewByPosition(int position) => view?.FindViewHolderForLayoutPosition(position)?.ItemView;
 
             public void AddView(View child) => AddView(child, -1);
 
@@ -508,11 +407,7 @@ namespace Android.Support.V7.Widget
 
             public int ViewAdapterPosition => Holder?.AdapterPosition ?? NoPosition;
 
-            public int ViewLayoutPosition => Holder?.LayoutPosition ?? NoPosition;
-
             public bool IsItemRemoved => false;
-
-            public bool IsItemChanged => false;
 
             public bool IsViewInvalid => false;
         }
@@ -532,14 +427,6 @@ namespace Android.Support.V7.Widget
             public virtual void OnDraw(Canvas c, RecyclerView parent, State state)
             {
             }
-
-            public virtual void OnDrawOver(Canvas c, RecyclerView parent, State state)
-            {
-            }
-
-            public virtual void GetItemOffsets(Rect outRect, View view, RecyclerView parent, State state)
-            {
-            }
         }
 
         [Register("android/support/v7/widget/RecyclerView$OnScrollListener", DoNotGenerateAcw = true)]
@@ -555,10 +442,6 @@ namespace Android.Support.V7.Widget
             }
 
             public virtual void OnScrolled(RecyclerView recyclerView, int dx, int dy)
-            {
-            }
-
-            public virtual void OnScrollStateChanged(RecyclerView recyclerView, int newState)
             {
             }
         }
@@ -633,23 +516,9 @@ namespace Android.Support.V7.Widget
         {
             internal State(int itemCount)
             {
-                ItemCount = itemCount;
             }
 
-            public int ItemCount { get; }
-
             public bool IsPreLayout => false;
-
-            public bool WillRunPredictiveAnimations() => false;
-        }
-
-        [Register("android/support/v7/widget/RecyclerView$ItemAnimator", DoNotGenerateAcw = true)]
-        public abstract class ItemAnimator : Java.Lang.Object
-        {
-            public long AddDuration { get; set; }
-            public long ChangeDuration { get; set; }
-            public long MoveDuration { get; set; }
-            public long RemoveDuration { get; set; }
         }
     }
 }

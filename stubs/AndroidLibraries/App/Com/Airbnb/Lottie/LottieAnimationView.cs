@@ -16,7 +16,7 @@ namespace Com.Airbnb.Lottie
         // How long a played animation lasts (the stand-in reads no animation files).
         public const long DefaultDuration = 1000;
 
-        readonly Player player = new Player();
+        readonly ValueAnimator player = new ValueAnimator();
 
         public LottieAnimationView(Context context)
             : base(context)
@@ -43,26 +43,11 @@ namespace Com.Airbnb.Lottie
 
         public float Speed { get; set; } = 1f;
 
-        public float Progress { get; set; }
-
-        public bool IsAnimating => player.IsRunning;
-
-        public int RepeatCount {
-            get => player.RepeatCount;
-            set => player.RepeatCount = value;
-        }
-
         public long Duration => (long) (DefaultDuration / Math.Max(0.01f, Math.Abs(Speed)));
 
         public void SetAnimation(string assetName) => Animation = assetName;
 
         public void SetAnimation(int rawRes) => Animation = Resources.GetResourceEntryName(rawRes);
-
-        public void Loop(bool loop) => player.RepeatCount = loop ? -1 : 0;
-
-        public void SetImageAssetsFolder(string imageAssetsFolder)
-        {
-        }
 
         public void PlayAnimation()
         {
@@ -70,23 +55,9 @@ namespace Com.Airbnb.Lottie
             player.Start();
         }
 
-        public void ResumeAnimation() => PlayAnimation();
-
-        public void PauseAnimation() => player.Cancel();
-
-        public void CancelAnimation() => player.Cancel();
-
         public void AddAnimatorListener(Animator.IAnimatorListener listener) => player.AddListener(listener);
 
-        public void RemoveAnimatorListener(Animator.IAnimatorListener listener) => player.RemoveListener(listener);
-
-        public void RemoveAllAnimatorListeners() => player.RemoveAllListeners();
-
         public void AddValueCallback(Model.KeyPath keyPath, Java.Lang.Object property, Value.LottieValueCallback callback)
-        {
-        }
-
-        sealed class Player : ValueAnimator
         {
         }
     }
