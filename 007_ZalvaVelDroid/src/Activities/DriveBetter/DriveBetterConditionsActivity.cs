@@ -27,7 +27,7 @@ namespace ZalvaVel.Droid.Activities.DriveBetter
     {
         #region Public Declarations
 
-        private List<IndicatorDetails> indicatorItems = new List<IndicatorDetails>();
+        private List<IndicatorDetails> indicatorItems;
 
         private DrivingConditionViewModel drivingConditionsViewModel;
 
@@ -53,7 +53,7 @@ namespace ZalvaVel.Droid.Activities.DriveBetter
         #region OnCreate
 
         /// <summary>
-        /// The adapter is first built with an empty list and replaced in DrivingConditionsSuccess.
+        /// The adapter is first built with a null list and replaced in DrivingConditionsSuccess.
         /// </summary>
         protected override void OnCreate(Bundle savedInstanceState)
         {

@@ -45,7 +45,7 @@ namespace ZalvaVel.Droid.Activities.DriveBetter
 
         private DiscountRateViewModel discountRateViewModel;
 
-        private List<TrimesterItem> trimestersItems = new List<TrimesterItem>();
+        private List<TrimesterItem> trimestersItems;
 
         private LocationPlate selectedPlate;
 
@@ -101,7 +101,8 @@ namespace ZalvaVel.Droid.Activities.DriveBetter
             SetLabels();
             InitViewModels();
             discountRateViewModel.InitObserver();
-            // The first adapter shows no trimesters until DiscountRateSuccess supplies them.
+            // The first adapter receives a null list until DiscountRateSuccess supplies the
+            // trimesters.
             PrepareRecyclerView();
         }
         #endregion

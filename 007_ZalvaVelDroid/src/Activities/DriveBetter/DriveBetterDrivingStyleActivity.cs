@@ -28,7 +28,7 @@ namespace ZalvaVel.Droid.Activities.DriveBetter
     {
         #region Public Declarations
 
-        private List<IndicatorDetails> indicatorItems = new List<IndicatorDetails>();
+        private List<IndicatorDetails> indicatorItems;
 
         private DrivingStyleViewModel drivingStyleViewModel;
 
@@ -51,8 +51,8 @@ namespace ZalvaVel.Droid.Activities.DriveBetter
         #region OnCreate
 
         /// <summary>
-        /// PrepareRecyclerView runs here before any data has arrived, so the adapter starts with an
-        /// empty list. It is rebuilt once the response lands.
+        /// PrepareRecyclerView runs here before any data has arrived, so the adapter starts with a
+        /// null list. It is rebuilt once the response lands.
         /// </summary>
         protected override void OnCreate(Bundle savedInstanceState)
         {

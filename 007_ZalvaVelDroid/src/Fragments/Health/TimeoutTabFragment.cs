@@ -92,7 +92,7 @@ namespace ZalvaVel.Droid.Fragments.Health
             servicesSpinner.Visibility = ViewStates.Gone;
 
             // Empty until a service is selected and a headquarters response arrives.
-            timeoutAdapter = new Adapters.Health.TimeoutAdapter(Activity, new List<TimeoutHeadquarter>());
+            timeoutAdapter = new Adapters.Health.TimeoutAdapter(Activity, null);
             timeoutRecyclerView.SetLayoutManager(new LinearLayoutManager(Activity));
             timeoutRecyclerView.AddItemDecoration(new SimpleDividerItemDecoration48dp(Activity));
             timeoutRecyclerView.SetAdapter(timeoutAdapter);

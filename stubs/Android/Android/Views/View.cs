@@ -82,7 +82,23 @@ namespace Android.Views
 
         public virtual ViewStates Visibility {
             get => visibility;
-            set => visibility = value;
+            set {
+                visibility = value;
+                if (value == ViewStates.Visible)
+                    LayOutLists();
+            }
+        }
+
+        public bool IsShown => visibility == ViewStates.Visible && (Parent is View parent ? parent.IsShown : this is ViewGroup root && root.IsWindowRoot);
+
+        // Lays out the lists below a view that has just come into sight, as Android's next layout pass would.
+        internal void LayOutLists()
+        {
+            if (this is Android.Support.V7.Widget.RecyclerView list)
+                list.LayOutIfPending();
+            if (this is ViewGroup group)
+                for (int i = 0; i < group.ChildCount; i++)
+                    group.GetChildAt(i).LayOutLists();
         }
 
         public virtual bool Enabled {

@@ -68,6 +68,8 @@ namespace Android.Views
             else
                 children.Insert(index, child);
             OnViewAdded(child);
+            if (child.IsShown)
+                child.LayOutLists();
         }
 
         public virtual void RemoveView(View view)

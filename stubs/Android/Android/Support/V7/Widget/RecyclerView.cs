@@ -1,5 +1,6 @@
 // Stand-in for android.support.v7.widget.RecyclerView: a list whose rows are its adapter's view holders.
-// Once it has an adapter and a layout manager it asks the adapter for a holder per item (by view type),
+// Once it has an adapter and a layout manager and is shown (as Android lays out only a list in sight: one behind
+// a hidden view waits until that view shows) it asks the adapter for a holder per item (by view type),
 // binds it to its position and adds its item view, so every row stands in the view tree. The adapter's
 // Notify* calls make the rows again (NotifyItemChanged binds the one row again). Nothing scrolls; scroll
 // calls are kept and told to the scroll listeners.
@@ -29,7 +30,7 @@ namespace Android.Support.V7.Widget
         readonly List<ItemDecoration> decorations = new List<ItemDecoration>();
         readonly List<OnScrollListener> scrollListeners = new List<OnScrollListener>();
         readonly Observer observer;
-        bool building, dirty;
+        bool building, dirty, pending;
 
         public RecyclerView(Context context)
             : this(context, null)
@@ -110,6 +111,11 @@ namespace Android.Support.V7.Widget
         // The rows: a holder per item, made and bound in order.
         internal void Rebuild()
         {
+            if (!IsShown) {
+                pending = true;
+                return;
+            }
+            pending = false;
             if (building) {
                 dirty = true;
                 return;
@@ -139,6 +145,12 @@ namespace Android.Support.V7.Widget
             } finally {
                 building = false;
             }
+        }
+
+        internal void LayOutIfPending()
+        {
+            if (pending && IsShown)
+                Rebuild();
         }
 
         void Rebind(int start, int count, IList<Java.Lang.Object> payloads)
