@@ -60,26 +60,22 @@ namespace ZalvaVel.Tests.Health
         [Fact]
         public void Appointment_BookedVirtually_IsListedAsVirtual_AndCannotBeJoinedBeforeItsTime()
         {
-            Screen.Open(typeof(PendingAppointmentFamilyGroupActivity));
-            Screen.Click("Laura Gómez Restrepo");
-            Screen.Click("newAppointmentButton");
-            Screen.Click("Citas médicas");
-            Screen.Click("Agendar cita virtual");
-            Until(() => Shows("searchButton") && Text("professionalValueText") != "");
-            Screen.Click("searchButton");
-            Screen.Click("OK");
-            Until(() => Shows("recycler_calendar"));
-            Screen.Click("Sara Mejía");
-            Screen.Click("Confirmar");
-            Until(() => AppHost.CurrentActivity is AppointmentDefaultConfirmationActivity);
-            Screen.Click("btn_Possitive");
-            Until(() => Shows("appointmentList"));
-            Screen.Click("Sara Mejía");
-            Assert.IsType<DetailVirtualAppointmentActivity>(AppHost.CurrentActivity);
+            OpenAVirtualAppointmentBookedNow();
             Screen.Click("button_virtual_appointment_join");
 
             Assert.IsType<ToolbarDefaultActionConfirmationActivity>(AppHost.CurrentActivity);
             Assert.Equal("No puedes ingresar todavía", Text("txtView_Title"));
+        }
+
+        [Fact]
+        public void Appointment_BookedVirtually_LeadsBackFromItsDetailToThePendingList()
+        {
+            OpenAVirtualAppointmentBookedNow();
+            AppHost.Back();
+            Screen.Settle();
+
+            Assert.IsType<PendingAppointmentsActivity>(AppHost.CurrentActivity);
+            Assert.Contains("Sara Mejía", Screen.Shown);
         }
 
         [Fact]
@@ -253,6 +249,29 @@ namespace ZalvaVel.Tests.Health
             Screen.Click("Resultado de la prueba covid-19");
 
             Assert.IsType<ResultFamilyGroupListActivity>(AppHost.CurrentActivity);
+        }
+
+        /// <summary>
+        /// Books Laura a virtual appointment from her pending list and opens its detail from there.
+        /// </summary>
+        private static void OpenAVirtualAppointmentBookedNow()
+        {
+            Screen.Open(typeof(PendingAppointmentFamilyGroupActivity));
+            Screen.Click("Laura Gómez Restrepo");
+            Screen.Click("newAppointmentButton");
+            Screen.Click("Citas médicas");
+            Screen.Click("Agendar cita virtual");
+            Until(() => Shows("searchButton") && Text("professionalValueText") != "");
+            Screen.Click("searchButton");
+            Screen.Click("OK");
+            Until(() => Shows("recycler_calendar"));
+            Screen.Click("Sara Mejía");
+            Screen.Click("Confirmar");
+            Until(() => AppHost.CurrentActivity is AppointmentDefaultConfirmationActivity);
+            Screen.Click("btn_Possitive");
+            Until(() => Shows("appointmentList"));
+            Screen.Click("Sara Mejía");
+            Assert.IsType<DetailVirtualAppointmentActivity>(AppHost.CurrentActivity);
         }
 
         private static string Text(string id) => ((TextView)Shown(id)).Text;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.OS;
 using ZalvaVel.Core.Business.Models.Account;
 using ZalvaVel.Droid.CustomComponents.Models;
@@ -19,10 +20,6 @@ namespace ZalvaVel.Droid.Models.Parcelables
 		public readonly string BirthDate;
 		public readonly string Gender;
 		public readonly string Relation;
-		/// <summary>
-		/// Products is not filled by either constructor and is not parcelled, so it is always null
-		/// here.
-		/// </summary>
 		public readonly IList<string> Products;
 
 		[ExportField("CREATOR")]
@@ -47,10 +44,11 @@ namespace ZalvaVel.Droid.Models.Parcelables
 			DocumentNumber = source.DocumentNumber;
 			BirthDate = source.BirthDate;
 			Gender = source.Gender;
+			Products = source.Products;
 		}
 
 		/// <summary>
-		/// Reads the six strings in the same order WriteToParcel writes them.
+		/// Reads the six strings and the products in the same order WriteToParcel writes them.
 		/// </summary>
 		public HealthMemberParcel(Parcel source)
 		{
@@ -60,6 +58,7 @@ namespace ZalvaVel.Droid.Models.Parcelables
 			DocumentNumber = source.ReadString();
 			BirthDate = source.ReadString();
 			Gender = source.ReadString();
+			Products = source.CreateStringArrayList();
 		}
 
 		public HealthMember Unparcel()
@@ -71,7 +70,8 @@ namespace ZalvaVel.Droid.Models.Parcelables
 				DocumentType = DocumentType,
 				DocumentNumber = DocumentNumber,
 				BirthDate = BirthDate,
-				Gender = Gender
+				Gender = Gender,
+				Products = Products?.ToList()
 			};
 		}
 		public int DescribeContents()
@@ -90,6 +90,7 @@ namespace ZalvaVel.Droid.Models.Parcelables
 			dest.WriteString(DocumentNumber);
 			dest.WriteString(BirthDate);
 			dest.WriteString(Gender);
+			dest.WriteStringList(Products);
 		}
 	}
 }

@@ -40,6 +40,8 @@ namespace Android.OS
         public double ReadDouble() => Next<double>();
         public void WriteByte(sbyte val) => values.Add(val);
         public sbyte ReadByte() => Next<sbyte>();
+        public void WriteStringList(IList<string> val) => values.Add(val == null ? null : new List<string>(val));
+        public IList<string> CreateStringArrayList() => Next<IList<string>>();
         public void WriteParcelable(IParcelable p, [GeneratedEnum] ParcelableWriteFlags parcelableFlags) => values.Add(p);
         public Java.Lang.Object ReadParcelable(Java.Lang.ClassLoader loader) => Next<IParcelable>() as Java.Lang.Object;
     }
