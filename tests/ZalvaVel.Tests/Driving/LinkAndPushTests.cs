@@ -5,7 +5,9 @@ using Firebase.Messaging;
 using Xunit;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Resources;
+using ZalvaVel.Droid.Activities.Assistance;
 using ZalvaVel.Droid.Activities.DriveBetter;
+using ZalvaVel.Droid.Activities.Health;
 using ZalvaVel.Droid.Activities.Navigation;
 using ZalvaVel.Tests.Backend;
 
@@ -19,6 +21,9 @@ namespace ZalvaVel.Tests.Driving
     public class LinkAndPushTests
     {
         private const string InstallationPush = "{\"custom\":{\"view\":\"InstallationNotification\",\"parameters\":{\"id\":\"4401\"}}}";
+
+        private const string AssistanceOkPush = "{\"custom\":{\"view\":\"AssistanceOk\",\"parameters\":{\"id\":\"4401\"}}}";
+        private const string GTRSynchronizationPush = "{\"custom\":{\"view\":\"GTRSynchronization\",\"parameters\":{\"id\":\"4401\"}}}";
 
         private readonly Activity screen;
 
@@ -82,6 +87,26 @@ namespace ZalvaVel.Tests.Driving
 
             Assert.Contains(AppHost.Notifications.Values, x => x.Title == "Novedades" && x.Text == "Conoce tu nuevo tablero");
             Assert.Contains(new PushNotificationManager().PushNotifications().Data, x => x.Title == "Novedades" && x.Message == "Conoce tu nuevo tablero");
+        }
+
+        [Fact]
+        public void Push_AssistanceOk_NotifiesAndOpensTheRecentAssistanceServices()
+        {
+            Deliver(new RemoteMessage.Builder("app").AddData("u", AssistanceOkPush).AddData("title", "Tu asistencia fue confirmada"));
+            AppHost.TapNotification(AppHost.Notifications.Single(x => x.Value.Text == null).Key);
+            Screen.Settle();
+
+            Assert.IsType<MobilityAssistanceInformationActivity>(AppHost.CurrentActivity);
+        }
+
+        [Fact]
+        public void Push_GTRSynchronization_OpensTheRewardPlan()
+        {
+            Deliver(new RemoteMessage.Builder("app").AddData("u", GTRSynchronizationPush).AddData("title", "Sincroniza tu actividad"));
+            AppHost.TapNotification(AppHost.Notifications.Single(x => x.Value.Text == "Sincroniza tu actividad").Key);
+            Screen.Settle();
+
+            Assert.IsType<GTRActivity>(AppHost.CurrentActivity);
         }
 
         private static void Deliver(RemoteMessage.Builder message)

@@ -32,7 +32,7 @@ namespace ZalvaVel.Droid.Comands.FirebaseNotifications
 
         void CreateIntent()
         {
-            intent = new Intent(context, typeof(BaseGTRActivity));
+            intent = new Intent(context, typeof(GTRActivity));
             intent.PutExtra(NotificationStrings.PushMessage, message);
             intent.PutExtra(NotificationStrings.DefaultNotificationIcon, NotificationStrings.DefaultNotificationIcon);
         }
