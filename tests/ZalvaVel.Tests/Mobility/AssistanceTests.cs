@@ -96,6 +96,21 @@ namespace ZalvaVel.Tests.Mobility
         }
 
         [Fact]
+        public void TimelinePush_ForAnExpedientTheBackendDoesNotKnow_SaysSoOnTheTimeline()
+        {
+            Screen.Open(typeof(MobilityAssistanceInformationActivity));
+            var push = new Firebase.Messaging.RemoteMessage.Builder("app").AddData("title", "Tu servicio avanzó")
+                .AddData("u", "{\"custom\":{\"view\":\"AssistanceDetail\",\"parameters\":{\"id\":\"9999\"}}}");
+            Assert.True(Firebase.Messaging.FirebaseMessagingService.Deliver(push.Build()));
+            Screen.Settle();
+            AppHost.TapNotification(AppHost.Notifications.Single(x => x.Value.Text == "Tu servicio avanzó").Key);
+            Screen.Settle();
+
+            Assert.IsType<MobilityTimeLineAssistanceActivity>(AppHost.CurrentActivity);
+            Assert.Equal("El expediente no existe", AppHost.LastToast);
+        }
+
+        [Fact]
         public void HomeAssistance_WithAQuestionUnanswered_IsNotSent()
         {
             var extras = new Bundle();

@@ -373,9 +373,9 @@ namespace ZalvaVel.Droid.Activities.Assistance
         private void ExpedientByIdError(Exception exception)
         {
             Toast.MakeText(this, exception.Message, ToastLength.Short).Show();
-            // If the reload fails, tracking still runs with the case already held, so the timeline
-            // is not left empty.
-            FetchResourceLocation(expedient.AssistanceId);
+            // If the reload fails, the case held is only the id from the push, which the timeline
+            // cannot be drawn from, so tracking is not asked for and the screen stops here.
+            stateLayout.ShowContent();
         }
         #endregion ViewModels Methods
     }
