@@ -1,7 +1,7 @@
 namespace ZalvaVel.Core.Business.Enumerations
 {
 	/// <summary>
-	/// Account menu options; values run from 0 in declaration order.
+	/// Account menu options; values run from 0 in declaration order, aliases aside.
 	/// </summary>
 	public enum AccountOptionType
 	{
@@ -13,7 +13,7 @@ namespace ZalvaVel.Core.Business.Enumerations
 		Suggestions,
 		Logout,
 		/// <summary>
-		/// Default comes last, so inserting a member before it changes its value.
+		/// Inserting a member before Default changes its value.
 		/// </summary>
 		Default,
 		TermsAndConditions,

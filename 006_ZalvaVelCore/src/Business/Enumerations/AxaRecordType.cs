@@ -14,7 +14,7 @@ namespace ZalvaVel.Core.Business.Enumerations
         SOATFormModel,
         OnlineInspectionModel,
         /// <summary>
-        /// None is the last value, not 0, so a default-initialized field reads as LocationPlate.
+        /// None is not 0, so a default-initialized field reads as LocationPlate.
         /// </summary>
         None,
         /// <summary>

@@ -9,6 +9,7 @@ using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Dtos.AccountService;
 using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Exceptions;
+using ZalvaVel.Core.Business.Factories.Timeline;
 using ZalvaVel.Core.Business.Helpers;
 using ZalvaVel.Core.Business.Models.Common;
 using ZalvaVel.Core.Business.Models.Timeline;
