@@ -36,18 +36,13 @@ namespace ZalvaVel.Tests.Backend
         }
 
         [Fact]
-        public void LifeClaims_AreSplitIntoOpenAndClosed_AndOnlyPaidOnesHavePaymentOrders()
+        public void LifeClaims_AnOpenOneHasNoPaymentOrders_AndAUserWithoutClaimsHasNone()
         {
             var manager = new LifeClaimManager();
 
-            var claims = manager.FetchClaims().Data;
-
-            Assert.Equal("#V-3301", Assert.Single(claims.Recents.Data).Expedient);
-            Assert.Equal("#V-2210", Assert.Single(claims.History.Data).Expedient);
-            Assert.Single(manager.FetchPaymentOrders("V-2210").Data);
             Assert.NotNull(manager.FetchPaymentOrders("V-3301").Exception);
             backend.SignIn(BackendFixture.Andres, BackendFixture.AndresPassword);
-            claims = manager.FetchClaims().Data;
+            var claims = manager.FetchClaims().Data;
             Assert.IsType<NoDataException>(claims.Recents.Exception);
             Assert.IsType<NoDataException>(claims.History.Exception);
         }

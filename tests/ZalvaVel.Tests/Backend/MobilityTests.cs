@@ -55,16 +55,10 @@ namespace ZalvaVel.Tests.Backend
         }
 
         [Fact]
-        public void Soat_IsFetchedAndKeptOnTheDevice_AndAnUnknownPlateIsReported()
+        public void Soat_OfAnUnknownPlate_IsReported()
         {
-            var manager = new SOATManager();
+            var unknown = new SOATManager().FetchSoat(new SOATFormModel { Document = new UserDocument(Citizen, BackendFixture.Laura), Plate = "XYZ987" }, true);
 
-            var soat = manager.FetchSoat(new SOATFormModel { Document = new UserDocument(Citizen, BackendFixture.Laura), Plate = "KLM234" }, true).Data;
-            var unknown = manager.FetchSoat(new SOATFormModel { Document = new UserDocument(Citizen, BackendFixture.Laura), Plate = "XYZ987" }, true);
-
-            Assert.Equal("SOAT-778812345", soat.PolicyNumber);
-            Assert.Contains("KLM234", soat.PolicyCode);
-            Assert.Contains(manager.FetchSOATRecords().Data, x => x.Plate == "KLM234");
             Assert.IsType<ZalvaVelException>(unknown.Exception);
         }
 

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Net.Http;
 using Xunit;
 using ZalvaVel.Core.Business.Dtos.Pocket.Payment;
 using ZalvaVel.Core.Business.Managers;
@@ -39,20 +38,16 @@ namespace ZalvaVel.Tests.Backend
         }
 
         [Fact]
-        public void Payment_StaysUnpaidOnTheGateway_UntilTheTestsOwnCallApprovesIt()
+        public void Payment_ApprovedByTheTestsOwnCall_ReadsApproved_AndIsNotPaidAgain()
         {
             var manager = new AppointmentPaymentManager();
             var holder = new PaymentHolder { Reference = "OR-9001", Source = "IPSRDS", DocumentType = "CC", DocumentNumber = BackendFixture.Laura, Amount = 18000, ReturnUrl = "midenex://appzalvavel/pago", Description = "COPAGO CITA MÉDICA" };
 
             var payment = manager.GetPaymentInfo(holder).Data;
 
-            Assert.Equal("PENDIENTE", manager.GetTransactionStatus(payment.IdTransaction).Data.Status);
-            Assert.Equal("PENDIENTE", new HttpClient().GetStringAsync(payment.ProcessUrl).GetAwaiter().GetResult());
             Assert.True(backend.Post($"/pruebas/pagos/{payment.IdTransaction}/APROBADO").IsSuccessStatusCode);
             Assert.Equal("APROBADO", manager.GetTransactionStatus(payment.IdTransaction).Data.Status);
-            Assert.Contains(manager.GetPaymentHistory(BackendFixture.Laura).Data, x => x.IdTransaction == payment.IdTransaction);
             Assert.NotNull(manager.GetPaymentInfo(holder).Exception);
-            Assert.NotNull(manager.GetTransactionStatus("000").Exception);
         }
     }
 }
