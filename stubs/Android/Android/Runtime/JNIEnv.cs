@@ -1,8 +1,9 @@
 // Stand-in for Android.Runtime.JNIEnv: JNI calls over the stand-in Java heap (JniHandles). References,
-// strings, arrays, classes and fields work; method calls run no Java code and answer with default values
-// (for an object, a new instance of its class: see JniHandles.NewResult).
+// strings, arrays, classes and fields work; method calls run no Java code (but the void members of JavaCode)
+// and answer with default values (for an object, a new instance of its class: see JniHandles.NewResult).
 using System;
 using System.Reflection;
+using Java.Interop;
 
 namespace Android.Runtime
 {
@@ -113,7 +114,11 @@ namespace Android.Runtime
 
         public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod) { }
 
-        public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { }
+        public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms)
+        {
+            var instance = JniHandles.Get(jobject);
+            JavaCode.TryInvoke(new JniPeerMembers(instance?.ClassName, null), JniHandles.MemberKey(jmethod), instance?.GetPeer(), (JniArgumentValue*) parms, out _);
+        }
 
         public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod) => false;
 

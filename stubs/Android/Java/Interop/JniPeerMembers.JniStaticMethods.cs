@@ -1,6 +1,7 @@
 // Stand-in for Java.Interop.JniPeerMembers.JniStaticMethods: static calls run no Java code (but the members of
-// JavaCode) and answer with the default value of their return type (for an object, a new instance of its class:
-// see JniHandles.NewResult).
+// JavaCode, whose int or boolean answer comes as the handle-sized result) and answer with the default value of
+// their return type (for an object, a new instance of its class: see JniHandles.NewResult).
+using System;
 using Android.Runtime;
 
 namespace Java.Interop
@@ -18,9 +19,11 @@ namespace Java.Interop
 
             public unsafe void InvokeVoidMethod(string encodedMember, JniArgumentValue* parameters) => JavaCode.TryInvoke(members, encodedMember, null, parameters, out _);
 
-            public unsafe bool InvokeBooleanMethod(string encodedMember, JniArgumentValue* parameters) => default(bool);
+            public unsafe bool InvokeBooleanMethod(string encodedMember, JniArgumentValue* parameters)
+                => JavaCode.TryInvoke(members, encodedMember, null, parameters, out var result) && result != IntPtr.Zero;
 
-            public unsafe int InvokeInt32Method(string encodedMember, JniArgumentValue* parameters) => default(int);
+            public unsafe int InvokeInt32Method(string encodedMember, JniArgumentValue* parameters)
+                => JavaCode.TryInvoke(members, encodedMember, null, parameters, out var result) ? (int) (long) result : default(int);
 
             public unsafe long InvokeInt64Method(string encodedMember, JniArgumentValue* parameters) => default(long);
 
