@@ -30,18 +30,18 @@ namespace ZalvaVel.Core.DataAccess.Repositories.Remote
         private const string platesEndPoint = "record/{0}";
         private const string recordsByPlateEndPoint = "record/{0}/{1}/{2}/{3}";
         /// <summary>
-        /// Absolute URLs; string.Format only fills the unit or trip id, and urlHelper is not
-        /// applied.
+        /// Absolute URLs on the Scope base of the settings (ScopeURLBase); string.Format only fills
+        /// the unit or trip id, and urlHelper is not applied.
         /// </summary>
-        private const string locationScopeEndPoint = "https://us.mzoneweb.net/api/v2/units/{0}/lastknownposition.json";
-        private const string tripsScopeEndPoint = "https://us.mzoneweb.net/api/v2/units/{0}/trips.json";
-        private const string tripsInformationScopeEndPoint = "https://us.mzoneweb.net/api/v2/trips/{0}/positions.json";
+        private string locationScopeEndPoint => settings.GetString("ScopeURLBase") + "api/v2/units/{0}/lastknownposition.json";
+        private string tripsScopeEndPoint => settings.GetString("ScopeURLBase") + "api/v2/units/{0}/trips.json";
+        private string tripsInformationScopeEndPoint => settings.GetString("ScopeURLBase") + "api/v2/trips/{0}/positions.json";
 
         /// <summary>
-        /// Sonar endpoints are relative and are concatenated to this base, so the base must keep
-        /// its trailing slash.
+        /// Sonar endpoints are relative and are concatenated to this base (SonarURLBase of the
+        /// settings), so the base must keep its trailing slash.
         /// </summary>
-        private const string sonarBaseUrl = "https://www8.sonaravl.com:8011/";
+        private string sonarBaseUrl => settings.GetString("SonarURLBase");
         private const string sonarTokenEndPoint = "v1/token";
         private const string sonarLocationEndPoint = "api/v2/units/{0}/lastknownposition.json";
         private const string sonarTripsEndPoint = "api/v2/units/{0}/trips.json";

@@ -34,7 +34,7 @@ namespace ZalvaVel.Core.DataAccess.Repositories.Remote
         /// <summary>
         /// Placeholders are origin, destination and API key; the mode is fixed to driving.
         /// </summary>
-        private const string urlDirectionsBase = "https://maps.googleapis.com/maps/api/directions/json?origin={0}&destination={1}&mode=driving&key={2}";
+        private string urlDirectionsBase => settings.GetString("DirectionsEndPoint") + "origin={0}&destination={1}&mode=driving&key={2}";
         private string googlePlaceApiKey = "YOUR_GOOGLE_PLACES_API_KEY";
 
 
