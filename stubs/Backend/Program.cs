@@ -40,6 +40,7 @@ namespace Backend
             Pocket.Map(routes);
             References.Map(routes);
             Maps.Map(routes);
+            Fleet.Map(routes, store);
             if (testAdmin)
             {
                 Pocket.MapTestAdmin(routes);
