@@ -1,12 +1,17 @@
 using System;
+using System.Linq;
 using System.Net.Http;
 using System.Text;
 using Android.App;
+using Android.OS;
 using Android.Views;
 using Android.Widget;
+using Newtonsoft.Json;
 using Xunit;
 using ZalvaVel.Core.Business.Managers;
+using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid;
+using ZalvaVel.Droid.Activities;
 using ZalvaVel.Droid.Activities.DriveBetter;
 using ZalvaVel.Droid.Activities.ZenDrive;
 using ZalvaVel.Tests.Backend;
@@ -14,8 +19,8 @@ using ZalvaVel.Tests.Backend;
 namespace ZalvaVel.Tests.Driving
 {
     /// <summary>
-    /// The driving jobs on their screens: a plate's driving dashboard, and the month's trip dashboard behind the
-    /// driver's consent and the location permission.
+    /// The driving jobs on their screens: a plate's driving dashboard and its device's trips, and the month's trip
+    /// dashboard behind the driver's consent and the location permission.
     /// </summary>
     [Collection("Backend")]
     public class DrivingTests
@@ -55,6 +60,18 @@ namespace ZalvaVel.Tests.Driving
             Screen.Open(typeof(DriveBetterPlateListActivity));
             Screen.Pick("recyclerView", 0);
             Assert.IsType<DriveBetterDashboardActivity>(AppHost.CurrentActivity);
+        }
+
+        [Fact]
+        public void DriveBetter_PlateTrips_ListThisMonthsTripsOfItsDevice_WithTheirDistanceAndDuration()
+        {
+            // The plate as the plate list gets it, handed on as its dashboard hands it to the trips screen.
+            var extras = new Bundle();
+            extras.PutString(SharedKeys.SelectedPlate, JsonConvert.SerializeObject(new MobilityManager().FetchPlatesDriveBetter().Data.Single()));
+            Screen.Open(typeof(DriverInfoTripsActivity), extras);
+
+            Assert.Contains("\"6.4 km en 25 min\"", Screen.Shown);
+            Assert.Contains("\"3.9 km en 30 min\"", Screen.Shown);
         }
 
         [Fact]
