@@ -1,8 +1,9 @@
 // Stand-in for Android.Runtime.JNIEnv: JNI calls over the stand-in Java heap (JniHandles). References,
-// strings, arrays, classes and fields work; method calls run no Java code and answer with default values
-// (for an object, a new instance of its class: see JniHandles.NewResult).
+// strings, arrays, classes and fields work; method calls run no Java code (but the members of JavaCode) and
+// answer with default values (for an object, a new instance of its class: see JniHandles.NewResult).
 using System;
 using System.Reflection;
+using Java.Interop;
 
 namespace Android.Runtime
 {
@@ -58,8 +59,18 @@ namespace Android.Runtime
             return instance == null ? IntPtr.Zero : JniHandles.NewRef(JniHandles.Class(instance.ClassName));
         }
 
-        // The stand-in keeps no class hierarchy: any object (and null, as in JNI) passes.
-        public static bool IsInstanceOf(IntPtr obj, IntPtr clazz) => true;
+        // From the object's class: null (as in JNI) and an object of that class pass, and one whose managed peer
+        // or class's bound type is, derives from or implements the class's bound type.
+        public static bool IsInstanceOf(IntPtr obj, IntPtr clazz)
+        {
+            var instance = JniHandles.Get(obj);
+            var className = JniHandles.ClassNameOf(clazz);
+            if (instance == null || instance.ClassName == className || className == "java/lang/Object")
+                return true;
+            var bound = JniHandles.BoundType(className);
+            return bound != null && (bound.IsInstanceOfType(instance.GetPeer())
+                || JniHandles.BoundType(instance.ClassName) is Type type && bound.IsAssignableFrom(type));
+        }
 
         public static string GetClassNameFromInstance(IntPtr jobject)
         {
@@ -111,9 +122,9 @@ namespace Android.Runtime
             return JniHandles.NewRef(JniHandles.ReadStaticObject(JniHandles.ClassNameOf(jclass), JniHandles.MemberKey(jfieldID)));
         }
 
-        public static void CallVoidMethod(IntPtr jobject, IntPtr jmethod) { }
+        public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod) => CallVoidMethod(jobject, jmethod, null);
 
-        public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) { }
+        public static unsafe void CallVoidMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => JavaCode.TryInvoke(jobject, jmethod, parms, out _);
 
         public static bool CallBooleanMethod(IntPtr jobject, IntPtr jmethod) => false;
 
@@ -123,13 +134,16 @@ namespace Android.Runtime
 
         public static unsafe int CallIntMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => 0;
 
-        public static IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod) => JniHandles.NewResult(JniHandles.MemberKey(jmethod));
+        public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod) => CallObjectMethod(jobject, jmethod, null);
 
-        public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms) => JniHandles.NewResult(JniHandles.MemberKey(jmethod));
+        public static unsafe IntPtr CallObjectMethod(IntPtr jobject, IntPtr jmethod, JValue* parms)
+        {
+            return JavaCode.TryInvoke(jobject, jmethod, parms, out var result) ? result : JniHandles.NewResult(JniHandles.MemberKey(jmethod));
+        }
 
-        public static IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod) => JniHandles.NewResult(JniHandles.MemberKey(jmethod));
+        public static unsafe IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod) => CallObjectMethod(IntPtr.Zero, jmethod, null);
 
-        public static unsafe IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => JniHandles.NewResult(JniHandles.MemberKey(jmethod));
+        public static unsafe IntPtr CallStaticObjectMethod(IntPtr jclass, IntPtr jmethod, JValue* parms) => CallObjectMethod(IntPtr.Zero, jmethod, parms);
 
         // Arrays: a Java array holds strings and primitives as they are and objects as Java instances.
 

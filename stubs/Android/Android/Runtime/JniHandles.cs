@@ -3,6 +3,7 @@
 // and its managed peer. Nothing runs Java code: calls on an instance answer with default values.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using Java.Interop;
 
@@ -106,13 +107,25 @@ namespace Android.Runtime
             }
         }
 
+        // The class part of a member ID.
+        public static string MemberClass(IntPtr id)
+        {
+            var key = FullKey(id);
+            return key?.Substring(0, key.IndexOf('\n'));
+        }
+
         // The "name.signature" part of a member ID.
         public static string MemberKey(IntPtr id)
         {
+            var key = FullKey(id);
+            return key?.Substring(key.IndexOf('\n') + 1);
+        }
+
+        static string FullKey(IntPtr id)
+        {
             lock (gate) {
                 var i = id.ToInt64();
-                var key = i > 0 && i < memberKeys.Count ? memberKeys[(int) i] : null;
-                return key?.Substring(key.IndexOf('\n') + 1);
+                return i > 0 && i < memberKeys.Count ? memberKeys[(int) i] : null;
             }
         }
 
@@ -169,6 +182,30 @@ namespace Android.Runtime
             return Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic,
                 null, new object[] { handle, JniHandleOwnership.DoNotTransfer }, null);
         }
+
+        // The managed type bound to a Java class name: of the types of this assembly and those that reference it, the
+        // one (the interface rather than its Invoker) whose Java name it is; null for a class no binding names.
+        public static Type BoundType(string className)
+        {
+            var assemblies = AppDomain.CurrentDomain.GetAssemblies();
+            lock (gate) {
+                if (boundTypes == null || assemblies.Length != boundAssemblies) {
+                    boundTypes = new Dictionary<string, Type>();
+                    boundAssemblies = assemblies.Length;
+                    var self = typeof(JniHandles).Assembly;
+                    foreach (var assembly in assemblies.Where(a => a == self || a.GetReferencedAssemblies().Any(r => r.Name == self.GetName().Name)))
+                        foreach (var type in assembly.GetTypes().Where(t => typeof(IJavaObject).IsAssignableFrom(t))) {
+                            var name = JNIEnv.GetJniName(type);
+                            if (!boundTypes.TryGetValue(name, out var known) || type.IsAssignableFrom(known))
+                                boundTypes[name] = type;
+                        }
+                }
+                return boundTypes.TryGetValue(className, out var bound) ? bound : null;
+            }
+        }
+
+        static Dictionary<string, Type> boundTypes;
+        static int boundAssemblies;
 
         // What a call returning an object answers: a new instance of its declared class (so a factory or
         // getter gives an object to go on with); null for strings, arrays and java.util collections.

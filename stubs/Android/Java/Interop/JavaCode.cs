@@ -1,4 +1,4 @@
-// Stand-in for the Java code of the SDK classes whose Java side the stand-in carries out (see Com/Pager/Sdk):
+// Stand-in for the Java code of the SDK classes whose Java side the stand-in carries out (see Com/Pager/Sdk, Com/Solnetra):
 // a member registered here runs when a binding calls it, every other member answers defaults; calls from
 // that code back into the app's objects reach the managed method registered under the Java name.
 using System;
@@ -25,16 +25,27 @@ namespace Java.Interop
         // Runs the registered member, if any; an object result is a new local reference.
         internal static unsafe bool TryInvoke(JniPeerMembers members, string encodedMember, IJavaPeerable self, JniArgumentValue* parameters, out IntPtr result)
         {
+            return TryInvoke(members.JniPeerTypeName, encodedMember, JniPeerMembers.InstanceOf(self), (IntPtr*) parameters, out result);
+        }
+
+        // The same for a JNIEnv call: the method ID names the class and the member, jobject the instance (none when static).
+        internal static unsafe bool TryInvoke(IntPtr jobject, IntPtr jmethod, JValue* parameters, out IntPtr result)
+        {
+            return TryInvoke(JniHandles.MemberClass(jmethod), JniHandles.MemberKey(jmethod), JniHandles.Get(jobject), (IntPtr*) parameters, out result);
+        }
+
+        static unsafe bool TryInvoke(string className, string encodedMember, JavaInstance self, IntPtr* parameters, out IntPtr result)
+        {
             Body body;
             lock (bodies)
-                bodies.TryGetValue(members.JniPeerTypeName + "\n" + encodedMember, out body);
+                bodies.TryGetValue(className + "\n" + encodedMember, out body);
             result = IntPtr.Zero;
             if (body == null)
                 return false;
             var args = new IntPtr[ParameterCount(encodedMember)];
             for (int i = 0; i < args.Length; i++)
-                args[i] = *(IntPtr*) (parameters + i);
-            result = body(JniPeerMembers.InstanceOf(self), args);
+                args[i] = parameters[i];
+            result = body(self, args);
             return true;
         }
 
