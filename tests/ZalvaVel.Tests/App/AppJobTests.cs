@@ -7,6 +7,7 @@ using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Droid.Activities.Account;
 using ZalvaVel.Droid.Activities.Navigation;
 using ZalvaVel.Droid.Activities.Specialized;
+using ZalvaVel.Droid.DependencyInjection.Implementations;
 using ZalvaVel.Tests.Backend;
 
 namespace ZalvaVel.Tests.App
@@ -61,6 +62,17 @@ namespace ZalvaVel.Tests.App
             });
             Assert.Null(restore.Exception);
             BackendFixture.Device.RemoveStoredProfile();
+        }
+
+        [Fact]
+        public void Device_ThatTheAppRegisters_HasOneHardwareId_AndThePushTokenTheAppRegisteredFor()
+        {
+            _ = Screen.App;
+            var device = new PlatformService();
+
+            Assert.False(string.IsNullOrEmpty(device.Hwid));
+            Assert.Equal(device.Hwid, new PlatformService().Hwid);
+            Assert.False(string.IsNullOrEmpty(device.PushToken));
         }
 
         /// <summary>
