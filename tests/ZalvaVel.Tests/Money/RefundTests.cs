@@ -49,6 +49,7 @@ namespace ZalvaVel.Tests.Money
             var account = new BankAccountManager().FetchRegisteredAccounts().Data.Single(x => x.BankAccount == "0012345678");
             Assert.Contains(account.AssociatedProducts, x => x.ReferenceOne.Contains("778812"));
             var filed = Pending().Single(x => x.BillNumber == "F-7001");
+            Assert.Equal(85000d.ToString("C0"), filed.TemporalValue);
             OpenPendingRefunds();
             Screen.Click("toolbar_image_filter_refunds");
             Screen.Click("En estudio");

@@ -1,6 +1,4 @@
-// Stand-in for java.text.DecimalFormatSymbols: the separators numbers are written with (the current
-// culture's).
-using System.Globalization;
+// Stand-in for java.text.DecimalFormatSymbols: the separators numbers are written with (the device locale's).
 using Android.Runtime;
 
 namespace Java.Text
@@ -10,7 +8,7 @@ namespace Java.Text
     {
         public DecimalFormatSymbols()
         {
-            var nf = CultureInfo.CurrentCulture.NumberFormat;
+            var nf = Java.Util.Locale.Device.NumberFormat;
             GroupingSeparator = nf.NumberGroupSeparator.Length == 1 ? nf.NumberGroupSeparator[0] : ',';
             DecimalSeparator = nf.NumberDecimalSeparator.Length == 1 ? nf.NumberDecimalSeparator[0] : '.';
             MinusSign = '-';
