@@ -1,5 +1,5 @@
-// Stand-in for android.webkit.WebView: keeps the URL it is sent to and tells its client the page started
-// and finished (on the main loop); nothing is fetched or drawn.
+// Stand-in for android.webkit.WebView: keeps and prints the URL it is sent to (as outside intents are printed)
+// and tells its client the page started and finished (on the main loop); nothing is fetched or drawn.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -43,6 +43,7 @@ namespace Android.Webkit
         public virtual void LoadUrl(string url)
         {
             Url = url;
+            Android.App.AppHost.Print("[web] " + url);
             Android.App.AppHost.Post(() => {
                 client.OnPageStarted(this, url, null);
                 client.OnPageFinished(this, url);
