@@ -1,5 +1,6 @@
 // Stand-in for android.support.design.widget.BottomSheetBehavior: the state of a bottom sheet view
-// (expanded, collapsed, hidden...). Setting it tells the callback; a hidden sheet is gone.
+// (expanded, collapsed, hidden...). The sheet is laid out on the main loop's turn after From; a state set before
+// that is only kept, one set after tells the callback; a hidden sheet is gone.
 using System;
 using System.Runtime.CompilerServices;
 using Android.Runtime;
@@ -32,9 +33,19 @@ namespace Android.Support.Design.Widget
         // The behavior of a bottom sheet view (one is made for a view that has none).
         public static BottomSheetBehavior From(View view)
         {
-            var behavior = behaviors.GetValue(view, v => new BottomSheetBehavior());
-            behavior.view = view;
-            return behavior;
+            return behaviors.GetValue(view, v => {
+                var behavior = new BottomSheetBehavior();
+                Android.App.AppHost.Post(() => behavior.LayOut(v));
+                return behavior;
+            });
+        }
+
+        // As onLayoutChild: the behavior takes its sheet, placed as its state says.
+        void LayOut(View sheet)
+        {
+            view = sheet;
+            if (state == StateHidden)
+                view.Visibility = ViewStates.Gone;
         }
 
         public int State {
@@ -43,8 +54,9 @@ namespace Android.Support.Design.Widget
                 if (state == value)
                     return;
                 state = value;
-                if (view != null)
-                    view.Visibility = value == StateHidden ? ViewStates.Gone : ViewStates.Visible;
+                if (view == null)
+                    return;
+                view.Visibility = value == StateHidden ? ViewStates.Gone : ViewStates.Visible;
                 callback?.OnStateChanged(view, value);
                 StateChanged?.Invoke(value);
             }
