@@ -58,7 +58,8 @@ namespace Android.Graphics.Drawables
         }
 
         // A drawable for a resource id: a colour resource gives a ColorDrawable, a <shape> file a GradientDrawable,
-        // a <ripple> file a RippleDrawable (as Android inflates them), others a placeholder.
+        // a <ripple> file a RippleDrawable (as Android inflates them), a bitmap file a BitmapDrawable, others a
+        // placeholder.
         internal static Drawable FromResource(Context context, int id)
         {
             if (id == 0)
@@ -72,6 +73,8 @@ namespace Android.Graphics.Drawables
             if (type == "drawable" && ResourceTable.FilePath(id) is string ripple && ripple.EndsWith(".xml")
                 && ResourceTable.Document(id).Root?.Name.LocalName == "ripple")
                 return new RippleDrawable(null, null, null) { ResourceId = id };
+            if (type == "drawable" && ResourceTable.FilePath(id) is string image && !image.EndsWith(".xml"))
+                return new BitmapDrawable(BitmapFactory.DecodeFile(image)) { ResourceId = id };
             return new ResourceDrawable { ResourceId = id };
         }
 
