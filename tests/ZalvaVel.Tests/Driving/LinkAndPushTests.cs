@@ -1,12 +1,15 @@
 using System.Linq;
 using Android.App;
+using Android.Content;
 using Android.OS;
 using Firebase.Messaging;
 using Xunit;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Resources;
+using ZalvaVel.Droid.Comands.Receptors;
 using ZalvaVel.Droid.Activities.DriveBetter;
 using ZalvaVel.Droid.Activities.Navigation;
+using ZalvaVel.Droid.Activities.Specialized;
 using ZalvaVel.Tests.Backend;
 
 namespace ZalvaVel.Tests.Driving
@@ -18,6 +21,7 @@ namespace ZalvaVel.Tests.Driving
     [Collection("Backend")]
     public class LinkAndPushTests
     {
+        private const int ChatNotification = 101742;
         private const string InstallationPush = "{\"custom\":{\"view\":\"InstallationNotification\",\"parameters\":{\"id\":\"4401\"}}}";
 
         private readonly Activity screen;
@@ -82,6 +86,18 @@ namespace ZalvaVel.Tests.Driving
 
             Assert.Contains(AppHost.Notifications.Values, x => x.Title == "Novedades" && x.Text == "Conoce tu nuevo tablero");
             Assert.Contains(new PushNotificationManager().PushNotifications().Data, x => x.Title == "Novedades" && x.Message == "Conoce tu nuevo tablero");
+        }
+
+        [Fact]
+        public void Push_TelemedicineEncounterEnd_RemovesTheChatNotification()
+        {
+            var chat = new Intent(Screen.App, typeof(SplashActivity)).PutExtra(NotificationStrings.DefaultNotificationIcon, NotificationStrings.DefaultNotificationIcon);
+            new NotificationReceptor(Screen.App, chat).BuildNotification(ChatNotification);
+            Assert.Contains(ChatNotification, AppHost.Notifications.Keys);
+
+            Deliver(new RemoteMessage.Builder("app").AddData("json", "{\"type\":\"ENCOUNTER_END\"}"));
+
+            Assert.DoesNotContain(ChatNotification, AppHost.Notifications.Keys);
         }
 
         private static void Deliver(RemoteMessage.Builder message)

@@ -1,10 +1,13 @@
 // Stand-in for the Java side of the telemedicine SDK that part 004 binds (com.pager.sdk), as far as the app
 // drives it: setup succeeds; an auth code authenticates a session (an empty one fails), which stays the current
 // session; the member's encounter is open once shown (it lives on the service, not in a session); showing an
-// encounter or the history hands back the intent of the SDK's own screen, which is not part of the app.
+// encounter or the history hands back the intent of the SDK's own screen, which is not part of the app; a push
+// payload is read as JSON whose "type" names its kind (NEW_MESSAGE, ENCOUNTER_END).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Text.Json;
 using Android.App;
 using Android.Content;
 using Android.Runtime;
@@ -16,6 +19,8 @@ namespace Com.Pager.Sdk
     {
         const string Sdk = "com/pager/sdk/";
         const string Failed = "(Lcom/pager/sdk/PagerException;)V";
+
+        static readonly string[] NotificationTypes = { "NEW_MESSAGE", "ENCOUNTER_END" };
 
         static JavaInstance currentSession, openEncounter;
 
@@ -65,6 +70,16 @@ namespace Com.Pager.Sdk
             });
             JavaCode.Implement(Sdk + "EncounterContext", "intent.()Ljava/lang/String;", (self, args) =>
                 JNIEnv.NewString(self.Fields.GetValueOrDefault("intent") as string));
+
+            JavaCode.Implement(Sdk + "PagerMessage", "from.(Ljava/lang/String;)Lcom/pager/sdk/PagerNotification;", (self, args) => {
+                using (var payload = JsonDocument.Parse(JavaCode.String(args[0])))
+                    return With(JavaCode.New(Sdk + "PagerNotification"), "type",
+                        payload.RootElement.TryGetProperty("type", out var type) ? type.GetString() : null);
+            });
+            JavaCode.Implement(Sdk + "PagerNotification", "invokeType.()Lcom/pager/sdk/PagerNotification$Type;", (self, args) =>
+                NotificationTypes.Contains(self.Fields.GetValueOrDefault("type") as string)
+                    ? JavaCode.Ref(JniHandles.ReadStaticObject(Sdk + "PagerNotification$Type", self.Fields["type"] + ".Lcom/pager/sdk/PagerNotification$Type;"))
+                    : IntPtr.Zero);
         }
 
         static void Implement(string className, string encodedMember, Action<JavaInstance, IntPtr[]> body)
