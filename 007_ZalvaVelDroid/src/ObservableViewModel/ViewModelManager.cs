@@ -7,7 +7,7 @@ namespace ZalvaVel.Droid.ObservableViewModel
     /// <summary>
     /// The subscriptions of one screen to its view models: each AddViewModel hands the view model's
     /// results to the screen's actions until the view model is removed or the screen is destroyed.
-    /// Adding the same action to the same view model again replaces the earlier subscription.
+    /// Adding a view model again replaces its earlier subscription.
     /// </summary>
     public class ViewModelManager : IViewModelManager
     {
@@ -20,14 +20,14 @@ namespace ZalvaVel.Droid.ObservableViewModel
 
         public void AddViewModel<T>(BaseViewModel<T> baseViewModel, Action<T> onSuccess, Action<Exception> onError, Action onComplete)
         {
-            foreach (var old in entries.Where(e => e.ViewModel == baseViewModel && Equals(e.OnNext, onSuccess)).ToList())
+            foreach (var old in entries.Where(e => e.ViewModel == baseViewModel).ToList())
             {
                 old.Subscription.Dispose();
                 entries.Remove(old);
             }
 
             var observer = new ActionObserver<T>(onSuccess, onError, onComplete);
-            entries.Add(new Entry(baseViewModel, onSuccess, observer, baseViewModel.Subscribe(observer)));
+            entries.Add(new Entry(baseViewModel, observer, baseViewModel.Subscribe(observer)));
         }
 
         public void RemoveViewModel<T>(BaseViewModel<T> observable)
@@ -64,16 +64,14 @@ namespace ZalvaVel.Droid.ObservableViewModel
 
         private sealed class Entry
         {
-            public Entry(object viewModel, Delegate onNext, IStatusObserver observer, IDisposable subscription)
+            public Entry(object viewModel, IStatusObserver observer, IDisposable subscription)
             {
                 ViewModel = viewModel;
-                OnNext = onNext;
                 Observer = observer;
                 Subscription = subscription;
             }
 
             public object ViewModel { get; }
-            public Delegate OnNext { get; }
             public IStatusObserver Observer { get; }
             public IDisposable Subscription { get; }
         }

@@ -148,6 +148,19 @@ namespace ZalvaVel.Tests.Health
         }
 
         [Fact]
+        public void VirtualCare_History_OpensTheSdksHistoryScreenOnce()
+        {
+            Screen.Open(typeof(VirtualMedicalCareActivity));
+            Until(() => Shows("recyclerView"));
+            var started = AppHost.ExternalIntents.Count;
+            Screen.Click("Historial");
+            Until(() => AppHost.ExternalIntents.Count > started);
+            Screen.Settle();
+
+            Assert.Equal("com.pager.sdk.presentation.history.EncounterHistoryActivity", Assert.Single(AppHost.ExternalIntents.Skip(started)).Component.ClassName);
+        }
+
+        [Fact]
         public void VirtualCare_HealthProcedure_OpensTheChatForAnEpsMember_AndIsRefusedToOthers()
         {
             Screen.Open(typeof(VirtualMedicalCareActivity));
