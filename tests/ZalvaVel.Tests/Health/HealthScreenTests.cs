@@ -35,7 +35,7 @@ namespace ZalvaVel.Tests.Health
         }
 
         [Fact]
-        public void Appointment_BookedInPerson_IsPending_AndAsksForTheCopayment()
+        public void Appointment_BookedInPerson_IsPending_AndAsksForTheCopayment_WhichCanWaitFromTheMainMenu()
         {
             Screen.Open(typeof(PendingAppointmentFamilyGroupActivity));
             Assert.Equal(2, Rows("recyclerView"));
@@ -55,6 +55,8 @@ namespace ZalvaVel.Tests.Health
             Assert.StartsWith("Para confirmar tu cita debes pagar", Text("txtView_Subtitle"));
             Assert.Contains(new HealthManager().FetchPendingAppointments(Laura).Data.Appointments,
                 x => x.Service.Name == service && DateTime.Parse(x.StartHour).ToString("t") == time);
+            Screen.Click("Ahora no");
+            Assert.IsType<MainMenuActivity>(AppHost.CurrentActivity);
         }
 
         [Fact]

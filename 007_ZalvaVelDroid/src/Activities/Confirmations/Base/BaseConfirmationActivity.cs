@@ -15,8 +15,9 @@ namespace ZalvaVel.Droid.Activities.Confirmations.Base
     /// <summary>
     /// A result screen: the ConfirmationStatusParcel under ConfirmationBundle gives its image, title,
     /// message and buttons. The positive button runs ExecuteNextAction; the negative one
-    /// NegativeButtonAction, which by default opens the status's OnNegativeButton screen, if any, and
-    /// closes. Back closes the screen unless the status disables it.
+    /// NegativeButtonAction, which by default opens the status's OnNegativeButton screen and closes,
+    /// or, with none set, leaves as the screen's Back does. Back closes the screen unless the status
+    /// disables it.
     /// </summary>
     public abstract class BaseConfirmationActivity : BaseActivity, View.IOnClickListener
     {
@@ -73,11 +74,13 @@ namespace ZalvaVel.Droid.Activities.Confirmations.Base
 
         protected virtual void NegativeButtonAction()
         {
-            if (!string.IsNullOrEmpty(confirmationStatus.OnNegativeButton))
+            if (string.IsNullOrEmpty(confirmationStatus.OnNegativeButton))
             {
-                IntentHelper.Navigate(ActionType.Activity, Type.GetType(confirmationStatus.OnNegativeButton), extras, flags);
+                OnBackPressed();
+                return;
             }
 
+            IntentHelper.Navigate(ActionType.Activity, Type.GetType(confirmationStatus.OnNegativeButton), extras, flags);
             Finish();
         }
 
