@@ -47,7 +47,7 @@ namespace ZalvaVel.Tests.Mobility
         }
 
         [Fact]
-        public void ElectedDriver_AtADateAfterTheCitysNotice_ToADestination_IsCreated()
+        public void ElectedDriver_AtADateAfterTheCitysNotice_ToADestination_IsCreated_AndItsTimelineGivesThePickupHour()
         {
             Open(typeof(DriverAssistanceMapActivity), 1);
             Answer("¿Tienes la licencia de tránsito del vehículo?");
@@ -67,8 +67,12 @@ namespace ZalvaVel.Tests.Mobility
             Assert.Contains("Tu conductor ha sido programado.", Screen.Shown);
             var manager = new MobilityManager();
             var created = manager.FetchRecentServices().Data.First(x => x.ServiceName == "Conductor elegido");
-            Assert.Equal(day.ToString("dd/MM/yyyy"), created.DateAppointment);
+            Assert.StartsWith(day.ToString("yyyy-MM-dd") + " ", created.DateAppointment);
             Assert.Equal(6.2502, created.DestinationLatitude);
+            Screen.Open(typeof(MobilityAssistanceInformationActivity));
+            Screen.Click("Conductor elegido");
+            Assert.Equal(AssistanceStrings.PickUpTime, Screen.View<TextView>("MobilityOtherInformationTextView").Text);
+            Assert.Matches(@"^\d{1,2}:\d{2}", Screen.View<TextView>("MobilityServiceHourTextView").Text);
             Assert.True(manager.CancelAssistanceService(created.AssistanceId, "1").Data);
         }
 
