@@ -67,8 +67,7 @@ namespace ZalvaVel.Tests.Mobility
 
             Assert.Contains("Se ha creado el servicio", Screen.Shown);
             var manager = new MobilityManager();
-            // The plate is listed once from the policy and once as saved on the device: the same service twice.
-            var created = Assert.Single(manager.FetchRecentServices().Data.Where(x => x.DateRequest.StartsWith(System.DateTime.Today.ToString("yyyy-MM-dd"))).GroupBy(x => x.AssistanceId)).First();
+            var created = Assert.Single(manager.FetchRecentServices().Data.Where(x => x.DateRequest.StartsWith(System.DateTime.Today.ToString("yyyy-MM-dd"))));
             Assert.Equal("KLM234", created.Plate);
             Assert.True(manager.CancelAssistanceService(created.AssistanceId, "1").Data);
         }

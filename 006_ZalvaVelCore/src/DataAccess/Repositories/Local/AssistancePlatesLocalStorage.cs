@@ -30,9 +30,13 @@ namespace ZalvaVel.Core.DataAccess.Repositories.Local
 			}
 		}
 
+		/// <summary>
+		/// A plate already stored is not stored again (the stored plate has no key).
+		/// </summary>
 		public void Save(VehicleItem plate)
 		{
-			databaseConsumer.Save(mapper.Map<VehicleItem, VehicleItemRealm>(plate));
+			if (!databaseConsumer.GetItems<VehicleItemRealm>(x => x.Plate == plate.Plate).Any())
+				databaseConsumer.Save(mapper.Map<VehicleItem, VehicleItemRealm>(plate));
 		}
 
 		/// <summary>
