@@ -110,6 +110,12 @@ namespace ZalvaVel.Core.Resources {
             }
         }
         
+        public static string AssistanceServiceCreatedTitle {
+            get {
+                return ResourceManager.GetString("AssistanceServiceCreatedTitle", resourceCulture);
+            }
+        }
+        
         public static string CancelationError {
             get {
                 return ResourceManager.GetString("CancelationError", resourceCulture);

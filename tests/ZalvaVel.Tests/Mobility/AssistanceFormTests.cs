@@ -28,7 +28,7 @@ namespace ZalvaVel.Tests.Mobility
         }
 
         [Fact]
-        public void Crash_WithTheCarAbleToMove_IsCreatedWithNoDestination_AndTheResultGivesItsExpedient()
+        public void Crash_WithTheCarAbleToMove_IsCreatedWithNoDestination_AndTheResultGivesItsTitleAndExpedient()
         {
             Open(typeof(CrashAssistanceFormActivity), 0);
             Answer("¿Hay personas heridas?");
@@ -40,6 +40,7 @@ namespace ZalvaVel.Tests.Mobility
             Screen.Click("Confirmar");
 
             Assert.IsType<DefaultActionConfirmationActivity>(AppHost.CurrentActivity);
+            Assert.Contains("\"Se ha creado el servicio de daños al vehículo\"", Screen.Shown);
             var manager = new MobilityManager();
             var created = manager.FetchRecentServices().Data.First(x => x.ServiceName == "Accidente de tránsito");
             Assert.Contains(created.AssistanceId, Screen.Shown);

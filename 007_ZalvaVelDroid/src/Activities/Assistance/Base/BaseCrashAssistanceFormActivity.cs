@@ -32,7 +32,7 @@ namespace ZalvaVel.Droid.Activities.Assistance.Base
             var confirmationStatus = new ConfirmationStatus
             {
                 ImageResource = Resource.Drawable.mobility_assistance_created,
-                Title = new Core.Business.Helpers.MessageHelper().GetAssistanceConfirmationTitle(serviceModel.AssistanceType),
+                Title = string.Format(AssistanceStrings.AssistanceServiceCreatedTitle, serviceModel.AssistanceType.Title.ToLower()),
                 Message = $"{AssistanceStrings.ExpedientAbbreviation}: {string.Join(", ", response.Services)}",
                 PosstiveButtonTitle = AssistanceStrings.RecentServices,
                 NegativeButtonTitle = CommonStrings.NotNow,
