@@ -248,6 +248,7 @@ namespace ZalvaVel.Tests.Health
             Screen.Click("btnAcceptTerms");
             Assert.True(preferences.IsGTRTerms());
             Assert.True(Shows("googleFitInstall"));
+            Assert.False(Shows("googleFitInstallGreen") || Shows("addAccountGreen") || Shows("googleFitOpenGreen") || Shows("googleFitPermissionsGreen"));
 
             preferences.SaveAccessToFitnessActivity(true);
             preferences.SaveGTRAccount("laura.gomez@example.com");
