@@ -11,6 +11,7 @@ using ZalvaVel.Droid.Activities;
 using ZalvaVel.Droid.Activities.Assistance;
 using ZalvaVel.Droid.Activities.Assistance.ServiceDetail;
 using ZalvaVel.Droid.Activities.Confirmations;
+using ZalvaVel.Droid.Activities.Navigation;
 using ZalvaVel.Tests.Backend;
 
 namespace ZalvaVel.Tests.Mobility
@@ -92,6 +93,16 @@ namespace ZalvaVel.Tests.Mobility
             Assert.Equal("Abierto", Screen.View<TextView>("detailStatus").Text);
             Assert.Equal("Marta Díaz", Screen.View<TextView>("detailTechnician").Text);
             Assert.Equal("Placa: KLM234", Screen.View<TextView>("detailPlate").Text);
+        }
+
+        [Fact]
+        public void HomeAssistance_PhoneAttention_DialsANumber()
+        {
+            Screen.Open(typeof(HomeMenuActivity));
+            Screen.Click("Atención telefónica");
+            Screen.Click("Aceptar");
+
+            Assert.Matches(@"^tel:\d+$", AppHost.ExternalIntents.Last().DataString);
         }
 
         [Fact]
