@@ -1,3 +1,4 @@
+using System.Linq;
 using Android.App;
 using Android.Views;
 using Android.Widget;
@@ -19,12 +20,15 @@ namespace ZalvaVel.Tests.App
     public class AppJobTests
     {
         [Fact]
-        public void Login_WithASeedUser_SyncsAndOpensTheMainMenuWithTheUsersProfile()
+        public void Login_WithASeedUser_FromTheScreenThatLinksTheRegistration_SyncsAndOpensTheMainMenuWithTheUsersProfile()
         {
             Launch(registered: false);
             Screen.WaitFor(typeof(IntroActivity));
             Screen.Click("button_skip_tutorial");
             Screen.Click("createAccountLoginButton");
+            var register = (Android.Text.SpannableString)((TextView)AppHost.FindView("registerMessageTextView")).TextFormatted;
+            var link = register.GetSpans(0, register.Length(), null).Single();
+            Assert.Equal("Regístrate", register.ToString()[register.GetSpanStart(link)..register.GetSpanEnd(link)]);
             Screen.Type("documentNumberEditText", BackendFixture.Laura);
             Screen.Type("passwordEditText", BackendFixture.LauraPassword);
             Screen.Click("loginButton");

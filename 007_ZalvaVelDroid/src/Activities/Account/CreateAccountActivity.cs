@@ -47,7 +47,7 @@ namespace ZalvaVel.Droid.Activities.Account
             termsTextView.Text = RegisterDeviceStrings.RegisterDeviceTermsInit + RegisterDeviceStrings.RegisterDeviceTerms
                 + RegisterDeviceStrings.RegisterDeviceAndThe + RegisterDeviceStrings.RegisterDevicePrivacy;
             loginButton.Text = AccountStrings.Login;
-            registerTextView.Text = AccountStrings.RegisterDoNotAccount + " " + AccountStrings.RegisterAccount;
+            registerTextView.Text = AccountStrings.RegisterAccount;
             loginButton.Click += (sender, e) => IntentHelper.Navigate(ActionType.Activity, typeof(RequestLoginActivity));
             registerTextView.Click += (sender, e) =>
             {
