@@ -35,7 +35,7 @@ namespace ZalvaVel.Tests.Health
         }
 
         [Fact]
-        public void Appointment_BookedInPerson_IsPending_AndAsksForTheCopayment()
+        public void Appointment_BookedInPerson_IsPending_AndAsksForTheCopayment_WhichCanWaitFromTheMainMenu()
         {
             Screen.Open(typeof(PendingAppointmentFamilyGroupActivity));
             Assert.Equal(2, Rows("recyclerView"));
@@ -55,6 +55,8 @@ namespace ZalvaVel.Tests.Health
             Assert.StartsWith("Para confirmar tu cita debes pagar", Text("txtView_Subtitle"));
             Assert.Contains(new HealthManager().FetchPendingAppointments(Laura).Data.Appointments,
                 x => x.Service.Name == service && DateTime.Parse(x.StartHour).ToString("t") == time);
+            Screen.Click("Ahora no");
+            Assert.IsType<MainMenuActivity>(AppHost.CurrentActivity);
         }
 
         [Fact]
@@ -144,6 +146,19 @@ namespace ZalvaVel.Tests.Health
         }
 
         [Fact]
+        public void VirtualCare_History_OpensTheSdksHistoryScreenOnce()
+        {
+            Screen.Open(typeof(VirtualMedicalCareActivity));
+            Until(() => Shows("recyclerView"));
+            var started = AppHost.ExternalIntents.Count;
+            Screen.Click("Historial");
+            Until(() => AppHost.ExternalIntents.Count > started);
+            Screen.Settle();
+
+            Assert.Equal("com.pager.sdk.presentation.history.EncounterHistoryActivity", Assert.Single(AppHost.ExternalIntents.Skip(started)).Component.ClassName);
+        }
+
+        [Fact]
         public void VirtualCare_HealthProcedure_OpensTheChatForAnEpsMember_AndIsRefusedToOthers()
         {
             Screen.Open(typeof(VirtualMedicalCareActivity));
@@ -229,6 +244,7 @@ namespace ZalvaVel.Tests.Health
             Screen.Click("btnAcceptTerms");
             Assert.True(preferences.IsGTRTerms());
             Assert.True(Shows("googleFitInstall"));
+            Assert.False(Shows("googleFitInstallGreen") || Shows("addAccountGreen") || Shows("googleFitOpenGreen") || Shows("googleFitPermissionsGreen"));
 
             preferences.SaveAccessToFitnessActivity(true);
             preferences.SaveGTRAccount("laura.gomez@example.com");
@@ -268,6 +284,7 @@ namespace ZalvaVel.Tests.Health
             Screen.Click("Sara Mejía");
             Screen.Click("Confirmar");
             Until(() => AppHost.CurrentActivity is AppointmentDefaultConfirmationActivity);
+            Assert.Equal("¡Cita virtual agendada!", Text("txtView_Title"));
             Screen.Click("btn_Possitive");
             Until(() => Shows("appointmentList"));
             Screen.Click("Sara Mejía");

@@ -28,7 +28,7 @@ namespace ZalvaVel.Tests.Mobility
         }
 
         [Fact]
-        public void Crash_WithTheCarAbleToMove_IsCreatedWithNoDestination_AndTheResultGivesItsExpedient()
+        public void Crash_WithTheCarAbleToMove_IsCreatedWithNoDestination_AndTheResultGivesItsTitleAndExpedient()
         {
             Open(typeof(CrashAssistanceFormActivity), 0);
             Answer("¿Hay personas heridas?");
@@ -40,6 +40,7 @@ namespace ZalvaVel.Tests.Mobility
             Screen.Click("Confirmar");
 
             Assert.IsType<DefaultActionConfirmationActivity>(AppHost.CurrentActivity);
+            Assert.Contains("\"Se ha creado el servicio de daños al vehículo\"", Screen.Shown);
             var manager = new MobilityManager();
             var created = manager.FetchRecentServices().Data.First(x => x.ServiceName == "Accidente de tránsito");
             Assert.Contains(created.AssistanceId, Screen.Shown);
@@ -47,7 +48,7 @@ namespace ZalvaVel.Tests.Mobility
         }
 
         [Fact]
-        public void ElectedDriver_AtADateAfterTheCitysNotice_ToADestination_IsCreated()
+        public void ElectedDriver_AtADateAfterTheCitysNotice_ToADestination_IsCreated_AndItsTimelineGivesThePickupHour()
         {
             Open(typeof(DriverAssistanceMapActivity), 1);
             Answer("¿Tienes la licencia de tránsito del vehículo?");
@@ -67,8 +68,12 @@ namespace ZalvaVel.Tests.Mobility
             Assert.Contains("Tu conductor ha sido programado.", Screen.Shown);
             var manager = new MobilityManager();
             var created = manager.FetchRecentServices().Data.First(x => x.ServiceName == "Conductor elegido");
-            Assert.Equal(day.ToString("dd/MM/yyyy"), created.DateAppointment);
+            Assert.StartsWith(day.ToString("yyyy-MM-dd") + " ", created.DateAppointment);
             Assert.Equal(6.2502, created.DestinationLatitude);
+            Screen.Open(typeof(MobilityAssistanceInformationActivity));
+            Screen.Click("Conductor elegido");
+            Assert.Equal(AssistanceStrings.PickUpTime, Screen.View<TextView>("MobilityOtherInformationTextView").Text);
+            Assert.Matches(@"^\d{1,2}:\d{2}", Screen.View<TextView>("MobilityServiceHourTextView").Text);
             Assert.True(manager.CancelAssistanceService(created.AssistanceId, "1").Data);
         }
 

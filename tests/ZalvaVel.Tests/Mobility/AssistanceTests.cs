@@ -11,6 +11,7 @@ using ZalvaVel.Droid.Activities;
 using ZalvaVel.Droid.Activities.Assistance;
 using ZalvaVel.Droid.Activities.Assistance.ServiceDetail;
 using ZalvaVel.Droid.Activities.Confirmations;
+using ZalvaVel.Droid.Activities.Navigation;
 using ZalvaVel.Tests.Backend;
 
 namespace ZalvaVel.Tests.Mobility
@@ -67,8 +68,7 @@ namespace ZalvaVel.Tests.Mobility
 
             Assert.Contains("Se ha creado el servicio", Screen.Shown);
             var manager = new MobilityManager();
-            // The plate is listed once from the policy and once as saved on the device: the same service twice.
-            var created = Assert.Single(manager.FetchRecentServices().Data.Where(x => x.DateRequest == System.DateTime.Today.ToString("dd/MM/yyyy")).GroupBy(x => x.AssistanceId)).First();
+            var created = Assert.Single(manager.FetchRecentServices().Data.Where(x => x.DateRequest.StartsWith(System.DateTime.Today.ToString("yyyy-MM-dd"))));
             Assert.Equal("KLM234", created.Plate);
             Assert.True(manager.CancelAssistanceService(created.AssistanceId, "1").Data);
         }
@@ -108,6 +108,16 @@ namespace ZalvaVel.Tests.Mobility
 
             Assert.IsType<MobilityTimeLineAssistanceActivity>(AppHost.CurrentActivity);
             Assert.Equal("El expediente no existe", AppHost.LastToast);
+        }
+
+        [Fact]
+        public void HomeAssistance_PhoneAttention_DialsANumber()
+        {
+            Screen.Open(typeof(HomeMenuActivity));
+            Screen.Click("Atención telefónica");
+            Screen.Click("Aceptar");
+
+            Assert.Matches(@"^tel:\d+$", AppHost.ExternalIntents.Last().DataString);
         }
 
         [Fact]
