@@ -1,10 +1,12 @@
 // The host seam of the Android stand-in: what the Android system does for an app, for a console host to
 // drive. AppHost.Start makes the [Application] class and calls OnCreate; Launch starts the MainLauncher
 // activity. StartActivity, Finish, SetResult, services and broadcasts come here; each change is posted to
-// the main loop, which the host drains (RunPending, RunUntilIdle). The host acts for the user through
-// Back, Up, SelectMenuItem, OpenUri, TapNotification and the views themselves (PerformClick, Text...),
-// and shows the screen with Dump. Settings: DataDir (env ANDROID_DATA_DIR), ResourceDir (env
-// ANDROID_RES_DIR), PackageName and VersionName (from AndroidManifest.xml beside the app), GrantPermissions.
+// the main loop, which the host drains (RunPending, RunUntilIdle). An intent no activity of the app takes
+// brings an outside app to the front (OutsideApp) until it answers (AnswerExternal) or Back closes it. The
+// host acts for the user through Back, Up, SelectMenuItem, OpenUri, TapNotification, Broadcast, TypeInto and
+// the views themselves (PerformClick...), and shows the screen with Dump. Settings: DataDir (env
+// ANDROID_DATA_DIR), ResourceDir (env ANDROID_RES_DIR), PackageName and VersionName (from AndroidManifest.xml
+// beside the app), GrantPermissions.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -78,8 +80,25 @@ namespace Android.App
         // The activity on top that is not finishing, or null when none is left (the app has ended).
         public static Activity CurrentActivity => stack.LastOrDefault(a => !a.IsFinishing);
 
-        // Dialogs, snackbars and popups shown above the activity, lowest first.
-        public static IReadOnlyList<View> Windows => windows.ToArray();
+        // Dialogs, snackbars and popups shown above the top activity, lowest first (those of an activity
+        // behind it come back with it).
+        public static IReadOnlyList<View> Windows => windows.Where(w => OwnerOf(w) is var owner && (owner == null || owner == CurrentActivity)).ToArray();
+
+        static Activity OwnerOf(View window) => window is DialogWindow dialog ? dialog.Owner : Dialog.FindActivity(window.Context);
+
+        // The window roots the user's touch reaches, top first: the windows above the top activity down to the
+        // first dialog (a dialog takes the touches, not what lies under it), then the activity's when no dialog is shown.
+        public static IReadOnlyList<View> Reachable {
+            get {
+                var shown = Windows.Reverse().ToList();
+                var dialog = shown.FindIndex(w => w is DialogWindow);
+                if (dialog >= 0)
+                    return shown.Take(dialog + 1).ToArray();
+                if (CurrentActivity != null)
+                    shown.Add(CurrentActivity.Window.DecorView);
+                return shown;
+            }
+        }
 
         public static Type LauncherActivity => AppTypes.FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t)
             && t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true);
@@ -87,17 +106,20 @@ namespace Android.App
         // Intents that no activity of the app handles (a browser, the dialer, a share sheet...), oldest first.
         public static IReadOnlyList<Intent> ExternalIntents => externalIntents.ToArray();
 
-        // The activity that started the last outside intent for a result, and its request code.
+        // The intent of the outside app in front of the app (a browser, the camera...), null when the app is in front.
+        public static Intent OutsideApp { get; private set; }
+
+        // The activity that started the outside app for a result, and its request code.
         static (Activity Caller, int RequestCode) externalRequest;
 
-        // The outside app (a camera...) answers the last intent started for a result: the result goes to the
-        // activity that asked, as the app coming back does.
+        // The outside app in front answers and closes: the app's top activity starts again, the result goes to the
+        // activity that asked for one, and the top activity resumes (as the app coming back does).
         public static void AnswerExternal(Result resultCode, Intent data = null)
         {
             var (caller, requestCode) = externalRequest;
             externalRequest = default;
-            if (caller != null && stack.Contains(caller))
-                Post(() => caller.DeliverResult(requestCode, resultCode, data));
+            OutsideApp = null;
+            Post(() => ComeBack(CurrentActivity, caller, requestCode, resultCode, data));
         }
 
         public static IDictionary<int, Notification> Notifications { get; } = new SortedDictionary<int, Notification>();
@@ -230,11 +252,17 @@ namespace Android.App
             var type = ResolveActivity(intent);
             if (type == null) {
                 externalIntents.Add(intent);
-                if (requestCode >= 0)
-                    externalRequest = (caller, requestCode);
+                externalRequest = requestCode >= 0 ? (caller, requestCode) : default;
+                OutsideApp = intent;
                 Print("[intent] " + intent);
+                var left = CurrentActivity;
+                Pause(left);
+                if (left?.State == LifecycleState.Paused)
+                    left.Perform(LifecycleState.Stopped);
                 return;
             }
+            OutsideApp = null;
+            externalRequest = default;
             var attr = type.GetCustomAttribute<ActivityAttribute>();
             var mode = attr?.LaunchMode ?? LaunchMode.Multiple;
             var flags = intent.Flags;
@@ -348,13 +376,17 @@ namespace Android.App
                 if (w is DialogWindow d && d.Owner == activity)
                     windows.Remove(w);
             activity.Perform(LifecycleState.Destroyed);
-            // The activity below starts again, gets the result it asked for, then resumes (as on Android).
-            var next = wasTop && resumeNext ? CurrentActivity : null;
+            ComeBack(wasTop && resumeNext ? CurrentActivity : null, activity.ResultTo, activity.RequestCode, activity.ResultCode, activity.ResultData);
+        }
+
+        // The activity below starts again, the result goes to the activity that asked for it, then the one below
+        // resumes (as on Android).
+        static void ComeBack(Activity next, Activity resultTo, int requestCode, Result resultCode, Intent data)
+        {
             if (next != null && (next.State == LifecycleState.Stopped || next.State == LifecycleState.Created))
                 next.Perform(LifecycleState.Started);
-            var resultTo = activity.ResultTo;
-            if (resultTo != null && activity.RequestCode >= 0 && stack.Contains(resultTo))
-                resultTo.DeliverResult(activity.RequestCode, activity.ResultCode, activity.ResultData);
+            if (resultTo != null && requestCode >= 0 && stack.Contains(resultTo))
+                resultTo.DeliverResult(requestCode, resultCode, data);
             Resume(next);
         }
 
@@ -366,10 +398,15 @@ namespace Android.App
 
         // What the user does
 
-        // The back key: cancels the top dialog if it can be cancelled, else goes to the top activity.
+        // The back key: closes the outside app in front (cancelled), else cancels the top dialog if it can be
+        // cancelled, else goes to the top activity.
         public static void Back()
         {
-            var dialog = windows.LastOrDefault() as DialogWindow;
+            if (OutsideApp != null) {
+                AnswerExternal(Result.Canceled);
+                return;
+            }
+            var dialog = Windows.LastOrDefault() as DialogWindow;
             if (dialog != null) {
                 dialog.Back();
                 return;
@@ -401,6 +438,25 @@ namespace Android.App
             return activity.SelectOptionsItem(item);
         }
 
+        // Picks the shown item of the options menu with this id name or title; false when there is none.
+        public static bool SelectMenuItem(string idNameOrTitle)
+        {
+            var item = MenuItems.FirstOrDefault(i => i.IsEnabled && (Content.Res.ResourceTable.NameOf(i.ItemId) == idNameOrTitle
+                || string.Equals(i.TitleFormatted?.ToString(), idNameOrTitle, StringComparison.OrdinalIgnoreCase)));
+            if (item != null)
+                SelectMenuItem(item.ItemId);
+            return item != null;
+        }
+
+        static IEnumerable<IMenuItem> MenuItems {
+            get {
+                var menu = OptionsMenu;
+                for (int i = 0; i < (menu?.Size() ?? 0); i++)
+                    if (menu.GetItem(i).IsVisible)
+                        yield return menu.GetItem(i);
+            }
+        }
+
         public static bool Up() => SelectMenuItem(Android.Resource.Id.Home);
 
         // Opens a link as another app would (ACTION_VIEW, new task): the app's deep link activity takes it.
@@ -422,7 +478,8 @@ namespace Android.App
             return true;
         }
 
-        // The view with this id (its name in the app's Resource.Id, else in Android.Resource.Id) in the top window, else in the activity.
+        // The view with this id (its name in the app's Resource.Id, else in Android.Resource.Id) in the top window,
+        // else in those under it and the activity: one that is shown first, else any.
         public static View FindView(string idName)
         {
             var id = Content.Res.ResourceTable.IdOf("id", idName);
@@ -430,10 +487,31 @@ namespace Android.App
                 id = Content.Res.ResourceTable.IdOf("android:id", idName);
             if (id == 0)
                 return null;
-            for (int i = windows.Count - 1; i >= 0; i--)
-                if (windows[i].FindViewById(id) is View inWindow)
-                    return inWindow;
-            return CurrentActivity?.FindViewById(id);
+            var roots = Windows.Reverse().Append(CurrentActivity?.Window.DecorView).Where(r => r != null).ToList();
+            return roots.Select(r => FindShown(r, id)).FirstOrDefault(v => v != null)
+                ?? roots.Select(r => r.FindViewById(id)).FirstOrDefault(v => v != null);
+        }
+
+        static View FindShown(View view, int id)
+        {
+            if (view.Visibility != ViewStates.Visible)
+                return null;
+            if (view.Id == id)
+                return view;
+            if (view is ViewGroup group)
+                for (int i = 0; i < group.ChildCount; i++)
+                    if (FindShown(group.GetChildAt(i), id) is View found)
+                        return found;
+            return null;
+        }
+
+        // The keyboard: the field's text is cleared, then each key goes in at the cursor, so the text watchers
+        // see each key as on a device.
+        public static void TypeInto(TextView field, string text)
+        {
+            field.Text = "";
+            foreach (var key in text)
+                field.Enter(key.ToString());
         }
 
         // Windows above the activity
@@ -507,6 +585,9 @@ namespace Android.App
                 throw new Java.Lang.IllegalArgumentException("Receiver not registered: " + receiver);
         }
 
+        // The system sends a broadcast (BOOT_COMPLETED...).
+        public static void Broadcast(Intent intent) => SendBroadcast(Application, intent);
+
         internal static void SendBroadcast(Context from, Intent intent)
         {
             intent = new Intent(intent);
@@ -528,17 +609,23 @@ namespace Android.App
             });
         }
 
-        // The screen as text: the top activity's title and visible views, then the windows above it.
+        // The screen as text: the top activity's title, options menu and visible views, then the windows above it;
+        // the outside app's intent while it is in front.
 
         public static string Dump()
         {
             var sb = new StringBuilder();
             var activity = CurrentActivity;
+            if (OutsideApp != null)
+                return "== outside app: " + OutsideApp + System.Environment.NewLine;
             if (activity == null)
                 return "(no activity)";
             sb.AppendLine("== " + activity.GetType().Name + (ScreenTitle(activity) is string t ? ": " + t : ""));
+            foreach (var item in MenuItems)
+                sb.AppendLine("  MenuItem#" + (Content.Res.ResourceTable.NameOf(item.ItemId) ?? item.ItemId.ToString()) + " \"" + item.TitleFormatted + "\""
+                    + (item.IsEnabled ? "" : " (disabled)"));
             Dump(activity.Window.DecorView, sb, 1);
-            foreach (var w in windows) {
+            foreach (var w in Windows) {
                 sb.AppendLine("-- " + (w is DialogWindow ? "dialog" : "window"));
                 Dump(w, sb, 1);
             }
@@ -572,6 +659,10 @@ namespace Android.App
             }
             if (view is ICheckable checkable)
                 parts.Add(checkable.Checked ? "[x]" : "[ ]");
+            if (view is DatePicker date)
+                parts.Add(new DateTime(date.Year, date.Month + 1, date.DayOfMonth).ToString("yyyy-MM-dd"));
+            if (view is TimePicker time)
+                parts.Add(time.Hour.ToString("00") + ":" + time.Minute.ToString("00"));
             if (view is ImageView image && image.Drawable != null)
                 parts.Add("img=" + image.Drawable);
             if (!view.Enabled)

@@ -1,5 +1,5 @@
-// Stand-in for android.app.DatePickerDialog: a dialog holding a DatePicker; its OK button reports the
-// picked date (DateSet).
+// Stand-in for android.app.DatePickerDialog: a dialog holding a DatePicker (id datePicker, as Android's);
+// its OK button reports the picked date (DateSet).
 using System;
 using Android.Content;
 using Android.Runtime;
@@ -21,7 +21,7 @@ namespace Android.App
             : base(context, themeResId)
         {
             this.callBack = callBack;
-            DatePicker = new DatePicker(context);
+            DatePicker = new DatePicker(context) { Id = Content.Res.ResourceTable.DatePickerId };
             DatePicker.UpdateDate(year, monthOfYear, dayOfMonth);
             P.View = DatePicker;
             P.SetButton(DialogButtonType.Positive, context.GetString(Android.Resource.String.Ok), (s, e) =>

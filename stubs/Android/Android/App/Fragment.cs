@@ -5,6 +5,7 @@ using Android.Content;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
+using Java.Interop;
 
 namespace Android.App
 {
@@ -35,7 +36,17 @@ namespace Android.App
         {
         }
 
-        public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
+        // The view that the fragment's Java class makes, where the stand-in carries out its Java side (see
+        // Java.Interop.JavaCode); none for the others.
+        public virtual unsafe View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+            var args = stackalloc JniArgumentValue[3];
+            args[0] = new JniArgumentValue(inflater?.Handle ?? IntPtr.Zero);
+            args[1] = new JniArgumentValue(container?.Handle ?? IntPtr.Zero);
+            args[2] = new JniArgumentValue(savedInstanceState?.Handle ?? IntPtr.Zero);
+            return JavaCode.TryInvoke(JniPeerMembers, "onCreateView.(Landroid/view/LayoutInflater;Landroid/view/ViewGroup;Landroid/os/Bundle;)Landroid/view/View;", this, args, out var view)
+                ? GetObject<View>(view, JniHandleOwnership.TransferLocalRef) : null;
+        }
 
         public virtual void OnViewCreated(View view, Bundle savedInstanceState)
         {

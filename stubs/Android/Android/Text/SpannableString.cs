@@ -31,8 +31,16 @@ namespace Android.Text
 
         public ICharSequence SubSequenceFormatted(int start, int end) => new SpannableString(text.Substring(start, end - start));
 
+        // A range outside the text throws, as on Android.
         public void SetSpan(Object what, int start, int end, [GeneratedEnum] SpanTypes flags)
         {
+            var range = "setSpan (" + start + " ... " + end + ") ";
+            if (end < start)
+                throw new System.IndexOutOfRangeException(range + "has end before start");
+            if (start < 0)
+                throw new System.IndexOutOfRangeException(range + "starts before 0");
+            if (end > text.Length)
+                throw new System.IndexOutOfRangeException(range + "ends beyond length " + text.Length);
             RemoveSpan(what);
             Spans.Add((what, start, end, flags));
         }

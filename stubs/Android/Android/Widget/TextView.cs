@@ -1,5 +1,6 @@
 // Stand-in for android.widget.TextView: holds its text (plain or with spans), hint, colour, size, filters
-// and listeners. Setting the text runs the input filters and tells the text watchers.
+// and listeners. Setting the text, or a key typed at the cursor, runs the input filters and tells the text
+// watchers.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -83,19 +84,41 @@ namespace Android.Widget
 
         public void SetText(ICharSequence value)
         {
-            value ??= new Java.Lang.String("");
+            value = Filter(value ?? new Java.Lang.String(""), new SpannableString(""), 0, 0);
+            Change(0, text.Length(), value, value);
+        }
+
+        // A key typed: it takes the place of the selection (the cursor), through the input filters, and the
+        // text watchers see that one change (none when the filters refuse it).
+        internal void Enter(string key)
+        {
+            int start = Math.Min(SelectionStart, SelectionEnd), end = Math.Max(SelectionStart, SelectionEnd);
+            var typed = Filter(new Java.Lang.String(key), new SpannableString(text), start, end);
+            if (typed.Length() == 0 && start == end)
+                return;
+            Change(start, end - start, typed, new SpannableStringBuilder(text).Replace(start, end, typed));
+        }
+
+        ICharSequence Filter(ICharSequence value, ISpanned dest, int start, int end)
+        {
             foreach (var f in filters) {
-                var filtered = f.FilterFormatted(value, 0, value.Length(), new SpannableString(""), 0, 0);
+                var filtered = f.FilterFormatted(value, 0, value.Length(), dest, start, end);
                 if (filtered != null)
                     value = filtered;
             }
+            return value;
+        }
+
+        // The text becomes value, where count characters from start gave way to inserted.
+        void Change(int start, int count, ICharSequence inserted, ICharSequence value)
+        {
             var old = text;
             foreach (var w in watchers.ToArray())
-                w.BeforeTextChanged(old, 0, old.Length(), value.Length());
+                w.BeforeTextChanged(old, start, count, inserted.Length());
             text = value;
-            SelectionStart = SelectionEnd = value.Length();
+            SelectionStart = SelectionEnd = start + inserted.Length();
             foreach (var w in watchers.ToArray())
-                w.OnTextChanged(value, 0, old.Length(), value.Length());
+                w.OnTextChanged(value, start, count, inserted.Length());
             if (watchers.Count > 0) {
                 var editable = new SpannableStringBuilder(value);
                 foreach (var w in watchers.ToArray())

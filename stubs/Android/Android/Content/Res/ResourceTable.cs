@@ -25,6 +25,11 @@ namespace Android.Content.Res
             ["Font"] = "font",
         };
 
+        // Ids of the platform's own views that android.R does not publish (com.android.internal.R.id): the
+        // pickers of its date and time dialogs.
+        internal const int DatePickerId = 0x01020400;
+        internal const int TimePickerId = 0x01020401;
+
         static Dictionary<int, (string Type, string Name)> byId;
         static Dictionary<string, int> byName;
         static Dictionary<string, XElement> values;
@@ -41,6 +46,10 @@ namespace Android.Content.Res
                 var ids = new Dictionary<int, (string, string)>();
                 var names = new Dictionary<string, int>();
                 Load(typeof(Android.Resource), "android:", ids, names);
+                foreach (var (name, id) in new[] { ("datePicker", DatePickerId), ("timePicker", TimePickerId) }) {
+                    names["android:id/" + name] = id;
+                    ids[id] = ("android:id", name);
+                }
                 if (designer != null)
                     Load(designer, "", ids, names);
                 byName = names;

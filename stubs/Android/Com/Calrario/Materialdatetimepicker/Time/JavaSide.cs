@@ -1,0 +1,49 @@
+// Stand-in for the Java side of the time picker dialog that part 002 binds
+// (com.calrario.materialdatetimepicker.time.TimePickerDialog), as far as the app drives it: newInstance keeps
+// the listener and the time to start from; the dialog's view holds a time picker (id timePicker) at that time,
+// OK, which tells the listener the time picked (onTimeSet) and dismisses the dialog, and Cancel.
+using System;
+using System.Runtime.CompilerServices;
+using Android.App;
+using Android.Content.Res;
+using Android.Runtime;
+using Android.Widget;
+using Java.Interop;
+
+namespace Com.Calrario.Materialdatetimepicker.Time
+{
+    internal static class JavaSide
+    {
+        const string Dialog = "com/calrario/materialdatetimepicker/time/TimePickerDialog";
+        const string Listener = "L" + Dialog + "$OnTimeSetListener;";
+
+        [ModuleInitializer]
+        internal static void Register()
+        {
+            JavaCode.Implement(Dialog, "newInstance.(" + Listener + "IIZ)L" + Dialog + ";", (self, args) => {
+                var dialog = JavaCode.New(Dialog);
+                dialog.Fields["listener"] = JniHandles.Get(args[0]);
+                dialog.Fields["hour"] = args[1].ToInt32();
+                dialog.Fields["minute"] = args[2].ToInt32();
+                return JavaCode.Ref(dialog);
+            });
+            JavaCode.Implement(Dialog, "onCreateView.(Landroid/view/LayoutInflater;Landroid/view/ViewGroup;Landroid/os/Bundle;)Landroid/view/View;", (self, args) => {
+                var fragment = (DialogFragment) self.GetPeer();
+                var context = fragment.Activity;
+                var picker = new TimePicker(context) { Id = ResourceTable.TimePickerId, Hour = (int) self.Fields["hour"], Minute = (int) self.Fields["minute"] };
+                var ok = new Button(context) { Id = Android.Resource.Id.Button1, Text = context.GetString(Android.Resource.String.Ok) };
+                ok.Click += (sender, e) => {
+                    JavaCode.CallBack(JavaCode.Ref((JavaInstance) self.Fields["listener"]), "onTimeSet", "(L" + Dialog + ";III)V", self, picker.Hour, picker.Minute, 0);
+                    fragment.Dismiss();
+                };
+                var cancel = new Button(context) { Id = Android.Resource.Id.Button2, Text = context.GetString(Android.Resource.String.Cancel) };
+                cancel.Click += (sender, e) => fragment.Dismiss();
+                var root = new LinearLayout(context) { Orientation = Android.Widget.Orientation.Vertical };
+                root.AddView(picker);
+                root.AddView(ok);
+                root.AddView(cancel);
+                return JniHandles.NewRef(JniHandles.Get(root.Handle));
+            });
+        }
+    }
+}
