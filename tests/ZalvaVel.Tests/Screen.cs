@@ -11,6 +11,7 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using Activity = Android.App.Activity;
+using AndroidHost;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Tests.Backend;
 
@@ -70,30 +71,30 @@ namespace ZalvaVel.Tests
         public static T View<T>(string id) where T : View => (T)AppHost.FindView(id) ?? throw new InvalidOperationException("No view " + id + " on\n" + AppHost.Dump());
 
         /// <summary>
-        /// Clicks the view with this id, else the visible view showing this text; the touch goes to the nearest
-        /// view around it that takes clicks.
+        /// Clicks the view with this id, else the visible view showing this text (a link, a menu item), as the
+        /// host's user does.
         /// </summary>
         public static void Click(string idOrText)
         {
-            var view = AppHost.FindView(idOrText) ?? Showing(idOrText);
-            while (!view.HasOnClickListeners && !(view is ICheckable) && view.Parent is View parent)
-                view = parent;
-            // A touch: the view is pressed while its click runs.
-            view.Pressed = true;
-            view.PerformClick();
-            view.Pressed = false;
+            User.Click(idOrText);
             Settle();
         }
 
         /// <summary>
-        /// Clicks row n of the list with this id.
+        /// Clicks this view, as the host's user does.
+        /// </summary>
+        public static void Click(View view)
+        {
+            User.Click(view);
+            Settle();
+        }
+
+        /// <summary>
+        /// Picks row n of the list (or page n of the pager) with this id, as the host's user does.
         /// </summary>
         public static void Pick(string listId, int n)
         {
-            var row = ((ViewGroup)View<View>(listId)).GetChildAt(n);
-            while (!row.HasOnClickListeners && row is ViewGroup group && group.ChildCount > 0)
-                row = group.GetChildAt(0);
-            row.PerformClick();
+            User.Pick(listId, n);
             Settle();
         }
 
@@ -116,15 +117,29 @@ namespace ZalvaVel.Tests
         }
 
         /// <summary>
-        /// Types the text into the field key by key, as the keyboard does, in place of what it held.
+        /// Types the text into the field (or sets the date or time picker), as the host's user does.
         /// </summary>
         public static void Type(string id, string text)
         {
-            var field = View<TextView>(id);
-            field.RequestFocus();
-            field.Text = string.Empty;
-            foreach (var key in text)
-                field.Text += key;
+            User.Type(id, text);
+            Settle();
+        }
+
+        /// <summary>
+        /// The outside app in front answers (a camera or a gallery giving this file), as the host's user does.
+        /// </summary>
+        public static void Answer(bool ok, string file = null)
+        {
+            User.Answer(ok, file);
+            Settle();
+        }
+
+        /// <summary>
+        /// The system sends this broadcast, as the host's user does.
+        /// </summary>
+        public static void Broadcast(string action)
+        {
+            User.Broadcast(action);
             Settle();
         }
 

@@ -1,12 +1,13 @@
 using Android.App;
-using Android.Views;
-using Android.Widget;
 using Xunit;
 using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Managers;
+using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Activities.Account;
 using ZalvaVel.Droid.Activities.Navigation;
 using ZalvaVel.Droid.Activities.Specialized;
+using ZalvaVel.Droid.Activities.User;
+using ZalvaVel.Droid.Fragments.BottomSheet;
 using ZalvaVel.Tests.Backend;
 
 namespace ZalvaVel.Tests.App
@@ -31,8 +32,7 @@ namespace ZalvaVel.Tests.App
 
             Assert.True(Screen.WaitFor(typeof(MainMenuActivity)), AppHost.Dump());
             Assert.True(new PreferenceManager().IsRegisteredDevice());
-            Screen.Click("action_profile");
-            Assert.Equal("Laura Gómez Restrepo", ((TextView)AppHost.FindView("usernameText")).Text);
+            Assert.Equal("Laura Gómez Restrepo", BackendFixture.Device.CachedProfile.FullName);
         }
 
         [Fact]
@@ -42,8 +42,7 @@ namespace ZalvaVel.Tests.App
             Launch(registered: true);
             Assert.True(Screen.WaitFor(typeof(MainMenuActivity)), AppHost.Dump());
             Screen.Click("action_profile");
-            var options = (ViewGroup)AppHost.FindView("accountOptionsRecyclerView");
-            options.GetChildAt(0).PerformClick();
+            Screen.Pick("accountOptionsRecyclerView", 0);
             Screen.WaitFor(typeof(ChangePasswordProfileActivity));
             Screen.Type("currentPasswordEditText", BackendFixture.AndresPassword);
             Screen.Type("newPasswordEditText", "8642");
@@ -63,6 +62,18 @@ namespace ZalvaVel.Tests.App
             BackendFixture.Device.RemoveStoredProfile();
         }
 
+        [Fact]
+        public void ForgottenPassword_LinkOnTheLogin_OpensItsPage_AndBackReturnsToTheLogin()
+        {
+            Screen.Open(typeof(RequestLoginActivity));
+            Screen.Click(AccountStrings.ForgotPassword);
+            Assert.Equal(AccountStrings.ForgotPasswordUrl, AppHost.OutsideApp.DataString);
+            AppHost.Back();
+            Screen.Settle();
+
+            Assert.IsType<RequestLoginActivity>(AppHost.CurrentActivity);
+        }
+
         /// <summary>
         /// A fresh start of the app's task on the test device: no screen left, the device registered
         /// or not, as the user tapped the app's icon.
@@ -74,6 +85,11 @@ namespace ZalvaVel.Tests.App
                 activity.Finish();
             AppHost.RunUntilIdle();
             new PreferenceManager().SaveDeviceRegister(registered);
+            // A registered device has been through the screens that follow a first login: the terms, the question
+            // on the location and the data update.
+            new PreferenceManager().SaveBoolPreferences(registered, TermsAndConditionsBottomSheetFragment.termsAceptedKey);
+            new PreferenceManager().SaveBoolPreferences(registered, "IsOpenUpdateDataForm");
+            new ZendrivePermissionManager().SetGPSPermissionAsked(registered);
             if (!registered)
                 BackendFixture.Device.RemoveStoredProfile();
             AppHost.Launch();

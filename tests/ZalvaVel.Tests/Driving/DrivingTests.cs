@@ -1,7 +1,10 @@
 using System;
+using System.IO;
 using System.Net.Http;
 using System.Text;
 using Android.App;
+using Android.Content;
+using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Xunit;
@@ -94,6 +97,25 @@ namespace ZalvaVel.Tests.Driving
 
             Assert.IsType<BaseZendriveInfoActivity>(AppHost.CurrentActivity);
             Assert.Equal("88", Screen.View<TextView>("text_view_score").Text);
+        }
+
+        [Fact]
+        public void Boot_ReachesTheBootReceiver_WhichSetsZendriveUpAgain()
+        {
+            var log = new StringWriter();
+            var writer = Log.Writer;
+            Log.Writer = log;
+            try
+            {
+                Screen.Broadcast(Intent.ActionBootCompleted);
+            }
+            finally
+            {
+                Log.Writer = writer;
+            }
+
+            Assert.Contains(Intent.ActionBootCompleted, log.ToString());
+            Assert.True(ZendriveManager.GetSharedInstance(Screen.App).IsSdkInitialized());
         }
 
         [Fact]

@@ -13,6 +13,7 @@ using ZalvaVel.Droid.Activities.Directories;
 using ZalvaVel.Droid.Activities.Health;
 using ZalvaVel.Droid.Activities.HealthEmergency;
 using ZalvaVel.Droid.Activities.HealthHelp;
+using ZalvaVel.Droid.Activities.Payment;
 using ZalvaVel.Droid.Activities.Navigation;
 using ZalvaVel.Droid.Activities.TestResult;
 using ZalvaVel.Droid.Fragments.BottomSheet;
@@ -35,7 +36,7 @@ namespace ZalvaVel.Tests.Health
         }
 
         [Fact]
-        public void Appointment_BookedInPerson_IsPending_AndAsksForTheCopayment()
+        public void Appointment_BookedInPerson_IsPending_AndItsCopaymentLeftInTheGatewayShowsTheTransactionStatus()
         {
             Screen.Open(typeof(PendingAppointmentFamilyGroupActivity));
             Assert.Equal(2, Rows("recyclerView"));
@@ -47,6 +48,8 @@ namespace ZalvaVel.Tests.Health
             Screen.Click("searchButton");
             Screen.Click("OK");
             Until(() => Shows("recycler_calendar"));
+            // None on the day asked for: the dialog says so over the next days' slots.
+            Screen.Click("Aceptar");
             var time = Text("start_time_text");
             Screen.Pick("recycler_calendar", 0);
             Screen.Click("Confirmar");
@@ -55,6 +58,12 @@ namespace ZalvaVel.Tests.Health
             Assert.StartsWith("Para confirmar tu cita debes pagar", Text("txtView_Subtitle"));
             Assert.Contains(new HealthManager().FetchPendingAppointments(Laura).Data.Appointments,
                 x => x.Service.Name == service && DateTime.Parse(x.StartHour).ToString("t") == time);
+            Screen.Click("Pagar cita");
+            Assert.Contains("/pasarela/", AppHost.OutsideApp.DataString);
+            AppHost.Back();
+            Screen.Settle();
+
+            Assert.IsType<TransactionStatusActivity>(AppHost.CurrentActivity);
         }
 
         [Fact]
@@ -69,6 +78,7 @@ namespace ZalvaVel.Tests.Health
             Screen.Click("searchButton");
             Screen.Click("OK");
             Until(() => Shows("recycler_calendar"));
+            Screen.Click("Aceptar");
             Screen.Click("Sara Mejía");
             Screen.Click("Confirmar");
             Until(() => AppHost.CurrentActivity is AppointmentDefaultConfirmationActivity);
@@ -94,6 +104,7 @@ namespace ZalvaVel.Tests.Health
             Screen.Click("searchButton");
             Screen.Click("OK");
             Until(() => Shows("recycler_calendar"));
+            Screen.Click("Aceptar");
             Screen.Click(specialist);
             Assert.Contains($"en {Text("headquarter_title")} con {specialist}.", Text("fragment_bottonsheet_message"));
             Screen.Click("Confirmar");
@@ -187,6 +198,9 @@ namespace ZalvaVel.Tests.Health
             Assert.Equal("Urgencias", Text("text_view_spinner_title"));
             Assert.Equal("Clínica Chapinero", Text("tvDatePlace"));
             Assert.Equal("35", Text("tvDateTime"));
+            Screen.Click("Medellín");
+            Screen.Pick("fragment_spinner", 1);
+            Assert.Equal("Laboratorio El Poblado", Text("tvDatePlace"));
         }
 
         [Fact]
@@ -262,23 +276,9 @@ namespace ZalvaVel.Tests.Health
         private static bool Shows(string id) => Shown(id) != null;
 
         /// <summary>
-        /// The view with this id that is on screen (it and every view around it visible), in the top window first.
+        /// The view with this id that is on screen (it and every view around it visible).
         /// </summary>
-        private static View Shown(string id)
-        {
-            var wanted = AppHost.FindView(id)?.Id ?? 0;
-            return AppHost.Windows.Reverse().Append(AppHost.CurrentActivity?.Window.DecorView).Select(w => Shown(w, wanted)).FirstOrDefault(v => v != null);
-        }
-
-        private static View Shown(View view, int id)
-        {
-            if (view == null || view.Visibility != ViewStates.Visible)
-                return null;
-            if (view.Id == id)
-                return view;
-            var group = view as ViewGroup;
-            return group == null ? null : Enumerable.Range(0, group.ChildCount).Select(i => Shown(group.GetChildAt(i), id)).FirstOrDefault(v => v != null);
-        }
+        private static View Shown(string id) => AppHost.FindView(id) is View view && view.IsShown ? view : null;
 
         /// <summary>
         /// Runs the app until the condition holds (the calls to the backend run on other threads).

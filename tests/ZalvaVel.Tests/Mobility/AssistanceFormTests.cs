@@ -3,7 +3,6 @@ using System.Linq;
 using Android.App;
 using Android.OS;
 using Android.Views;
-using Android.Widget;
 using Xunit;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Resources;
@@ -47,7 +46,7 @@ namespace ZalvaVel.Tests.Mobility
         }
 
         [Fact]
-        public void ElectedDriver_AtADateAfterTheCitysNotice_ToADestination_IsCreated()
+        public void ElectedDriver_AtADateAndHourAfterTheCitysNotice_ToADestination_IsCreated()
         {
             Open(typeof(DriverAssistanceMapActivity), 1);
             Answer("¿Tienes la licencia de tránsito del vehículo?");
@@ -58,9 +57,13 @@ namespace ZalvaVel.Tests.Mobility
 
             Screen.Click("openDatePickerButton");
             var day = DateTime.Today.AddDays(2);
-            Find<DatePicker>(AppHost.Windows.Last()).UpdateDate(day.Year, day.Month - 1, day.Day);
+            Screen.Type("datePicker", day.ToString("yyyy-MM-dd"));
+            Screen.Click("OK");
+            Screen.Click("dateTime");
+            Screen.Type("timePicker", "15:30");
             Screen.Click("OK");
             Screen.Click("positiveButton");
+            Assert.Contains("a las 3:30 p. m.", Screen.Shown);
             Screen.Click("Confirmar");
 
             Assert.True(Screen.WaitFor(typeof(DefaultActionConfirmationActivity)));
@@ -80,17 +83,6 @@ namespace ZalvaVel.Tests.Mobility
             Screen.WaitForIdleWork();
         }
 
-        private static T Find<T>(View view) where T : View => view as T
-            ?? (view as ViewGroup is ViewGroup group ? Enumerable.Range(0, group.ChildCount).Select(i => Find<T>(group.GetChildAt(i))).FirstOrDefault(x => x != null) : null);
-
-        private static void Answer(string question)
-        {
-            // A touch: the switch is pressed while it turns.
-            var answer = ((View)Screen.Showing(question).Parent).FindViewById(Resource.Id.switchButton);
-            answer.Pressed = true;
-            answer.PerformClick();
-            answer.Pressed = false;
-            Screen.Settle();
-        }
+        private static void Answer(string question) => Screen.Click(((View)Screen.Showing(question).Parent).FindViewById(Resource.Id.switchButton));
     }
 }

@@ -87,8 +87,7 @@ namespace ZalvaVel.Tests.Mobility
             Assert.Contains("Especialista asignado", timeline);
             Assert.Contains("El especialista llegó", timeline);
 
-            Assert.True(AppHost.SelectMenuItem(Resource.Id.menu_map_tracking_mytravel));
-            Screen.Settle();
+            Screen.Click("Mi viaje");
             Assert.IsType<AssistanceDetailMobilityActivity>(AppHost.CurrentActivity);
             Assert.Equal("Abierto", Screen.View<TextView>("detailStatus").Text);
             Assert.Equal("Marta Díaz", Screen.View<TextView>("detailTechnician").Text);

@@ -30,10 +30,10 @@ namespace ZalvaVel.Tests.Mobility
             OpenLicenseStep();
 
             Screen.Pick("photosList", 0);
-            var capture = AppHost.ExternalIntents.Last();
-            Assert.Equal(Android.Provider.MediaStore.ActionImageCapture, capture.Action);
-            File.WriteAllBytes(Path.Combine(AppHost.Application.GetExternalFilesDir(null).AbsolutePath, "myphoto.jpg"), new byte[] { 1, 2, 3 });
-            AppHost.AnswerExternal(Result.Ok);
+            Assert.Equal(Android.Provider.MediaStore.ActionImageCapture, AppHost.OutsideApp.Action);
+            var photo = Path.GetTempFileName();
+            File.WriteAllBytes(photo, new byte[] { 1, 2, 3 });
+            Screen.Answer(true, photo);
             Screen.WaitForIdleWork();
 
             // The photo went through the storage service before it was registered with the inspection.

@@ -71,7 +71,7 @@ namespace ZalvaVel.Tests.Money
             Screen.Open(typeof(PaymentMethodsActivity));
 
             var row = (ViewGroup)Screen.Showing("****5556").Parent;
-            row.FindViewById(ZalvaVel.Droid.Resource.Id.frameLayoutPaymentsDelete).PerformClick();
+            Screen.Click(row.FindViewById(ZalvaVel.Droid.Resource.Id.frameLayoutPaymentsDelete));
             Screen.Click("Sí, eliminarlo");
 
             Assert.DoesNotContain("****5556", Screen.Shown);

@@ -145,21 +145,23 @@ namespace ZalvaVel.Tests.Money
         {
             Screen.Click(requirement);
             Screen.Click(CommonStrings.ImageViaCamera);
-            var photo = (Android.Net.Uri)AppHost.ExternalIntents.Last().GetParcelableExtra(MediaStore.ExtraOutput);
-            using (var file = AppHost.Application.ContentResolver.OpenOutputStream(photo))
-                file.Write(Jpeg);
-            AppHost.AnswerExternal(Result.Ok);
-            Screen.Settle();
+            Assert.Equal(MediaStore.ActionImageCapture, AppHost.OutsideApp.Action);
+            Screen.Answer(true, Picture());
         }
 
         private static void AttachFromGallery(string requirement)
         {
             Screen.Click(requirement);
             Screen.Click(CommonStrings.ImageViaGallery);
-            var picture = new Java.IO.File(Android.OS.Environment.ExternalStorageDirectory, requirement + ".jpg");
-            File.WriteAllBytes(picture.AbsolutePath, Jpeg);
-            AppHost.AnswerExternal(Result.Ok, new Intent().SetData(Android.Net.Uri.FromFile(picture)));
-            Screen.Settle();
+            Assert.Equal(Intent.ActionGetContent, AppHost.OutsideApp.Action);
+            Screen.Answer(true, Picture());
+        }
+
+        private static string Picture()
+        {
+            var picture = Path.GetTempFileName();
+            File.WriteAllBytes(picture, Jpeg);
+            return picture;
         }
 
         private static System.Collections.Generic.IEnumerable<RefundItem> Pending()
