@@ -1,9 +1,12 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Text;
 using Android.App;
+using Android.Content;
 using Android.OS;
+using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Newtonsoft.Json;
@@ -111,6 +114,25 @@ namespace ZalvaVel.Tests.Driving
 
             Assert.IsType<BaseZendriveInfoActivity>(AppHost.CurrentActivity);
             Assert.Equal("88", Screen.View<TextView>("text_view_score").Text);
+        }
+
+        [Fact]
+        public void Boot_ReachesTheBootReceiver_WhichSetsZendriveUpAgain()
+        {
+            var log = new StringWriter();
+            var writer = Log.Writer;
+            Log.Writer = log;
+            try
+            {
+                Screen.Broadcast(Intent.ActionBootCompleted);
+            }
+            finally
+            {
+                Log.Writer = writer;
+            }
+
+            Assert.Contains(Intent.ActionBootCompleted, log.ToString());
+            Assert.True(ZendriveManager.GetSharedInstance(Screen.App).IsSdkInitialized());
         }
 
         [Fact]
