@@ -126,7 +126,7 @@ namespace Backend
         }
 
         /// <summary>
-        /// The signed-in user's id: long document code and number joined (see Id).
+        /// The signed-in user's id: document code and number joined (see Id).
         /// </summary>
         public string Me => (string)User["id"];
 
@@ -147,25 +147,25 @@ namespace Backend
         public string Member(string documentType, string documentNumber) => Member(Id(documentType, documentNumber));
 
         /// <summary>
-        /// The id the data keys a person by: document code and number joined. The app's profile keeps the short
-        /// document code of its sign-in screen (C for a citizen's card); the data keys people by the long code the
-        /// other services use (CC).
+        /// The id the data keys a person by: document code and number joined. The data and the app's profile keep
+        /// the code of the app's document types, the one its sign-in screen sends (C for a citizen's card); the long
+        /// code the other services use (CC) is read as that one.
         /// </summary>
         public static string Id(string documentType, string documentNumber) =>
-            (new DocumentTypeFactory().DocumentTypes(DocumentTypeCategory.Login).FirstOrDefault(t => t.Value == documentType)?.SAPValue ?? documentType) + documentNumber;
+            (new DocumentTypeFactory().DocumentTypes(DocumentTypeCategory.All).FirstOrDefault(t => t.SAPValue == documentType)?.Value ?? documentType) + documentNumber;
 
         /// <summary>
-        /// The user of an id the app joins itself from a document code and number (C1020304050 from the short code,
-        /// CC1020304050 from the long one), else null.
+        /// The id of a document code and number the app joins itself (C1020304050, or CC1020304050 from the long code).
         /// </summary>
-        public JObject UserOf(string joined)
-        {
-            var id = string.IsNullOrEmpty(joined) ? null : Id(joined.Substring(0, 1), joined.Substring(1));
-            return Store.First("users", x => (string)x["id"] == joined || (string)x["id"] == id);
-        }
+        public static string Id(string joined) => joined?.Length > 2 ? Id(joined.Substring(0, 2), joined.Substring(2)) : joined;
 
-        public string Member(string id) =>
-            id == Me || Mine("familyGroup").Any(x => (string)x["tipoDocumento"] + (string)x["documento"] == id)
+        /// <summary>
+        /// The user of an id the app joins itself from a document code and number, else null.
+        /// </summary>
+        public JObject UserOf(string joined) => Store.First("users", x => (string)x["id"] == Id(joined));
+
+        public string Member(string joined) =>
+            Id(joined) is var id && (id == Me || Mine("familyGroup").Any(x => (string)x["tipoDocumento"] + (string)x["documento"] == id))
                 ? id
                 : throw Fail(404, "La persona no pertenece al grupo familiar del usuario");
 

@@ -49,7 +49,7 @@ namespace ZalvaVel.Tests
             var profile = BackendFixture.Device.CachedProfile;
             if (profile?.DocumentNumber != documentNumber || profile.FullName == null)
             {
-                Xunit.Assert.Null(new AuthenticationManager().Login("CC", documentNumber, password).Exception);
+                Xunit.Assert.Null(new AuthenticationManager().Login("C", documentNumber, password).Exception);
                 new FamilyGroupManager().UpdateFamilyGroupLocalStorage();
             }
         }

@@ -69,7 +69,7 @@ namespace ZalvaVel.Tests.Backend
                 var seus = ServiceLocator.Get<ISeusRepository>();
                 var helper = new AccountHelper();
                 var verifier = Device.GenerateRandomValue(64);
-                var request = helper.CreateAutenticateRequest("CC", documentNumber, password, seus.Authorize(Device.EncryptValue(verifier)).SessionId);
+                var request = helper.CreateAutenticateRequest("C", documentNumber, password, seus.Authorize(Device.EncryptValue(verifier)).SessionId);
                 var token = seus.Token(helper.CreateTokenRequest(verifier, helper.ProcessResponseAutenticate(seus.Autenticate(request))));
                 Device.UpdateStoredProfile(helper.CreateLoginResponse(null, token, request));
             }
