@@ -3,22 +3,26 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Dtos.DriveBetter;
 using ZalvaVel.Core.Business.Dtos.InsuranceService;
 using ZalvaVel.Core.Business.Dtos.OnlineInspection;
 using ZalvaVel.Core.Business.Dtos.ZenDriveService;
+using ZalvaVel.Core.Business.Helpers;
 using ZalvaVel.Core.Resources;
 
 namespace Backend
 {
     public static class Mobility
     {
-        // Service states as the app reads them (AssistancesHelper): 01 open, 02 done, 03 cancelled.
+        // Service states as the app reads them (AssistancesHelper): 0324 received, 01 open, 02 done, 03 cancelled,
+        // 04 the specialist arrived, 05 accepted by a specialist, 06 the specialist on the way.
+        private const string Received = "0324";
         private const string Opened = "01";
         private const string Cancelled = "03";
+        private static readonly string[] InCourse = { Received, Opened, "05", "06", "04" };
+        private static readonly string[] Assigned = { "05", "06", "04" };
 
         public static void Map(Routes routes)
         {
@@ -97,22 +101,30 @@ namespace Backend
             assistance.Get<AssistanceStatusByIdResponse>("asistencia/estado/{uuid}", c =>
             {
                 var expedient = c.Mine("expedients").FirstOrDefault(x => (string)x["uuid"] == c.Arg("uuid")) ?? throw Call.Fail(404, "La solicitud no existe");
+                var state = (string)expedient["cdEstadoServicio"];
                 return new AssistanceStatusByIdResponse
                 {
                     Id = (string)expedient["uuid"],
                     CreationDate = (string)expedient["feSolicitud"],
                     UpdateDate = (string)(expedient["feActualizacion"] ?? expedient["feSolicitud"]),
-                    // The request's own state: an expedient stands for it, so it was created.
-                    Status = "CREADO",
+                    // The request's state from its service's: received, a service's own state once created, else refused.
+                    Status = state == Received ? "RECIBIDO" : state.Length == 2 ? "CREADO" : "NO CREADO",
                     InsuredId = (string)expedient["dniAsegurado"],
                     Plate = (string)expedient["dsRiesgo"],
-                    Message = "Servicio creado",
-                    StatusCode = "0",
+                    Message = state.Length == 2 ? "Servicio creado" : StateName(state),
+                    StatusCode = state,
                     CreatedService = new List<string> { (string)expedient["dsServicio"] }
                 };
             });
+            // The specialist's position while the service is assigned to one; before, or once it is over, why there is none.
             assistance.Get<AssistanceServiceStatusResponse>("especialista/estado/{id}", c =>
-                Expedient(c, c.Arg("id"))["especialista"] ?? new JObject { ["mensaje"] = "El especialista aún no ha sido asignado" });
+            {
+                var expedient = Expedient(c, c.Arg("id"));
+                var state = (string)expedient["cdEstadoServicio"];
+                return !Assigned.Contains(state)
+                    ? new JObject { ["mensaje"] = state == Received || state == Opened ? "El especialista aún no ha sido asignado" : $"El servicio está {StateName(state).ToLower()}" }
+                    : new JObject((JObject)expedient["especialista"] ?? new JObject { ["mensaje"] = AssistanceStrings.SpecialistLocationNotEnabledMessage }) { ["estado"] = int.Parse(state) };
+            });
             assistance.Put<CancelAssistanceServiceResponse>("asistencia/cancelar/{id}/{reason}", c =>
             {
                 var expedient = Expedient(c, c.Arg("id"));
@@ -173,7 +185,15 @@ namespace Backend
 
         private static double Number(JToken value) => double.TryParse((string)value, NumberStyles.Float, CultureInfo.InvariantCulture, out var number) ? number : 0;
 
-        private static bool Open(JObject expedient) => (string)expedient["cdEstadoServicio"] == Opened;
+        /// <summary>
+        /// A service in course: it can be cancelled and is listed as pending.
+        /// </summary>
+        private static bool Open(JObject expedient) => InCourse.Contains((string)expedient["cdEstadoServicio"]);
+
+        /// <summary>
+        /// The name the app gives a service state (its AssistancesHelper).
+        /// </summary>
+        private static string StateName(string state) => new AssistancesHelper().GetNameServiceStatus(state);
 
         private static JObject Expedient(Call c, string id) =>
             c.Mine("expedients").FirstOrDefault(x => (string)x["nmAsistencia"] == id) ?? throw Call.Fail(404, "El expediente no existe");
@@ -198,7 +218,7 @@ namespace Backend
             policies.Get<VehiclePoliciesResponse>("poliza/detalle-poliza/{policy}/{date}", c =>
             {
                 var policy = UsagePolicy(c, c.Arg("policy"));
-                var drivers = Drivers(c, c.Arg("policy")).Select(x => new JObject
+                var drivers = Drivers(c, c.Arg("policy")).Select(x => Figures(c, new JObject
                 {
                     ["numeroDocumento"] = x["numeroDocumento"],
                     ["tipoDocumento"] = x["tipoIdentificacion"],
@@ -209,11 +229,12 @@ namespace Backend
                     ["estado"] = x["estado"],
                     ["fechaUltimaActualizacion"] = x["fechaUltimaActualizacion"],
                     ["editable"] = x["editable"]
-                }).ToList();
+                })).ToList();
                 var detail = (JObject)policy["poliza"].DeepClone();
                 detail["conductores"] = drivers.Count;
                 detail["diasRecorridos"] = Math.Max(0, (int)(Call.Day(c.Arg("date")) - Call.Day(detail["fechaInicioVigencia"])).TotalDays);
-                return new JObject { ["polizaDeAutos"] = new JArray(new JObject { ["poliza"] = detail, ["asegurado"] = policy["asegurado"], ["conductores"] = new JArray(drivers) }) };
+                var insured = Figures(c, (JObject)policy["asegurado"].DeepClone());
+                return new JObject { ["polizaDeAutos"] = new JArray(new JObject { ["poliza"] = detail, ["asegurado"] = insured, ["conductores"] = new JArray(drivers) }) };
             });
             policies.Post<CreateDriverResponse>("conductor/agregar", c =>
             {
@@ -252,6 +273,18 @@ namespace Backend
 
         private static IEnumerable<JObject> Drivers(Call c, string policy) => c.Store.Where("drivers", x => (string)x["numeroPoliza"] == policy);
 
+        /// <summary>
+        /// A driver (or the insured) as the policy shows it, with the figures of the trips recorded for that person:
+        /// the kilometres driven and their mean score, in whole numbers.
+        /// </summary>
+        private static JObject Figures(Call c, JObject driver)
+        {
+            var trips = c.Of(Call.Id((string)driver["tipoDocumento"], (string)driver["numeroDocumento"]), "trips").ToList();
+            driver["kilometros"] = Math.Round(trips.Sum(x => (double)x["distanciaKm"])).ToString(CultureInfo.InvariantCulture);
+            driver["score"] = (trips.Any() ? Math.Round(trips.Average(x => (double)x["puntaje"])) : 0).ToString(CultureInfo.InvariantCulture);
+            return driver;
+        }
+
         private static void Transaction(Call c, JObject policy, string name) => c.Store.Add("policyTransactions", new JObject
         {
             ["poliza"] = policy.SelectToken("poliza.numeroPoliza"),
@@ -273,7 +306,16 @@ namespace Backend
                 dashboard["puntajePrincipal"]["valor"] = indicators.Any() ? Math.Round(indicators.Average(), 1) : 0;
                 return dashboard;
             });
-            mobility.Get<string>("conduce-mejor/puntaje-historico/{plate}/{id}", c => Vehicle(c, c.Me)["historico"].ToString(Formatting.None));
+            // The score history is shown as a page (the app loads the address in a web view), drawn month by month.
+            mobility.Get<string>("conduce-mejor/puntaje-historico/{plate}/{id}", c =>
+                $"{c.Base}/conduce-mejor/grafica/{Vehicle(c, c.Me)["placa"]}/{c.Arg("id")}");
+            routes.Text("GET", "conduce-mejor/grafica/{plate}/{id}", c =>
+            {
+                var vehicle = c.Store.First("vehicles", x => (string)x["placa"] == c.Arg("plate") && (string)x["placaId"] == c.Arg("id"))
+                    ?? throw Call.Fail(404, "El vehículo no tiene dispositivo asociado");
+                return $"Puntaje histórico de {vehicle["placa"]}\n"
+                    + string.Join("\n", vehicle["historico"].Select(x => $"{x["mounth"]} {new string('#', (int)x["Value"] / 10)} {x["Value"]}"));
+            });
             mobility.Get<DrivingIndicatorDetailsResponse>("conduce-mejor/estilos/{plate}/{id}", c => Vehicle(c, c.Me)["estilos"]);
             mobility.Get<DrivingIndicatorDetailsResponse>("indicadores/condicion_conduccion/{plate}/{id}", c => Vehicle(c, c.Me)["condiciones"]);
             mobility.Get<DiscountRateResponse>("descuentos/disponibles/{plate}/{id}", c => Vehicle(c, c.Me)["descuentos"]);
@@ -353,13 +395,25 @@ namespace Backend
 
         /// <summary>
         /// Only for the tests: records a driver's trip as the drive detection reports it (the device stand-in
-        /// detects none). Mapped when a test starts the program with testAdmin, never by the start command.
+        /// detects none), and moves an assistance service to a state. Mapped when a test starts the program with
+        /// testAdmin, never by the start command.
         /// </summary>
-        public static void MapTestAdmin(Routes routes) => routes.Post<bool>("pruebas/viajes/{driver}", c =>
+        public static void MapTestAdmin(Routes routes)
         {
-            c.Store.Add("trips", new JObject(c.Body) { ["owner"] = Known(c, c.Arg("driver")) });
-            return true;
-        });
+            routes.Post<bool>("pruebas/viajes/{driver}", c =>
+            {
+                c.Store.Add("trips", new JObject(c.Body) { ["owner"] = Known(c, c.Arg("driver")) });
+                return true;
+            });
+            // Moves an assistance service (its expedient number) to a state, as the service center would.
+            routes.Post<bool>("pruebas/asistencias/{id}/{state}", c =>
+            {
+                var expedient = c.Store.First("expedients", x => (string)x["nmAsistencia"] == c.Arg("id")) ?? throw Call.Fail(404, "El expediente no existe");
+                expedient["cdEstadoServicio"] = c.Arg("state");
+                expedient["feActualizacion"] = DateTime.Now.ToString("s");
+                return true;
+            });
+        }
 
         private static string Known(Call c, string id) => (string)(c.UserOf(id) ?? throw Call.Fail(404, "El conductor no se encuentra registrado"))["id"];
 

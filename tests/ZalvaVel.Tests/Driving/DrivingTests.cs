@@ -38,7 +38,7 @@ namespace ZalvaVel.Tests.Driving
         }
 
         [Fact]
-        public void DriveBetter_PlateChosen_ShowsItsInstallationThenItsDashboard_AndNextTimeTheDashboardAtOnce()
+        public void DriveBetter_PlateChosen_ShowsItsInstallationThenItsDashboard_AndNextTimeTheDashboardAtOnce_WhoseScoreShowsItsHistory()
         {
             Screen.Open(typeof(DriveBetterPlateListActivity));
             Screen.Pick("recyclerView", 0);
@@ -55,6 +55,11 @@ namespace ZalvaVel.Tests.Driving
             Screen.Open(typeof(DriveBetterPlateListActivity));
             Screen.Pick("recyclerView", 0);
             Assert.IsType<DriveBetterDashboardActivity>(AppHost.CurrentActivity);
+
+            // The score's history is the chart page the web view loads.
+            Screen.Click("mainScoreCardView");
+            var chart = Screen.View<Android.Webkit.WebView>("puntuactionChart").Url;
+            Assert.Contains("2026-02 ######## 82", new HttpClient().GetStringAsync(chart).GetAwaiter().GetResult());
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System.Linq;
 using Android.App;
 using Android.OS;
+using Android.Views;
 using Android.Widget;
 using Xunit;
 using ZalvaVel.Core.Business.Enumerations;
@@ -18,8 +19,11 @@ namespace ZalvaVel.Tests.Mobility
     [Collection("Backend")]
     public class AssistanceTests
     {
+        private readonly BackendFixture backend;
+
         public AssistanceTests(BackendFixture backend)
         {
+            this.backend = backend;
             backend.SignIn();
         }
 
@@ -71,6 +75,20 @@ namespace ZalvaVel.Tests.Mobility
             var created = Assert.Single(manager.FetchRecentServices().Data.Where(x => x.DateRequest == System.DateTime.Today.ToString("dd/MM/yyyy")).GroupBy(x => x.AssistanceId)).First();
             Assert.Equal("KLM234", created.Plate);
             Assert.True(manager.CancelAssistanceService(created.AssistanceId, "1").Data);
+        }
+
+        [Fact]
+        public void RecentService_OnItsWay_ShowsWhereItsSpecialistIs()
+        {
+            Assert.True(backend.Post("/pruebas/asistencias/4401/06").IsSuccessStatusCode);
+            Assert.True(new MobilityManager().UpdatePlatesLocalStorage().Data);
+            Screen.Open(typeof(MobilityAssistanceInformationActivity));
+            Screen.Click("Vehículo varado");
+
+            Assert.IsType<MobilityTimeLineAssistanceActivity>(AppHost.CurrentActivity);
+            Assert.Contains("\"Carlos Ruiz\"", Screen.Shown);
+            // The tracking step holds the map of the service's place and the specialist's position.
+            Assert.Equal(ViewStates.Visible, Screen.View<View>("map_layout").Visibility);
         }
 
         [Fact]

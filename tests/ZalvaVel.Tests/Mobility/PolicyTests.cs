@@ -1,6 +1,11 @@
+using Android.App;
+using Android.Views;
+using Android.Widget;
 using Xunit;
 using ZalvaVel.Core.Business.Managers;
+using ZalvaVel.Droid;
 using ZalvaVel.Droid.Activities;
+using ZalvaVel.Droid.Activities.Policy;
 using ZalvaVel.Tests.Backend;
 
 namespace ZalvaVel.Tests.Mobility
@@ -27,6 +32,23 @@ namespace ZalvaVel.Tests.Mobility
             // Each coverage with the events used of its yearly limit.
             Assert.Contains("\"1/4\"", shown);
             Assert.Contains("Conductor elegido", shown);
+        }
+
+        [Fact]
+        public void PolicyDetail_OfTheSyncedPlate_ListsTheDriversWithTheirKilometresAndScore()
+        {
+            Assert.True(new MobilityManager().UpdatePlatesLocalStorage().Data);
+            Screen.Open(typeof(PolicyActivity));
+            Screen.Click("buttonSeeDetailsPolicy");
+
+            Assert.IsType<VehiclePolicyDetailActivity>(AppHost.CurrentActivity);
+            Assert.Equal("KM-900100", Screen.View<TextView>("text_view_number_policy_vehicle_policy_detail").Text);
+            var drivers = Screen.View<ViewGroup>("recycler_view_drivers_policy_detail");
+            Assert.Equal(Screen.View<TextView>("text_view_number_drivers_vehicle_policy_detail").Text, drivers.ChildCount.ToString());
+            var laura = drivers.GetChildAt(0);
+            Assert.Equal("Laura  Gómez ", laura.FindViewById<TextView>(Resource.Id.itemPolicyDriverName).Text);
+            Assert.EndsWith(" km recorridos", laura.FindViewById<TextView>(Resource.Id.itemPolicyDriverDistanceTraveled).Text);
+            Assert.EndsWith("/100", laura.FindViewById<TextView>(Resource.Id.itemPolicyDriverQualification).Text);
         }
     }
 }
