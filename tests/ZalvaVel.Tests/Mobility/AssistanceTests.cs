@@ -63,6 +63,7 @@ namespace ZalvaVel.Tests.Mobility
             Assert.Equal("Carrera 43A # 9-20", Screen.View<TextView>("sourceAddressInput").Text);
             Assert.Equal("KLM234", Screen.View<TextView>("plateInput").Text);
 
+            Screen.Click("switchButton");
             Screen.Type("referenceInp", "Frente a la estación");
             Screen.Type("userPhoneInp", "3001234567");
             Screen.Click("buttonAccept");
@@ -74,6 +75,32 @@ namespace ZalvaVel.Tests.Mobility
             // The plate is listed once from the policy and once as saved on the device: the same service twice.
             var created = Assert.Single(manager.FetchRecentServices().Data.Where(x => x.DateRequest == System.DateTime.Today.ToString("dd/MM/yyyy")).GroupBy(x => x.AssistanceId)).First();
             Assert.Equal("KLM234", created.Plate);
+            Assert.True(manager.CancelAssistanceService(created.AssistanceId, "1").Data);
+        }
+
+        [Fact]
+        public void RoadsideAssistance_ForOneFlatTireWithASpare_IsCreatedWithNoDestination()
+        {
+            Android.Gms.Location.LocationServices.DeviceLocation.Latitude = 6.2088;
+            Android.Gms.Location.LocationServices.DeviceLocation.Longitude = -75.5672;
+            Assert.True(new MobilityManager().UpdatePlatesLocalStorage().Data);
+            var extras = new Bundle();
+            extras.PutInt(SharedKeys.QuestionTypeTag, (int)QuestionType.Tires);
+            Screen.Open(typeof(AssistanceMapActivity), extras);
+            Screen.WaitForIdleWork();
+            Assert.Equal("1", Screen.View<TextView>("itemTextAndNumericControlValue").Text);
+
+            Screen.Click("switchButton");
+            Assert.Equal(ViewStates.Gone, Screen.View<View>("destinationAddressInput").Visibility);
+            Screen.Type("referenceInp", "Frente a la estación");
+            Screen.Type("userPhoneInp", "3001234567");
+            Screen.Click("buttonAccept");
+            Screen.Click("Confirmar");
+            Screen.WaitFor(typeof(DefaultActionConfirmationActivity));
+
+            Assert.Contains("Se ha creado el servicio de vehículo varado", Screen.Shown);
+            var manager = new MobilityManager();
+            var created = manager.FetchRecentServices().Data.First(x => x.DateRequest == System.DateTime.Today.ToString("dd/MM/yyyy"));
             Assert.True(manager.CancelAssistanceService(created.AssistanceId, "1").Data);
         }
 
