@@ -1,4 +1,4 @@
-// Stand-in for the sign-in service and the customer service: the data file's users sign in with their passwords, others are refused.
+// Stand-in for the sign-in service and the customer service: the data file's users sign in with their passwords (one whose password has expired is told so until it is changed), others are refused.
 using System;
 using System.Linq;
 using System.Security.Cryptography;
@@ -9,6 +9,7 @@ using ZalvaVel.Core.Business.Constants;
 using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Dtos.AccountService;
 using ZalvaVel.Core.Business.Dtos.UpdatePersonalData;
+using ZalvaVel.Core.Resources;
 
 namespace Backend
 {
@@ -34,6 +35,11 @@ namespace Backend
                 if (user == null || (string)user["password"] != c.Form("password"))
                 {
                     throw Call.Fail(401, "Usuario o contraseña incorrectos");
+                }
+
+                if ((bool?)user["contrasenaVencida"] == true)
+                {
+                    throw Call.Fail(401, AccountStrings.PasswordExpired);
                 }
 
                 signIn["user"] = user["id"];
@@ -78,9 +84,12 @@ namespace Backend
             });
 
             var customer = routes.Under("apigw-appmovil/ms-cliente/");
+            // A signed-in user changes the password; one whose password has expired, with no session, names the account.
             customer.Put<ChangePasswordResponse>("usuario/cambiar-contrasena", c =>
             {
-                var user = c.User;
+                var user = c.Header("Authorization") != null ? c.User
+                    : c.UserOf((string)c.Need("usuario")) is JObject expired && (bool?)expired["contrasenaVencida"] == true ? expired
+                    : throw Call.Fail(401, "Sesión no válida o vencida");
                 if ((string)c.Need("contrasenaActual") != (string)user["password"])
                 {
                     throw Call.Fail(400, "La contraseña actual no es correcta");
@@ -92,6 +101,7 @@ namespace Backend
                 }
 
                 user["password"] = c.Body["contrasenaNueva"];
+                user.Remove("contrasenaVencida");
                 return new ChangePasswordResponse { Id = (string)user["id"], IsChanged = true, Message = "Contraseña actualizada" };
             });
             customer.Get<SalesforceDto>("usuario/informacion", c =>

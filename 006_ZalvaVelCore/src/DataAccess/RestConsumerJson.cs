@@ -3,6 +3,7 @@ using System.Net.Http;
 using System.Text;
 using Newtonsoft.Json;
 using ZalvaVel.Core.Business.Constants;
+using ZalvaVel.Core.Business.Contracts.Platform;
 using ZalvaVel.Core.Business.Contracts.Repositories;
 using ZalvaVel.Core.Business.Filters;
 using ZalvaVel.Core.Business.Visitors;
@@ -35,7 +36,8 @@ namespace ZalvaVel.Core.DataAccess
         /// <summary>
         /// isJson: the body is serialized as JSON (otherwise it is sent as the HttpContent it is).
         /// withToken: the session's bearer token goes in the Authorization header, refreshed by
-        /// TokenFilter when it has expired.
+        /// TokenFilter when it has expired; with no session (the change of an expired password, before
+        /// the sign-in) the request goes without it.
         /// </summary>
         public TResponse ConsumeRestService(TRequest body, string url, HttpMethod method, Dictionary<string, string> headers = null, bool isJson = true, bool withToken = true)
         {
@@ -49,7 +51,7 @@ namespace ZalvaVel.Core.DataAccess
                         : content;
                 }
 
-                if (withToken && (headers == null || !headers.ContainsKey(CommonConstants.Authorization)))
+                if (withToken && ServiceLocator.Get<IAuthenticationStore>().UserIsLoggedIn && (headers == null || !headers.ContainsKey(CommonConstants.Authorization)))
                 {
                     request.Headers.TryAddWithoutValidation(CommonConstants.Authorization,
                         $"{CommonConstants.Bearer} {new TokenFilter().GetCurrentAccessToken()}");

@@ -18,16 +18,15 @@ namespace ZalvaVel.Tests.App
     [Collection("Backend")]
     public class AppJobTests
     {
+        /// <summary>
+        /// The user of the data file whose password has expired.
+        /// </summary>
+        private const string Sofia = "52333444";
+
         [Fact]
         public void Login_WithASeedUser_SyncsAndOpensTheMainMenuWithTheUsersProfile()
         {
-            Launch(registered: false);
-            Screen.WaitFor(typeof(IntroActivity));
-            Screen.Click("button_skip_tutorial");
-            Screen.Click("createAccountLoginButton");
-            Screen.Type("documentNumberEditText", BackendFixture.Laura);
-            Screen.Type("passwordEditText", BackendFixture.LauraPassword);
-            Screen.Click("loginButton");
+            LogIn(BackendFixture.Laura, BackendFixture.LauraPassword);
 
             Assert.True(Screen.WaitFor(typeof(MainMenuActivity)), AppHost.Dump());
             Assert.True(new PreferenceManager().IsRegisteredDevice());
@@ -61,6 +60,36 @@ namespace ZalvaVel.Tests.App
             });
             Assert.Null(restore.Exception);
             BackendFixture.Device.RemoveStoredProfile();
+        }
+
+        [Fact]
+        public void Login_WithAnExpiredPassword_AsksForANewOne_WithWhichTheUserSignsIn()
+        {
+            LogIn(Sofia, "9753");
+            Assert.True(Screen.WaitFor(typeof(ChangePasswordExpiredActivity)), AppHost.Dump());
+            Screen.Type("currentPasswordEditText", "9753");
+            Screen.Type("newPasswordEditText", "1593");
+            Screen.Type("confirmPasswordEditText", "1593");
+            Screen.Click("changePasswordButton");
+            Assert.Equal("Contraseña actualizada", AppHost.LastToast);
+
+            LogIn(Sofia, "1593");
+            Assert.Equal(Sofia, BackendFixture.Device.CachedProfile?.DocumentNumber);
+            BackendFixture.Device.RemoveStoredProfile();
+        }
+
+        /// <summary>
+        /// From a fresh start on a device never registered, the login screen's sign-in with that document and password.
+        /// </summary>
+        private static void LogIn(string documentNumber, string password)
+        {
+            Launch(registered: false);
+            Screen.WaitFor(typeof(IntroActivity));
+            Screen.Click("button_skip_tutorial");
+            Screen.Click("createAccountLoginButton");
+            Screen.Type("documentNumberEditText", documentNumber);
+            Screen.Type("passwordEditText", password);
+            Screen.Click("loginButton");
         }
 
         /// <summary>
