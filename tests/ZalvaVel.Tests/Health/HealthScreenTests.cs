@@ -198,7 +198,7 @@ namespace ZalvaVel.Tests.Health
             Assert.Equal("Oficina Chicó", Text("OfficeNameTV"));
             Screen.Click("icPhone");
 
-            Assert.Equal("tel:(03601)6013300", AppHost.ExternalIntents.Last().DataString);
+            Assert.Equal("tel:(031)6013300", AppHost.ExternalIntents.Last().DataString);
         }
 
         [Fact]
@@ -207,8 +207,11 @@ namespace ZalvaVel.Tests.Health
             Screen.Open(typeof(MembershipCardActivity));
             Until(() => Shows("membershipList") && Rows("membershipList") == 2);
 
-            Assert.Contains("Tomás Gómez Restrepo", Screen.Shown);
             Assert.Contains("092-PC-778812", Screen.Shown);
+            // Tomás's card: he is the insured, his mother the policy holder.
+            var tomas = ((ViewGroup)AppHost.FindView("membershipList")).GetChildAt(1);
+            Assert.Equal("Tomás Gómez Restrepo", tomas.FindViewById<TextView>(ZalvaVel.Droid.Resource.Id.insuredName).Text);
+            Assert.Equal("Laura Gómez Restrepo", tomas.FindViewById<TextView>(ZalvaVel.Droid.Resource.Id.affiliate).Text);
         }
 
         [Fact]

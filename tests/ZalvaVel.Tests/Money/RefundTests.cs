@@ -5,6 +5,7 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Provider;
+using Android.Views;
 using Android.Widget;
 using Newtonsoft.Json;
 using Xunit;
@@ -77,6 +78,25 @@ namespace ZalvaVel.Tests.Money
 
             Assert.Contains("¡Solicitud creada!", Screen.Shown);
             Assert.Contains(Pending(), x => x.BillNumber == "F-7002");
+        }
+
+        [Fact]
+        public void Refund_ForATherapy_AsksForTheTherapyItsQuantityAndUnitValue()
+        {
+            OpenPendingRefunds();
+            Screen.Click("refund_button_new_refund");
+            Screen.Click("button_saveRefundPersonalData");
+            Screen.Click("textViewDateService");
+            Screen.Click("OK");
+            Screen.Click("textViewSelectSpecialty");
+            Screen.Click("TERAPIAS");
+
+            Assert.Equal(ViewStates.Visible, Screen.View<View>("textInputLayoutAmount").Visibility);
+            Assert.Equal(ViewStates.Visible, Screen.View<View>("textInputLayoutUnitValue").Visibility);
+            Assert.Equal(ViewStates.Gone, Screen.View<View>("textInputLayoutServiceValue").Visibility);
+            Screen.Click("textViewSelectTherapy");
+            Screen.Click("FISIOTERAPIA");
+            Assert.Equal("FISIOTERAPIA", Screen.View<TextView>("textViewSelectTherapy").Text);
         }
 
         [Fact]
