@@ -22,13 +22,15 @@ namespace ZalvaVel.Tests.App
     [Collection("Backend")]
     public class AppJobTests
     {
+        /// <summary>
+        /// The user of the data file whose password has expired.
+        /// </summary>
+        private const string Sofia = "52333444";
+
         [Fact]
         public void Login_WithASeedUser_FromTheScreenThatLinksTheRegistration_SyncsAndOpensTheMainMenuWithTheUsersProfile()
         {
-            Launch(registered: false);
-            Screen.WaitFor(typeof(IntroActivity));
-            Screen.Click("button_skip_tutorial");
-            Screen.Click("createAccountLoginButton");
+            OpenTheLogin();
             var register = (Android.Text.SpannableString)((TextView)AppHost.FindView("registerMessageTextView")).TextFormatted;
             var link = register.GetSpans(0, register.Length(), null).Single();
             Assert.Equal("Regístrate", register.ToString()[register.GetSpanStart(link)..register.GetSpanEnd(link)]);
@@ -89,6 +91,44 @@ namespace ZalvaVel.Tests.App
             Screen.Settle();
 
             Assert.IsType<RequestLoginActivity>(AppHost.CurrentActivity);
+        }
+
+        [Fact]
+        public void Login_WithAnExpiredPassword_AsksForANewOne_WithWhichTheUserSignsIn()
+        {
+            LogIn(Sofia, "9753");
+            Assert.True(Screen.WaitFor(typeof(ChangePasswordExpiredActivity)), AppHost.Dump());
+            Screen.Type("currentPasswordEditText", "9753");
+            Screen.Type("newPasswordEditText", "1593");
+            Screen.Type("confirmPasswordEditText", "1593");
+            Screen.Click("changePasswordButton");
+            Assert.Equal("Contraseña actualizada", AppHost.LastToast);
+
+            LogIn(Sofia, "1593");
+            Assert.Equal(Sofia, BackendFixture.Device.CachedProfile?.DocumentNumber);
+            BackendFixture.Device.RemoveStoredProfile();
+        }
+
+        /// <summary>
+        /// The login screen, from a fresh start on a device never registered.
+        /// </summary>
+        private static void OpenTheLogin()
+        {
+            Launch(registered: false);
+            Screen.WaitFor(typeof(IntroActivity));
+            Screen.Click("button_skip_tutorial");
+            Screen.Click("createAccountLoginButton");
+        }
+
+        /// <summary>
+        /// From a fresh start on a device never registered, the login screen's sign-in with that document and password.
+        /// </summary>
+        private static void LogIn(string documentNumber, string password)
+        {
+            OpenTheLogin();
+            Screen.Type("documentNumberEditText", documentNumber);
+            Screen.Type("passwordEditText", password);
+            Screen.Click("loginButton");
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System.Linq;
 using Android.App;
 using Android.OS;
+using Android.Views;
 using Android.Widget;
 using Xunit;
 using ZalvaVel.Core.Business.Enumerations;
@@ -19,8 +20,11 @@ namespace ZalvaVel.Tests.Mobility
     [Collection("Backend")]
     public class AssistanceTests
     {
+        private readonly BackendFixture backend;
+
         public AssistanceTests(BackendFixture backend)
         {
+            this.backend = backend;
             backend.SignIn();
         }
 
@@ -60,6 +64,7 @@ namespace ZalvaVel.Tests.Mobility
             Assert.Equal("Carrera 43A # 9-20", Screen.View<TextView>("sourceAddressInput").Text);
             Assert.Equal("KLM234", Screen.View<TextView>("plateInput").Text);
 
+            Screen.Click("switchButton");
             Screen.Type("referenceInp", "Frente a la estación");
             Screen.Type("userPhoneInp", "3001234567");
             Screen.Click("buttonAccept");
@@ -71,6 +76,46 @@ namespace ZalvaVel.Tests.Mobility
             var created = Assert.Single(manager.FetchRecentServices().Data.Where(x => x.DateRequest.StartsWith(System.DateTime.Today.ToString("yyyy-MM-dd"))));
             Assert.Equal("KLM234", created.Plate);
             Assert.True(manager.CancelAssistanceService(created.AssistanceId, "1").Data);
+        }
+
+        [Fact]
+        public void RoadsideAssistance_ForOneFlatTireWithASpare_IsCreatedWithNoDestination()
+        {
+            Android.Gms.Location.LocationServices.DeviceLocation.Latitude = 6.2088;
+            Android.Gms.Location.LocationServices.DeviceLocation.Longitude = -75.5672;
+            Assert.True(new MobilityManager().UpdatePlatesLocalStorage().Data);
+            var extras = new Bundle();
+            extras.PutInt(SharedKeys.QuestionTypeTag, (int)QuestionType.Tires);
+            Screen.Open(typeof(AssistanceMapActivity), extras);
+            Screen.WaitForIdleWork();
+            Assert.Equal("1", Screen.View<TextView>("itemTextAndNumericControlValue").Text);
+
+            Screen.Click("switchButton");
+            Assert.Equal(ViewStates.Gone, Screen.View<View>("destinationAddressInput").Visibility);
+            Screen.Type("referenceInp", "Frente a la estación");
+            Screen.Type("userPhoneInp", "3001234567");
+            Screen.Click("buttonAccept");
+            Screen.Click("Confirmar");
+            Screen.WaitFor(typeof(DefaultActionConfirmationActivity));
+
+            Assert.Contains("Se ha creado el servicio de vehículo varado", Screen.Shown);
+            var manager = new MobilityManager();
+            var created = Assert.Single(manager.FetchRecentServices().Data.Where(x => x.DateRequest.StartsWith(System.DateTime.Today.ToString("yyyy-MM-dd"))));
+            Assert.True(manager.CancelAssistanceService(created.AssistanceId, "1").Data);
+        }
+
+        [Fact]
+        public void RecentService_OnItsWay_ShowsWhereItsSpecialistIs()
+        {
+            Assert.True(backend.Post("/pruebas/asistencias/4401/06").IsSuccessStatusCode);
+            Assert.True(new MobilityManager().UpdatePlatesLocalStorage().Data);
+            Screen.Open(typeof(MobilityAssistanceInformationActivity));
+            Screen.Click("Vehículo varado");
+
+            Assert.IsType<MobilityTimeLineAssistanceActivity>(AppHost.CurrentActivity);
+            Assert.Contains("\"Carlos Ruiz\"", Screen.Shown);
+            // The tracking step holds the map of the service's place and the specialist's position.
+            Assert.Equal(ViewStates.Visible, Screen.View<View>("map_layout").Visibility);
         }
 
         [Fact]
