@@ -168,9 +168,9 @@ namespace ZalvaVel.Droid.Fragments.Account
         {
             if (userData != null)
             {
-                // Any gender other than "M", including a null gender, selects the male drawable,
-                // so "M" keeps the female default.
-                if (userData.Gender?.ToUpper() != genderMale)
+                // "M" selects the male drawable; any other gender, including a null one, keeps the
+                // female default.
+                if (userData.Gender?.ToUpper() == genderMale)
                 {
                     defaultGender = Resource.Drawable.user_male;
                 }
