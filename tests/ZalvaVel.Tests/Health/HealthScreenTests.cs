@@ -319,7 +319,7 @@ namespace ZalvaVel.Tests.Health
             Screen.Click("Sara Mejía");
             Screen.Click("Confirmar");
             Until(() => AppHost.CurrentActivity is AppointmentDefaultConfirmationActivity);
-            Assert.Equal("¡Cita virtual agendada!", Text("txtView_Title"));
+            Assert.Equal("¡Tu cita virtual está agendada!", Text("txtView_Title"));
             Screen.Click("btn_Possitive");
             Until(() => Shows("appointmentList"));
             Screen.Click("Sara Mejía");
