@@ -266,7 +266,7 @@ namespace AndroidHost
         }
 
         // The outside app in front answers: a camera writes what it took (file) where the app asked for it, a
-        // gallery or file pick gives back the file picked.
+        // gallery gives back the file picked, a document picker the file put on the device's external storage.
         public static void Answer(bool ok, string file = null)
         {
             var outside = AppHost.OutsideApp ?? throw new UserError("no outside app is in front");
@@ -277,6 +277,12 @@ namespace AndroidHost
                 if (outside.GetParcelableExtra(MediaStore.ExtraOutput) is Android.Net.Uri output) {
                     using (var stream = AppHost.Application.ContentResolver.OpenOutputStream(output))
                         stream.Write(File.ReadAllBytes(file));
+                } else if (outside.Action == Intent.ActionOpenDocument) {
+                    // The document picker hands back the file as a document of the device's external storage.
+                    var document = Android.Net.Uri.Parse("content://com.android.externalstorage.documents/document/primary%3A" + Path.GetFileName(file));
+                    using (var stream = AppHost.Application.ContentResolver.OpenOutputStream(document))
+                        stream.Write(File.ReadAllBytes(file));
+                    data = new Intent().SetData(document);
                 } else {
                     data = new Intent().SetData(Android.Net.Uri.FromFile(new Java.IO.File(Path.GetFullPath(file))));
                 }

@@ -1,6 +1,7 @@
 // Stand-in for android.content.ContentResolver: the device's content providers as in-memory tables (one
-// per content URI path; the calendar provider starts with one calendar) and files behind file:// URIs and
-// the app's FileProvider URIs. A selection is "column = ?" or "column == value|column" clauses joined by AND.
+// per content URI path; the calendar provider starts with one calendar) and files behind file:// URIs, the
+// app's FileProvider URIs and the external storage's document URIs. A selection is "column = ?" or
+// "column == value|column" clauses joined by AND.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -36,11 +37,17 @@ namespace Android.Content
 
         static string KeyOf(Android.Net.Uri uri) => uri.Authority + uri.Path.TrimEnd('/');
 
-        // The file behind a file:// URI or a FileProvider content URI, or null.
+        // The external storage's documents provider: a document id "primary:<path>" is that path on the device's
+        // external storage.
+        internal const string ExternalStorageDocuments = "com.android.externalstorage.documents";
+
+        // The file behind a file:// URI, a FileProvider content URI or an external storage document, or null.
         internal static string FileOf(Android.Net.Uri uri)
         {
             if (uri.Scheme == SchemeFile)
                 return uri.Path;
+            if (uri.Authority == ExternalStorageDocuments && uri.LastPathSegment?.StartsWith("primary:") == true)
+                return Path.Combine(Android.OS.Environment.ExternalStorageDirectory.AbsolutePath, uri.LastPathSegment.Substring("primary:".Length));
             return Android.Support.V4.Content.FileProvider.PathOf(uri);
         }
 
