@@ -12,16 +12,21 @@ using Android.Views;
 using Android.Widget;
 using Activity = Android.App.Activity;
 using AndroidHost;
+using ZalvaVel.Core;
+using ZalvaVel.Core.Business.Contracts.Platform;
+using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Managers;
+using ZalvaVel.Core.Resources;
+using ZalvaVel.Droid.Activities.Navigation;
 using ZalvaVel.Tests.Backend;
 
 namespace ZalvaVel.Tests
 {
     /// <summary>
-    /// The app started once per test run as Android starts it (App and its OnCreate, through AppHost), on the
-    /// backend fixture's test device. A screen opens with its intent as the app opens it, and each step runs the
-    /// main loop until the app is idle: what is due runs, and calls to the backend are waited for. The app keeps
-    /// its data in the fixture's fresh folder.
+    /// The app started once per test run as Android starts it (App and its OnCreate, which joins the core with the
+    /// app's own platform module, through AppHost), on a device whose data folder is fresh for the run. A screen
+    /// opens with its intent as the app opens it, and each step runs the main loop until the app is idle: what is
+    /// due runs, and calls to the backend are waited for.
     /// </summary>
     public static class Screen
     {
@@ -29,7 +34,11 @@ namespace ZalvaVel.Tests
         private static readonly Lazy<Application> app = new Lazy<Application>(() =>
         {
             AppHost.Output = TextWriter.Null;
-            AppHost.DataDir = Path.Combine(System.Environment.GetEnvironmentVariable("HOME"), "android-data");
+            // As the host's --data: the app's home (its personal folder and Realm's) lies in the data folder.
+            AppHost.DataDir = Path.Combine(Path.GetTempPath(), "zalvavel-tests-" + Guid.NewGuid().ToString("N"));
+            var home = Path.Combine(AppHost.DataDir, AppHost.PackageName);
+            System.IO.Directory.CreateDirectory(Path.Combine(home, "Documents"));
+            System.Environment.SetEnvironmentVariable("HOME", home);
             var started = AppHost.Start(typeof(ZalvaVel.Droid.App).Assembly);
             // The thread that starts the app is its main thread, with the culture the app gives it; the tests' threads take it.
             mainCulture = CultureInfo.CurrentCulture;
@@ -41,17 +50,22 @@ namespace ZalvaVel.Tests
         public static Application App => app.Value;
 
         /// <summary>
-        /// The user's session, made by the login job's manager (as the login screen makes it), with the profile that
-        /// the screens read (the holder's name on an account inscription, for one), then the family group kept on the
-        /// device as the sync screen that follows the login keeps it.
+        /// The profile the app keeps of the signed-in user.
         /// </summary>
-        public static void SignIn(string documentNumber, string password)
+        public static LoginResponse Profile => ServiceLocator.Get<IAuthenticationStore>().CachedProfile;
+
+        /// <summary>
+        /// The user's session as the login screen makes it (the login job's manager, with the document code the
+        /// screen sends), then the family group and the plates kept on the device as the sync screen that follows
+        /// the login keeps them.
+        /// </summary>
+        public static void SignIn(string documentNumber = BackendFixture.Laura, string password = BackendFixture.LauraPassword)
         {
-            var profile = BackendFixture.Device.CachedProfile;
-            if (profile?.DocumentNumber != documentNumber || profile.FullName == null)
+            if (Profile?.DocumentNumber != documentNumber)
             {
                 Xunit.Assert.Null(new AuthenticationManager().Login("C", documentNumber, password).Exception);
                 new FamilyGroupManager().UpdateFamilyGroupLocalStorage();
+                new MobilityManager().UpdatePlatesLocalStorage();
             }
         }
 
@@ -66,6 +80,22 @@ namespace ZalvaVel.Tests
             context.StartActivity(intent);
             Settle();
             return AppHost.CurrentActivity;
+        }
+
+        /// <summary>
+        /// The signed-in user's main menu. Its first opening asks to accept the terms (the menus take clicks only
+        /// then): the user accepts them, and goes back from the questions that follow (the location, the data
+        /// update, whose message a dialog may tell) to the menu.
+        /// </summary>
+        public static void OpenTheMainMenu()
+        {
+            Open(typeof(MainMenuActivity));
+            if (AppHost.FindView("bottomSheetTermsAndConditions") is View accept && accept.IsShown)
+            {
+                Click(accept);
+                for (var question = 0; question < 5 && !(AppHost.CurrentActivity is MainMenuActivity); question++)
+                    Act(AppHost.Windows.Count > 0 ? "click " + CommonStrings.Accept : "back");
+            }
         }
 
         public static T View<T>(string id) where T : View => (T)AppHost.FindView(id) ?? throw new InvalidOperationException("No view " + id + " on\n" + AppHost.Dump());
@@ -140,6 +170,15 @@ namespace ZalvaVel.Tests
         public static void Broadcast(string action)
         {
             User.Broadcast(action);
+            Settle();
+        }
+
+        /// <summary>
+        /// Does one of the host user's actions as a script line gives it (back, open URI, push KEY=VALUE..., tap N).
+        /// </summary>
+        public static void Act(string line)
+        {
+            new User().Act(line);
             Settle();
         }
 

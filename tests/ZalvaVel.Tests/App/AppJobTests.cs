@@ -1,7 +1,11 @@
 using System.Linq;
+using System.Net.Http;
+using System.Net.Http.Headers;
 using Android.App;
 using Android.Widget;
 using Xunit;
+using ZalvaVel.Core;
+using ZalvaVel.Core.Business.Contracts.Platform;
 using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Resources;
@@ -9,19 +13,25 @@ using ZalvaVel.Droid.Activities.Account;
 using ZalvaVel.Droid.Activities.Navigation;
 using ZalvaVel.Droid.Activities.Specialized;
 using ZalvaVel.Droid.Activities.User;
-using ZalvaVel.Droid.DependencyInjection.Implementations;
-using ZalvaVel.Droid.Fragments.BottomSheet;
 using ZalvaVel.Tests.Backend;
+using HttpStatusCode = System.Net.HttpStatusCode;
 
 namespace ZalvaVel.Tests.App
 {
     /// <summary>
-    /// The start, login and account jobs, run through the app as the host runs it (AppHost) against
-    /// the backend fixture's device and services.
+    /// The start, login and account jobs, run through the app as the host runs it (AppHost) against the
+    /// backend fixture's services.
     /// </summary>
     [Collection("Backend")]
     public class AppJobTests
     {
+        private readonly BackendFixture backend;
+
+        public AppJobTests(BackendFixture backend)
+        {
+            this.backend = backend;
+        }
+
         /// <summary>
         /// The user of the data file whose password has expired.
         /// </summary>
@@ -40,15 +50,14 @@ namespace ZalvaVel.Tests.App
 
             Assert.True(Screen.WaitFor(typeof(MainMenuActivity)), AppHost.Dump());
             Assert.True(new PreferenceManager().IsRegisteredDevice());
-            Assert.Equal("Laura Gómez Restrepo", BackendFixture.Device.CachedProfile.FullName);
+            Assert.Equal("Laura Gómez Restrepo", Screen.Profile.FullName);
         }
 
         [Fact]
         public void ChangePassword_FromTheProfile_IsTheOneTheNextLoginTakes()
         {
-            Assert.Null(new AuthenticationManager().Login("CC", BackendFixture.Andres, BackendFixture.AndresPassword).Exception);
-            Launch(registered: true);
-            Assert.True(Screen.WaitFor(typeof(MainMenuActivity)), AppHost.Dump());
+            Screen.SignIn(BackendFixture.Andres, BackendFixture.AndresPassword);
+            Screen.OpenTheMainMenu();
             Screen.Click("action_profile");
             Screen.Pick("accountOptionsRecyclerView", 0);
             Screen.WaitFor(typeof(ChangePasswordProfileActivity));
@@ -59,7 +68,7 @@ namespace ZalvaVel.Tests.App
 
             Assert.True(Screen.WaitFor(typeof(MainMenuActivity)), AppHost.Dump());
             Assert.Equal("Contraseña actualizada", AppHost.LastToast);
-            Assert.Null(new AuthenticationManager().Login("CC", BackendFixture.Andres, "8642").Exception);
+            Assert.Null(new AuthenticationManager().Login("C", BackendFixture.Andres, "8642").Exception);
             var restore = new AccountManager().ChangePassword(new ChangePasswordRequest
             {
                 CurrentPassword = "8642",
@@ -67,17 +76,33 @@ namespace ZalvaVel.Tests.App
                 ConfirmPassword = BackendFixture.AndresPassword
             });
             Assert.Null(restore.Exception);
-            BackendFixture.Device.RemoveStoredProfile();
+        }
+
+        [Fact]
+        public void Logout_FromTheProfile_EndsTheSession_WhoseTokenTheServicesRefuseThen()
+        {
+            Screen.SignIn();
+            var token = Screen.Profile.AccessToken;
+            Screen.OpenTheMainMenu();
+            Screen.Click("action_profile");
+            Assert.Equal("user_female", Screen.View<ImageView>("profileImage").Drawable.ToString());
+            Screen.Click(AccountStrings.Logout);
+            Screen.Click(CommonStrings.Accept);
+
+            Assert.IsType<CreateAccountActivity>(AppHost.CurrentActivity);
+            Assert.Null(Screen.Profile);
+            var balance = new HttpRequestMessage(HttpMethod.Get, backend.Url + "/apigw-appmovil/ms-pago/bolsillo/disponible");
+            balance.Headers.Authorization = new AuthenticationHeaderValue("Bearer", token);
+            Assert.Equal(HttpStatusCode.Unauthorized, new HttpClient().Send(balance).StatusCode);
         }
 
         [Fact]
         public void Device_ThatTheAppRegisters_HasOneHardwareId_AndThePushTokenTheAppRegisteredFor()
         {
-            _ = Screen.App;
-            var device = new PlatformService();
+            var device = ServiceLocator.Get<IPlatformService>();
 
             Assert.False(string.IsNullOrEmpty(device.Hwid));
-            Assert.Equal(device.Hwid, new PlatformService().Hwid);
+            Assert.Equal(device.Hwid, ServiceLocator.Get<IPlatformService>().Hwid);
             Assert.False(string.IsNullOrEmpty(device.PushToken));
         }
 
@@ -87,8 +112,7 @@ namespace ZalvaVel.Tests.App
             Screen.Open(typeof(RequestLoginActivity));
             Screen.Click(AccountStrings.ForgotPassword);
             Assert.Equal(AccountStrings.ForgotPasswordUrl, AppHost.OutsideApp.DataString);
-            AppHost.Back();
-            Screen.Settle();
+            Screen.Act("back");
 
             Assert.IsType<RequestLoginActivity>(AppHost.CurrentActivity);
         }
@@ -105,8 +129,7 @@ namespace ZalvaVel.Tests.App
             Assert.Equal("Contraseña actualizada", AppHost.LastToast);
 
             LogIn(Sofia, "1593");
-            Assert.Equal(Sofia, BackendFixture.Device.CachedProfile?.DocumentNumber);
-            BackendFixture.Device.RemoveStoredProfile();
+            Assert.Equal(Sofia, Screen.Profile?.DocumentNumber);
         }
 
         /// <summary>
@@ -114,7 +137,7 @@ namespace ZalvaVel.Tests.App
         /// </summary>
         private static void OpenTheLogin()
         {
-            Launch(registered: false);
+            LaunchOnANewDevice();
             Screen.WaitFor(typeof(IntroActivity));
             Screen.Click("button_skip_tutorial");
             Screen.Click("createAccountLoginButton");
@@ -132,23 +155,16 @@ namespace ZalvaVel.Tests.App
         }
 
         /// <summary>
-        /// A fresh start of the app's task on the test device: no screen left, the device registered
-        /// or not, as the user tapped the app's icon.
+        /// A first start of the app's task, as the user tapped the app's icon on a device that no one has signed in
+        /// on: no screen, no profile, the device not registered.
         /// </summary>
-        private static void Launch(bool registered)
+        private static void LaunchOnANewDevice()
         {
-            _ = Screen.App;
             foreach (var activity in AppHost.Activities)
                 activity.Finish();
             AppHost.RunUntilIdle();
-            new PreferenceManager().SaveDeviceRegister(registered);
-            // A registered device has been through the screens that follow a first login: the terms, the question
-            // on the location and the data update.
-            new PreferenceManager().SaveBoolPreferences(registered, TermsAndConditionsBottomSheetFragment.termsAceptedKey);
-            new PreferenceManager().SaveBoolPreferences(registered, "IsOpenUpdateDataForm");
-            new ZendrivePermissionManager().SetGPSPermissionAsked(registered);
-            if (!registered)
-                BackendFixture.Device.RemoveStoredProfile();
+            new PreferenceManager().SaveDeviceRegister(false);
+            ServiceLocator.Get<IAuthenticationStore>().RemoveStoredProfile();
             AppHost.Launch();
         }
     }

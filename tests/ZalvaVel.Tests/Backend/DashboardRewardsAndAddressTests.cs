@@ -25,7 +25,7 @@ namespace ZalvaVel.Tests.Backend
         [Fact]
         public void DrivingDashboard_CountsTheTripsOfThisMonthOnly_AndWithoutOneSaysSo()
         {
-            backend.SignIn(Marta, "8642");
+            Screen.SignIn(Marta, "8642");
             var manager = new ZendriveDashboardManager();
             var firstOfMonth = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
             RecordTrip(firstOfMonth.AddDays(-1), 80);
@@ -41,7 +41,7 @@ namespace ZalvaVel.Tests.Backend
         [Fact]
         public void RewardPlan_ForSomeoneNotEnrolled_IsDeniedWithTheServersAnswerKept()
         {
-            backend.SignIn(BackendFixture.Andres, BackendFixture.AndresPassword);
+            Screen.SignIn(BackendFixture.Andres, BackendFixture.AndresPassword);
 
             var verified = new GTRManager().VerifyHealthPilot();
 
@@ -53,7 +53,7 @@ namespace ZalvaVel.Tests.Backend
         [Fact]
         public void AddressByCity_IsLocatedWithItsCitysDepartment_AndAnUnknownOneIsNot()
         {
-            backend.SignIn();
+            Screen.SignIn();
             var manager = new LocationManager();
             var culture = CultureInfo.CurrentCulture;
             // The app's culture, in which it reads the coordinates.

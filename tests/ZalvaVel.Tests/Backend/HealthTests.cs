@@ -11,14 +11,9 @@ namespace ZalvaVel.Tests.Backend
     [Collection("Backend")]
     public class HealthTests
     {
-        private static readonly HealthMember Laura = new HealthMember { DocumentType = "CC", DocumentNumber = BackendFixture.Laura, Name = "Laura", LastName = "Gómez Restrepo", Products = new List<string> { "Poliza", "EPS" } };
-        private static readonly HealthMember Tomas = new HealthMember { DocumentType = "TI", DocumentNumber = "1033444555", Name = "Tomás", LastName = "Gómez Restrepo", Products = new List<string> { "Poliza" } };
-        private readonly BackendFixture backend;
-
-        public HealthTests(BackendFixture backend)
+        public HealthTests()
         {
-            this.backend = backend;
-            backend.SignIn();
+            Screen.SignIn();
         }
 
         [Fact]
@@ -28,10 +23,11 @@ namespace ZalvaVel.Tests.Backend
 
             Assert.Equal(new[] { "Laura" }, manager.FetchFamilyGroupAdults().Data.Select(x => x.Name));
             Assert.Equal(2, manager.FamilyGroupInfoCard().Data.Count());
-            Assert.Equal("Plan Complementario Oro", manager.FetchContract(Tomas).Data.HealthContracts.Single().ContractPlanDescription);
+            var tomas = manager.FetchFamilyGroup().Data.Single(x => x.Name == "Tomás");
+            Assert.Equal("Plan Complementario Oro", manager.FetchContract(tomas).Data.HealthContracts.Single().ContractPlanDescription);
 
-            backend.SignIn(BackendFixture.Andres, BackendFixture.AndresPassword);
-            Assert.IsType<NoHealthProductsFoundException>(manager.FetchContract(new HealthMember { DocumentType = "CC", DocumentNumber = BackendFixture.Andres }).Exception);
+            Screen.SignIn(BackendFixture.Andres, BackendFixture.AndresPassword);
+            Assert.IsType<NoHealthProductsFoundException>(manager.FetchContract(new HealthMember { DocumentType = Screen.Profile.DocumentType, DocumentNumber = BackendFixture.Andres }).Exception);
             Assert.IsType<NoDataException>(manager.FetchFamilyGroupAdults().Exception);
         }
 
@@ -41,7 +37,7 @@ namespace ZalvaVel.Tests.Backend
             var manager = new LifeClaimManager();
 
             Assert.NotNull(manager.FetchPaymentOrders("V-3301").Exception);
-            backend.SignIn(BackendFixture.Andres, BackendFixture.AndresPassword);
+            Screen.SignIn(BackendFixture.Andres, BackendFixture.AndresPassword);
             var claims = manager.FetchClaims().Data;
             Assert.IsType<NoDataException>(claims.Recents.Exception);
             Assert.IsType<NoDataException>(claims.History.Exception);
@@ -54,10 +50,10 @@ namespace ZalvaVel.Tests.Backend
 
             Assert.False(string.IsNullOrEmpty(manager.Token().Data.Token));
             Assert.True(manager.EstablishEncounter().Data);
-            Assert.Equal("OK", new AppointmentManager().ValidateData("CC", BackendFixture.Laura).Data.Tag);
-            backend.SignIn(BackendFixture.Andres, BackendFixture.AndresPassword);
+            Assert.Equal("OK", new AppointmentManager().ValidateData(Screen.Profile.DocumentType, BackendFixture.Laura).Data.Tag);
+            Screen.SignIn(BackendFixture.Andres, BackendFixture.AndresPassword);
             Assert.False(manager.EstablishEncounter().Data);
-            Assert.IsType<PersonalDataException>(new AppointmentManager().ValidateData("CC", BackendFixture.Andres).Exception);
+            Assert.IsType<PersonalDataException>(new AppointmentManager().ValidateData(Screen.Profile.DocumentType, BackendFixture.Andres).Exception);
         }
 
         [Fact]

@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
 using Xunit;
+using ZalvaVel.Core;
+using ZalvaVel.Core.Business.Contracts.Platform;
 using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Enumerations;
 using ZalvaVel.Core.Business.Exceptions;
@@ -10,6 +12,7 @@ using ZalvaVel.Core.Business.Models.Mobility;
 using ZalvaVel.Core.Business.Models.OnlineInspection;
 using ZalvaVel.Core.Business.Models.Policy;
 using ZalvaVel.Core.Business.Models.Support;
+using ZalvaVel.Core.Business.Models.DocumentType;
 using DocumentType = ZalvaVel.Core.Business.Models.DocumentType.Base.DocumentType;
 
 namespace ZalvaVel.Tests.Backend
@@ -17,13 +20,10 @@ namespace ZalvaVel.Tests.Backend
     [Collection("Backend")]
     public class MobilityTests
     {
-        private static readonly DocumentType Citizen = new DocumentType("Cédula de ciudadanía", "CC", "1");
-        private readonly BackendFixture backend;
-
-        public MobilityTests(BackendFixture backend)
+        private static readonly DocumentType Citizen = new CitizenDocumentType();
+        public MobilityTests()
         {
-            this.backend = backend;
-            backend.SignIn();
+            Screen.SignIn();
         }
 
         [Fact]
@@ -92,7 +92,8 @@ namespace ZalvaVel.Tests.Backend
         [Fact]
         public void SupportIssue_IsSent()
         {
-            var issue = new ReportIssueEmail { Email = "laura.gomez@example.com", Message = "La aplicación no muestra mis pólizas", DeviceInformation = new DeviceInformation { DeviceModel = "tests", Hwid = "test-device", AppVersion = "1.0.0" } };
+            var device = ServiceLocator.Get<IPlatformService>();
+            var issue = new ReportIssueEmail { Email = "laura.gomez@example.com", Message = "La aplicación no muestra mis pólizas", DeviceInformation = new DeviceInformation { DeviceModel = device.DeviceModel, Hwid = device.Hwid, AppVersion = device.AppVersion } };
 
             Assert.True(new SupportManager().SendIssue(issue).Data);
         }

@@ -14,14 +14,14 @@ namespace ZalvaVel.Tests.Backend
         public PocketTests(BackendFixture backend)
         {
             this.backend = backend;
-            backend.SignIn();
+            Screen.SignIn();
         }
 
         [Fact]
         public void CreditCard_Registered_IsAPaymentMethod_CanBeTiedToAPolicy_AndDeleted()
         {
             var manager = new PaymentManager();
-            var card = new CreditCardInscriptionRequest { DocumentType = "CC", DocumentNumber = BackendFixture.Laura, CreditCardNumber = "4111 1111 1111 1111", OwnerName = "LAURA GOMEZ", Expiration = "12/35", CodeSecurity = "123" };
+            var card = new CreditCardInscriptionRequest { DocumentType = Screen.Profile.DocumentType, DocumentNumber = BackendFixture.Laura, CreditCardNumber = "4111 1111 1111 1111", OwnerName = "LAURA GOMEZ", Expiration = "12/35", CodeSecurity = "123" };
 
             Assert.Equal("Tarjeta inscrita", manager.RegisterCreditCard(card).Data.Single().Message);
             card.Expiration = "01/20";
@@ -41,7 +41,7 @@ namespace ZalvaVel.Tests.Backend
         public void Payment_ApprovedByTheTestsOwnCall_ReadsApproved_AndIsNotPaidAgain()
         {
             var manager = new AppointmentPaymentManager();
-            var holder = new PaymentHolder { Reference = "OR-9001", Source = "IPSRDS", DocumentType = "CC", DocumentNumber = BackendFixture.Laura, Amount = 18000, ReturnUrl = "midenex://appzalvavel/pago", Description = "COPAGO CITA MÉDICA" };
+            var holder = new PaymentHolder { Reference = "OR-9001", Source = "IPSRDS", DocumentType = Screen.Profile.DocumentType, DocumentNumber = BackendFixture.Laura, Amount = 18000, ReturnUrl = "midenex://appzalvavel/pago", Description = "COPAGO CITA MÉDICA" };
 
             var payment = manager.GetPaymentInfo(holder).Data;
 

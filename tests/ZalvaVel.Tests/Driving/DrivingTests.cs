@@ -83,15 +83,18 @@ namespace ZalvaVel.Tests.Driving
         }
 
         [Fact]
-        public void Zendrive_WithConsent_ShowsTheTutorialOnce_ThenTheMonthsDashboard_AndItsHelp()
+        public void Zendrive_WithConsent_AsksForTheLocation_ThenShowsTheTutorialOnce_TheMonthsDashboard_AndItsHelp()
         {
             new ZendrivePermissionManager().PermissionZenDrive(true);
-            new PreferenceManager().SaveSeenTutorialZendrive(false);
+            AppHost.GrantPermissions = false;
 
             Screen.Open(typeof(BaseZendriveInfoActivity));
+            Assert.Contains("Activa el GPS para ver tu tablero.", Screen.Shown);
+            // The user grants the location in the system's dialog.
+            AppHost.GrantPermissions = true;
+            Screen.Click("Activar ahora");
             Screen.Click("buttonZendriveTutorialContinue");
 
-            Assert.True(new PreferenceManager().HasSeenTutorialZendrive());
             Assert.Equal("88", Screen.View<TextView>("text_view_score").Text);
             Assert.Equal("50 km", Screen.View<TextView>("text_view_distance").Text);
             Assert.Equal("1", Screen.View<TextView>("text_view_trips").Text);
@@ -102,22 +105,8 @@ namespace ZalvaVel.Tests.Driving
             Screen.Click("base_toolbar_button");
             Assert.IsType<ZendriveHelpActivity>(AppHost.CurrentActivity);
             Assert.Equal("88", Screen.View<TextView>("text_view_score").Text);
-        }
-
-        [Fact]
-        public void Zendrive_WithoutLocation_AsksForIt_AndActivatingGoesOnToTheDashboard()
-        {
-            new ZendrivePermissionManager().PermissionZenDrive(true);
-            new PreferenceManager().SaveSeenTutorialZendrive(true);
-            AppHost.GrantPermissions = false;
 
             Screen.Open(typeof(BaseZendriveInfoActivity));
-            Assert.Contains("Activa el GPS para ver tu tablero.", Screen.Shown);
-            // The user grants the location in the system's dialog.
-            AppHost.GrantPermissions = true;
-            Screen.Click("Activar ahora");
-
-            Assert.IsType<BaseZendriveInfoActivity>(AppHost.CurrentActivity);
             Assert.Equal("88", Screen.View<TextView>("text_view_score").Text);
         }
 

@@ -1,17 +1,14 @@
 using System.Linq;
 using Android.App;
-using Android.Content;
 using Android.OS;
-using Firebase.Messaging;
 using Xunit;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Activities.Assistance;
-using ZalvaVel.Droid.Comands.Receptors;
 using ZalvaVel.Droid.Activities.DriveBetter;
 using ZalvaVel.Droid.Activities.Health;
+using ZalvaVel.Droid.Activities.HealthHelp;
 using ZalvaVel.Droid.Activities.Navigation;
-using ZalvaVel.Droid.Activities.Specialized;
 using ZalvaVel.Tests.Backend;
 
 namespace ZalvaVel.Tests.Driving
@@ -28,6 +25,7 @@ namespace ZalvaVel.Tests.Driving
 
         private const string AssistanceOkPush = "{\"custom\":{\"view\":\"AssistanceOk\",\"parameters\":{\"id\":\"4401\"}}}";
         private const string GTRSynchronizationPush = "{\"custom\":{\"view\":\"GTRSynchronization\",\"parameters\":{\"id\":\"4401\"}}}";
+        private const string NewMessagePush = "push json={\"type\":\"NEW_MESSAGE\"}";
 
         private readonly Activity screen;
 
@@ -43,8 +41,7 @@ namespace ZalvaVel.Tests.Driving
         [Fact]
         public void DeepLink_ToTheMobilityMenu_OpensIt()
         {
-            AppHost.OpenUri("seguros://app.insurer.example/mainMenuMobility");
-            Screen.Settle();
+            Screen.Act("open seguros://app.insurer.example/mainMenuMobility");
 
             Assert.IsType<MobilityMenuActivity>(AppHost.CurrentActivity);
         }
@@ -52,8 +49,7 @@ namespace ZalvaVel.Tests.Driving
         [Fact]
         public void DeepLink_ThatNoHandlerTakes_OpensNothing()
         {
-            AppHost.OpenUri("seguros://app.insurer.example/desconocido");
-            Screen.Settle();
+            Screen.Act("open seguros://app.insurer.example/desconocido");
 
             Assert.Same(screen, AppHost.CurrentActivity);
         }
@@ -61,10 +57,8 @@ namespace ZalvaVel.Tests.Driving
         [Fact]
         public void Push_InstallationStatus_NotifiesAndOpensTheInstallationOfItsExpedient()
         {
-            Deliver(new RemoteMessage.Builder("app").AddData("u", InstallationPush).AddData("title", "Tu dispositivo fue instalado"));
-            var notification = AppHost.Notifications.Single(x => x.Value.Text == "Tu dispositivo fue instalado");
-            AppHost.TapNotification(notification.Key);
-            Screen.Settle();
+            Screen.Act("push u=" + InstallationPush + " title=\"Tu dispositivo fue instalado\"");
+            Tap("Tu dispositivo fue instalado");
 
             Assert.IsType<InstallationStatusNotificationActivity>(AppHost.CurrentActivity);
             Assert.Contains("\"Activación del dispositivo\"", Screen.Shown);
@@ -78,7 +72,7 @@ namespace ZalvaVel.Tests.Driving
             Screen.Open(typeof(InstallationStatusNotificationActivity), extras);
             var before = AppHost.Notifications.Count;
 
-            Deliver(new RemoteMessage.Builder("app").AddData("u", InstallationPush).AddData("title", "Tu instalación avanzó"));
+            Screen.Act("push u=" + InstallationPush + " title=\"Tu instalación avanzó\"");
 
             Assert.Equal(before, AppHost.Notifications.Count);
             Assert.Contains("\"Activación del dispositivo\"", Screen.Shown);
@@ -87,7 +81,7 @@ namespace ZalvaVel.Tests.Driving
         [Fact]
         public void Push_Marketing_IsKeptInTheHistory_AndNotifiesUnderItsHeader()
         {
-            Deliver(new RemoteMessage.Builder("app").AddData("header", "Novedades").AddData("title", "Conoce tu nuevo tablero"));
+            Screen.Act("push header=Novedades title=\"Conoce tu nuevo tablero\"");
 
             Assert.Contains(AppHost.Notifications.Values, x => x.Title == "Novedades" && x.Text == "Conoce tu nuevo tablero");
             Assert.Contains(new PushNotificationManager().PushNotifications().Data, x => x.Title == "Novedades" && x.Message == "Conoce tu nuevo tablero");
@@ -96,9 +90,8 @@ namespace ZalvaVel.Tests.Driving
         [Fact]
         public void Push_AssistanceOk_NotifiesAndOpensTheRecentAssistanceServices()
         {
-            Deliver(new RemoteMessage.Builder("app").AddData("u", AssistanceOkPush).AddData("title", "Tu asistencia fue confirmada"));
-            AppHost.TapNotification(AppHost.Notifications.Single(x => x.Value.Text == null).Key);
-            Screen.Settle();
+            Screen.Act("push u=" + AssistanceOkPush + " title=\"Tu asistencia fue confirmada\"");
+            Tap(null);
 
             Assert.IsType<MobilityAssistanceInformationActivity>(AppHost.CurrentActivity);
         }
@@ -106,29 +99,30 @@ namespace ZalvaVel.Tests.Driving
         [Fact]
         public void Push_GTRSynchronization_OpensTheRewardPlan()
         {
-            Deliver(new RemoteMessage.Builder("app").AddData("u", GTRSynchronizationPush).AddData("title", "Sincroniza tu actividad"));
-            AppHost.TapNotification(AppHost.Notifications.Single(x => x.Value.Text == "Sincroniza tu actividad").Key);
-            Screen.Settle();
+            Screen.Act("push u=" + GTRSynchronizationPush + " title=\"Sincroniza tu actividad\"");
+            Tap("Sincroniza tu actividad");
 
             Assert.IsType<GTRActivity>(AppHost.CurrentActivity);
         }
 
         [Fact]
-        public void Push_TelemedicineEncounterEnd_RemovesTheChatNotification()
+        public void Push_TelemedicineNewMessage_NotifiesAndOpensTheVirtualCare_AndTheEncounterEndRemovesIt()
         {
-            var chat = new Intent(Screen.App, typeof(SplashActivity)).PutExtra(NotificationStrings.DefaultNotificationIcon, NotificationStrings.DefaultNotificationIcon);
-            new NotificationReceptor(Screen.App, chat).BuildNotification(ChatNotification);
-            Assert.Contains(ChatNotification, AppHost.Notifications.Keys);
+            Screen.Act(NewMessagePush);
+            Assert.Equal(HealthHelpStrings.NotificationTitle, AppHost.Notifications[ChatNotification].Text);
+            Screen.Act("tap " + ChatNotification);
+            Assert.True(Screen.WaitFor(typeof(VirtualMedicalCareActivity)), Screen.Shown);
 
-            Deliver(new RemoteMessage.Builder("app").AddData("json", "{\"type\":\"ENCOUNTER_END\"}"));
+            Screen.Act(NewMessagePush);
+            Assert.Contains(ChatNotification, AppHost.Notifications.Keys);
+            Screen.Act("push json={\"type\":\"ENCOUNTER_END\"}");
 
             Assert.DoesNotContain(ChatNotification, AppHost.Notifications.Keys);
         }
 
-        private static void Deliver(RemoteMessage.Builder message)
-        {
-            Assert.True(FirebaseMessagingService.Deliver(message.Build()));
-            Screen.Settle();
-        }
+        /// <summary>
+        /// Taps the notification that shows this text.
+        /// </summary>
+        private static void Tap(string text) => Screen.Act("tap " + AppHost.Notifications.Single(x => x.Value.Text == text).Key);
     }
 }

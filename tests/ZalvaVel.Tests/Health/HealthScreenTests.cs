@@ -16,7 +16,6 @@ using ZalvaVel.Droid.Activities.HealthHelp;
 using ZalvaVel.Droid.Activities.Payment;
 using ZalvaVel.Droid.Activities.Navigation;
 using ZalvaVel.Droid.Activities.TestResult;
-using ZalvaVel.Droid.Fragments.BottomSheet;
 using ZalvaVel.Tests.Backend;
 
 namespace ZalvaVel.Tests.Health
@@ -28,12 +27,15 @@ namespace ZalvaVel.Tests.Health
     [Collection("Backend")]
     public class HealthScreenTests
     {
-        private static readonly HealthMember Laura = new HealthMember { DocumentType = "CC", DocumentNumber = BackendFixture.Laura };
-
         public HealthScreenTests()
         {
             Screen.SignIn(BackendFixture.Laura, BackendFixture.LauraPassword);
         }
+
+        /// <summary>
+        /// Laura as her family group on the device holds her.
+        /// </summary>
+        private static HealthMember Laura => new FamilyGroupManager().FetchFamilyGroup().Data.Single(x => x.Name == "Laura");
 
         [Fact]
         public void Appointment_BookedInPerson_IsPending_AndItsCopaymentLeftInTheGatewayShowsTheTransactionStatus()
@@ -47,8 +49,7 @@ namespace ZalvaVel.Tests.Health
                 x => x.Service.Name == service && DateTime.Parse(x.StartHour).ToString("t") == time);
             Screen.Click("Pagar cita");
             Assert.Contains("/pasarela/", AppHost.OutsideApp.DataString);
-            AppHost.Back();
-            Screen.Settle();
+            Screen.Act("back");
 
             Assert.IsType<TransactionStatusActivity>(AppHost.CurrentActivity);
         }
@@ -77,8 +78,7 @@ namespace ZalvaVel.Tests.Health
         public void Appointment_BookedVirtually_LeadsBackFromItsDetailToThePendingList()
         {
             OpenAVirtualAppointmentBookedNow();
-            AppHost.Back();
-            Screen.Settle();
+            Screen.Act("back");
 
             Assert.IsType<PendingAppointmentsActivity>(AppHost.CurrentActivity);
             Assert.Contains("Sara Mejía", Screen.Shown);
@@ -249,8 +249,6 @@ namespace ZalvaVel.Tests.Health
         public void RewardPlan_TermsLeadToTheGoogleFitSetup_AndASyncWithNoActivityLetsTheMemberGoOn()
         {
             var preferences = new PreferenceManager();
-            preferences.SaveGTRTerms(false);
-            preferences.SaveAccessToFitnessActivity(false);
             Screen.Open(typeof(GTRActivity));
             Screen.Click("btnAcceptTerms");
             Assert.True(preferences.IsGTRTerms());
@@ -267,7 +265,7 @@ namespace ZalvaVel.Tests.Health
         [Fact]
         public void CovidMenu_FromTheHealthMenu_ListsTheCovidServices_AndOpensTheTestResults()
         {
-            new PreferenceManager().SaveBoolPreferences(true, TermsAndConditionsBottomSheetFragment.termsAceptedKey);
+            Screen.OpenTheMainMenu();
             Screen.Open(typeof(HealthMenuActivity));
             Screen.Click("Covid-19");
             Assert.IsType<CovidMenuActivity>(AppHost.CurrentActivity);

@@ -25,7 +25,7 @@ namespace ZalvaVel.Tests.Mobility
         public AssistanceTests(BackendFixture backend)
         {
             this.backend = backend;
-            backend.SignIn();
+            Screen.SignIn();
         }
 
         [Fact]
@@ -55,8 +55,6 @@ namespace ZalvaVel.Tests.Mobility
         {
             Android.Gms.Location.LocationServices.DeviceLocation.Latitude = 6.2088;
             Android.Gms.Location.LocationServices.DeviceLocation.Longitude = -75.5672;
-            // The plates the sign-in's sync keeps on the device (a logout elsewhere clears them).
-            Assert.True(new MobilityManager().UpdatePlatesLocalStorage().Data);
             var extras = new Bundle();
             extras.PutInt(SharedKeys.QuestionTypeTag, (int)QuestionType.Gas);
             Screen.Open(typeof(AssistanceMapActivity), extras);
@@ -83,7 +81,6 @@ namespace ZalvaVel.Tests.Mobility
         {
             Android.Gms.Location.LocationServices.DeviceLocation.Latitude = 6.2088;
             Android.Gms.Location.LocationServices.DeviceLocation.Longitude = -75.5672;
-            Assert.True(new MobilityManager().UpdatePlatesLocalStorage().Data);
             var extras = new Bundle();
             extras.PutInt(SharedKeys.QuestionTypeTag, (int)QuestionType.Tires);
             Screen.Open(typeof(AssistanceMapActivity), extras);
@@ -108,7 +105,6 @@ namespace ZalvaVel.Tests.Mobility
         public void RecentService_OnItsWay_ShowsWhereItsSpecialistIs()
         {
             Assert.True(backend.Post("/pruebas/asistencias/4401/06").IsSuccessStatusCode);
-            Assert.True(new MobilityManager().UpdatePlatesLocalStorage().Data);
             Screen.Open(typeof(MobilityAssistanceInformationActivity));
             Screen.Click("Vehículo varado");
 
@@ -121,8 +117,6 @@ namespace ZalvaVel.Tests.Mobility
         [Fact]
         public void RecentService_OpenedFromItsList_ShowsItsTimeline_AndItsDetail()
         {
-            // The services are looked up by the plates the sign-in's sync keeps.
-            Assert.True(new MobilityManager().UpdatePlatesLocalStorage().Data);
             Screen.Open(typeof(MobilityAssistanceInformationActivity));
             Screen.Click("Grúa");
 
@@ -143,12 +137,8 @@ namespace ZalvaVel.Tests.Mobility
         public void TimelinePush_ForAnExpedientTheBackendDoesNotKnow_SaysSoOnTheTimeline()
         {
             Screen.Open(typeof(MobilityAssistanceInformationActivity));
-            var push = new Firebase.Messaging.RemoteMessage.Builder("app").AddData("title", "Tu servicio avanzó")
-                .AddData("u", "{\"custom\":{\"view\":\"AssistanceDetail\",\"parameters\":{\"id\":\"9999\"}}}");
-            Assert.True(Firebase.Messaging.FirebaseMessagingService.Deliver(push.Build()));
-            Screen.Settle();
-            AppHost.TapNotification(AppHost.Notifications.Single(x => x.Value.Text == "Tu servicio avanzó").Key);
-            Screen.Settle();
+            Screen.Act("push title=\"Tu servicio avanzó\" u={\"custom\":{\"view\":\"AssistanceDetail\",\"parameters\":{\"id\":\"9999\"}}}");
+            Screen.Act("tap " + AppHost.Notifications.Single(x => x.Value.Text == "Tu servicio avanzó").Key);
 
             Assert.IsType<MobilityTimeLineAssistanceActivity>(AppHost.CurrentActivity);
             Assert.Equal("El expediente no existe", AppHost.LastToast);
@@ -157,6 +147,7 @@ namespace ZalvaVel.Tests.Mobility
         [Fact]
         public void HomeAssistance_PhoneAttention_DialsANumber()
         {
+            Screen.OpenTheMainMenu();
             Screen.Open(typeof(HomeMenuActivity));
             Screen.Click("Atención telefónica");
             Screen.Click("Aceptar");

@@ -19,9 +19,9 @@ namespace ZalvaVel.Tests.Mobility
     {
         private static readonly OnlineInspectionModel Inspection = new OnlineInspectionModel { Sequence = "880011", Plate = "KLM234", DocumentNumber = BackendFixture.Laura };
 
-        public OnlineInspectionTests(BackendFixture backend)
+        public OnlineInspectionTests()
         {
-            backend.SignIn();
+            Screen.SignIn();
         }
 
         [Fact]

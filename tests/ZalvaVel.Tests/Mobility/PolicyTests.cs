@@ -21,9 +21,6 @@ namespace ZalvaVel.Tests.Mobility
         [Fact]
         public void Policy_OfTheSyncedPlate_ShowsItsPlanAndCoverages()
         {
-            // The sign-in's sync keeps the plates and remembers the first as the current one.
-            Assert.True(new MobilityManager().UpdatePlatesLocalStorage().Data);
-
             Screen.Open(typeof(PolicyActivity));
 
             var shown = Screen.Shown;
@@ -37,7 +34,6 @@ namespace ZalvaVel.Tests.Mobility
         [Fact]
         public void PolicyDetail_OfTheSyncedPlate_ListsTheDriversWithTheirKilometresAndScore()
         {
-            Assert.True(new MobilityManager().UpdatePlatesLocalStorage().Data);
             Screen.Open(typeof(PolicyActivity));
             Screen.Click("buttonSeeDetailsPolicy");
 

@@ -66,7 +66,7 @@ namespace ZalvaVel.Tests.Money
         [Fact]
         public void PaymentMethod_Deleted_LeavesTheList()
         {
-            var card = new CreditCardInscriptionRequest { DocumentType = "CC", DocumentNumber = WalletTests.Marta, CreditCardNumber = "4000056655665556", OwnerName = "MARTA RUIZ", Expiration = "1230", CodeSecurity = "123" };
+            var card = new CreditCardInscriptionRequest { DocumentType = Screen.Profile.DocumentType, DocumentNumber = WalletTests.Marta, CreditCardNumber = "4000056655665556", OwnerName = "MARTA RUIZ", Expiration = "1230", CodeSecurity = "123" };
             Assert.Null(new PaymentManager().RegisterCreditCard(card).Exception);
             Screen.Open(typeof(PaymentMethodsActivity));
 
@@ -81,7 +81,7 @@ namespace ZalvaVel.Tests.Money
         [Fact]
         public void TransactionStatus_ShowsTheBillUnpaid_AndLeadsToThePaymentHistory()
         {
-            var holder = new PaymentHolder { Reference = "OR-9301", Source = "IPSRDS", DocumentType = "CC", DocumentNumber = WalletTests.Marta, Amount = 18000, ReturnUrl = "midenex://appzalvavel/pago", Description = "COPAGO CITA MÉDICA" };
+            var holder = new PaymentHolder { Reference = "OR-9301", Source = "IPSRDS", DocumentType = Screen.Profile.DocumentType, DocumentNumber = WalletTests.Marta, Amount = 18000, ReturnUrl = "midenex://appzalvavel/pago", Description = "COPAGO CITA MÉDICA" };
             var payment = new AppointmentPaymentManager().GetPaymentInfo(holder).Data;
 
             Screen.Open(typeof(TransactionStatusActivity), Extras(payment.IdTransaction, WalletTests.Marta));

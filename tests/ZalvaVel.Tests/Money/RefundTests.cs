@@ -109,7 +109,7 @@ namespace ZalvaVel.Tests.Money
             {
                 Member = member,
                 Members = new[] { member }.ToList(),
-                Refund = new RefundModel { DniMember = "CC" + BackendFixture.Laura, PolicyNumber = "PC-778812", Ramo = "092", ServiceType = "02", DateAttention = DateTime.Today, Invoice = "F-7003", InvoiceValue = 30000 }
+                Refund = new RefundModel { DniMember = member.DocumentType + member.DocumentNumber, PolicyNumber = "PC-778812", Ramo = "092", ServiceType = "02", DateAttention = DateTime.Today, Invoice = "F-7003", InvoiceValue = 30000 }
             };
             var extras = new Bundle();
             extras.PutString(SharedKeys.CreateRefund, JsonConvert.SerializeObject(refund));
@@ -188,7 +188,8 @@ namespace ZalvaVel.Tests.Money
         private static System.Collections.Generic.IEnumerable<RefundItem> Pending()
         {
             var today = DateTime.Today.ToString("yyyy-MM-dd");
-            var member = new PendingRefund { DniMember = "CC" + BackendFixture.Laura, InitDate = today, EndDate = today, State = string.Empty };
+            var laura = new FamilyGroupManager().FetchFamilyGroup().Data.First(x => x.Name == "Laura");
+            var member = new PendingRefund { DniMember = laura.DocumentType + laura.DocumentNumber, InitDate = today, EndDate = today, State = string.Empty };
             return new RefundsManager().FetchPendingRefunds(member, false).Data ?? Enumerable.Empty<RefundItem>();
         }
     }
