@@ -74,7 +74,7 @@ namespace ZalvaVel.Tests.Money
             Screen.Click(Laura);
             Screen.Click(RefundStrings.TitleItemPocketReund);
             AttachByCamera("Factura original");
-            AttachByCamera("Historia clínica");
+            AttachDocument("Historia clínica");
             Screen.Click("buttonSaveRefundUploadFiles");
 
             Assert.Contains("¡Solicitud creada!", Screen.Shown);
@@ -176,6 +176,16 @@ namespace ZalvaVel.Tests.Money
             Screen.Click(CommonStrings.ImageViaGallery);
             Assert.Equal(Intent.ActionGetContent, AppHost.OutsideApp.Action);
             Screen.Answer(true, Picture());
+        }
+
+        private static void AttachDocument(string requirement)
+        {
+            Screen.Click(requirement);
+            Screen.Click(CommonStrings.DocumentViaFiles);
+            Assert.Equal(Intent.ActionOpenDocument, AppHost.OutsideApp.Action);
+            var document = Path.Combine(Path.GetTempPath(), "historia-clinica.pdf");
+            File.WriteAllText(document, "%PDF-1.4\n%%EOF\n");
+            Screen.Answer(true, document);
         }
 
         private static string Picture()
