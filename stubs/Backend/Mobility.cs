@@ -24,8 +24,15 @@ namespace Backend
         private static readonly string[] InCourse = { Received, Opened, "05", "06", "04" };
         private static readonly string[] Assigned = { "05", "06", "04" };
 
-        public static void Map(Routes routes)
+        public static void Map(Routes routes, Store store)
         {
+            // The data file's recorded trips fall in the month the backend starts in, on their day of it (today at
+            // the latest), so the app's month of driving shows them.
+            foreach (var trip in store["trips"])
+            {
+                trip["fecha"] = DateTime.Today.AddDays(Math.Min(Call.Day(trip["fecha"]).Day, DateTime.Today.Day) - DateTime.Today.Day).ToString("yyyy-MM-dd");
+            }
+
             MapAssistance(routes.Under("apigw-appmovil/ohs-asistencia/"));
             MapPolicies(routes);
             var mobility = routes.Under("apigw-appmovil/ohs-movilidad/");

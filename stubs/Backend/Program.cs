@@ -36,7 +36,7 @@ namespace Backend
             var routes = new Routes(app, store);
             SignIn.Map(routes);
             Health.Map(routes);
-            Mobility.Map(routes);
+            Mobility.Map(routes, store);
             Pocket.Map(routes);
             References.Map(routes);
             Maps.Map(routes);

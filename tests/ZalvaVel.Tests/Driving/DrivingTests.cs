@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
-using System.Text;
 using Android.App;
 using Android.Content;
 using Android.OS;
@@ -28,21 +27,10 @@ namespace ZalvaVel.Tests.Driving
     [Collection("Backend")]
     public class DrivingTests
     {
-        private static bool tripRecorded;
-
         public DrivingTests(BackendFixture backend)
         {
             Screen.SignIn(BackendFixture.Laura, BackendFixture.LauraPassword);
             AppHost.GrantPermissions = true;
-            // What the drive detection would report: one trip this month (the device stand-in detects none).
-            if (!tripRecorded)
-            {
-                var trip = "{\"fecha\":\"" + DateTime.Today.ToString("yyyy-MM-dd") + "\",\"duracionSegundos\":1200,\"distanciaKm\":50,\"fraccionNocturna\":0,"
-                    + "\"relacionCarretera\":0.5,\"frenadosBruscos\":1,\"girosBruscos\":0,\"aceleracionesBruscas\":2,\"usosTelefono\":0,\"excesosVelocidad\":0,\"puntaje\":88}";
-                var content = new StringContent(trip, Encoding.UTF8, "application/json");
-                Assert.True(new HttpClient().PostAsync(backend.Url + "/pruebas/viajes/CC" + BackendFixture.Laura, content).GetAwaiter().GetResult().IsSuccessStatusCode);
-                tripRecorded = true;
-            }
         }
 
         [Fact]
@@ -95,19 +83,20 @@ namespace ZalvaVel.Tests.Driving
             Screen.Click("Activar ahora");
             Screen.Click("buttonZendriveTutorialContinue");
 
-            Assert.Equal("88", Screen.View<TextView>("text_view_score").Text);
-            Assert.Equal("50 km", Screen.View<TextView>("text_view_distance").Text);
-            Assert.Equal("1", Screen.View<TextView>("text_view_trips").Text);
-            // Two hard accelerations in 50 km: four events per 100 km leave one star of five.
+            Assert.Equal("80", Screen.View<TextView>("text_view_score").Text);
+            Assert.Equal("45.7 km", Screen.View<TextView>("text_view_distance").Text);
+            Assert.Equal("2", Screen.View<TextView>("text_view_trips").Text);
+            // The data file's two trips this month: one hard acceleration in 45.7 km, two events per 100 km, leaves three
+            // stars of five.
             var tranquility = Screen.View<ViewGroup>("recyclerViewZendriveBehaviors").GetChildAt(2);
             Assert.Equal("Tranquilidad", tranquility.FindViewById<TextView>(Resource.Id.title).Text);
-            Assert.Equal("1/5", tranquility.FindViewById<TextView>(Resource.Id.score).Text);
+            Assert.Equal("3/5", tranquility.FindViewById<TextView>(Resource.Id.score).Text);
             Screen.Click("base_toolbar_button");
             Assert.IsType<ZendriveHelpActivity>(AppHost.CurrentActivity);
-            Assert.Equal("88", Screen.View<TextView>("text_view_score").Text);
+            Assert.Equal("80", Screen.View<TextView>("text_view_score").Text);
 
             Screen.Open(typeof(BaseZendriveInfoActivity));
-            Assert.Equal("88", Screen.View<TextView>("text_view_score").Text);
+            Assert.Equal("80", Screen.View<TextView>("text_view_score").Text);
         }
 
         [Fact]
