@@ -12,6 +12,8 @@
 //   push KEY=VALUE ...   delivers a push message with these data to the app's Firebase messaging service
 //   tap [N]              taps notification N (the one shown when N is not given)
 //   broadcast ACTION     the system sends the broadcast ACTION (android.intent.action.BOOT_COMPLETED...)
+//   drive start|resume|end METRES|accident  the device moves: the Zendrive SDK senses a drive start, resume, end
+//                        after METRES or an accident (nothing before the app has set it up)
 //   wait [SECONDS|TEXT]  lets the app work SECONDS (5 when not given), or until TEXT is on the screen (30 s at most)
 //   quit
 // An empty line only shows the screen again. While a dialog is shown, only it takes touches.
@@ -92,6 +94,11 @@ namespace AndroidHost
             case "broadcast":
                 Broadcast(rest);
                 break;
+            case "drive": {
+                    var (what, metres) = Split(rest);
+                    Drive(what, metres);
+                    break;
+                }
             case "wait":
                 Wait(rest);
                 break;
@@ -292,6 +299,17 @@ namespace AndroidHost
 
         // The system sends a broadcast to the receivers the app declares or registers.
         public static void Broadcast(string action) => AppHost.Broadcast(new Intent(action));
+
+        // The device moves, and the Zendrive SDK reports what it senses to the app's receiver once the app set it up.
+        public static void Drive(string what, string metres = "")
+        {
+            double distance = 0;
+            if (!new[] { "start", "resume", "end", "accident" }.Contains(what)
+                || what == "end" && !double.TryParse(metres, NumberStyles.Float, CultureInfo.InvariantCulture, out distance))
+                throw new UserError("drive start, drive resume, drive end METRES or drive accident");
+            if (!Com.Zendrive.Sdk.Zendrive.Sense(AppHost.Application, what == "accident" ? what : "drive_" + what, distance))
+                AppHost.Output.WriteLine("[zendrive] not set up: the drive is not reported");
+        }
 
         // key=value pairs; a value with spaces goes in double quotes.
         static void Push(string pairs)

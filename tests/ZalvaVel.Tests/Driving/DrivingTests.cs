@@ -9,6 +9,7 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Resources;
@@ -98,6 +99,35 @@ namespace ZalvaVel.Tests.Driving
             Screen.Open(typeof(BaseZendriveInfoActivity));
             Assert.Equal("80", Screen.View<TextView>("text_view_score").Text);
         }
+
+        [Fact]
+        public void Zendrive_DriveEnd_AddsTheTripOfItsDistance_WhichItsAnalysisReplaces()
+        {
+            // Hábitos de movilidad sets the SDK up for the driver who consented.
+            new ZendrivePermissionManager().PermissionZenDrive(true);
+            Screen.Open(typeof(BaseZendriveInfoActivity));
+            var before = Trips().Count;
+
+            Screen.Act("drive start");
+            Screen.Act("drive end 12500");
+
+            Assert.Equal(before + 1, Trips().Count);
+            Assert.Equal(12500, (double)Trips().Last["DistanceMeters"]);
+        }
+
+        [Fact]
+        public void Zendrive_Accident_BringsTheMainMenuToTheFront()
+        {
+            new ZendrivePermissionManager().PermissionZenDrive(true);
+            Screen.Open(typeof(BaseZendriveInfoActivity));
+
+            Screen.Act("drive accident");
+
+            Assert.StartsWith("== MainMenuActivity", Screen.Shown);
+        }
+
+        private static JArray Trips() => (JArray)JObject.Parse(SharedPreferenceManager.GetStringPreference(Screen.App,
+            SharedPreferenceManager.TripDetailsKey, "{\"TripList\":[]}"))["TripList"];
 
         [Fact]
         public void Boot_ReachesTheBootReceiver_WhichSetsZendriveUpAgain()

@@ -595,7 +595,7 @@ namespace Android.App
             var registered = receivers.Where(r => r.Filter.Matches(intent)).Select(r => r.Receiver).ToList();
             Post(() => {
                 var targets = new List<BroadcastReceiver>();
-                var explicitType = intent.Component?.Type;
+                var explicitType = intent.Component == null ? null : ResolveActivity(intent);
                 if (explicitType != null) {
                     targets.Add((BroadcastReceiver) NewObject(explicitType));
                 } else {

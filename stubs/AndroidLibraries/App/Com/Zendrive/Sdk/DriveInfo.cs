@@ -1,11 +1,13 @@
-// Stand-in for com.zendrive.sdk.DriveInfo: a drive the SDK recorded (id, times, distance, type, route, events).
+// Stand-in for com.zendrive.sdk.DriveInfo: a drive the SDK recorded (id, times, distance, type, route, events;
+// handed on in intents).
 using System.Collections;
+using Android.OS;
 using Android.Runtime;
 
 namespace Com.Zendrive.Sdk
 {
     [Register("com/zendrive/sdk/DriveInfo", DoNotGenerateAcw = true)]
-    public class DriveInfo : Java.Lang.Object
+    public class DriveInfo : Java.Lang.Object, IParcelable
     {
         public string DriveId { get; set; }
         public long StartTimeMillis { get; set; }
@@ -15,5 +17,15 @@ namespace Com.Zendrive.Sdk
         public Java.Lang.Object UserMode { get; set; }
         public IList Waypoints { get; set; } = new ArrayList();
         public IList Events { get; set; } = new ArrayList();
+
+        public int DescribeContents() => 0;
+
+        public void WriteToParcel(Parcel dest, [GeneratedEnum] ParcelableWriteFlags flags)
+        {
+            dest.WriteString(DriveId);
+            dest.WriteLong(StartTimeMillis);
+            dest.WriteLong(EndTimeMillis);
+            dest.WriteDouble(DistanceMeters);
+        }
     }
 }

@@ -1,8 +1,9 @@
 // Stand-in for the Zendrive driving SDK (com.zendrive.sdk.Zendrive): setup, detection mode and settings
-// work and answer through their callbacks on the main loop; the stand-in device never drives, so no drive
-// is ever detected. Setup state and mode are kept in the app's shared preferences.
+// work and answer through their callbacks on the main loop; the device senses no drive by itself, the host's
+// user drives it (Sense). Setup state, mode and the receiver class are kept in the app's shared preferences.
 using System;
 using Android.Content;
+using Android.OS;
 using Android.Runtime;
 
 namespace Com.Zendrive.Sdk
@@ -28,6 +29,7 @@ namespace Com.Zendrive.Sdk
                 return;
             }
             Store(context).Edit().PutBoolean("setup", true).PutString("driver", configuration.DriverId)
+                .PutString("receiver", zendriveBroadcastReceiverClass?.Name)
                 .PutString("mode", configuration.DriveDetectionMode?.ToString()).Apply();
             Answer(callback, ZendriveOperationResult.CreateSuccess());
         }
@@ -42,6 +44,39 @@ namespace Com.Zendrive.Sdk
             }
             Store(context).Edit().PutString("mode", mode.ToString()).Apply();
             Answer(callback, ZendriveOperationResult.CreateSuccess());
+        }
+
+        static string drive;
+        static long driveStart;
+
+        // What the device senses (drive_start, drive_resume, drive_end of these metres, accident) is broadcast to
+        // the receiver class given to Setup, with its info; a drive ends after its start, and is analysed at once.
+        // False before a setup: nothing is reported.
+        public static bool Sense(Context context, string what, double metres = 0)
+        {
+            var receiver = Store(context).GetString("receiver", null);
+            if (!IsSDKSetup(context) || receiver == null)
+                return false;
+            void Report(string name, IParcelable info = null) => context.SendBroadcast(new Intent().SetClassName(context, receiver).PutExtra("event", name).PutExtra("info", info));
+            var now = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+            if (what == "drive_end" && drive == null)
+                Sense(context, "drive_start");
+            if (what == "drive_start" || what == "drive_resume" && drive == null)
+                (drive, driveStart) = (Guid.NewGuid().ToString(), now);
+            DriveInfo Drive(DriveInfo info)
+            {
+                (info.DriveId, info.StartTimeMillis, info.EndTimeMillis, info.DistanceMeters) = (drive, driveStart, now, metres);
+                info.DriveType = new Java.Lang.String("DRIVE");
+                return info;
+            }
+            if (what == "drive_end") {
+                Report(what, Drive(new EstimatedDriveInfo()));
+                Report("drive_analyzed", Drive(new AnalyzedDriveInfo()));
+                drive = null;
+            } else {
+                Report(what, what == "accident" ? new AccidentInfo { AccidentId = Guid.NewGuid().ToString(), DriveId = drive, TimestampMillis = now } : null);
+            }
+            return true;
         }
 
         public static void GetZendriveSettings(Context context, IZendriveSettingsCallback callback)
