@@ -7,7 +7,8 @@
 //   pick ID N            picks row N (from 0) of the list or spinner ID, or turns the pager ID to page N
 //   back | up            the back key (it closes an outside app in front) | the toolbar's up arrow
 //   answer ok|cancel [FILE]  the outside app in front answers: for a camera FILE is what it took (written
-//                        where the app asked), for a gallery or file pick FILE is the one picked
+//                        where the app asked), for a gallery or file pick FILE is the one picked; the store's ok
+//                        installs the app shown; the account picker's ok takes an account name (answer ok NAME)
 //   open URI             opens a link as another app would (the app's intent filters take it)
 //   push KEY=VALUE ...   delivers a push message with these data to the app's Firebase messaging service
 //   tap [N]              taps notification N (the one shown when N is not given)
@@ -266,12 +267,18 @@ namespace AndroidHost
         }
 
         // The outside app in front answers: a camera writes what it took (file) where the app asked for it, a
-        // gallery gives back the file picked, a document picker the file put on the device's external storage.
+        // gallery gives back the file picked, a document picker the file put on the device's external storage, the
+        // Google account picker the account named (file is the name).
         public static void Answer(bool ok, string file = null)
         {
             var outside = AppHost.OutsideApp ?? throw new UserError("no outside app is in front");
             Intent data = null;
-            if (ok && file != null) {
+            if (outside.Action == "com.google.android.gms.common.account.CHOOSE_ACCOUNT") {
+                if (ok && file == null)
+                    throw new UserError("the account picker answers ok with an account name");
+                if (ok)
+                    data = new Intent().PutExtra("authAccount", file).PutExtra("accountType", "com.google");
+            } else if (ok && file != null) {
                 if (!File.Exists(file))
                     throw new UserError("no file " + file);
                 if (outside.GetParcelableExtra(MediaStore.ExtraOutput) is Android.Net.Uri output) {

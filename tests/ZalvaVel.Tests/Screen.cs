@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
 using System.Threading;
 using Android.App;
 using Android.Content;
@@ -226,13 +228,19 @@ namespace ZalvaVel.Tests
     }
 
     /// <summary>
-    /// Counts the app's HTTP requests that have not been answered yet.
+    /// Counts the app's HTTP requests that have not been answered yet, and keeps the JSON bodies it sent.
     /// </summary>
     internal class Requests : IObserver<DiagnosticListener>, IObserver<KeyValuePair<string, object>>
     {
+        private static readonly ConcurrentQueue<(string Path, string Body)> sent = new ConcurrentQueue<(string, string)>();
         private static int inFlight;
 
         public static int InFlight => Volatile.Read(ref inFlight);
+
+        /// <summary>
+        /// The JSON bodies the app sent, with the path each went to, oldest first.
+        /// </summary>
+        public static IReadOnlyList<(string Path, string Body)> Sent => sent.ToArray();
 
         public void OnNext(DiagnosticListener listener)
         {
@@ -243,7 +251,12 @@ namespace ZalvaVel.Tests
         public void OnNext(KeyValuePair<string, object> value)
         {
             if (value.Key == "System.Net.Http.Request")
+            {
                 Interlocked.Increment(ref inFlight);
+                var request = (HttpRequestMessage)value.Value.GetType().GetProperty("Request").GetValue(value.Value);
+                if (request.Content?.Headers.ContentType?.MediaType == "application/json")
+                    sent.Enqueue((request.RequestUri.AbsolutePath, request.Content.ReadAsStringAsync().GetAwaiter().GetResult()));
+            }
             else if (value.Key == "System.Net.Http.Response")
                 Interlocked.Decrement(ref inFlight);
         }

@@ -4,6 +4,7 @@ using System.Linq;
 using Android.App;
 using Android.Views;
 using Android.Widget;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Business.Models.Account;
@@ -14,6 +15,7 @@ using ZalvaVel.Droid.Activities.Health;
 using ZalvaVel.Droid.Activities.HealthEmergency;
 using ZalvaVel.Droid.Activities.HealthHelp;
 using ZalvaVel.Droid.Activities.Payment;
+using ZalvaVel.Droid.Activities.Specialized;
 using ZalvaVel.Droid.Activities.Navigation;
 using ZalvaVel.Droid.Activities.TestResult;
 using ZalvaVel.Tests.Backend;
@@ -245,21 +247,58 @@ namespace ZalvaVel.Tests.Health
             Assert.Equal("application/pdf", AppHost.ExternalIntents.Last().Type);
         }
 
+        /// <summary>
+        /// Vida sana set up as a new member does, on a device whose Google Fit recorded two days of the last week:
+        /// the store installs Google Fit, the member opens it, picks a Google account and grants the access; the sync
+        /// sends the recorded activity of the app's sync period (a day: the settings offer no other, so only today's),
+        /// and a later sync only what was recorded since.
+        /// </summary>
         [Fact]
-        public void RewardPlan_TermsLeadToTheGoogleFitSetup_AndASyncWithNoActivityLetsTheMemberGoOn()
+        public void RewardPlan_GoogleFitSetUpStepByStep_SendsTheRecordedActivity_AndContinuarOpensTheRewardsPortal()
         {
-            var preferences = new PreferenceManager();
+            var today = DateTime.Today;
+            Record($@"{{ ""date"": ""{today.AddDays(-3):yyyy-MM-dd}"", ""steps"": 8000, ""calories"": 320, ""distance"": 5600, ""moveMinutes"": 45 }},
+                      {{ ""date"": ""{today:yyyy-MM-dd}"", ""steps"": 4200, ""calories"": 180, ""distance"": 3100.5, ""moveMinutes"": 35 }}");
             Screen.Open(typeof(GTRActivity));
             Screen.Click("btnAcceptTerms");
-            Assert.True(preferences.IsGTRTerms());
-            Assert.True(Shows("googleFitInstall"));
-            Assert.False(Shows("googleFitInstallGreen") || Shows("addAccountGreen") || Shows("googleFitOpenGreen") || Shows("googleFitPermissionsGreen"));
+            Assert.False(Shown("googleFitOpen").Enabled || Shown("addAccount").Enabled || Shown("googleFitPermissions").Enabled);
 
-            preferences.SaveAccessToFitnessActivity(true);
-            preferences.SaveGTRAccount("laura.gomez@example.com");
+            Screen.Click("googleFitInstall");
+            Assert.Equal("market://details?id=com.google.android.apps.fitness", AppHost.OutsideApp.DataString);
+            Screen.Act("back");
+            Assert.False(Shows("googleFitInstallGreen"));
+            Screen.Click("googleFitInstall");
+            Screen.Act("answer ok");
+            Assert.True(Shows("googleFitInstallGreen"));
+            Screen.Click("googleFitOpen");
+            Assert.Equal("com.google.android.apps.fitness", AppHost.OutsideApp.Package);
+            Screen.Act("back");
+            Assert.True(Shows("googleFitOpenGreen"));
+            Screen.Click("addAccount");
+            Screen.Act("answer cancel");
+            Assert.False(Shows("addAccountGreen") || Shown("googleFitPermissions").Enabled);
+            Screen.Click("addAccount");
+            Screen.Act("answer ok laura.gomez@example.com");
+            Assert.True(Shows("addAccountGreen"));
+            var sent = Requests.Sent.Count;
+            Screen.Click("googleFitPermissions");
+
+            Until(() => Text("tvActivities") == "Sincronización exitosa");
+            Assert.Equal("Inicio exitoso", Text("tvUserData"));
+            var days = Assert.Single(ActivitiesSentSince(sent));
+            var day = days["actividades"].Single();
+            Assert.Equal(("C" + BackendFixture.Laura, today.ToString("yyyy-MM-dd"), 4200, 180, 3100.5, 35),
+                ((string)days["persona"]["dniPersona"], (string)day["feActividad"], (int)day["nmPasos"], (int)day["nmCalorias"], (double)day["nmDistancia"], (int)day["nmTiempo"]));
+            Screen.Click("btnAccept");
+            Until(() => AppHost.CurrentActivity is WebViewActivity);
+            Assert.Contains("/seus/sso/PlanRecompensas", Screen.View<Android.Webkit.WebView>("web_view").Url);
+
+            Record(@"{ ""date"": """ + DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.fff") + @""", ""steps"": 900 }");
+            sent = Requests.Sent.Count;
             Screen.Open(typeof(GTRActivity));
-            Until(() => Text("tvActivities") == "No hay datos para sincronizar");
-            Assert.True(Shown("btnAccept").Enabled);
+            Until(() => Text("tvActivities") == "Sincronización exitosa");
+            var later = Assert.Single(ActivitiesSentSince(sent))["actividades"].Single();
+            Assert.Equal((900, 0), ((int)later["nmPasos"], (int)later["nmCalorias"]));
         }
 
         [Fact]
@@ -323,6 +362,22 @@ namespace ZalvaVel.Tests.Health
             Screen.Click("Sara Mejía");
             Assert.IsType<DetailVirtualAppointmentActivity>(AppHost.CurrentActivity);
         }
+
+        /// <summary>
+        /// The activity Google Fit has recorded on the device (the days of its fitness.json file) and this one too.
+        /// </summary>
+        private static void Record(string days)
+        {
+            var file = System.IO.Path.Combine(AppHost.DataDir, "fitness.json");
+            var recorded = System.IO.File.Exists(file) ? System.IO.File.ReadAllText(file).TrimEnd().TrimEnd(']') + "," : "[";
+            System.IO.File.WriteAllText(file, recorded + days + "]");
+        }
+
+        /// <summary>
+        /// The bodies the app sent to the rewards plan's activity report since that many JSON requests.
+        /// </summary>
+        private static JObject[] ActivitiesSentSince(int sent) =>
+            Requests.Sent.Skip(sent).Where(x => x.Path.EndsWith("/reportar/actividades")).Select(x => JObject.Parse(x.Body)).ToArray();
 
         private static string Text(string id) => ((TextView)Shown(id)).Text;
 

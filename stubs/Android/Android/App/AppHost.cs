@@ -113,9 +113,13 @@ namespace Android.App
         static (Activity Caller, int RequestCode) externalRequest;
 
         // The outside app in front answers and closes: the app's top activity starts again, the result goes to the
-        // activity that asked for one, and the top activity resumes (as the app coming back does).
+        // activity that asked for one, and the top activity resumes (as the app coming back does). The store's OK on
+        // a market://details?id=PKG page installs PKG.
         public static void AnswerExternal(Result resultCode, Intent data = null)
         {
+            var page = OutsideApp?.Data;
+            if (resultCode == Result.Ok && page?.Scheme == "market" && page.Host == "details" && page.GetQueryParameter("id") is string installed)
+                PackageManager.Install(installed);
             var (caller, requestCode) = externalRequest;
             externalRequest = default;
             OutsideApp = null;
@@ -215,6 +219,8 @@ namespace Android.App
 
         static Type ResolveActivity(Intent intent)
         {
+            if (intent.Package != null && intent.Package != PackageName)
+                return null;
             var type = intent.Component?.Type ?? (intent.Component == null ? null
                 : AppTypes.FirstOrDefault(t => Android.Runtime.JNIEnv.GetJniName(t).Replace('/', '.') == intent.Component.ClassName
                     || t.FullName == intent.Component.ClassName));

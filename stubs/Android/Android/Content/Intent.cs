@@ -170,6 +170,8 @@ namespace Android.Content
                 parts.Add("typ=" + Type);
             if (Flags != 0)
                 parts.Add("flg=0x" + ((int) Flags).ToString("x"));
+            if (Package != null)
+                parts.Add("pkg=" + Package);
             if (Component != null)
                 parts.Add("cmp=" + Component.ClassName);
             if (extras != null && !extras.IsEmpty)

@@ -60,6 +60,8 @@ namespace Android.Net
             }
         }
 
+        public string GetQueryParameter(string key) => QueryPairs().FirstOrDefault(p => p.Key == key).Value;
+
         public int DescribeContents() => 0;
 
         public void WriteToParcel(Android.OS.Parcel dest, [GeneratedEnum] Android.OS.ParcelableWriteFlags flags) => dest.WriteString(ToString());
