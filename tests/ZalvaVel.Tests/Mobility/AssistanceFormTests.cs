@@ -62,7 +62,7 @@ namespace ZalvaVel.Tests.Mobility
             Screen.Type("datePicker", day.ToString("yyyy-MM-dd"));
             Screen.Click("OK");
             Screen.Click("dateTime");
-            Screen.Type("timePicker", "15:30");
+            Screen.Type("timePicker", "15:40");
             Screen.Click("OK");
             Screen.Click("positiveButton");
             Assert.Contains("a las 3:30 p. m.", Screen.Shown);

@@ -24,7 +24,7 @@ namespace Android.Widget
         {
         }
 
-        public int Hour { get; set; }
-        public int Minute { get; set; }
+        public virtual int Hour { get; set; }
+        public virtual int Minute { get; set; }
     }
 }

@@ -1,10 +1,14 @@
 // Stand-in for the Java side of the time picker dialog that part 002 binds
 // (com.calrario.materialdatetimepicker.time.TimePickerDialog), as far as the app drives it: newInstance keeps
-// the listener and the time to start from; the dialog's view holds a time picker (id timePicker) at that time,
-// OK, which tells the listener the time picked (onTimeSet) and dismisses the dialog, and Cancel.
+// the listener and the time to start from; setTimeInterval keeps the hour, minute and second steps of the times
+// allowed; the dialog's view holds a time picker (id timePicker) that shows the allowed time nearest to the one it
+// was given or typed (ties to the later, within the day), OK, which tells the listener that time, seconds included
+// (onTimeSet), and dismisses the dialog, and Cancel.
 using System;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using Android.App;
+using Android.Content;
 using Android.Content.Res;
 using Android.Runtime;
 using Android.Widget;
@@ -27,13 +31,19 @@ namespace Com.Calrario.Materialdatetimepicker.Time
                 dialog.Fields["minute"] = args[2].ToInt32();
                 return JavaCode.Ref(dialog);
             });
+            JavaCode.Implement(Dialog, "setTimeInterval.(III)V", (self, args) => {
+                self.Fields["interval"] = new[] { args[0].ToInt32(), args[1].ToInt32(), args[2].ToInt32() };
+                return IntPtr.Zero;
+            });
             JavaCode.Implement(Dialog, "onCreateView.(Landroid/view/LayoutInflater;Landroid/view/ViewGroup;Landroid/os/Bundle;)Landroid/view/View;", (self, args) => {
                 var fragment = (DialogFragment) self.GetPeer();
                 var context = fragment.Activity;
                 var picker = new TimePicker(context) { Id = ResourceTable.TimePickerId, Hour = (int) self.Fields["hour"], Minute = (int) self.Fields["minute"] };
+                if (self.Fields.TryGetValue("interval", out var interval))
+                    picker.Steps = (int[]) interval;
                 var ok = new Button(context) { Id = Android.Resource.Id.Button1, Text = context.GetString(Android.Resource.String.Ok) };
                 ok.Click += (sender, e) => {
-                    JavaCode.CallBack(JavaCode.Ref((JavaInstance) self.Fields["listener"]), "onTimeSet", "(L" + Dialog + ";III)V", self, picker.Hour, picker.Minute, 0);
+                    JavaCode.CallBack(JavaCode.Ref((JavaInstance) self.Fields["listener"]), "onTimeSet", "(L" + Dialog + ";III)V", self, picker.Hour, picker.Minute, picker.Second);
                     fragment.Dismiss();
                 };
                 var cancel = new Button(context) { Id = Android.Resource.Id.Button2, Text = context.GetString(Android.Resource.String.Cancel) };
@@ -44,6 +54,20 @@ namespace Com.Calrario.Materialdatetimepicker.Time
                 root.AddView(cancel);
                 return JniHandles.NewRef(JniHandles.Get(root.Handle));
             });
+        }
+
+        // A time picker whose time is the allowed one (hour, minute and second multiples of their steps) nearest to the time set.
+        sealed class TimePicker : Android.Widget.TimePicker
+        {
+            internal int[] Steps = { 1, 1, 1 };
+
+            public TimePicker(Context context) : base(context) { }
+
+            int Time => Enumerable.Range(0, 24 * 3600).Where(t => t / 3600 % Steps[0] == 0 && t / 60 % 60 % Steps[1] == 0 && t % 60 % Steps[2] == 0)
+                .MinBy(t => (Math.Abs(t - base.Hour * 3600 - base.Minute * 60), -t));
+            public override int Hour => Time / 3600;
+            public override int Minute => Time / 60 % 60;
+            internal int Second => Time % 60;
         }
     }
 }
