@@ -221,20 +221,8 @@ namespace AndroidHost
             var roots = AppHost.Windows.Reverse().ToList();
             if (AppHost.CurrentActivity != null)
                 roots.Add(AppHost.CurrentActivity.Window.DecorView);
-            return roots.Select(r => Showing(r, text)).FirstOrDefault(v => v != null);
-        }
-
-        static View Showing(View view, string text)
-        {
-            if (view.Visibility != ViewStates.Visible)
-                return null;
-            if (view is TextView t && (Same(t.Text, text) || Links(t).Any(l => Same(l.Text, text))))
-                return view;
-            if (view is ViewGroup group)
-                for (int i = 0; i < group.ChildCount; i++)
-                    if (Showing(group.GetChildAt(i), text) is View found)
-                        return found;
-            return null;
+            return roots.Select(r => AppHost.FindShown(r, v => v is TextView t && (Same(t.Text, text) || Links(t).Any(l => Same(l.Text, text)))))
+                .FirstOrDefault(v => v != null);
         }
 
         // Picks a row of a list or spinner, or turns a pager to a page, as a swipe does.
@@ -256,22 +244,10 @@ namespace AndroidHost
             if (!(list is ViewGroup rows) || position < 0 || position >= rows.ChildCount)
                 throw new UserError("no row " + position + " in " + Name(list));
             var row = rows.GetChildAt(position);
-            var target = Clickable(row) ? row : FirstClickable(row) ?? throw new UserError("row " + position + " of " + Name(list) + " takes no click");
+            var target = Clickable(row) ? row : AppHost.FindShown(row, Clickable) ?? throw new UserError("row " + position + " of " + Name(list) + " takes no click");
             Click(target);
         }
 
-        static View FirstClickable(View view)
-        {
-            if (view.Visibility != ViewStates.Visible)
-                return null;
-            if (Clickable(view))
-                return view;
-            if (view is ViewGroup group)
-                for (int i = 0; i < group.ChildCount; i++)
-                    if (FirstClickable(group.GetChildAt(i)) is View found)
-                        return found;
-            return null;
-        }
 
         // The outside app in front answers: a camera writes what it took (file) where the app asked for it, a
         // gallery gives back the file picked, a document picker the file put on the device's external storage, the

@@ -133,20 +133,9 @@ namespace ZalvaVel.Tests
         /// <summary>
         /// The visible view that shows this text, in the top window first.
         /// </summary>
-        public static View Showing(string text) => Showing(AppHost.Windows.Reverse().Append(AppHost.CurrentActivity.Window.DecorView), text)
+        public static View Showing(string text) => AppHost.Windows.Reverse().Append(AppHost.CurrentActivity.Window.DecorView)
+            .Select(r => AppHost.FindShown(r, v => v is TextView shown && shown.Text?.Trim() == text)).FirstOrDefault(v => v != null)
             ?? throw new InvalidOperationException("Nothing shows " + text + " on\n" + AppHost.Dump());
-
-        private static View Showing(IEnumerable<View> views, string text)
-        {
-            foreach (var view in views.Where(v => v.Visibility == ViewStates.Visible))
-            {
-                if (view is TextView shown && shown.Text?.Trim() == text)
-                    return view;
-                if (view is ViewGroup group && Showing(Enumerable.Range(0, group.ChildCount).Select(group.GetChildAt), text) is View found)
-                    return found;
-            }
-            return null;
-        }
 
         /// <summary>
         /// Types the text into the field (or sets the date or time picker), as the host's user does.

@@ -494,19 +494,20 @@ namespace Android.App
             if (id == 0)
                 return null;
             var roots = Windows.Reverse().Append(CurrentActivity?.Window.DecorView).Where(r => r != null).ToList();
-            return roots.Select(r => FindShown(r, id)).FirstOrDefault(v => v != null)
+            return roots.Select(r => FindShown(r, v => v.Id == id)).FirstOrDefault(v => v != null)
                 ?? roots.Select(r => r.FindViewById(id)).FirstOrDefault(v => v != null);
         }
 
-        static View FindShown(View view, int id)
+        // The first shown view of the tree, the root before its children, that matches.
+        public static View FindShown(View view, Func<View, bool> match)
         {
             if (view.Visibility != ViewStates.Visible)
                 return null;
-            if (view.Id == id)
+            if (match(view))
                 return view;
             if (view is ViewGroup group)
                 for (int i = 0; i < group.ChildCount; i++)
-                    if (FindShown(group.GetChildAt(i), id) is View found)
+                    if (FindShown(group.GetChildAt(i), match) is View found)
                         return found;
             return null;
         }

@@ -3,7 +3,7 @@
 // the listener and the time to start from; setTimeInterval keeps the hour, minute and second steps of the times
 // allowed; the dialog's view holds a time picker (id timePicker) that shows the allowed time nearest to the one it
 // was given or typed (ties to the later, within the day; it shows no seconds, so its times are whole minutes), OK,
-// which tells the listener that time, seconds included (onTimeSet), and dismisses the dialog, and Cancel.
+// which tells the listener that time (onTimeSet), and dismisses the dialog, and Cancel.
 using System;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -43,7 +43,7 @@ namespace Com.Calrario.Materialdatetimepicker.Time
                     picker.Steps = (int[]) interval;
                 var ok = new Button(context) { Id = Android.Resource.Id.Button1, Text = context.GetString(Android.Resource.String.Ok) };
                 ok.Click += (sender, e) => {
-                    JavaCode.CallBack(JavaCode.Ref((JavaInstance) self.Fields["listener"]), "onTimeSet", "(L" + Dialog + ";III)V", self, picker.Hour, picker.Minute, picker.Second);
+                    JavaCode.CallBack(JavaCode.Ref((JavaInstance) self.Fields["listener"]), "onTimeSet", "(L" + Dialog + ";III)V", self, picker.Hour, picker.Minute, 0);
                     fragment.Dismiss();
                 };
                 var cancel = new Button(context) { Id = Android.Resource.Id.Button2, Text = context.GetString(Android.Resource.String.Cancel) };
@@ -56,19 +56,18 @@ namespace Com.Calrario.Materialdatetimepicker.Time
             });
         }
 
-        // A time picker whose time is the allowed one (hour, minute and second multiples of their steps) nearest to the time set;
-        // it has no seconds to pick, so each of its times is a whole minute.
+        // A time picker whose time is the allowed one (hour and minute multiples of their steps) nearest to the time set; it
+        // has no seconds to pick, so each of its times is a whole minute (second 0, which any second step allows).
         sealed class TimePicker : Android.Widget.TimePicker
         {
             internal int[] Steps = { 1, 1, 1 };
 
             public TimePicker(Context context) : base(context) { }
 
-            int Time => Enumerable.Range(0, 24 * 60).Select(m => m * 60).Where(t => t / 3600 % Steps[0] == 0 && t / 60 % 60 % Steps[1] == 0 && t % 60 % Steps[2] == 0)
-                .MinBy(t => (Math.Abs(t - base.Hour * 3600 - base.Minute * 60), -t));
-            public override int Hour => Time / 3600;
-            public override int Minute => Time / 60 % 60;
-            internal int Second => Time % 60;
+            int Time => Enumerable.Range(0, 24 * 60).Where(t => t / 60 % Steps[0] == 0 && t % 60 % Steps[1] == 0)
+                .MinBy(t => (Math.Abs(t - base.Hour * 60 - base.Minute), -t));
+            public override int Hour => Time / 60;
+            public override int Minute => Time % 60;
         }
     }
 }
