@@ -19,7 +19,6 @@ namespace ZalvaVel.Core.Business.Dtos
         /// <summary>
         /// Parameterless constructor so the object can also be built with setters.
         /// </summary>
-        [JsonConstructor]
         public HealthPolicy()
         {
         }
