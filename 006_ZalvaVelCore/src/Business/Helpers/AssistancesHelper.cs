@@ -138,8 +138,8 @@ namespace ZalvaVel.Core.Business.Helpers
                 DestinationCityName = expedientDto.DestinationCityName,
                 DestinationAddress = expedientDto.DestinationAddress,
                 DestinationAddressDetail = expedientDto.DestinationAddressDetail,
-                DestinationLongitude = Convert.ToDouble(expedientDto.DestinationXCoordinate),
-                DestinationLatitude = Convert.ToDouble(expedientDto.DestinationYCoordinate),
+                DestinationLongitude = Convert.ToDouble(expedientDto.DestinationXCoordinate, CultureInfo.InvariantCulture),
+                DestinationLatitude = Convert.ToDouble(expedientDto.DestinationYCoordinate, CultureInfo.InvariantCulture),
                 
                 TechnicalName = expedientDto.TechnicalName,
                 DateRequest = expedientDto.DateRequest,
@@ -400,11 +400,10 @@ namespace ZalvaVel.Core.Business.Helpers
 			location.CountryCode = "57";
 			location.ServiceAddress = model.Address.GetFullAddress();
             location.ServiceAddressDetail = model.Address.Indication;
-            // Unlike the other two request builders, these coordinates are passed through
-            // ToString() with no ',' to '.' replace, so here the separator follows the current
-            // culture.
-            location.ServiceAddressXCoordinate = model.Address.Longitude.ToString();
-            location.ServiceAddressYCoordinate = model.Address.Latitude.ToString();
+            // As in the other two request builders, these coordinates are passed through
+            // ToString() with a ',' to '.' replace, so the separator is always '.'.
+            location.ServiceAddressXCoordinate = model.Address.Longitude.ToString().Replace(',', '.');
+            location.ServiceAddressYCoordinate = model.Address.Latitude.ToString().Replace(',', '.');
 			location.ServiceAddressZCoordinate = "1";
 
 			location.DestinationAddressXCoordinate = string.Empty;
