@@ -99,10 +99,10 @@ namespace ZalvaVel.Core.Business.Helpers
                 string cardFranchise = string.Empty;
                 foreach (var bin in franchise.Bines)
                 {
-                    // Matches only when the whole typed number equals a BIN. This means the check
+                    // Matches when the typed number starts with a BIN. This means the check
                     // works while the number is being typed, as soon as it reaches that BIN's
                     // length.
-                    if (creditCardNumber.Length == bin.Identifier.Length
+                    if (creditCardNumber.Length >= bin.Identifier.Length
                         && creditCardNumber.Substring(0, bin.Identifier.Length).Equals(bin.Identifier))
                     {
                         cardFranchise = franchise.Identifier;
