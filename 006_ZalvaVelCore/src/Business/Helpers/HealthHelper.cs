@@ -242,7 +242,7 @@ namespace ZalvaVel.Core.Business.Helpers
         public IEnumerable<LifeClaimItemModel> FillLifeClaimsData(IEnumerable<LifeClaimModel> lifeClaims)
         {
             var result = new List<LifeClaimItemModel>();
-            // Keyed by Expedient; a repeated Expedient in the input makes Add throw.
+            // Keyed by Expedient; a repeated Expedient in the input replaces the earlier entry.
             var statusList = new Dictionary<string, string[]>();
 
             if(lifeClaims == null)
@@ -250,6 +250,7 @@ namespace ZalvaVel.Core.Business.Helpers
 
             foreach (var item in lifeClaims)
             { 
+                statusList.Remove(item.Expedient);
                 switch (item.CodClaimStatus)
                 {
                     case p:
