@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Dtos.LocationService;
@@ -21,15 +22,15 @@ namespace ZalvaVel.Core.Business.Helpers
             foreach (var item in suggestionsResponse.predictions)
             {
                 // Terms are read by position: with exactly three terms they are city, department,
-                // country; otherwise the first term is skipped and indexes 1 to 3 are used, so
-                // fewer than three terms, or exactly two, throws.
+                // country; with more, the first term is skipped and indexes 1 to 3 are used; with
+                // fewer, the missing fields stay null.
                 var sugg = new AddressItem
                 {
                     Name = item.description.Split(',')[0],
                     Address = item.description,
-                    City = item.terms.ToList().Count == 3 ? item.terms[0].value : item.terms[1].value,
-                    Department = item.terms.ToList().Count == 3 ? item.terms[1].value : item.terms[2].value,
-                    Country = item.terms.ToList().Count == 3 ? item.terms[2].value : item.terms[3].value,
+                    City = item.terms.ToList().Count <= 3 ? item.terms.ElementAtOrDefault(0)?.value : item.terms[1].value,
+                    Department = item.terms.ToList().Count <= 3 ? item.terms.ElementAtOrDefault(1)?.value : item.terms[2].value,
+                    Country = item.terms.ToList().Count <= 3 ? item.terms.ElementAtOrDefault(2)?.value : item.terms[3].value,
                     PlaceId = item.place_id ?? "",
                     Type = 0
                 };
@@ -64,9 +65,14 @@ namespace ZalvaVel.Core.Business.Helpers
         public AddressItem TransformResponse(GeoCodeJSONClass addressByLatLongResponse, double latitude, double longitude)
         {
             var address = new AddressItem();
-            // The null-conditional only guards a null results list; an empty list throws here, and
-            // a null result throws on the next line.
-            var result = addressByLatLongResponse.results?[0];
+            address.Latitude = latitude;
+            address.Longitude = longitude;
+            // A null or empty results list yields an empty address at the given coordinates.
+            var result = addressByLatLongResponse.results?.FirstOrDefault();
+            if (result == null)
+            {
+                return address;
+            }
 
             // First throws when no component is a locality or second-level area; the country
             // lookup below throws the same way when no country component exists.
@@ -77,8 +83,6 @@ namespace ZalvaVel.Core.Business.Helpers
             // "city | city".
             var firstDepartment = department.FirstOrDefault() ?? city;
 
-            address.Latitude = latitude;
-            address.Longitude = longitude;
             // Address holds the first comma-separated part and Name the full formatted text, the
             // reverse of the place-details mapping above.
             address.Address = result.formatted_address.Split(',')[0];
@@ -97,8 +101,8 @@ namespace ZalvaVel.Core.Business.Helpers
             {
                 Name = addressByCityResponse.data.TranslatedAddress,
                 Address = addressByCityResponse.data.TranslatedAddress,
-                Latitude = double.Parse(addressByCityResponse.data.Latitude.Replace('.', ',')),
-                Longitude = double.Parse(addressByCityResponse.data.Longitude.Replace('.', ',')),
+                Latitude = double.Parse(addressByCityResponse.data.Latitude, CultureInfo.InvariantCulture),
+                Longitude = double.Parse(addressByCityResponse.data.Longitude, CultureInfo.InvariantCulture),
                 City = addressByCityResponse.data.City,
                 Department = addressByCityResponse.data.Department
             };
