@@ -68,9 +68,8 @@ namespace ZalvaVel.Core.Business.Helpers
             if (policyNumber.Length >= lengthPolicy)
                 return policyNumber;
             // Example: policy "12345" with ramo "40" gives 12 - 7 = 5 zeros, so the result is
-            // "400000012345". If ramo plus policy is longer than 12, the count is negative and
-            // Enumerable.Repeat throws.
-            var zerosLengthNeeded = lengthPolicy - (policyNumber + ramo).Length;
+            // "400000012345". If ramo plus policy is longer than 12, no zeros are added.
+            var zerosLengthNeeded = Math.Max(0, lengthPolicy - (policyNumber + ramo).Length);
             // zeroValue is an int, so each repeated element turns into the text "0" when
             // concatenated.
             var zeros = string.Concat(Enumerable.Repeat(zeroValue, zerosLengthNeeded));
