@@ -354,6 +354,7 @@ namespace ZalvaVel.Core.Business.Managers
             {
                 professionalsBaseResponse.Exception = exception;
                 professionalsBaseResponse.Data = null;
+                return professionalsBaseResponse;
             }
             professionalsBaseResponse.Data = professionals;
             professionalsBaseResponse.Exception = null;
