@@ -122,7 +122,7 @@ namespace ZalvaVel.Core.Business.Managers {
             // If deserialization throws, for example on a null or malformed value, the default
             // PreHomeModel created above is returned.
             try {
-                configModel = JsonConvert.DeserializeObject<PreHomeModel>(json);
+                configModel = JsonConvert.DeserializeObject<PreHomeModel>(json) ?? configModel;
             } catch (Exception) {
             }
             return configModel;
