@@ -242,11 +242,11 @@ namespace ZalvaVel.Core.Business.Managers
                     {
                         var validatorErrors = new List<string>();
                         validatorErrors.AddRange(assistanceValidator.IsPlateValid(item.Plate));
-                        // The first plate that fails validation stops the whole loop, so plates
-                        // sorted after it are not queried even if they are valid.
+                        // A plate that fails validation is skipped; the plates sorted after it
+                        // are still queried.
                         if (validatorErrors.Any())
                         {
-                            break;
+                            continue;
                         }
 
                         var expedientResponse = FetchAssistanceExpedientsByPlate(item.Plate);
