@@ -68,7 +68,7 @@ namespace ZalvaVel.Core.Business.Managers
                 return result;
             }
 
-            SOATResponse response = new SOATResponse();
+            SOATResponse response = null;
 
             try
             {
@@ -109,10 +109,17 @@ namespace ZalvaVel.Core.Business.Managers
                         result.Exception = new ZalvaVelException(SOATStrings.ErrorSOAT);
                         break;
                     // A missing QR code still saves whatever response holds at this point. If the
-                    // first fetch threw, that is the empty SOATResponse created above; if the
+                    // first fetch threw, nothing is saved and the error is returned; if the
                     // second fetch threw, it is the full-format result without PolicyCode.
                     case qrCodeFieldNotEmpty:
-                        SaveSoat(SOATFormModel, result, response);
+                        if (response != null)
+                        {
+                            SaveSoat(SOATFormModel, result, response);
+                        }
+                        else
+                        {
+                            result.Exception = ex;
+                        }
                         break;
                     default:
                         result.Exception = ex;
