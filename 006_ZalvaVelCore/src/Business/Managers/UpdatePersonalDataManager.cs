@@ -48,6 +48,11 @@ namespace ZalvaVel.Core.Business.Managers
 					// Every address except the residence type is removed in place; an entry whose
 					// AddressType is null throws here.
 					response.Data.Address.RemoveAll(x => !x.AddressType.Equals(addressType));
+
+					if(response.Data.Address.Count == 0)
+					{
+						response.Data.Address.Add(new AddressData { AddressType = addressType, AddressDescription = addressDescription });
+					}
 				}
 				else
 				{
