@@ -306,9 +306,9 @@ namespace ZalvaVel.Core.Business.Validators
         {
             var errors = new List<string>();
             errors.AddRange(IsHomeAssistanceAddressValid(model.Address));
-            // The address object is dereferenced here even when the previous check found it null,
-            // which throws.
-            errors.AddRange(IsReferencePointValid(model.Address.Indication));
+            // When the previous check found the address object null, the reference is reported
+            // as missing as well.
+            errors.AddRange(IsReferencePointValid(model.Address?.Indication));
             errors.AddRange(IsPhoneValid(model.Phone));
             errors.AddRange(IsDeviceInformationValid(model.DeviceInformation));
             errors.AddRange(IsAllQuestionsAnsweredCorrectly(model.AssistanceType.Type, model.Questions));
