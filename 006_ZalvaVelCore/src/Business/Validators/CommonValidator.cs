@@ -311,7 +311,7 @@ namespace ZalvaVel.Core.Business.Validators
                 return errors;
             }
 
-            if (!Regex.IsMatch(email, emailPattern))
+            if (!Regex.IsMatch(email, emailPattern, RegexOptions.IgnoreCase))
                 errors.Add(ValidationStrings.EmailFormatIsIncorrect);
 
             return errors;
