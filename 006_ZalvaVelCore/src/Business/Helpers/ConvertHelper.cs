@@ -94,7 +94,9 @@ namespace ZalvaVel.Core.Business.Helpers
                 return zeroValue;
             }
 
-            return long.Parse(text);
+            // Text that is not a whole number counts as zero, as in the refund validator.
+            long.TryParse(text, out var number);
+            return number;
         }
 
         public DateTime CurrentTimePlusOneHour()

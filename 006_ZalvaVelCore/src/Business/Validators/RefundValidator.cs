@@ -38,7 +38,7 @@ namespace ZalvaVel.Core.Business.Validators
 
         /// <summary>
         /// An empty or null quantity counts as zero and so yields the quantity message; text that
-        /// is not an integer makes int.Parse throw.
+        /// is not an integer counts as zero as well.
         /// </summary>
         private List<string> IsTherapyQuantityValid(string value)
         {
@@ -46,7 +46,7 @@ namespace ZalvaVel.Core.Business.Validators
             var quantity = 0;
 
             if (!string.IsNullOrEmpty(value))
-                quantity = int.Parse(value);
+                int.TryParse(value, out quantity);
 
             if (quantity <= 0)
                 messages.Add(ValidationStrings.SpecialityQuantityInvalidFormat);
@@ -55,8 +55,8 @@ namespace ZalvaVel.Core.Business.Validators
         }
 
         /// <summary>
-        /// Parsed as long so large amounts fit; empty or null counts as zero, non-numeric text
-        /// makes long.Parse throw.
+        /// Parsed as long so large amounts fit; empty or null counts as zero, and so does text
+        /// that is not a whole number.
         /// </summary>
         private List<string> IsTherapyValueValid(string value)
         {
@@ -64,7 +64,7 @@ namespace ZalvaVel.Core.Business.Validators
             long valueSpeciality = 0;
             
             if (!string.IsNullOrEmpty(value))
-                valueSpeciality = long.Parse(value);
+                long.TryParse(value, out valueSpeciality);
 
             if (valueSpeciality <= 0)
                 messages.Add(ValidationStrings.SpecialityValueInvalidFormat);
