@@ -186,7 +186,7 @@ namespace ZalvaVel.Droid.Activities.Appointments
         {
             // A list with one item or none opens no sheet, because the only choice is already
             // shown. selectedField is then left unchanged.
-            if(items.Count() <= moreItemsThanToShowArrow)
+            if(items is null || items.Count() <= moreItemsThanToShowArrow)
             {
                 return;
             }
@@ -242,6 +242,8 @@ namespace ZalvaVel.Droid.Activities.Appointments
                 AppointmentModel.Service = null;
                 AppointmentModel.Professional = null;
                 professionalList = null;
+                servicesBottom = null;
+                professionalsBottom = null;
                 SetTextStyle(ServiceValueText, string.Empty, 0);
                 SetTextStyle(ProfessionalValueText, string.Empty, 0);
                 return;
@@ -334,8 +336,16 @@ namespace ZalvaVel.Droid.Activities.Appointments
 
         void LoadProfessionals()
         {
-            // First throws InvalidOperationException on an empty response, so the professional
-            // list must hold at least one entry.
+            // An empty response clears the professional and hides its arrow.
+            if (!professionalList.Any())
+            {
+                AppointmentModel.Professional = null;
+                professionalsBottom = null;
+                SetTextStyle(ProfessionalValueText, string.Empty, 0);
+                StateLayout.ShowContent();
+                return;
+            }
+
             AppointmentModel.Professional = professionalList.First();
 
             professionalsBottom = professionalList
