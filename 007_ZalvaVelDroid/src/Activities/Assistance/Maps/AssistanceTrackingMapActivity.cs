@@ -103,9 +103,8 @@ namespace ZalvaVel.Droid.Activities.Assistance.Maps
             catch (Exception exception)
             {
                 Console.WriteLine(exception);
-                // Any exception while configuring the map reruns the whole setup with the same
-                // map; if the failure repeats, this recursion has no limit.
-                OnMapReady(googleMap);
+                // Any exception while configuring the map is reported to the user in a dialog.
+                ShowErrorDialog(exception.Message);
             }
         }
 
