@@ -80,14 +80,26 @@ namespace ZalvaVel.Droid.Activities
             ChatWasOpen = wasOpen;
         }
 
+        NotificationReceiver notificationReceiver;
+
         void SetNotificationReceiver()
         {
-            NotificationReceiver notificationReceiver = new NotificationReceiver();
+            notificationReceiver = new NotificationReceiver();
             notificationReceiver.OnReceiveBroadcast += Receiver_OnReceiveBroadcast;
 
-            // A new receiver is registered on every OnCreate. No unregistration appears in this
-            // class.
+            // A new receiver is registered on every OnCreate and unregistered in OnDestroy.
             RegisterReceiver(notificationReceiver, new IntentFilter("VirtualAttentionNotification"));
+        }
+
+        protected override void OnDestroy()
+        {
+            if (notificationReceiver != null)
+            {
+                notificationReceiver.OnReceiveBroadcast -= Receiver_OnReceiveBroadcast;
+                UnregisterReceiver(notificationReceiver);
+                notificationReceiver = null;
+            }
+            base.OnDestroy();
         }
 
         void Receiver_OnReceiveBroadcast(object sender, Intent e)
