@@ -10,6 +10,7 @@ using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Business.Dtos.HealthEmergency;
 using ZalvaVel.Core.Business.Dtos.HealthHelp;
+using ZalvaVel.Core.Business.Exceptions;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Business.Models.Account;
 using ZalvaVel.Core.Resources;
@@ -232,9 +233,15 @@ namespace ZalvaVel.Droid.Activities.HealthEmergency
         {
             StateLayout.ShowContent();
             FamilyGroupContractResponse familyGroups = response.Data;
-            // Only the first health contract is used. An empty list throws here rather than
-            // routing to ContractError.
-            ContractNumber = (familyGroups.HealthContracts.ToList().First()).ContractNumber;
+            // Only the first health contract is used. An empty list is routed to ContractError as
+            // having no health products.
+            HealthContract firstContract = familyGroups.HealthContracts.ToList().FirstOrDefault();
+            if (firstContract == null)
+            {
+                ContractError(new NoHealthProductsFoundException());
+                return;
+            }
+            ContractNumber = firstContract.ContractNumber;
             SetLabel();
         }
 
