@@ -238,6 +238,7 @@ namespace ZalvaVel.Droid.Activities
 
         public void QuestionsError(string message)
         {
+            ShowEmptyState(message);
         }
 
         public void QuestionsAnswered()
