@@ -68,6 +68,7 @@ namespace ZalvaVel.Droid.Activities.Navigation
         private const string urgencyMenu = "Urgency";
         private bool userAllowedZendrive;
         private bool openDisclousurePopUp;
+        private bool preHomeViewShown;
         #endregion
 
         #region Data
@@ -153,6 +154,10 @@ namespace ZalvaVel.Droid.Activities.Navigation
             {
                 (menuDictionary[homeMenu] as MenuFragment).ShowUnavailabilityActivityForResult(data);
             }
+            else if (requestCode == urgencyOptionRequestCode && resultCode == Result.Ok)
+            {
+                (menuDictionary[urgencyMenu] as MenuFragment).ShowUnavailabilityActivityForResult(data);
+            }
             else if (requestCode == gpsPermissionsRequestCode && resultCode == Result.Canceled)
             {
                 userAllowedZendrive = false;
@@ -201,7 +206,7 @@ namespace ZalvaVel.Droid.Activities.Navigation
 
             // Only the first result is checked, since location is requested alone. An empty array,
             // which happens when the request is interrupted, is ignored.
-            if (grantResults != null && grantResults.Length > 0 && grantResults[0] == Android.Content.PM.Permission.Granted)
+            if (requestCode != 178 && grantResults != null && grantResults.Length > 0 && grantResults[0] == Android.Content.PM.Permission.Granted)
             {
                 this.locationProvider = new LocationProvider(this);
                 this.locationProvider.LoadLocation();
@@ -303,7 +308,7 @@ namespace ZalvaVel.Droid.Activities.Navigation
         private void CheckPreHomeConfig()
         {
             PreHomeModel preHomeModel = menuManager.GetPreHomeViewConfig();
-            if (preHomeModel != null && !preHomeModel.IsOff && preHomeHelper.ValidatePreHomeViewRangeDate())
+            if (!preHomeViewShown && preHomeModel != null && !preHomeModel.IsOff && preHomeHelper.ValidatePreHomeViewRangeDate())
             {
                 ShowPreHomeView(preHomeModel);
             }
@@ -315,6 +320,7 @@ namespace ZalvaVel.Droid.Activities.Navigation
 
         private void ShowPreHomeView(PreHomeModel preHomeModel)
         {
+            preHomeViewShown = true;
             var icon = resourceHelper.GetResourceIdentifier(preHomeModel.AndroidImage);
             var confirmationStatus = new ConfirmationStatus();
             confirmationStatus.Title = preHomeModel.Title;
