@@ -93,22 +93,22 @@ namespace ZalvaVel.Droid.Activities.OnlineInspection
 
         private void ImvRemove_Click(object sender, System.EventArgs e)
         {
-            // The check runs before the subtraction, so a value that is not a whole number of
-            // steps can go below zero. For example, 500,000 becomes -500,000. A value above
+            // The result is floored at zero, so a value that is not a whole number of
+            // steps stops at zero. For example, 500,000 becomes 0. A value above
             // MaxValue cannot be lowered.
             if (value > decimal.Zero & value <= inspectionAccessory.MaxValue)
             {
-                SetPrice(value - new decimal(millonCounter));
+                SetPrice(System.Math.Max(decimal.Zero, value - new decimal(millonCounter)));
             }
         }
 
         private void ImvAdd_Click(object sender, System.EventArgs e)
         {
-            // The check also runs before the addition, so the value can pass MaxValue by up to one
-            // step. For example, with a max of 2,500,000, a value of 2,000,000 becomes 3,000,000.
+            // The result is capped at MaxValue, so the value cannot pass it.
+            // For example, with a max of 2,500,000, a value of 2,000,000 becomes 2,500,000.
             if (value < inspectionAccessory.MaxValue)
             {
-                SetPrice(value + new decimal(millonCounter));
+                SetPrice(System.Math.Min(value + new decimal(millonCounter), inspectionAccessory.MaxValue));
             }
         }
 
