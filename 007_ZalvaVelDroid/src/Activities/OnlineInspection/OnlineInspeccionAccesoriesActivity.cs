@@ -234,11 +234,11 @@ namespace ZalvaVel.Droid.Activities.OnlineInspection
 
         void ImvRemove_Click(object sender, EventArgs e)
         {
-            // The total is a multiple of 500000 unless the server value was not, so this check
-            // alone can let it drop below zero, e.g. 300000 becomes -200000.
-            if (value > decimal.Zero && value <= maxCounter)
+            // The total is a multiple of 500000 unless the server value was not, so the result
+            // is floored at zero, e.g. 300000 becomes 0.
+            if (value > decimal.Zero)
             {
-                SetPrice(value - millonCounter);
+                SetPrice(Math.Max(decimal.Zero, value - millonCounter));
             }
         }
 
