@@ -387,9 +387,10 @@ namespace ZalvaVel.Droid.Activities.Policy
         /// </summary>
         private void DepartmentsBottomSheet_OnItemClick(object sender, SelectionListItem department)
         {
-            // Only the text is cleared; createDriverModel.Municipality keeps the earlier value
-            // until a new one is chosen.
+            // Both the text and createDriverModel.Municipality are cleared until a new one is
+            // chosen.
             editTextMunicipality.Text = string.Empty;
+            createDriverModel.Municipality = null;
             editTextDepartment.Text = department.Title;
             departmentCode = department.Id;
             // Department is sent with the country prefix, while departmentCode keeps the bare id
