@@ -222,12 +222,13 @@ namespace ZalvaVel.Droid.Activities.Policy
         #region Constructors
 
         /// <summary>
-        /// Only the intent is read here. Views are bound and filled in OnStart, so a return from
+        /// The intent is read and views are bound here. Views are filled in OnStart, so a return from
         /// the confirmation screen refreshes them with any state saved in the session.
         /// </summary>
         protected override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            Cheeseknife.Inject(this);
             confirmationStatusDriver = new ConfirmationStatus();
             FetchContentIntent();
             resourceHelper = new PlatformResourceHelper(this);
@@ -309,9 +310,7 @@ namespace ZalvaVel.Droid.Activities.Policy
 
         private void SetupViews()
         {
-            // Runs on every OnStart, so views are injected again each time the activity becomes
-            // visible.
-            Cheeseknife.Inject(this);
+            // Runs on every OnStart. Views are injected once in OnCreate.
             Title = PolicyStrings.DetailsDriver;
             textViewTextDriverActive.Text = PolicyStrings.ActivatedDriver;
 
