@@ -72,6 +72,14 @@ namespace ZalvaVel.Droid.Activities.Refunds
 			SetLabels();
 		}
 
+		protected override void OnNewIntent(Android.Content.Intent intent)
+		{
+			base.OnNewIntent(intent);
+			Intent = intent;
+			createRefund = JsonConvert.DeserializeObject<CreateRefundModel>(
+				intent.GetStringExtra(SharedKeys.CreateRefund));
+		}
+
 		protected override void OnResume()
 		{
 			base.OnResume();

@@ -34,6 +34,15 @@ namespace ZalvaVel.Droid.Activities.Refunds
 				Intent.GetStringExtra(SharedKeys.CreateRefund));
 		}
 
+		protected override void OnNewIntent(Android.Content.Intent intent)
+		{
+			base.OnNewIntent(intent);
+			Intent = intent;
+			serializedContent = intent.GetStringExtra(SharedKeys.NavigationIntent);
+			createRefund = JsonConvert.DeserializeObject<CreateRefundModel>(
+				intent.GetStringExtra(SharedKeys.CreateRefund));
+		}
+
         protected override void InitFamilyGroupViewModel()
 		{
 			familyGroupInfoRefundsViewModel = GetViewModel(typeof(FamilyGroupAdultsViewModel))
