@@ -77,6 +77,15 @@ namespace ZalvaVel.Droid.Activities.Refunds
             base.OnResume();
         }
 
+        protected override void OnNewIntent(Android.Content.Intent intent)
+        {
+            base.OnNewIntent(intent);
+            Intent = intent;
+            healthMember = ((HealthMemberParcel)Intent.GetParcelableExtra(SharedKeys.MemberGroupBundle)).Unparcel();
+            healthContract = ((ContractParcel)Intent.GetParcelableExtra(SharedKeys.ContractBundle)).Unparcel();
+            listHealthMember = JsonConvert.DeserializeObject<List<HealthMember>>(Intent.GetStringExtra(SharedKeys.FamilyMemberList));
+        }
+
         void SetLabels()
         {
             // The cached profile must exist; its e-mail and phone prefill the fields for the user
