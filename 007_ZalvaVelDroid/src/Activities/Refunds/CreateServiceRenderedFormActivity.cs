@@ -36,10 +36,10 @@ namespace ZalvaVel.Droid.Activities.Refunds
 	{
 		const string TherapyName = "TERAPIAS";
 		/// <summary>
-		/// Option lists with this many entries or fewer open no bottom sheet. A list with a single
-		/// choice therefore never shows a picker.
+		/// Option lists with this many entries or fewer open no bottom sheet. An empty list
+		/// therefore never shows a picker.
 		/// </summary>
-		const int moreItemsThanToShowArrow = 1;
+		const int moreItemsThanToShowArrow = 0;
 		const int specialty = 2;
 		const string pesos = "$";
 		const string comma = ",";
@@ -216,7 +216,7 @@ namespace ZalvaVel.Droid.Activities.Refunds
 
 		private void ShowRecyclerBottomSheet(int field, string responseText, string title, IEnumerable<SelectionListItem> items)
 		{
-			// With one item or none, nothing opens and the tap has no visible effect.
+			// With no items, nothing opens and the tap has no visible effect.
 			if (items.Count() > moreItemsThanToShowArrow)
 			{
 				var standardItemIndex =
@@ -532,6 +532,10 @@ namespace ZalvaVel.Droid.Activities.Refunds
 			// parsed back.
 			textViewDateService.Text = selectedDate.Date.ToString("D");
 			dateAttention = dateTime;
+			listRefundSpecialty = null;
+			refundServiceModel = null;
+			textViewSelectSpecialty.Text = RefundStrings.SelectServiceHint;
+			IsVisibleItemsTherapy(false);
 		}
 
 		private void OnDateServiceFieldClick(object sender, EventArgs args)
