@@ -266,8 +266,8 @@ namespace ZalvaVel.Droid.Activities.Refunds
         /// </summary>
         private void SendRequestRefund()
         {
-            // Back navigation stays blocked from here on; only leaving the screen ends it, since
-            // the error callback does not set it back.
+            // Back navigation stays blocked from here on until the screen is left or the error
+            // callback sets it back.
             eventBackPressed = false;
             // The account id comes from the cached profile, so a profile must already be cached.
             createRefund.Refund.User = accountManager.FetchCachedProfile().GetAccountId();
@@ -874,6 +874,7 @@ namespace ZalvaVel.Droid.Activities.Refunds
         /// <param name="exception">Exception.</param>
         private void CreateRefundRequestError(Exception exception)
         {
+            eventBackPressed = true;
             ShowErrorState(stateLayoutUploadFiles, Resource.Drawable.img_failure_requirement_refund, exception.Message);
         }
 
@@ -883,8 +884,8 @@ namespace ZalvaVel.Droid.Activities.Refunds
         /// <param name="response">Response.</param>
         private void SendFileToBlobStorageSuccess(BaseResponse<string> response)
         {
-            // The adapter is refreshed only after the upload succeeds, so a failed upload still
-            // leaves FileSelected and FileName set on the model behind the list.
+            // The adapter is refreshed after the upload succeeds; a failed upload clears the
+            // requirement's file, so it shows and validates as not attached.
             adapter.UpdateData(refundRequirements);
             stateLayoutUploadFiles.ShowContent();
 
@@ -917,6 +918,11 @@ namespace ZalvaVel.Droid.Activities.Refunds
         /// <param name="exception">Exception.</param>
         private void SendFileToBlobStorageError(Exception exception)
         {
+            refundRequirements[position].FileName = null;
+            refundRequirements[position].FileSelected = null;
+            refundRequirements[position].DocumentType = null;
+            refundRequirements[position].IdRequirement = null;
+            adapter.UpdateData(refundRequirements);
             stateLayoutUploadFiles.ShowContent();
             ShowToast(exception.Message);
         }
