@@ -48,6 +48,7 @@ namespace ZalvaVel.Droid.Activities.Specialized
         private Type nextActivity;
         private AppUpdateModel appUpdateModel;
         private bool validatedNotification;
+        private bool updateChecked;
 
         protected override bool EnableBackNavigation => false;
 
@@ -98,6 +99,7 @@ namespace ZalvaVel.Droid.Activities.Specialized
             var response = appVersionManager.IsUpdateRequired("config_android_minimum_version");
 
             appUpdateModel = response.Data;
+            updateChecked = true;
 
             // A failed version check falls through to the sync rather than blocking startup.
             if (response.Exception == null && appUpdateModel.MustUpdate)
@@ -134,7 +136,7 @@ namespace ZalvaVel.Droid.Activities.Specialized
         }
 
         /// <summary>
-        /// Fires on the notification path. The sync only starts once appUpdateModel is also set,
+        /// Fires on the notification path. The sync only starts once the update check has also completed,
         /// whichever of the two callbacks arrives last.
         /// </summary>
         private void NotificationScreenCallback_NoNotificationFound()
@@ -149,7 +151,7 @@ namespace ZalvaVel.Droid.Activities.Specialized
         /// </summary>
         private void InitDataSyncWorker()
         {
-            if (appUpdateModel != null && validatedNotification)
+            if (updateChecked && validatedNotification)
             {
                 dataSyncWorkerTask.StartLoading();
             }
@@ -192,7 +194,7 @@ namespace ZalvaVel.Droid.Activities.Specialized
             var response = applicationAvailabilityManager.FetchApplicationAviability();
             var ApplicationAviabilityResponse = response.Data;
 
-            if (ApplicationAviabilityResponse.Enabled)
+            if (response.Exception != null || ApplicationAviabilityResponse == null || ApplicationAviabilityResponse.Enabled)
             {
                 IntentHelper.Navigate(ActionType.Activity, nextActivity);
             }
