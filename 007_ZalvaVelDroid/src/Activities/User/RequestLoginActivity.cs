@@ -168,10 +168,12 @@ namespace ZalvaVel.Droid.Activities.User
         {
             base.OnActivityResult(requestCode, resultCode, data);
 
-            // Only a successful return from the change-password screen reaches here; it goes
-            // straight to the main menu and marks the device as registered.
+            // Only a successful return from the change-password screen reaches here; it subscribes
+            // the document to push notifications, goes straight to the main menu and marks the
+            // device as registered.
             if (requestCode == LoginActivityResultCode && resultCode == Result.Ok)
             {
+                this.RegisterDocumentToPushNotification(selectedDocumentType.Value + documentNumberEditText.Text.Trim());
                 this.ShowMainMenu();
                 nl.SaveDeviceRegister(true);
             }
@@ -374,6 +376,11 @@ namespace ZalvaVel.Droid.Activities.User
         [InjectOnClick(Resource.Id.documentSelectionTypeInput)]
         private void OnDocumentSelectionClick(object sender, EventArgs args)
         {
+            if (documentTypes == null)
+            {
+                return;
+            }
+
             // Fields stay disabled while the sheet is open; the dismiss event re-enables them with
             // the value it reports.
             this.EnableFields(false);
@@ -410,6 +417,11 @@ namespace ZalvaVel.Droid.Activities.User
 
         private void LoginBtn_Click(object sender, EventArgs e)
         {
+            if (selectedDocumentType == null)
+            {
+                return;
+            }
+
             // Inputs are locked during the request; AuthError unlocks them again. On success the
             // screen finishes instead.
             EnableFields(false);
@@ -417,9 +429,6 @@ namespace ZalvaVel.Droid.Activities.User
             HideKeyboardFromInput(passwordEditText);
             stateLayout.ShowProgress();
             this.authViewModel.SetRequest(selectedDocumentType.Value, documentNumberEditText.Text.Trim(), passwordEditText.Text);
-            // The push subscription key is the type value joined directly with the trimmed number.
-            // It is sent before authentication, so it happens even when login fails.
-            this.RegisterDocumentToPushNotification(selectedDocumentType.Value + documentNumberEditText.Text.Trim());
             registerDeviceViewModel.SetRequest(selectedDocumentType, documentNumberEditText.Text.Trim());
             registerDeviceViewModel.InitObserver();
             // Device registration starts before authentication, and its results are deliberately
@@ -444,6 +453,9 @@ namespace ZalvaVel.Droid.Activities.User
         private void AuthSuccess(BaseResponse<LoginResponse> response)
         {
             stateLayout.ShowContent();
+            // The push subscription key is the type value joined directly with the trimmed number.
+            // It is sent only after authentication succeeds (or the expired password is changed).
+            this.RegisterDocumentToPushNotification(selectedDocumentType.Value + documentNumberEditText.Text.Trim());
             this.userData = response.Data;
             // User data is stored before NavigateToSyncView serialises it.
             this.SetAXAData(userData);
