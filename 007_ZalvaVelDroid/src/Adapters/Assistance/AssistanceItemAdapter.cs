@@ -148,9 +148,9 @@ namespace ZalvaVel.Droid.Adapters.Assistance
             genericItemHolder.Title.SetPadding(10, 0, 0, 0);
             genericItemHolder.Description.Visibility = ViewStates.Gone;
 
-            // A missing image hides the view, and nothing here shows it again, so a recycled row
-            // can stay without its icon.
+            // A missing image hides the view, and an item with an image shows it again.
             if (!string.IsNullOrEmpty(messageItem.ImageName)) {
+                genericItemHolder.Image.Visibility = ViewStates.Visible;
                 genericItemHolder.Image.SetImageResource(this.resourceHelper.GetResourceIdentifier(messageItem.ImageName));
                 if (!string.IsNullOrEmpty(messageItem.ImageHexColor))
                     genericItemHolder.Image.SetColorFilter(Color.ParseColor(messageItem.ImageHexColor));

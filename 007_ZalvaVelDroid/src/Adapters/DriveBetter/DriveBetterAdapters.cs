@@ -232,6 +232,7 @@ namespace ZalvaVel.Droid.Adapters.DriveBetter
 
             if (!string.IsNullOrEmpty(imageItem.ImageName))
             {
+                imageViewHolder.Image.Visibility = ViewStates.Visible;
                 imageViewHolder.Image.SetImageResource(resourceHelper.GetResourceIdentifier(imageItem.ImageName));
 
                 if (!string.IsNullOrEmpty(imageItem.ImageHexColor))
@@ -241,8 +242,7 @@ namespace ZalvaVel.Droid.Adapters.DriveBetter
             }
             else
             {
-                // Hidden when there is no image name; a recycled holder is not made visible again
-                // here.
+                // Hidden when there is no image name; an item with an image shows it again.
                 imageViewHolder.Image.Visibility = ViewStates.Gone;
             }
 
