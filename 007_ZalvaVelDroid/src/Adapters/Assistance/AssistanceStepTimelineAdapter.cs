@@ -90,11 +90,12 @@ namespace ZalvaVel.Droid.Adapters.Assistance
                 adapter.MapItemClick += MapItemClick;
                 itemHolder.ReclyclerViewSection.SetAdapter(adapter);
                 itemHolder.ReclyclerViewSection.SetLayoutManager(new LinearLayoutManager(context));
+                itemHolder.ReclyclerViewSection.Visibility = ViewStates.Visible;
             }
             else
             {
-                // It is hidden but never set visible again, so a recycled row can keep the nested
-                // list hidden.
+                // It is hidden here and set visible again above, so a recycled row shows the nested
+                // list when needed.
                 itemHolder.ReclyclerViewSection.Visibility = ViewStates.Gone;
             }
         }
