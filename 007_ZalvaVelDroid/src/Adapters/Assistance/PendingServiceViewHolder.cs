@@ -76,8 +76,9 @@ namespace ZalvaVel.Droid.Adapters.Assistance
             // The chat icon is always tinted with the shared brand blue.
             chatImage.SetColorFilter(Color.ParseColor(CommonColors.Blue));
 
-            // Chat is hidden for home services, but the icon is never made visible again, so a
-            // recycled holder may keep it hidden for another item type.
+            // Chat is shown by default and hidden for home services, so a recycled holder
+            // always reflects the current item type.
+            chatImage.Visibility = ViewStates.Visible;
             if (item.EnumAssistanceType == EnumAssistanceType.Home)
             {
                 chatImage.Visibility = ViewStates.Gone;
