@@ -97,11 +97,12 @@ namespace ZalvaVel.Droid.Adapters.DriveBetter
 
                 droidHolder.ReclyclerViewSection.SetAdapter(adapter);
                 droidHolder.ReclyclerViewSection.SetLayoutManager(new LinearLayoutManager(context));
+                droidHolder.ReclyclerViewSection.Visibility = ViewStates.Visible;
             }
             else
             {
-                // Only hidden here; nothing in this branch sets it back to visible when a recycled
-                // row later shows items.
+                // Hidden here; the branch above sets it back to visible when a recycled row later
+                // shows items.
                 droidHolder.ReclyclerViewSection.Visibility = ViewStates.Gone;
             }
         }
