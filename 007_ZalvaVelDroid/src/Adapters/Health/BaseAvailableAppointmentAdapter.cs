@@ -154,12 +154,23 @@ namespace ZalvaVel.Droid.Adapters.Health
                             Date = appointment.Date,
                             Id = HeaderTag
                         });
+                    NotifyLastRowInserted();
                 }
-                else
-                {
-                    listItems.Add(appointment);
-                }
+                listItems.Add(appointment);
                 // Each row added is announced separately, at the last index.
+                NotifyLastRowInserted();
+            }
+        }
+
+        private void NotifyLastRowInserted()
+        {
+            // The first row brings the loader row with it.
+            if (listItems.Count == progressBarItem)
+            {
+                NotifyItemRangeInserted(0, ItemCount);
+            }
+            else
+            {
                 NotifyItemInserted(listItems.Count - arrayIndexFormZero);
             }
         }

@@ -258,6 +258,7 @@ namespace Android.Support.V7.Widget
             public void NotifyItemChanged(int position) => Tell(o => o.OnItemRangeChanged(position, 1));
             public void NotifyItemChanged(int position, Java.Lang.Object payload) => Tell(o => o.OnItemRangeChanged(position, 1, payload));
             public void NotifyItemInserted(int position) => Tell(o => o.OnItemRangeInserted(position, 1));
+            public void NotifyItemRangeInserted(int positionStart, int itemCount) => Tell(o => o.OnItemRangeInserted(positionStart, itemCount));
             public void NotifyItemRemoved(int position) => Tell(o => o.OnItemRangeRemoved(position, 1));
         }
 
