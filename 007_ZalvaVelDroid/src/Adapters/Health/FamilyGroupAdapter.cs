@@ -24,6 +24,7 @@ namespace ZalvaVel.Droid.Adapters.Health
         /// they are needed.
         /// </summary>
         private readonly IEnumerable<HealthMember> memberList;
+        private readonly Dictionary<RecyclerView.ViewHolder, ViewGroup.LayoutParams> originalLabelParams = new Dictionary<RecyclerView.ViewHolder, ViewGroup.LayoutParams>();
 
         public event EventHandler<HealthMember> OnItemClick;
 
@@ -46,14 +47,23 @@ namespace ZalvaVel.Droid.Adapters.Health
 
             GenericSelectedItemViewholder viewHolder = holder as GenericSelectedItemViewholder;
 
-            // A holder reused from a row without a description keeps its description hidden and
-            // its enlarged label.
+            // A holder reused from a row without a description gets its description shown and
+            // its label layout restored.
             if (member.ContractPlanDescription != null)
             {
                 viewHolder.DescriptionText.Text = member.ContractPlanDescription;
+                viewHolder.DescriptionText.Visibility = ViewStates.Visible;
+                if (originalLabelParams.TryGetValue(viewHolder, out ViewGroup.LayoutParams originalParams))
+                {
+                    viewHolder.LabelText.LayoutParameters = originalParams;
+                }
             }
             else
             {
+                if (!originalLabelParams.ContainsKey(viewHolder))
+                {
+                    originalLabelParams[viewHolder] = viewHolder.LabelText.LayoutParameters;
+                }
                 viewHolder.LabelText.LayoutParameters = layoutParams;
                 viewHolder.DescriptionText.Visibility = ViewStates.Gone;
             }
