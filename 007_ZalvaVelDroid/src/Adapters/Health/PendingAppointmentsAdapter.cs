@@ -285,7 +285,7 @@ namespace ZalvaVel.Droid.Adapters.Health
             }
 
             // FindIndex returns -1 for an unknown code, and ElementAt then throws.
-            int pos = listItems.FindIndex(x => x.Code == appointmentId);
+            int pos = listItems.FindIndex(x => x != null && x.Code == appointmentId);
 
             var appointment = listItems.ElementAt(pos);
             listItems.RemoveAt(pos);
@@ -293,7 +293,7 @@ namespace ZalvaVel.Droid.Adapters.Health
 
             // Dates are compared after the row is gone. The remaining count includes the header
             // because the header carries the same Date.
-            var remaining = listItems.Where(x => x.Date == appointment.Date).Count(); 
+            var remaining = listItems.Where(x => x != null && x.Date == appointment.Date).Count(); 
             if (remaining == 1)
             {
                 // The header is expected at pos - 1, immediately before the first item of its date
@@ -321,7 +321,7 @@ namespace ZalvaVel.Droid.Adapters.Health
             button.Click -= UndoButton_Click;
 
             string appointmentId = button.Tag.ToString();
-            int pos = listItems.FindIndex(x => x.Code == appointmentId);
+            int pos = listItems.FindIndex(x => x != null && x.Code == appointmentId);
 
             // Removing the code from the pending set makes the row draw as a normal appointment
             // when it is rebound.
