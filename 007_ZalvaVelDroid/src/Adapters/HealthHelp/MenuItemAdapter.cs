@@ -78,9 +78,12 @@ namespace ZalvaVel.Droid.Adapters.HealthHelp
             viewHolder.SelectionImage.Visibility = ViewStates.Gone;
             if (string.IsNullOrEmpty(item.Description))
             {
-                // Nothing sets the description visible again, so a recycled holder that hid it
-                // keeps it hidden even when the new item has text.
+                // A recycled holder that hid the description shows it again when the new item has text.
                 viewHolder.DescriptionText.Visibility = ViewStates.Gone;
+            }
+            else
+            {
+                viewHolder.DescriptionText.Visibility = ViewStates.Visible;
             }
             // Icons without a colour keep their own colours, and any earlier filter on a recycled
             // view stays in place.
