@@ -40,8 +40,8 @@ namespace ZalvaVel.Droid.Adapters.OnlineInspection
             // Zero or negative prices hide the label instead of showing a value.
             if(item.Value <= 0)
             {
-                // Nothing makes the price visible again, so a recycled holder stays hidden even
-                // for a priced item.
+                // The priced branch shows the label again when the holder is reused for a priced
+                // item.
                 Price.Visibility = ViewStates.Gone;
             }
             else
@@ -49,6 +49,7 @@ namespace ZalvaVel.Droid.Adapters.OnlineInspection
                 // "C0" uses the current culture's currency with no decimals, so 15000.6 shows as
                 // 15,001 with the culture's symbol.
                 Price.Text = string.Format("{0:C0}", item.Value);
+                Price.Visibility = ViewStates.Visible;
             }
         }
     }
