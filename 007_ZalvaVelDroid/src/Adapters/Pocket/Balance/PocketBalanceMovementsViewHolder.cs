@@ -59,6 +59,7 @@ namespace ZalvaVel.Droid.Adapters.Pocket.Balance
                 // words that are entirely uppercase unchanged.
                 TextViewPocketMovementCompany.Text = textInfo.ToTitleCase(movement.Description.ToLower());
                 TextViewPocketMovementSubtitle.Text = textInfo.ToTitleCase(movement.NameCompany.ToLower());
+                TextViewPocketMovementSubtitle.Visibility = ViewStates.Visible;
                 TextViewPocketMovementAmount.Text = string.Format(CultureInfo.CurrentCulture, "{0} {1}", plusSymbol, currencyHelper.SetCOPCurrency(movement.Value));
                 // DateTime.Parse uses the current culture and throws on a malformed or null date.
                 var date = DateTime.Parse(movement.Date);
@@ -66,8 +67,8 @@ namespace ZalvaVel.Droid.Adapters.Pocket.Balance
             }
             else
             {
-                // Holders are recycled but nothing here makes the subtitle visible again, so a
-                // reused holder keeps it hidden.
+                // Holders are recycled, so the payment branch makes the subtitle visible again
+                // when a reused holder shows a payment.
                 TextViewPocketMovementSubtitle.Visibility = ViewStates.Gone;
 
                 SetCommonFields(movement);
