@@ -122,8 +122,8 @@ namespace ZalvaVel.Droid.Adapters.Pocket.History
 
         /// <summary>
         /// Overrides the texts set in Bind, so it must run last. "Pago" replaces the company line
-        /// with Description and moves NameCompany to the subtitle; ToLower on a null name there
-        /// throws.
+        /// with Description and moves NameCompany to the subtitle; a null name there leaves the
+        /// subtitle empty.
         /// </summary>
         private void SetSpecializedValues(BalanceHistoryResponse historyItem)
         {
@@ -135,7 +135,7 @@ namespace ZalvaVel.Droid.Adapters.Pocket.History
                     PocketBalanceIcon.SetImageResource(Resource.Drawable.icon_comprar_tiempo);
                     TextViewPocketMovementType.Text = PocketStrings.PaymentTitle;
                     TextViewPocketMovementCompany.Text = textInfo.ToTitleCase(historyItem.Description.ToLower());
-                    TextViewPocketMovementSubtitle.Text = textInfo.ToTitleCase(historyItem.NameCompany.ToLower());
+                    TextViewPocketMovementSubtitle.Text = textInfo.ToTitleCase((historyItem.NameCompany ?? string.Empty).ToLower());
                     TextViewPocketMovementAmount.Text = string.Format(CultureInfo.CurrentCulture, "{0} {1}", plusSymbol, currencyHelper.SetCOPCurrency(historyItem.Value));
                     break;
                 // Rejected withdrawals return money to the balance, so they show a plus sign like
