@@ -61,6 +61,8 @@ namespace Android.Widget
 
         public void SetColorFilter(int color, PorterDuff.Mode mode) => SetColorFilter(new Color(color), mode);
 
+        public void ClearColorFilter() => ColorFilter = null;
+
         [Register("android/widget/ImageView$ScaleType", DoNotGenerateAcw = true)]
         public sealed class ScaleType : Java.Lang.Object
         {

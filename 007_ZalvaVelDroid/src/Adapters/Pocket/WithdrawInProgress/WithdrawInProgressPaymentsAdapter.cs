@@ -80,9 +80,10 @@ namespace ZalvaVel.Droid.Adapters.Pocket.WithdrawInProgress
             switch (paymentStatus)
             {
                 case "E":
-                    // No color filter is set here, so a recycled holder keeps the grey or green
+                    // The color filter is cleared here, so a recycled holder drops the grey or green
                     // tint from its previous status.
                     imgeViewWithdrawInProgressPaymentStatusIcon.SetImageResource(Resource.Drawable.icon_w_payment_rejected);
+                    imgeViewWithdrawInProgressPaymentStatusIcon.ClearColorFilter();
                     break;
                 case "P":
                     imgeViewWithdrawInProgressPaymentStatusIcon.SetImageResource(Resource.Drawable.icon_task_stepper_pocket_README);
