@@ -44,6 +44,8 @@ namespace ZalvaVel.Droid.Adapters.Refunds
 
         Bitmap imageBitmap;
 
+        RefundRequirement boundRequirement;
+
         readonly FileCaptureHelper fileCaptureHelper;
         const string applicationPdfType = "application/pdf";
         const string applicationImageType = "application/image";
@@ -57,16 +59,14 @@ namespace ZalvaVel.Droid.Adapters.Refunds
             fileCaptureHelper = new FileCaptureHelper();
             itemView.Clickable = true;
             itemView.Click += (sender, e) => clickListener(LayoutPosition);
-            // LayoutPosition is read when clicked so the reset hits the row currently shown by
-            // this holder.
             imageViewClearFileRequirement.Click += (sender, e) => ImageViewClearFileRequirement_Click(sender, e, listItems, LayoutPosition);
         }
 
         void ImageViewClearFileRequirement_Click(object sender, EventArgs e, IEnumerable<RefundRequirement> listItems, int position)
         {
-            // Looks up the requirement whose identifier Bind set to this row's position text, such
-            // as "2" for row 2.
-            var item = listItems.ToList().Find(x => x.IdRequirement == position.ToString());
+            // Uses the requirement last bound to this holder, so it matches the row currently
+            // shown.
+            var item = boundRequirement;
             if (item.DocumentType.Equals(applicationWordType))
             {
                 HideContentWord();
@@ -76,24 +76,26 @@ namespace ZalvaVel.Droid.Adapters.Refunds
                 HideContentFields();
             }
             // Clearing these three fields makes the next bind fall through the document type
-            // switch and leave the upload field untouched.
-            listItems.ElementAt(position).DocumentType = null;
-            listItems.ElementAt(position).IdRequirement = null;
-            listItems.ElementAt(position).FileSelected = null;
+            // switch and show the upload field.
+            item.DocumentType = null;
+            item.IdRequirement = null;
+            item.FileSelected = null;
         }
 
         public void Bind(RefundRequirement refundRequirement, Context context, int position)
         {
             textViewNameRequirement.Text = refundRequirement.RequirementName;
+            boundRequirement = refundRequirement;
+            HideContentFields();
 
-            // A null or unknown document type matches no case, so the cell keeps whatever
-            // visibility it last had.
+            // A null or unknown document type matches no case, so the cell stays in the upload
+            // state set above.
             switch (refundRequirement.DocumentType)
             {
                 case applicationImageType:
                     GetBitmapImage(refundRequirement, context);
-                    // The identifier is set during binding, so the clear button can only find
-                    // requirements that have been shown.
+                    // The identifier is set during binding, and the clear button clears it
+                    // again.
                     refundRequirement.IdRequirement = position.ToString();
                     ShowContentFields();
                     break;
