@@ -34,8 +34,12 @@ namespace ZalvaVel.Droid.Chains.NavigationAdapter
                 secionHolder.Title.Visibility = ViewStates.Visible;
             }
             secionHolder.ReclyclerView.HasFixedSize = true;
-            // AddItemDecoration adds to any decorations already there, so binding the same
-            // recycled holder twice stacks dividers.
+            // AddItemDecoration adds to any decorations already there, so those are removed
+            // first when a recycled holder is bound again.
+            while (secionHolder.ReclyclerView.ItemDecorationCount > 0)
+            {
+                secionHolder.ReclyclerView.RemoveItemDecorationAt(0);
+            }
             secionHolder.ReclyclerView.AddItemDecoration(new SimpleDividerItemDecoration48dp(context));
             secionHolder.ReclyclerView.SetLayoutManager(new LinearLayoutManager(context, LinearLayoutManager.Vertical, false));
             secionHolder.ReclyclerView.SetAdapter(itemSectionAdapter);

@@ -89,6 +89,10 @@ namespace Android.Support.V7.Widget
 
         public void AddItemDecoration(ItemDecoration decor, int index) => decorations.Insert(index < 0 ? decorations.Count : index, decor);
 
+        public int ItemDecorationCount => decorations.Count;
+
+        public void RemoveItemDecorationAt(int index) => decorations.RemoveAt(index);
+
         public void AddOnScrollListener(OnScrollListener listener) => scrollListeners.Add(listener);
 
         // Scrolling: the stand-in shows every row, so a scroll only tells the listeners.
