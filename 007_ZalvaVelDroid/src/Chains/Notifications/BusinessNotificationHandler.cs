@@ -41,10 +41,12 @@ namespace ZalvaVel.Droid.Chains.Notifications
 
         protected override void HandleRemoteMessage(RemoteMessage remoteMessage)
         {
-            // "title" is read even though Keys lists only "u", so a message without "title" throws
-            // here.
+            // "title" is read even though Keys lists only "u", so a message without "title" leaves
+            // the content message null.
             this.solnetraCustomData = remoteMessage.Data["u"];
-            this.contentMessage = remoteMessage.Data["title"];
+            string title;
+            remoteMessage.Data.TryGetValue("title", out title);
+            this.contentMessage = title;
 
             // The "u" value must deserialize to a NotificationDataContainer. If it is null,
             // Custom.Controller below throws.
