@@ -43,12 +43,16 @@ namespace ZalvaVel.Droid.Chains.SectionAdapter
                 secionHolder.CircleBG.Background.SetColorFilter(Color.ParseColor(item.BackgroundColor), PorterDuff.Mode.SrcIn);
             }
 
-            // The layout may have no Image view, and resource id 0 means no icon, so both cases
-            // leave the image untouched.
+            // The layout may have no Image view, which is then left untouched; resource id 0 means
+            // no icon, so any icon from a recycled item is cleared.
             if (secionHolder.Image != null && item.ImageResource != 0)
             {
                 secionHolder.Image.SetImageResource(item.ImageResource);
                 secionHolder.Image.Visibility = Android.Views.ViewStates.Visible;
+            }
+            else if (secionHolder.Image != null)
+            {
+                secionHolder.Image.SetImageDrawable(null);
             }
 
             if (!string.IsNullOrEmpty(item.ImageHexColor))
