@@ -23,12 +23,16 @@ namespace ZalvaVel.Droid.Chains.SectionAdapter
             WoldHomeViewHolder secionHolder = this.holder as WoldHomeViewHolder;
             secionHolder.Title.Text = item.Title;
             secionHolder.Image.SetImageResource(item.ImageResource);
-            // Description is made visible only when present; it is never hidden again here, so a
-            // recycled holder keeps its earlier visibility.
+            // Description is made visible only when present and hidden otherwise, so a
+            // recycled holder does not keep its earlier visibility.
             if (!string.IsNullOrEmpty(item.Description))
             {
                 secionHolder.Description.Visibility = ViewStates.Visible;
                 secionHolder.Description.Text = item.Description;
+            }
+            else
+            {
+                secionHolder.Description.Visibility = ViewStates.Gone;
             }
         }
     }
