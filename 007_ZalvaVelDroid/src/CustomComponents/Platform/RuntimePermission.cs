@@ -109,13 +109,13 @@ namespace ZalvaVel.Droid.CustomComponents.Platform
         }
 
         /// <summary>
-        /// True only if the rationale flag is set for every needed permission. An empty list gives
-        /// true.
+        /// True only if the rationale flag is set for every needed permission that is not granted.
+        /// An empty list gives true.
         /// </summary>
         private bool CheckPermissionRationale
         {
             get {
-                foreach (PermissionModel permission in permissionsNeeded)
+                foreach (PermissionModel permission in permissionsNeeded.Where(x => !x.Granted))
                 {
                     if (!ActivityCompat.ShouldShowRequestPermissionRationale(activity, permission.Name))
                     {
@@ -134,9 +134,9 @@ namespace ZalvaVel.Droid.CustomComponents.Platform
             var permissionsDictionary = BuildDictionaryPermissionsResult(permissionsResult, grantResults);
             foreach (var mandatoryPermission in permissionsMandatory)
             {
-                // Indexing throws if a needed permission is missing from the result arrays, for
-                // example when the request was cancelled and the arrays are empty.
-                if (permissionsDictionary[mandatoryPermission.Name] == Permission.Denied)
+                // A needed permission missing from the result arrays, for example when the request
+                // was cancelled and the arrays are empty, counts as denied.
+                if (!permissionsDictionary.TryGetValue(mandatoryPermission.Name, out var grantResult) || grantResult == Permission.Denied)
                 {
                     return false;
                 }
@@ -195,7 +195,7 @@ namespace ZalvaVel.Droid.CustomComponents.Platform
                 PermissionReason = x.PermissionReason,
                 Name = x.Name,
                 Mandatory = x.Mandatory,
-                Granted = listPermissions[x.Name] == Permission.Granted
+                Granted = listPermissions.TryGetValue(x.Name, out var grantResult) && grantResult == Permission.Granted
             }).ToList();
         }
 
