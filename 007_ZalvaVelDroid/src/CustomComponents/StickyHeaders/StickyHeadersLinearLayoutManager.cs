@@ -471,7 +471,7 @@ namespace ZalvaVel.Droid.CustomComponents.StickyHeaders
             // Translations are reset so the view can be reused by the recycler.
             stickyHeader.TranslationX = 0;
             stickyHeader.TranslationY = 0;
-            if (adapter.GetType() == typeof(IViewSetup))
+            if (adapter is IViewSetup)
             {
                 ((IViewSetup)adapter).TeardownStickyHeaderView(stickyHeader);
             }
@@ -490,9 +490,9 @@ namespace ZalvaVel.Droid.CustomComponents.StickyHeaders
         {
             var stickyHeader = recycler.GetViewForPosition(position);
 
-            if (adapter.GetType() == typeof(IViewSetup))
+            if (adapter is IViewSetup)
             {
-                ((IViewSetup)adapter).TeardownStickyHeaderView(stickyHeader);
+                ((IViewSetup)adapter).SetupStickyHeaderView(stickyHeader);
             }
             AddView(stickyHeader);
             MeasureAndLayout(stickyHeader);
@@ -629,7 +629,7 @@ namespace ZalvaVel.Droid.CustomComponents.StickyHeaders
         void Listener_GlobalLayout()
         {
             // The listener is removed first so it fires only once.
-            stickyHeader.ViewTreeObserver.RemoveOnGlobalLayoutListener(listener);
+            vto.RemoveOnGlobalLayoutListener(listener);
             if (pendingScrollPosition != -1)
             {
                 // Goes back through the adjusting overload, which now finds the header in place.
