@@ -30,12 +30,11 @@ namespace ZalvaVel.Droid.CustomComponents.UI.Animation
         public override int OldListSize => oldMovements.Count();
 
         /// <summary>
-        /// Returns what the latest AreItemsTheSame call stored, not a fresh comparison of these two
-        /// positions.
+        /// Compares the movements at these two positions using the same fields as AreItemsTheSame.
         /// </summary>
         public override bool AreContentsTheSame(int oldItemPosition, int newItemPosition)
         {
-            return response;
+            return AreItemsTheSame(oldItemPosition, newItemPosition);
         }
 
         public override bool AreItemsTheSame(int oldItemPosition, int newItemPosition)
