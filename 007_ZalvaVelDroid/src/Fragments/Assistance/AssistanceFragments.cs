@@ -478,11 +478,12 @@ namespace ZalvaVel.Droid.Fragments.Assistance
         public void OnMapLoaded()
         {
             SetPositions();
-            // 100 is the padding in pixels around the bounds. Zooming to 17 right after centres
-            // the view on the bounds and replaces the zoom level the fit chose.
+            // 100 is the padding in pixels around the bounds. When only the specialist is in the
+            // bounds, zooming to 17 right after replaces the zoom level the fit chose.
             cameraUpdate = CameraUpdateFactory.NewLatLngBounds(bounds, 100);
             googleMap.MoveCamera(cameraUpdate);
-            googleMap.AnimateCamera(CameraUpdateFactory.ZoomTo(17));
+            if (servicePosition.Latitude == 0 || servicePosition.Longitude == 0)
+                googleMap.AnimateCamera(CameraUpdateFactory.ZoomTo(17));
             googleMap.SetOnMapClickListener(this);
         }
 
