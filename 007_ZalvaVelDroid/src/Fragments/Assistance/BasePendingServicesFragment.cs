@@ -158,9 +158,8 @@ namespace ZalvaVel.Droid.Fragments.Assistance
             cancelAssistanceServiceViewModel.SetRequest(Manager, selectedExpedient.AssistanceId, reasonId);
             cancelAssistanceServiceViewModel.InitObserver();
 
-            // The action mode is finished directly, so actionMode and actionModeCallback keep
-            // their old values and the refresh control stays disabled; a later long press then
-            // reuses that finished action mode.
+            // Finishing the action mode raises OnDestroyActionMode, whose cancel handler clears
+            // actionMode and actionModeCallback, enables the refresh and clears the selection.
             actionMode.Finish();
         }
 
@@ -276,6 +275,7 @@ namespace ZalvaVel.Droid.Fragments.Assistance
         private void CancelAssistanceServiceError(Exception exception)
         {
             Toast.MakeText(Activity, exception.Message, ToastLength.Short).Show();
+            stateLayout.ShowContent();
         }
 
         private void CancelAssistanceServiceSuccess(BaseResponse<bool> response)
