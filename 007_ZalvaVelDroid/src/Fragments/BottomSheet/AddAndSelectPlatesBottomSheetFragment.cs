@@ -94,18 +94,17 @@ namespace ZalvaVel.Droid.Fragments.BottomSheet
 
         private void PlatesAdapter_OnItemClick(object sender, VehicleItem item)
         {
-            // Dismisses first and then notifies; OnPlateItemClick must have a subscriber, or the
-            // Invoke throws.
+            // Dismisses first and then notifies; OnPlateItemClick is raised only when it has a
+            // subscriber.
             Dismiss();
-            OnPlateItemClick.Invoke(this, item);
+            OnPlateItemClick?.Invoke(this, item);
         }
 
         private void AddPlateLayout_Click(object sender, EventArgs e)
         {
             Dismiss();
-            // OnCreatePlate needs a subscriber as well, because Invoke is called without a null
-            // check.
-            OnCreatePlate.Invoke(this, e);
+            // OnCreatePlate is raised only when it has a subscriber.
+            OnCreatePlate?.Invoke(this, e);
         }
     }
 }
