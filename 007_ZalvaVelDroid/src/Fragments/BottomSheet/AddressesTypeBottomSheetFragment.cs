@@ -36,8 +36,9 @@ namespace ZalvaVel.Droid.Fragments.BottomSheet
         public override void OnStart()
         {
             base.OnStart();
-            // Because this runs on every OnStart, a sheet that is restarted gets repeated handlers
-            // and registrations.
+            // This runs on every OnStart, so the click handler is detached before it is attached;
+            // registering the view model again replaces its earlier registration.
+            adapter.OnItemClick -= Adapter_OnItemClick;
             adapter.OnItemClick += Adapter_OnItemClick;
 
             fetchAddressesTypeViewModel = GetViewModel(typeof(FetchAddressesTypeViewModel)) as FetchAddressesTypeViewModel;

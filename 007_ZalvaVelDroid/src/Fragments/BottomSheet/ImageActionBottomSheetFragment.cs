@@ -43,6 +43,7 @@ namespace ZalvaVel.Droid.Fragments.BottomSheet
             base.OnStart();
 
             // Edition
+            adapter.OnItemClick -= Adapter_OnItemClick;
             adapter.OnItemClick += Adapter_OnItemClick;
 
             // Item Id values are the Camera and Gallery constants that callers receive through

@@ -45,6 +45,7 @@ namespace ZalvaVel.Droid.Fragments.BottomSheet
             ShowContent();
 
             // Edition
+            adapter.OnItemClick -= Adapter_OnItemClick;
             adapter.OnItemClick += Adapter_OnItemClick;
         }
 

@@ -57,6 +57,7 @@ namespace ZalvaVel.Droid.Fragments.BottomSheet
             // empty code.
             var departmentCode = Arguments.GetString(DepartmentCodeBundle, string.Empty);
 
+            adapter.OnItemClick -= Adapter_OnItemClick;
             adapter.OnItemClick += Adapter_OnItemClick;
             fetchMunicipalitiesViewModel = GetViewModel(typeof(FetchMunicipalitiesViewModel)) as FetchMunicipalitiesViewModel;
             ViewModelManager.AddViewModel(fetchMunicipalitiesViewModel, FetchMunicipalitiesSuccess, FetchMunicipalitiesError);
