@@ -64,6 +64,7 @@ namespace ZalvaVel.Droid.Fragments.BottomSheet
             base.OnStart();
 
             // Edition
+            adapter.OnItemClick -= Adapter_OnItemClick;
             adapter.OnItemClick += Adapter_OnItemClick;
 
             // Registering View Model
