@@ -209,6 +209,7 @@ namespace ZalvaVel.Droid.Fragments.BottomSheet
         {
             positiveButton.Enabled = true;
             // Runs after both success and error, so the click handler is attached there.
+            positiveButton.Click -= PositiveButton_Click;
             positiveButton.Click += PositiveButton_Click;
         }
 
