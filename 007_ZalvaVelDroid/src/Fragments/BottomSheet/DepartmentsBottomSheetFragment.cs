@@ -50,8 +50,9 @@ namespace ZalvaVel.Droid.Fragments.BottomSheet
         public override void OnStart()
         {
             base.OnStart();
-            // Runs on every OnStart, so handlers and registrations accumulate if the sheet
-            // restarts.
+            // Runs on every OnStart; the handler is detached before it is attached, and registering
+            // the view model again replaces its earlier registration, if the sheet restarts.
+            adapter.OnItemClick -= Adapter_OnItemClick;
             adapter.OnItemClick += Adapter_OnItemClick;
 
             fetchDepartmentsViewModel = GetViewModel(typeof(FetchDepartmentsViewModel)) as FetchDepartmentsViewModel;
