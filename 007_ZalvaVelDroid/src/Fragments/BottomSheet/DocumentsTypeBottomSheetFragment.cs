@@ -36,8 +36,9 @@ namespace ZalvaVel.Droid.Fragments.BottomSheet
         public override void OnStart()
         {
             base.OnStart();
-            // OnStart runs on every return to the foreground, so this handler and the view model
-            // registration are added again each time.
+            // OnStart runs on every return to the foreground, so this handler is detached before
+            // being attached; the view model registration made again replaces the earlier one.
+            adapter.OnItemClick -= Adapter_OnItemClick;
             adapter.OnItemClick += Adapter_OnItemClick;
 
             fetchDocumentsTypeViewModel = GetViewModel(typeof(FetchDocumentsTypeViewModel)) as FetchDocumentsTypeViewModel;
