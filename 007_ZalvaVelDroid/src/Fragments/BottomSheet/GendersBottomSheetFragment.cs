@@ -36,8 +36,9 @@ namespace ZalvaVel.Droid.Fragments.BottomSheet
         public override void OnStart()
         {
             base.OnStart();
-            // OnStart runs each time the fragment becomes visible, so the subscription and view
-            // model registration repeat on every return.
+            // OnStart runs each time the fragment becomes visible, so the subscription is detached
+            // before it is made; the view model registration made again replaces the earlier one.
+            adapter.OnItemClick -= Adapter_OnItemClick;
             adapter.OnItemClick += Adapter_OnItemClick;
 
             fetchGendersViewModel = GetViewModel(typeof(FetchGendersViewModel)) as FetchGendersViewModel;
