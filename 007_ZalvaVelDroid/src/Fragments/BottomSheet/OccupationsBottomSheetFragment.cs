@@ -36,8 +36,9 @@ namespace ZalvaVel.Droid.Fragments.BottomSheet
         public override void OnStart()
         {
             base.OnStart();
-            // OnStart repeats on each return to the foreground, so this subscription and
-            // registration are added each time.
+            // OnStart repeats on each return to the foreground, so this subscription is
+            // replaced, and the registration made again replaces the earlier one.
+            adapter.OnItemClick -= Adapter_OnItemClick;
             adapter.OnItemClick += Adapter_OnItemClick;
 
             fetchOccupationsViewModel = GetViewModel(typeof(FetchOccupationsViewModel)) as FetchOccupationsViewModel;
