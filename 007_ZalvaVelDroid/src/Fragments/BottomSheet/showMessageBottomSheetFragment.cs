@@ -12,24 +12,31 @@ namespace ZalvaVel.Droid.Fragments.BottomSheet
     public class showMessageBottomSheetFragment : BaseRecyclerBottomSheetFragment
     {
         /// <summary>
-        /// Message and image are static, so every instance shows the values from the most recent
-        /// NewInstance call.
+        /// Message and image are kept per instance and read from the fragment arguments,
+        /// so they survive recreation.
         /// </summary>
-        static string showMessage;
-        static int ShowImage;
+        string showMessage;
+        int ShowImage;
         private PlatformResourceHelper resourceHelper;
 
         public static showMessageBottomSheetFragment NewInstance(string message, int image)
         {
             var fragment = new showMessageBottomSheetFragment();
-            showMessage = message;
-            ShowImage = image;
+            var args = new Bundle();
+            args.PutString("showMessage", message);
+            args.PutInt("ShowImage", image);
+            fragment.Arguments = args;
             return fragment;
         }
 
         public override void OnCreate(Bundle savedInstanceState)
         {
             base.OnCreate(savedInstanceState);
+            if (Arguments != null)
+            {
+                showMessage = Arguments.GetString("showMessage");
+                ShowImage = Arguments.GetInt("ShowImage");
+            }
         }
 
         public override void OnStart()
