@@ -136,8 +136,11 @@ namespace ZalvaVel.Droid.Fragments.Health
             // again.
             BaseActivity.RuntimePermission.SetOnDeniedPermission(null);
             isAvailableToReach = false;
-            ShowConfirmationBottomSheet();
             BaseActivity.RuntimePermission.OnRequestPermissionsResult(permissions, grantResults);
+            if (!isAvailableToReach)
+            {
+                ShowConfirmationBottomSheet();
+            }
         }
 
         protected virtual void SetLabels()
