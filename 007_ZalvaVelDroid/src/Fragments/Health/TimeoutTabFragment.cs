@@ -24,6 +24,7 @@ namespace ZalvaVel.Droid.Fragments.Health
     class TimeoutTabFragment : BaseFragment
     {
         private const string SaveCityId = "cityId";
+        private const string SaveServiceCount = "serviceCount";
 
         #region Attributes
 
@@ -53,8 +54,7 @@ namespace ZalvaVel.Droid.Fragments.Health
 
         /// <summary>
         /// cityId and serviceCount are set as plain fields, not arguments. After the system
-        /// recreates the fragment, only cityId is restored from saved state, and serviceCount falls
-        /// back to 0, which selects the regular variant.
+        /// recreates the fragment, both are restored from saved state.
         /// </summary>
         public static TimeoutTabFragment NewInstance(CompoundValue city, int itemPosition)
         {
@@ -73,6 +73,11 @@ namespace ZalvaVel.Droid.Fragments.Health
         {
             base.OnViewCreated(view, savedInstanceState);
             Cheeseknife.Inject(this, view);
+
+            if (savedInstanceState != null)
+            {
+                serviceCount = savedInstanceState.GetInt(SaveServiceCount, serviceCount);
+            }
 
             // Starts empty and hidden; ShowServicesResults fills it and makes it visible once the
             // services load.
@@ -126,6 +131,7 @@ namespace ZalvaVel.Droid.Fragments.Health
         {
             base.OnSaveInstanceState(outState);
             outState.PutString(SaveCityId, cityId);
+            outState.PutInt(SaveServiceCount, serviceCount);
         }
 
         private void ServicesSuccess(BaseResponse<IEnumerable<CompoundValue>> response)
@@ -181,8 +187,8 @@ namespace ZalvaVel.Droid.Fragments.Health
 
         private void ShowServicesResults(IEnumerable<CompoundValue> response)
         {
-            // An empty response gives an empty, visible spinner, and no headquarters request is
-            // made because no item can be selected.
+            // An empty response shows the empty state, and no headquarters request is made
+            // because no item can be selected.
             serviceItemsSpinner = response.ToList().ConvertAll(x => new SpinnerItem
             {
                 Id = x.Id,
@@ -192,6 +198,12 @@ namespace ZalvaVel.Droid.Fragments.Health
             typesAdapter.UpdateData(serviceItemsSpinner);
 
             servicesSpinner.Visibility = ViewStates.Visible;
+
+            if (!serviceItemsSpinner.Any())
+            {
+                stateLayout.SetEmptyImageResource(Resource.Drawable.state_empty_timeouts);
+                stateLayout.ShowEmpty();
+            }
         }
 
         private void ShowError(string message)
