@@ -331,6 +331,7 @@ namespace ZalvaVel.Droid.Fragments.Navigation
 
         public void ActivateAdapterTextEvent()
         {
+            adapter.TextEventClick -= Adapter_TextEventClick;
             adapter.TextEventClick += Adapter_TextEventClick;
         }
 
@@ -353,9 +354,14 @@ namespace ZalvaVel.Droid.Fragments.Navigation
 
         private void GoToCustomUrl(MenuItem menuItem){
             // DynamicUrl items get their target from remote config, keyed by the menu item ID. The
-            // value must be JSON for a UrlModel, otherwise url is null and reading url.Url throws.
+            // value must be JSON for a UrlModel, otherwise nothing is opened.
             var urlSerialized = remoteConfig.RetrieveValueForKey(menuItem.ID);
-            var url = JsonConvert.DeserializeObject<UrlModel>(urlSerialized);
+            var url = string.IsNullOrEmpty(urlSerialized) ? null : JsonConvert.DeserializeObject<UrlModel>(urlSerialized);
+            if (url == null)
+            {
+                EnableItemClicked();
+                return;
+            }
             var bundle = new Bundle();
             bundle.PutString(SharedKeys.WebParamBundle, url.Url);
             intentHelper.Navigate(Models.Enumerations.ActionType.Web, null, bundle);
