@@ -85,7 +85,7 @@ namespace ZalvaVel.Droid.Helpers
             imageFile = new File(imageStorageDir, $"photoImage_{Guid.NewGuid()}.jpg");
             Android.Net.Uri photoUri;
 
-            if ((int)Build.VERSION.SdkInt >= 28)
+            if ((int)Build.VERSION.SdkInt >= 24)
             {
                 photoUri = FileProvider.GetUriForFile(context, string.Format("{0}.provider", context.ApplicationContext.PackageName), imageFile);
             }

@@ -439,10 +439,10 @@ namespace ZalvaVel.Droid.Activities.Refunds
 
                 Android.Net.Uri filePath = null;
 
-                // From SDK 28 upward a plain file URI is used; below it the path is wrapped
-                // through the FileProvider named "<package>.provider", e.g.
-                // "com.example.app.provider".
-                if ((int)Build.VERSION.SdkInt >= 28)
+                // Below SDK 24 a plain file URI is used; from 24 upward, where a file URI sent
+                // to another app throws, the path is wrapped through the FileProvider named
+                // "<package>.provider", e.g. "com.example.app.provider".
+                if ((int)Build.VERSION.SdkInt < 24)
                 {
                     filePath = Android.Net.Uri.FromFile(mediaPath);
                 }
