@@ -47,28 +47,25 @@ namespace ZalvaVel.Droid.Services.Assistance
         public override void OnDestroy()
         {
             notificationManager.Cancel(progressNotificationId);
+            UnregisterReceiver(myReceiver);
             base.OnDestroy();
         }
 
         public override void OnCreate()
         {
             random = new Random();
+            progressNotificationId = random.Next(0, 1000);
             base.OnCreate();
         }
 
         /// <summary>
-        /// Runs before OnHandleIntent for each start; it reads the service model and UUID and shows
-        /// the notification.
+        /// Runs before OnHandleIntent for each start; it shows the notification.
         /// </summary>
         public override StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId)
         {
             preferenceRepository = ServiceLocator.Get<IPreferenceRepository>();
-            string serviceModel = intent.GetStringExtra(SharedKeys.ServiceModel);
-            assistanceType = JsonConvert.DeserializeObject<AssistanceType>(serviceModel);
-            uuid = intent.Extras.GetString(SharedKeys.Uuid);
             // IDs are random in 0 to 999, so the progress and action IDs may collide with each
             // other or with other notifications.
-            progressNotificationId = random.Next(0, 1000);
             actionNotificationId = random.Next(0, 1000);
             notificationManager = (NotificationManager)Android.App.Application.Context.GetSystemService(Context.NotificationService);
 
@@ -123,6 +120,9 @@ namespace ZalvaVel.Droid.Services.Assistance
 
         protected override void OnHandleIntent(Intent intent)
         {
+            string serviceModel = intent.GetStringExtra(SharedKeys.ServiceModel);
+            assistanceType = JsonConvert.DeserializeObject<AssistanceType>(serviceModel);
+            uuid = intent.Extras.GetString(SharedKeys.Uuid);
             // The receiver must be supplied as an extra; without it the Send calls below fail.
             receiver = intent.GetParcelableExtra(SharedKeys.ResultReceiver) as ResultReceiver;
             ValidateResponse(FetchAssistanceServiceStatusByUUID());
