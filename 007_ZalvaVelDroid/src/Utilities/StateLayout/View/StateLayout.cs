@@ -249,10 +249,9 @@ namespace ZalvaVel.Droid.Utilities.StateLayout.View
             GetOfflineView().FindViewById(Resource.Id.btn_Retry).SetOnClickListener(listener);
 
         /// <summary>
-        /// This overload sets the offline subtitle through SetOfflineText, not the retry button
-        /// text.
+        /// This overload sets the retry button text through the string overload.
         /// </summary>
-        public void SetOfflineRetryText(int textResourceId) => SetOfflineText(Resources.GetString(textResourceId));
+        public void SetOfflineRetryText(int textResourceId) => SetOfflineRetryText(Resources.GetString(textResourceId));
 
         public void SetOfflineRetryText(string text)
         {
