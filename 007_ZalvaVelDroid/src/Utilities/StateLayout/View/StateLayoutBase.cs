@@ -78,11 +78,10 @@ namespace ZalvaVel.Droid.Utilities.StateLayout.View
             {
                 StateLayoutSavedState ss = (StateLayoutSavedState)state;
 
-                // A state already set before the restore takes precedence over the saved one.
-                if (currentState == null)
+                // The saved state is shown again if a view is registered for it.
+                if (ss.CurrentState != null && stateViews.ContainsKey(ss.CurrentState))
                 {
-                    this.currentState = ss.CurrentState;
-                    SetState(this.currentState);
+                    SetState(ss.CurrentState);
                 }
 
                 state = ss.SuperState;
