@@ -101,13 +101,13 @@ namespace Calmemex.Webrtc.Audio
             }
         }
 
-        [Register ("Create", "()Ltvi/webrtc/audio/AudioDeviceModule;", "")]
+        [Register ("create", "()Lcalmemex/webrtc/audio/AudioDeviceModule;", "")]
         public static unsafe IAudioDeviceModule Create ()
         {
             // The returned local reference is owned by the wrapper that GetObject returns. The
             // result is typed as the interface, so the concrete wrapper depends on the Java
             // object's class.
-            return global::Java.Lang.Object.GetObject<global::Calmemex.Webrtc.Audio.IAudioDeviceModule> (_members.StaticMethods.InvokeObjectMethod ("Create.()Ltvi/webrtc/audio/AudioDeviceModule;", null).Handle, JniHandleOwnership.TransferLocalRef);
+            return global::Java.Lang.Object.GetObject<global::Calmemex.Webrtc.Audio.IAudioDeviceModule> (_members.StaticMethods.InvokeObjectMethod ("create.()Lcalmemex/webrtc/audio/AudioDeviceModule;", null).Handle, JniHandleOwnership.TransferLocalRef);
         }
 
         static Delegate cb_release;
