@@ -166,7 +166,7 @@ namespace Java.Interop {
 								"calmemex/webrtc/VideoEncoder$EncodeInfo:Calmemex.Webrtc.VideoEncoderEncodeInfo",
 								"calmemex/webrtc/VideoEncoder$ScalingSettings:Calmemex.Webrtc.VideoEncoderScalingSettings",
 								"calmemex/webrtc/VideoEncoder$Settings:Calmemex.Webrtc.VideoEncoderSettings",
-								"calmemex/webrtc/VideoFrame$TextureBuffer$Type:Calmemex.Webrtc.VideoFrame/TextureBufferType",
+								"calmemex/webrtc/VideoFrame$TextureBuffer$Type:Calmemex.Webrtc.TextureBufferType",
 							};
 					return Lookup (package_calmemex_webrtc_mappings, klass);
 				}
