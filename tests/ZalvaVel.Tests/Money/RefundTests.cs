@@ -101,6 +101,32 @@ namespace ZalvaVel.Tests.Money
         }
 
         [Fact]
+        public void Refund_ForATherapy_WithAQuantityInWords_IsRefusedForItsValue()
+        {
+            OpenPendingRefunds();
+            Screen.Click("refund_button_new_refund");
+            Screen.Click("button_saveRefundPersonalData");
+            Screen.Click("textViewDateService");
+            Screen.Click("OK");
+            Screen.Click("textViewSelectSpecialty");
+            Screen.Click("TERAPIAS");
+            Screen.Click("textViewSelectTherapy");
+            Screen.Click("FISIOTERAPIA");
+            Screen.Type("editTextAmount", "dos");
+            Screen.Type("editTextUnitValue", "45000");
+            Screen.Type("editTextInvoiceNumber", "F-7004");
+            Screen.Click("editTextDepartament");
+            Screen.Click("ANTIOQUIA");
+            Screen.Click("editTextMunicipality");
+            Screen.Click("Medellín");
+
+            Screen.Click("buttonSaveRefundService");
+
+            Assert.IsType<CreateServiceRenderedFormActivity>(AppHost.CurrentActivity);
+            Assert.Equal($"- {ValidationStrings.InvoiceValueInvalidFormat}", AppHost.LastToast.Trim());
+        }
+
+        [Fact]
         public void Documents_WithARequirementMissing_AreRefusedNamingIt_AndNothingIsFiled()
         {
             var pending = Pending().Count();
