@@ -42,5 +42,11 @@ namespace ZalvaVel.Tests.Core
             Assert.Contains(ValidationStrings.EmailIsNull, missing);
             Assert.Contains(ValidationStrings.PhoneNumberRequired, missing);
         }
+
+        [Fact]
+        public void RefundContactData_TakesAnEmailWrittenWithCapitals()
+        {
+            Assert.True(new RefundsManager().ValidatePersonalInfoRefund("Ana.Gomez@Correo.com", "3001234567").Data);
+        }
     }
 }
