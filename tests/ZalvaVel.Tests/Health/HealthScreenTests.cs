@@ -108,6 +108,28 @@ namespace ZalvaVel.Tests.Health
         }
 
         [Fact]
+        public void Appointment_WithAnOutsideSpecialist_OfASpecialtyWhoseSlotsAreTaken_LeavesTheFormWithNoSpecialist()
+        {
+            // Medellín's one orthopaedics slot is booked, then the form is asked for that specialty again.
+            OpenTheOutsideSpecialistForm("Ortopedia");
+            Until(() => Text("professionalValueText") == "Luis Cano");
+            Screen.Click("searchButton");
+            Screen.Click("OK");
+            Until(() => Shows("recycler_calendar"));
+            Screen.Click("Aceptar");
+            Screen.Click("Luis Cano");
+            Screen.Click("Confirmar");
+            Until(() => AppHost.CurrentActivity is AppointmentDefaultConfirmationActivity);
+            OpenTheOutsideSpecialistForm("Ortopedia");
+
+            Until(() => Shows("searchButton") && Text("serviceValueText") == "Ortopedia");
+            Assert.Equal("", Text("professionalValueText"));
+            // The form remembers the city picked last: Bogotá, the first of the list, is picked back.
+            Screen.Click("cityValueText");
+            Screen.Click("Bogotá");
+        }
+
+        [Fact]
         public void Appointment_CancelledFromItsDetail_LeavesThePendingList()
         {
             var pending = new HealthManager().FetchPendingAppointments(Laura).Data.Appointments.OrderBy(x => x.Date).First();
@@ -339,6 +361,22 @@ namespace ZalvaVel.Tests.Health
             Screen.Click("Confirmar");
             Assert.IsType<AppointmentPaymentConfirmationActivity>(AppHost.CurrentActivity);
             return (service, time);
+        }
+
+        /// <summary>
+        /// Laura's form for an outside specialist, on Medellín and the given specialty.
+        /// </summary>
+        private static void OpenTheOutsideSpecialistForm(string specialty)
+        {
+            Screen.Open(typeof(PendingAppointmentFamilyGroupActivity));
+            Screen.Click("Laura Gómez Restrepo");
+            Screen.Click("newAppointmentButton");
+            Screen.Click("Especialista externo");
+            Until(() => Shows("searchButton"));
+            Screen.Click("cityValueText");
+            Screen.Click("Medellín");
+            Screen.Click("serviceValueText");
+            Screen.Click(specialty);
         }
 
         private static void OpenAVirtualAppointmentBookedNow()
