@@ -74,6 +74,21 @@ namespace ZalvaVel.Tests.Mobility
             Assert.Equal(2000000, sent.Accessories.Single(x => x.Id == "SON").Value);
         }
 
+        [Fact]
+        public void SpecialAccessory_RaisedPastItsMaximum_StopsAtIt()
+        {
+            var extras = new Bundle();
+            extras.PutString(SharedKeys.OnlineInspection, JsonConvert.SerializeObject(Inspection));
+            Screen.Open(typeof(OnlineInspeccionAccesoriesActivity), extras);
+            Screen.Click("Equipo de sonido");
+            Screen.Click("imvAccessoryAdd");
+            Screen.Click("imvAccessoryAdd");
+            Screen.Click("imvAccessoryAdd");
+
+            // The sound system's maximum is $ 2.500.000.
+            Assert.Equal("$ 2.500.000", Screen.View<TextView>("txvAccessoryValue").Text);
+        }
+
         private static void OpenLicenseStep()
         {
             var extras = new Bundle();
