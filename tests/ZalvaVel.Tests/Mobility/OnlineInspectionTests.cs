@@ -89,6 +89,21 @@ namespace ZalvaVel.Tests.Mobility
             Assert.Equal("$ 2.500.000", Screen.View<TextView>("txvAccessoryValue").Text);
         }
 
+        [Fact]
+        public void AccessoriesTotal_BelowOneStep_IsLoweredToZero_NotBelow()
+        {
+            var manager = new OnlineInspectionManager();
+            manager.UploadSpecialAccessory(Inspection.Sequence, manager.FetchSpecialAccessories(Inspection.Sequence).Data.Accessories, 300000);
+            var extras = new Bundle();
+            extras.PutString(SharedKeys.OnlineInspection, JsonConvert.SerializeObject(Inspection));
+            Screen.Open(typeof(OnlineInspeccionAccesoriesActivity), extras);
+
+            Screen.Click("removeIcon");
+            Screen.Click("accept");
+
+            Assert.Equal(0, manager.FetchSpecialAccessories(Inspection.Sequence).Data.Value);
+        }
+
         private static void OpenLicenseStep()
         {
             var extras = new Bundle();
