@@ -46,5 +46,21 @@ namespace ZalvaVel.Tests.Mobility
             Assert.EndsWith(" km recorridos", laura.FindViewById<TextView>(Resource.Id.itemPolicyDriverDistanceTraveled).Text);
             Assert.EndsWith("/100", laura.FindViewById<TextView>(Resource.Id.itemPolicyDriverQualification).Text);
         }
+
+        [Fact]
+        public void DriverDetail_AfterReturningFromTheHelpPage_OpensItOncePerTap()
+        {
+            Screen.Open(typeof(PolicyActivity));
+            Screen.Click("buttonSeeDetailsPolicy");
+            Screen.Pick("recycler_view_drivers_policy_detail", 0);
+            Assert.IsType<DriverPolicyDetailActivity>(AppHost.CurrentActivity);
+            Screen.Click("button_see_configuration");
+            Screen.Act("back");
+
+            var opened = AppHost.ExternalIntents.Count;
+            Screen.Click("button_see_configuration");
+
+            Assert.Equal(opened + 1, AppHost.ExternalIntents.Count);
+        }
     }
 }
