@@ -150,6 +150,29 @@ namespace ZalvaVel.Tests.Money
         }
 
         [Fact]
+        public void Documents_ForAnInvoiceAlreadyFiled_AreRefused_AndBackLeavesTheScreen()
+        {
+            var member = new FamilyGroupManager().FetchFamilyGroup().Data.First(x => x.Name == "Laura");
+            var refund = new CreateRefundModel
+            {
+                Member = member,
+                Members = new[] { member }.ToList(),
+                Refund = new RefundModel { DniMember = member.DocumentType + member.DocumentNumber, PolicyNumber = "PC-778812", Ramo = "092", ServiceType = "01", DateAttention = DateTime.Today, Invoice = "F-88231", InvoiceValue = 30000 }
+            };
+            var extras = new Bundle();
+            extras.PutString(SharedKeys.CreateRefund, JsonConvert.SerializeObject(refund));
+            Screen.Open(typeof(UploadFilesFormActivity), extras);
+            AttachByCamera("Factura original");
+            AttachFromGallery("Historia clínica");
+            Screen.Click("buttonSaveRefundUploadFiles");
+            Assert.Contains("La factura ya fue radicada", Screen.Shown);
+
+            Screen.Act("back");
+
+            Assert.IsNotType<UploadFilesFormActivity>(AppHost.CurrentActivity);
+        }
+
+        [Fact]
         public void PendingRefunds_FilteredByAStateTheyDoNotHave_SayNoneWasFound()
         {
             OpenPendingRefunds();
