@@ -65,6 +65,17 @@ namespace ZalvaVel.Tests.Driving
         }
 
         [Fact]
+        public void Push_InstallationStatus_WithoutATitle_StillNotifiesAndOpensTheInstallationOfItsExpedient()
+        {
+            var before = AppHost.Notifications.Keys.ToList();
+
+            Screen.Act("push u=" + InstallationPush);
+            Screen.Act("tap " + AppHost.Notifications.Keys.Except(before).Single());
+
+            Assert.IsType<InstallationStatusNotificationActivity>(AppHost.CurrentActivity);
+        }
+
+        [Fact]
         public void Push_InstallationStatus_WhileItsScreenIsOpen_PostsNoNotification()
         {
             var extras = new Bundle();
