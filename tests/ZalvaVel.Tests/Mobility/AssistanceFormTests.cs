@@ -81,6 +81,31 @@ namespace ZalvaVel.Tests.Mobility
             Assert.True(manager.CancelAssistanceService(created.AssistanceId, "1").Data);
         }
 
+        [Fact]
+        public void ElectedDriver_WhoseDateSheetComesBackFromAnotherScreen_IsAskedToConfirmOnce()
+        {
+            Open(typeof(DriverAssistanceMapActivity), 1);
+            Answer("¿Tienes la licencia de tránsito del vehículo?");
+            Screen.Type("destinationAddressInput", "Parque Berrío");
+            Screen.Pick("suggestionsList", 0);
+            Screen.Type("referenceInp", "Portería");
+            Screen.Click("buttonAccept");
+            // A push tapped while the date sheet is open, and back to the sheet.
+            Screen.Act("push title=\"Novedad de tu servicio\" u={\"custom\":{\"view\":\"AssistanceDetail\",\"parameters\":{\"id\":\"9999\"}}}");
+            Screen.Act("tap " + AppHost.Notifications.Single(x => x.Value.Text == "Novedad de tu servicio").Key);
+            Screen.Act("back");
+            Assert.IsType<DriverAssistanceMapActivity>(AppHost.CurrentActivity);
+
+            Screen.Click("openDatePickerButton");
+            Screen.Type("datePicker", DateTime.Today.AddDays(2).ToString("yyyy-MM-dd"));
+            Screen.Click("OK");
+            Screen.Click("positiveButton");
+
+            // One confirmation of the service, not one for each time the sheet started.
+            Assert.Single(AppHost.Windows);
+            Assert.Contains("¿Confirmas la asistencia de conductor elegido?", Screen.Shown);
+        }
+
         private static void Open(Type form, int questionType)
         {
             var extras = new Bundle();
