@@ -51,6 +51,35 @@ namespace ZalvaVel.Tests.Mobility
         }
 
         [Fact]
+        public void HomeAssistance_RequestedAgainWhileTheFirstIsReceived_LeavesNoProgressNotification()
+        {
+            var manager = new HomeAssistanceManager();
+            RequestPlumbing();
+            // The first request stays received, so its status is still asked for when the second is made.
+            var first = manager.FetchRecentServices().Data.Single().AssistanceId;
+            Assert.True(backend.Post($"/pruebas/asistencias/{first}/0324").IsSuccessStatusCode);
+            RequestPlumbing();
+            Assert.True(backend.Post($"/pruebas/asistencias/{first}/01").IsSuccessStatusCode);
+            Screen.WaitForIdleWork(12000);
+
+            Assert.DoesNotContain(AppHost.Notifications.Values, x => x.Text == AssistanceStrings.PleaseWait);
+            Assert.True(manager.CancelAssistanceService(first, "1").Data);
+            Assert.True(manager.CancelAssistanceService(manager.FetchRecentServices().Data.Single().AssistanceId, "1").Data);
+        }
+
+        private static void RequestPlumbing()
+        {
+            var extras = new Bundle();
+            extras.PutInt(SharedKeys.QuestionTypeTag, (int)QuestionType.Plumbing);
+            Screen.Open(typeof(HomeAssistanceFormActivity), extras);
+            Screen.Type("referenceInp", "Portería principal");
+            Screen.Type("userPhoneInp", "3001234567");
+            Screen.Click("switchButton");
+            Screen.Click("buttonAccept");
+            Screen.Click("Confirmar");
+        }
+
+        [Fact]
         public void RoadsideAssistance_RequestedWhereTheDeviceIs_IsCreated()
         {
             Android.Gms.Location.LocationServices.DeviceLocation.Latitude = 6.2088;
