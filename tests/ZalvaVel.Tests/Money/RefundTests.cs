@@ -101,6 +101,32 @@ namespace ZalvaVel.Tests.Money
         }
 
         [Fact]
+        public void Refund_ForATherapy_WithAQuantityInWords_IsRefusedForItsValue()
+        {
+            OpenPendingRefunds();
+            Screen.Click("refund_button_new_refund");
+            Screen.Click("button_saveRefundPersonalData");
+            Screen.Click("textViewDateService");
+            Screen.Click("OK");
+            Screen.Click("textViewSelectSpecialty");
+            Screen.Click("TERAPIAS");
+            Screen.Click("textViewSelectTherapy");
+            Screen.Click("FISIOTERAPIA");
+            Screen.Type("editTextAmount", "dos");
+            Screen.Type("editTextUnitValue", "45000");
+            Screen.Type("editTextInvoiceNumber", "F-7004");
+            Screen.Click("editTextDepartament");
+            Screen.Click("ANTIOQUIA");
+            Screen.Click("editTextMunicipality");
+            Screen.Click("Medellín");
+
+            Screen.Click("buttonSaveRefundService");
+
+            Assert.IsType<CreateServiceRenderedFormActivity>(AppHost.CurrentActivity);
+            Assert.Equal($"- {ValidationStrings.InvoiceValueInvalidFormat}", AppHost.LastToast.Trim());
+        }
+
+        [Fact]
         public void Documents_WithARequirementMissing_AreRefusedNamingIt_AndNothingIsFiled()
         {
             var pending = Pending().Count();
@@ -121,6 +147,29 @@ namespace ZalvaVel.Tests.Money
             Assert.IsType<UploadFilesFormActivity>(AppHost.CurrentActivity);
             Assert.Equal("- La orden médica es requerida.", AppHost.LastToast.Trim());
             Assert.Equal(pending, Pending().Count());
+        }
+
+        [Fact]
+        public void Documents_ForAnInvoiceAlreadyFiled_AreRefused_AndBackLeavesTheScreen()
+        {
+            var member = new FamilyGroupManager().FetchFamilyGroup().Data.First(x => x.Name == "Laura");
+            var refund = new CreateRefundModel
+            {
+                Member = member,
+                Members = new[] { member }.ToList(),
+                Refund = new RefundModel { DniMember = member.DocumentType + member.DocumentNumber, PolicyNumber = "PC-778812", Ramo = "092", ServiceType = "01", DateAttention = DateTime.Today, Invoice = "F-88231", InvoiceValue = 30000 }
+            };
+            var extras = new Bundle();
+            extras.PutString(SharedKeys.CreateRefund, JsonConvert.SerializeObject(refund));
+            Screen.Open(typeof(UploadFilesFormActivity), extras);
+            AttachByCamera("Factura original");
+            AttachFromGallery("Historia clínica");
+            Screen.Click("buttonSaveRefundUploadFiles");
+            Assert.Contains("La factura ya fue radicada", Screen.Shown);
+
+            Screen.Act("back");
+
+            Assert.IsNotType<UploadFilesFormActivity>(AppHost.CurrentActivity);
         }
 
         [Fact]

@@ -97,11 +97,12 @@ namespace ZalvaVel.Droid.Adapters.DriveBetter
 
                 droidHolder.ReclyclerViewSection.SetAdapter(adapter);
                 droidHolder.ReclyclerViewSection.SetLayoutManager(new LinearLayoutManager(context));
+                droidHolder.ReclyclerViewSection.Visibility = ViewStates.Visible;
             }
             else
             {
-                // Only hidden here; nothing in this branch sets it back to visible when a recycled
-                // row later shows items.
+                // Hidden here; the branch above sets it back to visible when a recycled row later
+                // shows items.
                 droidHolder.ReclyclerViewSection.Visibility = ViewStates.Gone;
             }
         }
@@ -232,6 +233,7 @@ namespace ZalvaVel.Droid.Adapters.DriveBetter
 
             if (!string.IsNullOrEmpty(imageItem.ImageName))
             {
+                imageViewHolder.Image.Visibility = ViewStates.Visible;
                 imageViewHolder.Image.SetImageResource(resourceHelper.GetResourceIdentifier(imageItem.ImageName));
 
                 if (!string.IsNullOrEmpty(imageItem.ImageHexColor))
@@ -241,8 +243,7 @@ namespace ZalvaVel.Droid.Adapters.DriveBetter
             }
             else
             {
-                // Hidden when there is no image name; a recycled holder is not made visible again
-                // here.
+                // Hidden when there is no image name; an item with an image shows it again.
                 imageViewHolder.Image.Visibility = ViewStates.Gone;
             }
 

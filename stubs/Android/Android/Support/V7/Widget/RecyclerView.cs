@@ -89,6 +89,10 @@ namespace Android.Support.V7.Widget
 
         public void AddItemDecoration(ItemDecoration decor, int index) => decorations.Insert(index < 0 ? decorations.Count : index, decor);
 
+        public int ItemDecorationCount => decorations.Count;
+
+        public void RemoveItemDecorationAt(int index) => decorations.RemoveAt(index);
+
         public void AddOnScrollListener(OnScrollListener listener) => scrollListeners.Add(listener);
 
         // Scrolling: the stand-in shows every row, so a scroll only tells the listeners.
@@ -258,6 +262,7 @@ namespace Android.Support.V7.Widget
             public void NotifyItemChanged(int position) => Tell(o => o.OnItemRangeChanged(position, 1));
             public void NotifyItemChanged(int position, Java.Lang.Object payload) => Tell(o => o.OnItemRangeChanged(position, 1, payload));
             public void NotifyItemInserted(int position) => Tell(o => o.OnItemRangeInserted(position, 1));
+            public void NotifyItemRangeInserted(int positionStart, int itemCount) => Tell(o => o.OnItemRangeInserted(positionStart, itemCount));
             public void NotifyItemRemoved(int position) => Tell(o => o.OnItemRangeRemoved(position, 1));
         }
 
