@@ -5,7 +5,7 @@ using Android.OS;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using Lilarcor.Cheeseknife;
+using Com.Lilarcor.Cheeseknife;
 using Newtonsoft.Json;
 using ZalvaVel.Core.Business.Models.Account;
 using ZalvaVel.Core.Resources;

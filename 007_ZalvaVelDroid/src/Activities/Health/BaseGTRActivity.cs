@@ -4,7 +4,7 @@ using Android.OS;
 using Android.Support.V4.App;
 using Android.Views;
 using Android.Widget;
-using Lilarcor.Cheeseknife;
+using Com.Lilarcor.Cheeseknife;
 using ZalvaVel.Core.Business.Managers;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Fragments.GTR;

@@ -1,7 +1,7 @@
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using Lilarcor.Cheeseknife;
+using Com.Lilarcor.Cheeseknife;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Fragments.MembershipCard;
 using ZalvaVel.Droid.Models.Enumerations;

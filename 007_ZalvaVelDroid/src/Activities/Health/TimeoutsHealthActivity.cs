@@ -8,7 +8,7 @@ using Android.Support.V4.Content;
 using Android.Support.V4.View;
 using Android.Util;
 using Android.Views;
-using Lilarcor.Cheeseknife;
+using Com.Lilarcor.Cheeseknife;
 using ZalvaVel.Core.Business.Dtos;
 using ZalvaVel.Core.Business.Dtos.Base;
 using ZalvaVel.Core.Resources;

@@ -8,7 +8,7 @@ using Android.OS;
 using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
-using Lilarcor.Cheeseknife;
+using Com.Lilarcor.Cheeseknife;
 using ZalvaVel.Core.Business.Factories;
 using ZalvaVel.Core.Business.Models.Refunds;
 using ZalvaVel.Core.Resources;

@@ -3,7 +3,7 @@ using Android.Content.PM;
 using Android.OS;
 using Android.Views;
 using Android.Widget;
-using Lilarcor.Cheeseknife;
+using Com.Lilarcor.Cheeseknife;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Fragments.SOAT;
 using ZalvaVel.Droid.Models.Enumerations;
