@@ -55,9 +55,7 @@ namespace ZalvaVel.Droid.Activities
 
         protected ITrackingProvider AXATrackingEvents;
 
-        protected PreferenceManager nl;
-
-        protected PreferenceManager helper => nl;
+        protected PreferenceManager preferenceManager;
 
         public Toolbar Toolbar { get; private set; }
 
@@ -97,7 +95,7 @@ namespace ZalvaVel.Droid.Activities
             CustomTabsHelper = new CustomTabsHelper(this);
             IntentHelper = new IntentHelper(this, CustomTabsHelper);
             RuntimePermission = new RuntimePermission(this);
-            nl = new PreferenceManager();
+            preferenceManager = new PreferenceManager();
             GoogleAnalytics = ServiceLocator.Get<IGoogleAnalyticsEvents>();
             AXATrackingEvents = ServiceLocator.Get<ITrackingProvider>();
         }

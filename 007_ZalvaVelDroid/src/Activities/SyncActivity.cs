@@ -57,7 +57,7 @@ namespace ZalvaVel.Droid.Activities
 
         private void DataSyncWorkerTask_OnSyncFinished()
         {
-            nl.SaveDeviceRegister(true);
+            preferenceManager.SaveDeviceRegister(true);
             var flags = new List<ActivityFlags> { ActivityFlags.NewTask, ActivityFlags.ClearTask };
             IntentHelper.Navigate(ActionType.Activity, typeof(Navigation.MainMenuActivity), null, flags);
             SetResult(Result.Ok);

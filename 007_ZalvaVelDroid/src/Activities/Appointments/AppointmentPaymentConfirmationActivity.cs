@@ -82,8 +82,8 @@ namespace ZalvaVel.Droid.Activities.Appointments
         {
             if (requestCode.Equals(webActivityResultRequestCode))
             {
-                string reference = nl.RetrievePaymentReference();
-                string documentNumber = nl.RetrieveDocumentNumber();
+                string reference = preferenceManager.RetrievePaymentReference();
+                string documentNumber = preferenceManager.RetrieveDocumentNumber();
                 var extras = new Bundle();
                 extras.PutString(SharedKeys.Description, AppointmentStrings.AppointmentCreatedMessage);
                 extras.PutString(SharedKeys.PaymentReference, reference);
@@ -200,8 +200,8 @@ namespace ZalvaVel.Droid.Activities.Appointments
         {
             if (!string.IsNullOrEmpty(response.Data.ProcessUrl))
             {
-                nl.SavePaymentReference(response.Data.IdTransaction);
-                nl.SaveDocumentNumber(member.DocumentNumber);
+                preferenceManager.SavePaymentReference(response.Data.IdTransaction);
+                preferenceManager.SaveDocumentNumber(member.DocumentNumber);
 
                 var customTabsIntent = new CustomTabsIntent.Builder().Build();
 

@@ -115,7 +115,7 @@ namespace ZalvaVel.Droid.Activities.Appointments
             Cheeseknife.Inject(this);
             GoogleAnalytics.TrackAppPage(GoogleAnalyticsStrings.AppointmentNew);
             AppointmentModel = ((AppointmentModelParcel)Intent.GetParcelableExtra(SharedKeys.AppointmentBundle)).Unparcel();
-            nl = new PreferenceManager();
+            preferenceManager = new PreferenceManager();
 
             professionalsAppointmentViewModel = GetViewModel(typeof(ProfessionalsAppointmentViewModel)) as ProfessionalsAppointmentViewModel;
             headquartersAppointmentViewModel = GetViewModel(typeof(HeadquartersAppointmentViewModel)) as HeadquartersAppointmentViewModel;
@@ -304,7 +304,7 @@ namespace ZalvaVel.Droid.Activities.Appointments
                     CityValueText.Text = SelectedCity.CityName;
                     // The city name is stored as a preference. ValidateCityPreference reads it
                     // back by name.
-                    nl.SaveHealthCity(SelectedCity.CityName);
+                    preferenceManager.SaveHealthCity(SelectedCity.CityName);
                     OnCityFieldSelected();
                     break;
                 case headquarterField:
@@ -359,7 +359,7 @@ namespace ZalvaVel.Droid.Activities.Appointments
 
         void ValidateServicePreference()
         {
-            var serviceId = nl.RetrieveHealthService();
+            var serviceId = preferenceManager.RetrieveHealthService();
             // The saved service id is matched by Id. A missing or unknown id keeps the first
             // service.
             if(!string.IsNullOrEmpty(serviceId) && AppointmentModel.Headquarter.ServicesList?.FirstOrDefault(x => x.Id == serviceId) is Core.Business.Dtos.Service service)
@@ -369,7 +369,7 @@ namespace ZalvaVel.Droid.Activities.Appointments
         }
         void ValidateProfessionalPreference()
         {
-            var professionalId = nl.RetrieveHealthProfessional();
+            var professionalId = preferenceManager.RetrieveHealthProfessional();
             // The saved id is compared with DocumentNumber. An unknown id falls back to the first
             // professional, which is the same default LoadProfessionals set.
             if(!string.IsNullOrEmpty(professionalId))
@@ -440,7 +440,7 @@ namespace ZalvaVel.Droid.Activities.Appointments
         #region city preference
         protected void ValidateCityPreference()
         {
-            var cityName = nl.RetrieveHealthCity();
+            var cityName = preferenceManager.RetrieveHealthCity();
             if (!string.IsNullOrEmpty(cityName))
             {
                 // The dictionary is keyed by city name. The city code comes from the first

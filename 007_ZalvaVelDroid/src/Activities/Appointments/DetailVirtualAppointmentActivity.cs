@@ -130,8 +130,8 @@ namespace ZalvaVel.Droid.Activities.Appointments
             // Must run after GetExtras because it reads appointmentModel. Member and appointment
             // are also stored as JSON preferences under the same keys as the intent extras.
             pagerSchedualedConfiguration = new PagerContextConfiguration("scheduled_appointment", appointmentModel.AppointmentPagerIntent);
-            nl.SavePreference(SharedKeys.MemberGroupBundle, JsonConvert.SerializeObject(familyGroupMember));
-            nl.SavePreference(SharedKeys.AppointmentBundle, JsonConvert.SerializeObject(appointmentModel));
+            preferenceManager.SavePreference(SharedKeys.MemberGroupBundle, JsonConvert.SerializeObject(familyGroupMember));
+            preferenceManager.SavePreference(SharedKeys.AppointmentBundle, JsonConvert.SerializeObject(appointmentModel));
         }
 
         #endregion

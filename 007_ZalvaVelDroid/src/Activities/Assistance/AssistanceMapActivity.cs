@@ -269,7 +269,7 @@ namespace ZalvaVel.Droid.Activities.Assistance
             plates = response.Data.ToList();
             if (string.IsNullOrEmpty(plateInput.Text))
             {
-                plateInput.Text = helper.RetrievePlate() ?? plates.FirstOrDefault()?.Plate;
+                plateInput.Text = preferenceManager.RetrievePlate() ?? plates.FirstOrDefault()?.Plate;
             }
         }
 

@@ -54,7 +54,7 @@ namespace ZalvaVel.Droid.Activities.Assistance
         private void StartStatusService(AssistanceServiceModel model)
         {
             var maxDate = DateTime.Now.AddMinutes(MaxWaitMinutes).ToString(CommonStrings.DateFormatMMddyyyyHHmmss);
-            helper.SavePreference(PreferenceConstant.MaxDateStatusService, maxDate);
+            preferenceManager.SavePreference(PreferenceConstant.MaxDateStatusService, maxDate);
 
             var intent = new Intent(this, ServiceType);
             intent.PutExtra(SharedKeys.ServiceModel, JsonConvert.SerializeObject(model.AssistanceType));

@@ -90,13 +90,13 @@ namespace ZalvaVel.Droid.Activities.Health
         {
             // Users who already have fitness access skip terms and Google Fit, and accepted terms
             // skip straight to Google Fit.
-            if (nl.HasAccessToFitnessActivity())
+            if (preferenceManager.HasAccessToFitnessActivity())
             {
                 ShowSynchronizationFragment();
             }
             else
             {
-                if (nl.IsGTRTerms())
+                if (preferenceManager.IsGTRTerms())
                 {
                     ShowGTRGoogleFitFragment();
                 }
@@ -166,7 +166,7 @@ namespace ZalvaVel.Droid.Activities.Health
 
         public void OnSelectedAccount(string account)
         {
-            nl.SaveGTRAccount(account);
+            preferenceManager.SaveGTRAccount(account);
         }
     }
 }

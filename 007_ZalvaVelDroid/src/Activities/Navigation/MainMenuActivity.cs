@@ -485,7 +485,7 @@ namespace ZalvaVel.Droid.Activities.Navigation
         // on every create and resume.
         private void ShowTermsAndConditionBottomSheet()
         {
-            var termsAcepted = nl.RetrieveBoolPreference(termsAceptedKey);
+            var termsAcepted = preferenceManager.RetrieveBoolPreference(termsAceptedKey);
             if(!termsAcepted)
             {
                 var bottomSheet = TermsAndConditionsBottomSheetFragment.NewInstance(GoogleAnalyticsStrings.TermsAndConditions, CommonStrings.TermsAndConditionsDescription, CommonStrings.IHaveReadAndAgreeTermsAndConditions);
@@ -503,7 +503,7 @@ namespace ZalvaVel.Droid.Activities.Navigation
         private void ConfirmationBottomSheet_TermsAndConditions(object sender, EventArgs e)
         {
             GetUserPermissionStatus();
-            nl.SaveBoolPreferences(true, termsAceptedKey);
+            preferenceManager.SaveBoolPreferences(true, termsAceptedKey);
             if (tagFragment != profileMenu)
             {
                 ((menuDictionary[tagFragment] as MenuFragment)).CheckTermsAndConditions();
@@ -517,12 +517,12 @@ namespace ZalvaVel.Droid.Activities.Navigation
         // path that reaches it.
         private bool ValidateUpdateDataForm()
         {
-            return nl.RetrieveBoolPreference("IsOpenUpdateDataForm");
+            return preferenceManager.RetrieveBoolPreference("IsOpenUpdateDataForm");
         }
 
         public void ChangeStatusDataForm(bool status)
         {
-            nl.SaveBoolPreferences(status, "IsOpenUpdateDataForm");
+            preferenceManager.SaveBoolPreferences(status, "IsOpenUpdateDataForm");
         }
 
         private void ShowUpdateDataForm()

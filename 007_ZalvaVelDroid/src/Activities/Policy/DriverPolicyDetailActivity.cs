@@ -75,8 +75,6 @@ namespace ZalvaVel.Droid.Activities.Policy
         /// </summary>
         private const int oneDay = 1;
 
-        private Core.Business.Managers.PreferenceManager sessionManagerHelper => helper;
-
         #endregion
 
         #region Data members
@@ -266,7 +264,7 @@ namespace ZalvaVel.Droid.Activities.Policy
         public override void OnBackPressed()
         {
             base.OnBackPressed();
-            sessionManagerHelper.SaveDriverPolicy(null);
+            preferenceManager.SaveDriverPolicy(null);
         }
 
         /// <summary>
@@ -275,7 +273,7 @@ namespace ZalvaVel.Droid.Activities.Policy
         protected override void OnDestroy()
         {
             base.OnDestroy();
-            sessionManagerHelper.SaveDriverPolicy(null);
+            preferenceManager.SaveDriverPolicy(null);
         }
 
         /// <summary>
@@ -285,7 +283,7 @@ namespace ZalvaVel.Droid.Activities.Policy
         /// </summary>
         private void FetchContentConfirmation()
         {
-            driverPolicyResponse = sessionManagerHelper.RetrieveDriverPolicy();
+            driverPolicyResponse = preferenceManager.RetrieveDriverPolicy();
 
             if (driverPolicyResponse != null)
             {
@@ -638,7 +636,7 @@ namespace ZalvaVel.Droid.Activities.Policy
                 ConfigureDriverDeactivatedConfirmationStatus();
             }
 
-            sessionManagerHelper.SaveDriverPolicy(response.Data);
+            preferenceManager.SaveDriverPolicy(response.Data);
 
             Bundle pairs = new Bundle();
             pairs.PutParcelable(SharedKeys.ConfirmationBundle, new ConfirmationStatusParcel(confirmationStatusDriver));

@@ -117,7 +117,7 @@ namespace ZalvaVel.Droid.Activities.Refunds
 				SetPaidReceiverToRefundModel(familyMember);
 				// The chosen member is stored as the saved family member before leaving this
 				// screen.
-				nl.SaveFamilyMember(familyMember);
+				preferenceManager.SaveFamilyMember(familyMember);
 				NavigateToFamilyGroupPayment(familyMember); 
 				return;
 			}
@@ -184,11 +184,11 @@ namespace ZalvaVel.Droid.Activities.Refunds
 		void SavePreferencesMember()
 		{
 			var savedFamilyMember = createRefund.Member;
-			var selectedMember = nl.RetrieveFamilyMember();
+			var selectedMember = preferenceManager.RetrieveFamilyMember();
 			if (selectedMember == null || selectedMember.DocumentNumber == null
 				|| !members.Any(x => x.DocumentNumber == selectedMember.DocumentNumber))
 			{
-				nl.SaveFamilyMember(savedFamilyMember);
+				preferenceManager.SaveFamilyMember(savedFamilyMember);
 			}
 		}
 		#endregion

@@ -72,7 +72,7 @@ namespace ZalvaVel.Droid.Activities.Refunds
 
             this.accountManager = new AccountManager();
             this.refundsManager = new RefundsManager();
-            this.nl = new PreferenceManager();
+            this.preferenceManager = new PreferenceManager();
             this.commonHelper = new CommonHelper();
             // The refund being built comes in serialized under SharedKeys.CreateRefund and is sent
             // on in the same form when navigating forward.

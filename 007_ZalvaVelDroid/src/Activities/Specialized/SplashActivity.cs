@@ -163,7 +163,7 @@ namespace ZalvaVel.Droid.Activities.Specialized
         /// </summary>
         private void SelectNextAcitivity()
         {
-            if (helper.IsRegisteredDevice())
+            if (preferenceManager.IsRegisteredDevice())
             {               
                 AccountManager accountManager = new AccountManager();
 

@@ -175,7 +175,7 @@ namespace ZalvaVel.Droid.Activities.User
             {
                 this.RegisterDocumentToPushNotification(selectedDocumentType.Value + documentNumberEditText.Text.Trim());
                 this.ShowMainMenu();
-                nl.SaveDeviceRegister(true);
+                preferenceManager.SaveDeviceRegister(true);
             }
         }
 

@@ -414,7 +414,7 @@ namespace ZalvaVel.Droid.Activities.ZenDrive
 
             // Once the tutorial has been seen, the dashboard opens directly. Otherwise the
             // tutorial is shown once, and a later success only reveals the existing content.
-            if (nl.HasSeenTutorialZendrive())
+            if (preferenceManager.HasSeenTutorialZendrive())
             {
                 StartZendriveDashboard();
             }
