@@ -32,10 +32,10 @@ namespace ZalvaVel.Core.Business.Helpers
         const string planCode = "77";
 		const string culture = "es-CO";
 		const string notApply = "N/A";
-		const string p = "P";
-		const string e = "E";
-		const string t = "T";
-		const string o = "O";
+		const string claimStatusPendingDocuments = "P";
+		const string claimStatusInStudy = "E";
+		const string claimStatusApproved = "T";
+		const string claimStatusDeclined = "O";
 		private const string PlanCodeEpsOdontology = "MOVILEPSODONTOLOGIA";
 		private const string PlanCodeEpsPos = "MOVILEPSPOS";
 		private const string Pos = "POS";
@@ -253,19 +253,19 @@ namespace ZalvaVel.Core.Business.Helpers
                 statusList.Remove(item.Expedient);
                 switch (item.CodClaimStatus)
                 {
-                    case p:
+                    case claimStatusPendingDocuments:
                         statusList.Add(item.Expedient, new [] { "ic_claim_pending_documents", CommonColors.Orange });
                         break;
 
-                    case e:
+                    case claimStatusInStudy:
                         statusList.Add(item.Expedient, new [] { "ic_claim_request_in_study", CommonColors.Blue });
                         break;
 
-                    case t:
+                    case claimStatusApproved:
                         statusList.Add(item.Expedient, new [] { "ic_claim_approved", CommonColors.Green });
                         break;
 
-                    case o:
+                    case claimStatusDeclined:
                         statusList.Add(item.Expedient, new [] { "ic_claim_declined", CommonColors.Red });
                         break;      
 
