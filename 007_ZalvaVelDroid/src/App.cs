@@ -34,7 +34,7 @@ namespace ZalvaVel.Droid
         /// <summary>
         /// Android creates the Application through this JNI handle constructor.
         /// </summary>
-        public App(IntPtr h, JniHandleOwnership jho) : base(h, jho)
+        public App(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
         {
         }
 
