@@ -65,8 +65,8 @@ namespace ZalvaVel.Droid.Adapters.Health
         /// <param name="viewType">View type.</param>
         public override RecyclerView.ViewHolder OnCreateViewHolder(Android.Views.ViewGroup parent, int viewType)
         {
-            var itemViewTypeKeeFun = Android.Views.LayoutInflater.From(parent.Context).Inflate(Resource.Layout.item_vertical_list_time, parent, false);
-            return new TimeoutWaittingViewHolder(itemViewTypeKeeFun);
+            var itemView = Android.Views.LayoutInflater.From(parent.Context).Inflate(Resource.Layout.item_vertical_list_time, parent, false);
+            return new TimeoutWaittingViewHolder(itemView);
         }
     }
 }

@@ -76,21 +76,21 @@ namespace ZalvaVel.Droid.CustomComponents.Platform
 
         private List<PermissionModel> CheckPermissions()
         {
-            List<PermissionModel> permissionsClone = new List<PermissionModel>();
+            List<PermissionModel> deniedPermissions = new List<PermissionModel>();
             foreach (PermissionModel permission in permissions)
             {
                 if (!HavePermission(permission))
                 {
                     // Granted is set on the caller's own objects as a side effect.
                     permission.Granted = false;
-                    permissionsClone.Add(permission);
+                    deniedPermissions.Add(permission);
                 }
                 else
                 {
                     permission.Granted = true;
                 }
             }
-            return permissionsClone;
+            return deniedPermissions;
         }
 
         private bool HavePermission(PermissionModel permission)

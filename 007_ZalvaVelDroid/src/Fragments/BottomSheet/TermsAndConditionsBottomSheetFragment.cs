@@ -88,11 +88,11 @@ namespace ZalvaVel.Droid.Fragments.BottomSheet
 
             var startURLIndex2 = 67;
             var endURLIndex2 = 115;
-            SpannableStringBuilder SS = new SpannableStringBuilder(termsAndConditionText);
+            SpannableStringBuilder termsText = new SpannableStringBuilder(termsAndConditionText);
             // Both spans open the same privacy policy URL.
-            SS.SetSpan(new UrlSpanNoUnderline(Urls.PrivacyPoliticsUrl, CommonColors.BlueGreen, Activity, false, false), startURLIndex1, endURLIndex1, SpanTypes.ExclusiveExclusive);
-            SS.SetSpan(new UrlSpanNoUnderline(Urls.PrivacyPoliticsUrl, CommonColors.BlueGreen, Activity, false, false), startURLIndex2, endURLIndex2, SpanTypes.ExclusiveExclusive);
-            return SS;
+            termsText.SetSpan(new UrlSpanNoUnderline(Urls.PrivacyPoliticsUrl, CommonColors.BlueGreen, Activity, false, false), startURLIndex1, endURLIndex1, SpanTypes.ExclusiveExclusive);
+            termsText.SetSpan(new UrlSpanNoUnderline(Urls.PrivacyPoliticsUrl, CommonColors.BlueGreen, Activity, false, false), startURLIndex2, endURLIndex2, SpanTypes.ExclusiveExclusive);
+            return termsText;
         }
 
         public override void Show(Android.Support.V4.App.FragmentManager manager, string tag)

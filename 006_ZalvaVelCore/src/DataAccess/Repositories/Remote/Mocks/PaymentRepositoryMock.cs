@@ -31,8 +31,8 @@ namespace ZalvaVel.Core.DataAccess.Repositories.Remote.Mocks
             var paymentResponse = new PaymentMethodResponse();
             // The card list is built on every call even though only one branch uses it.
             var creditCards = GetCreditCards();
-            string TN = loginResponse.DocumentNumber;
-                switch (TN)
+            string documentNumber = loginResponse.DocumentNumber;
+                switch (documentNumber)
             {
 
                 case "1017256923":
@@ -164,8 +164,8 @@ namespace ZalvaVel.Core.DataAccess.Repositories.Remote.Mocks
             // users get UnexpectedException.
             var loginResponse = this.autheticationStore.CachedProfile;
             var paymentResponse = new List<CreditCardInscriptionResponse>();
-            string TN = loginResponse.DocumentNumber;
-            switch (TN)
+            string documentNumber = loginResponse.DocumentNumber;
+            switch (documentNumber)
             {
 
                 case "1017256923":
