@@ -79,11 +79,9 @@ namespace ZalvaVel.Core.Business.Managers
                     var request = SOATHelper.CreateSoatRequest(SOATFormModel, SOATManager.FullFormat);
                     response = this.SOATRepository.FetchSOATData(request);
 
-                    // This is the same request object, not a copy, so changing Format also changes
-                    // request.
-                    var requestNoFormat = request;
-                    requestNoFormat.Format = SOATManager.NoFullFormat;
-                    var resultNoFormat = this.SOATRepository.FetchSOATData(requestNoFormat);
+                    // The same request is sent again with the format changed.
+                    request.Format = SOATManager.NoFullFormat;
+                    var resultNoFormat = this.SOATRepository.FetchSOATData(request);
                     response.PolicyCode = resultNoFormat.PolicyCode;
 
 
