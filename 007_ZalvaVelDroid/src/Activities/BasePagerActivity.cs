@@ -17,6 +17,7 @@ using ZalvaVel.Droid.Models.Parcelables;
 using ZalvaVel.Droid.Receivers;
 using ZalvaVel.Droid.Utilities;
 using ZalvaVel.Droid.ViewModels.HealthPager;
+using ZalvaVel.Droid.Util.Constants;
 
 namespace ZalvaVel.Droid.Activities
 {
@@ -165,9 +166,9 @@ namespace ZalvaVel.Droid.Activities
 
             StateLayout.ShowContent();
 
-            // For request 177 the chat is marked closed. Result code 3 carries a Pager error code
-            // and message, which the SDK manager handles.
-            if (requestCode == 177)
+            // For the Pager SDK's request the chat is marked closed. Result code 3 carries a Pager
+            // error code and message, which the SDK manager handles.
+            if (requestCode == RequestCodeConstant.PagerSdkrequestCode)
             {
                 PagerSdkManager_OnChatOpen(false);
                 if (resultCode == (Result)3)

@@ -39,6 +39,7 @@ using static ZalvaVel.Core.Resources.CommonStrings;
 using static ZalvaVel.Core.Resources.GoogleAnalyticsStrings;
 using static ZalvaVel.Core.Resources.MenuStrings;
 using static ZalvaVel.Droid.Fragments.BottomSheet.TermsAndConditionsBottomSheetFragment;
+using ZalvaVel.Droid.Util.Constants;
 
 namespace ZalvaVel.Droid.Activities.Navigation
 {
@@ -206,7 +207,7 @@ namespace ZalvaVel.Droid.Activities.Navigation
 
             // Only the first result is checked, since location is requested alone. An empty array,
             // which happens when the request is interrupted, is ignored.
-            if (requestCode != 178 && grantResults != null && grantResults.Length > 0 && grantResults[0] == Android.Content.PM.Permission.Granted)
+            if (requestCode != RequestCodeConstant.RequestActivityRecognition && grantResults != null && grantResults.Length > 0 && grantResults[0] == Android.Content.PM.Permission.Granted)
             {
                 this.locationProvider = new LocationProvider(this);
                 this.locationProvider.LoadLocation();
@@ -551,7 +552,7 @@ namespace ZalvaVel.Droid.Activities.Navigation
                 if (!result)
                 {
                     var modelList = new List<PermissionModel>();
-                    modelList.Add(new PermissionModel { Name = Android.Manifest.Permission.ActivityRecognition, Mandatory = true, RequestCode = 178, PermissionReason = PermissionStrings.PhysicalActivity });
+                    modelList.Add(new PermissionModel { Name = Android.Manifest.Permission.ActivityRecognition, Mandatory = true, RequestCode = RequestCodeConstant.RequestActivityRecognition, PermissionReason = PermissionStrings.PhysicalActivity });
                     RuntimePermission.RequestPermission(modelList);
                 }
             }

@@ -29,6 +29,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ActivityThemes = ZalvaVel.Droid.Models.Enumerations.ActivityThemes;
+using ZalvaVel.Droid.Util.Constants;
 
 namespace ZalvaVel.Droid.Activities.Refunds
 {
@@ -140,14 +141,14 @@ namespace ZalvaVel.Droid.Activities.Refunds
                 {
                     Name = Android.Manifest.Permission.ReadExternalStorage,
                     Mandatory = true,
-                    RequestCode = 0,
+                    RequestCode = RequestCodeConstant.RequestStorage,
                     PermissionReason = PermissionStrings.Storage
                 },
                 new PermissionModel
                 {
                     Name = Android.Manifest.Permission.Camera,
                     Mandatory = true,
-                    RequestCode = 86,
+                    RequestCode = RequestCodeConstant.RequestCamera,
                     PermissionReason = PermissionStrings.Camera
                 }
             };
@@ -399,9 +400,9 @@ namespace ZalvaVel.Droid.Activities.Refunds
 
             switch (requestCode)
             {
-                // 1987, 1988 and 1990 are the codes the capture helpers use for camera, gallery
-                // and document; cancelled results are ignored.
-                case 1987:
+                // The capture helpers' codes for camera, gallery and document; cancelled results
+                // are ignored.
+                case ImageCaptureHelper.REQUEST_IMAGE_PHOTO:
 
                     if (resultCode == Result.Ok)
                     {
@@ -409,7 +410,7 @@ namespace ZalvaVel.Droid.Activities.Refunds
                     }
                     break;
 
-                case 1988:
+                case ImageCaptureHelper.REQUEST_IMAGE_GALLERY:
 
                     if (resultCode == Result.Ok)
                     {
@@ -417,7 +418,7 @@ namespace ZalvaVel.Droid.Activities.Refunds
                     }
                     break;
 
-                case 1990:
+                case FileCaptureHelper.REQUEST_FILE_CAPTURE:
 
                     if (resultCode == Result.Ok)
                     {

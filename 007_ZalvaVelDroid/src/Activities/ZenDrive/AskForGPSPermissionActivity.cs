@@ -14,6 +14,7 @@ using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Models;
 using ZalvaVel.Droid.Models.Contracts;
 using ZalvaVel.Droid.Models.Enumerations;
+using ZalvaVel.Droid.Util.Constants;
 
 namespace ZalvaVel.Droid.Activities.ZenDrive
 {
@@ -88,12 +89,12 @@ namespace ZalvaVel.Droid.Activities.ZenDrive
         protected void ShowLocationRuntimePermissions()
         {
             permissionsToAsk = new List<PermissionModel>();
-            // Request code 5 must match the check in OnRequestPermissionsResult.
-            permissionsToAsk.Add(BuildPermissionModel(Android.Manifest.Permission.AccessFineLocation, true, 5, PermissionStrings.Location));
+            // The request code must match the check in OnRequestPermissionsResult.
+            permissionsToAsk.Add(BuildPermissionModel(Android.Manifest.Permission.AccessFineLocation, true, RequestCodeConstant.RequestLocations, PermissionStrings.Location));
             // Background location exists only on Android Q and above, so older versions ask for
             // fine location alone.
             if (permissionHelper.IsAndroidQOrHigher())
-                permissionsToAsk.Add(BuildPermissionModel(Android.Manifest.Permission.AccessBackgroundLocation, true, 5, PermissionStrings.Location));
+                permissionsToAsk.Add(BuildPermissionModel(Android.Manifest.Permission.AccessBackgroundLocation, true, RequestCodeConstant.RequestLocations, PermissionStrings.Location));
             RequestPermission(permissionsToAsk);
         }
 
@@ -136,7 +137,7 @@ namespace ZalvaVel.Droid.Activities.ZenDrive
             var name = permissions.FirstOrDefault();
             // Once fine location is granted, the flow is run again so that background location can
             // be asked for next.
-            if (requestCode == 5 && name != null && permissionHelper.CheckPermissionStatus(name) && name.Equals(Android.Manifest.Permission.AccessFineLocation))
+            if (requestCode == RequestCodeConstant.RequestLocations && name != null && permissionHelper.CheckPermissionStatus(name) && name.Equals(Android.Manifest.Permission.AccessFineLocation))
             {
                 ShowLocationRuntimePermissions();
                 return;

@@ -25,6 +25,7 @@ using ZalvaVel.Droid.Models.Enumerations;
 using ZalvaVel.Droid.Util.Platform;
 using ZalvaVel.Droid.ViewModels.Zendrive;
 using ZalvaVel.Droid.Visitor;
+using ZalvaVel.Droid.Util.Constants;
 
 namespace ZalvaVel.Droid.Activities.ZenDrive
 {
@@ -100,9 +101,9 @@ namespace ZalvaVel.Droid.Activities.ZenDrive
                 GetUserPermissionStatus();
             }
 
-            // 1002 is handled here but is not a code this class starts with. OK loads the
-            // dashboard, and any other result closes the screen.
-            if (requestCode == 1002)
+            // The location resolution code is handled here but is not a code this class starts
+            // with. OK loads the dashboard, and any other result closes the screen.
+            if (requestCode == (int)RequestCodes.LocationResolutionRequestCode)
             {
                 if (((int)resultCode) == ((int)Result.Ok))
                 {
@@ -363,7 +364,7 @@ namespace ZalvaVel.Droid.Activities.ZenDrive
                 {
                     Name = Android.Manifest.Permission.AccessFineLocation,
                     Mandatory = true,
-                    RequestCode = 5,
+                    RequestCode = RequestCodeConstant.RequestLocations,
                     PermissionReason = PermissionStrings.Location
                 }
             };

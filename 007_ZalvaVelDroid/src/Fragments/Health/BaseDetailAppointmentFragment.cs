@@ -28,6 +28,7 @@ using ZalvaVel.Droid.ViewModels.Health;
 using Com.Lilarcor.Cheeseknife;
 using ZalvaVel.Droid.Utilities.StateLayout.View;
 using ZalvaVel.Droid.Models.Contracts;
+using ZalvaVel.Droid.Util.Constants;
 
 namespace ZalvaVel.Droid.Fragments.Health
 {
@@ -199,7 +200,7 @@ namespace ZalvaVel.Droid.Fragments.Health
             // Mandatory is false, so refusing calendar access still lets the cancel go ahead, just
             // without removing the calendar event.
             var permissions = new List<PermissionModel>() {
-                new PermissionModel() { Name = Android.Manifest.Permission.WriteCalendar, Mandatory = false, RequestCode = 2, PermissionReason = PermissionStrings.Calendar }
+                new PermissionModel() { Name = Android.Manifest.Permission.WriteCalendar, Mandatory = false, RequestCode = RequestCodeConstant.RequestCalendar, PermissionReason = PermissionStrings.Calendar }
             };
 
             permission.RequestPermission(permissions);

@@ -9,6 +9,7 @@ using Android.Support.V7.App;
 using Android.Widget;
 using ZalvaVel.Core.Business.Contracts.Platform;
 using ZalvaVel.Core.Business.Dtos;
+using ZalvaVel.Droid.Models.Enumerations;
 
 namespace ZalvaVel.Droid.Util.Platform
 {
@@ -244,7 +245,7 @@ namespace ZalvaVel.Droid.Util.Platform
                 case CommonStatusCodes.ResolutionRequired:
                     try
                     {
-                        status.StartResolutionForResult((Activity)context, 1002);
+                        status.StartResolutionForResult((Activity)context, (int)RequestCodes.LocationResolutionRequestCode);
                     }
                     catch (IntentSender.SendIntentException e)
                     {
