@@ -232,7 +232,7 @@ namespace ZalvaVel.Core.Business.Helpers
             var answer = string.Empty;
             // Boolean answers go out as "SI" unless they read "false" in any case, so anything
             // else, including "yes", becomes "SI"; a null answer throws.
-            if((int)question.Type == (int)QuestionItemType.Boolean)
+            if(question.Type == QuestionItemType.Boolean)
             {
                 answer = representativeTrueString;
                 if(question.SelectedAnswer.ToLower() == falseString)

@@ -93,7 +93,7 @@ namespace ZalvaVel.Droid.Activities.Assistance
         {
             if (requestCode == timelineRequestCode)
             {
-                if ((int)resultCode == (int)Result.Ok)
+                if (resultCode == Result.Ok)
                 {
                     UpdateFragment();
                 }

@@ -237,7 +237,7 @@ namespace ZalvaVel.Droid.Activities.Refunds
             textViewInformationDescriptionUploadFiles.Text = RefundStrings.DescriptionAttachFiles;
             buttonSaveRefundUploadFiles.Text = RefundStrings.FinishRefund;
 
-            ((View)buttonSaveRefundUploadFiles).Click += OnFinishRefund;
+            buttonSaveRefundUploadFiles.Click += OnFinishRefund;
         }
 
         /// <summary>

@@ -105,7 +105,7 @@ namespace ZalvaVel.Droid.Activities.ZenDrive
             // with. OK loads the dashboard, and any other result closes the screen.
             if (requestCode == (int)RequestCodes.LocationResolutionRequestCode)
             {
-                if (((int)resultCode) == ((int)Result.Ok))
+                if (resultCode == Result.Ok)
                 {
                     FetchZendriveDashboard();
                 }
