@@ -139,9 +139,8 @@ namespace ZalvaVel.Droid.Adapters
 
         private void PutSeparator(AccountItem currentItem, ImageTextViewHolder gridViewHolder)
         {
-            var accountOptionElement = currentItem;
             // The separator is shown only above the close-session option.
-            if (accountOptionElement.OptionType == AccountOptionType.CloseSession)
+            if (currentItem.OptionType == AccountOptionType.CloseSession)
             {
                 gridViewHolder.Separator.Visibility = ViewStates.Visible;
             }
@@ -149,8 +148,7 @@ namespace ZalvaVel.Droid.Adapters
 
         private void CenterCloseSession(AccountItem currentItem, ImageTextViewHolder gridViewHolder)
         {
-            var accountOptionElement = currentItem;
-            if (accountOptionElement.OptionType == AccountOptionType.TermsAndConditions)
+            if (currentItem.OptionType == AccountOptionType.TermsAndConditions)
             {
                 gridViewHolder.LinearLayoutContainer.SetGravity(GravityFlags.Center);
             }

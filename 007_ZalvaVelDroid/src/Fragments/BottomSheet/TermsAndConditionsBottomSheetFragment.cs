@@ -128,11 +128,10 @@ namespace ZalvaVel.Droid.Fragments.BottomSheet
         private void SetLabels()
         {
             var title = Arguments.GetString(TitleBundle, string.Empty);
-            var description = termsAndConditionText;
             var buttonTitle = Arguments.GetString(ButtonTitleBundle, CommonStrings.Accept);
             
             bottomSheetTitle.TextFormatted = GUIUtilities.FromHtml(title);
-            bottomSheetMessage.TextFormatted = GUIUtilities.FromHtml(description);
+            bottomSheetMessage.TextFormatted = GUIUtilities.FromHtml(termsAndConditionText);
             bottomSheetTermsAndConditions.Text = buttonTitle;
         }
 

@@ -38,9 +38,7 @@ namespace ZalvaVel.Core.DataAccess.Repositories.Remote
         {
             // The same base path serves this POST and, with the "estados" suffix, the status GET
             // below.
-            var endPoint = permissionZenDriveEndPoint;
-
-            string url = urlHelper.BuildUrl(ProvisionalURLBase, endPoint);
+            string url = urlHelper.BuildUrl(ProvisionalURLBase, permissionZenDriveEndPoint);
 
             var consumeRestService = new RestConsumerJson<PermissionZenDriveRequest, PermissionZenDriveResponse>(httpClientHandlerGeneric,
             new ManagerTrustHttpJsonResponse<PermissionZenDriveResponse>()).
