@@ -107,7 +107,7 @@ namespace ZalvaVel.Droid
         {
             // NotificationChannel exists only from API 26, so earlier versions skip channel
             // creation.
-            if ((int)Build.VERSION.SdkInt < 26)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.O)
             {
                 return;
             }

@@ -79,7 +79,7 @@ namespace ZalvaVel.Droid.Helpers
         public Bitmap GetBitmap(Android.Net.Uri uri, Android.Content.Context context)
         {
             // ImageDecoder is used from API 28. Older versions use the MediaStore bitmap call.
-            Bitmap bitmap = ((int)Build.VERSION.SdkInt >= 28) ?
+            Bitmap bitmap = (Build.VERSION.SdkInt >= BuildVersionCodes.P) ?
                 ImageDecoder.DecodeBitmap(ImageDecoder.CreateSource(context.ContentResolver, uri))
                 : MediaStore.Images.Media.GetBitmap(context.ContentResolver, uri);
 

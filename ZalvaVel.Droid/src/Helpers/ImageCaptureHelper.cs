@@ -61,7 +61,7 @@ namespace ZalvaVel.Droid.Helpers
             intent = new Intent(MediaStore.ActionVideoCapture);
             intent.AddFlags(ActivityFlags.ClearTop);
 
-            if ((int)Build.VERSION.SdkInt >= 23)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.M)
             {
                 videoUri = FileProvider.GetUriForFile(context, string.Format("{0}.provider", context.ApplicationContext.PackageName), videoFile);
             }
@@ -85,7 +85,7 @@ namespace ZalvaVel.Droid.Helpers
             imageFile = new File(imageStorageDir, $"photoImage_{Guid.NewGuid()}.jpg");
             Android.Net.Uri photoUri;
 
-            if ((int)Build.VERSION.SdkInt >= 24)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.N)
             {
                 photoUri = FileProvider.GetUriForFile(context, string.Format("{0}.provider", context.ApplicationContext.PackageName), imageFile);
             }
@@ -108,7 +108,7 @@ namespace ZalvaVel.Droid.Helpers
 
         public static bool isAfter24()
         {
-            if ((int)Build.VERSION.SdkInt >= 24)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.N)
             {
                 return true;
             }

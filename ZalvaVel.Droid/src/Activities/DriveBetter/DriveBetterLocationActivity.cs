@@ -126,7 +126,7 @@ namespace ZalvaVel.Droid.Activities.DriveBetter
             locationPlate = JsonConvert.DeserializeObject<LocationPlate>(locationJson);
             GoogleAnalytics.TrackAppPage(GoogleAnalyticsStrings.LocationAnalytics);
             GUIUtilities.SetStatusBarColor(Window);
-            if ((int)Build.VERSION.SdkInt >= 21 && GUIUtilities.HasSoftKeys(this))
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop && GUIUtilities.HasSoftKeys(this))
             {
                 Window.SetNavigationBarColor(Color.Black);
             }
@@ -161,7 +161,7 @@ namespace ZalvaVel.Droid.Activities.DriveBetter
             Android.Views.Window window = Window;
             // Drawing the system bar backgrounds and setting a transparent status bar are only
             // done on API 21 and above.
-            if ((int)Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
                 window.AddFlags(WindowManagerFlags.TranslucentStatus);

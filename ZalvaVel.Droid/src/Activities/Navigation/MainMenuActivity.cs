@@ -546,7 +546,7 @@ namespace ZalvaVel.Droid.Activities.Navigation
         {
             // API 29 made activity recognition a runtime permission. Older versions grant it at
             // install.
-            if ((int)Build.VERSION.SdkInt >= 29)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Q)
             {
                 var result = this.permissionHelper.CheckPermissionStatus(PermissionStrings.PhysicalActivity);
                 if (!result)

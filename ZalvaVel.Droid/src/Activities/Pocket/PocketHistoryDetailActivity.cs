@@ -333,7 +333,7 @@ namespace ZalvaVel.Droid.Activities.Pocket
         {
             ColorHelper colorHelper = new ColorHelper();
 
-            if ((int)Build.VERSION.SdkInt <= 21)
+            if (Build.VERSION.SdkInt <= BuildVersionCodes.Lollipop)
             {
                 Drawable drawable = frameLayoutHistoryDetailStatus.Background.Mutate();
                 drawable.SetColorFilter(colorHelper.getColorWithoutAlpha(color), PorterDuff.Mode.SrcIn);

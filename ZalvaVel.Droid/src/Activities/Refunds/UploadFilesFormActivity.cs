@@ -443,7 +443,7 @@ namespace ZalvaVel.Droid.Activities.Refunds
                 // Below SDK 24 a plain file URI is used; from 24 upward, where a file URI sent
                 // to another app throws, the path is wrapped through the FileProvider named
                 // "<package>.provider", e.g. "com.example.app.provider".
-                if ((int)Build.VERSION.SdkInt < 24)
+                if (Build.VERSION.SdkInt < BuildVersionCodes.N)
                 {
                     filePath = Android.Net.Uri.FromFile(mediaPath);
                 }

@@ -25,7 +25,7 @@ namespace ZalvaVel.Droid.Chains.SectionAdapter
             secionHolder.Title.Text = item.Title;
             // On API 21 and below the drawable is mutated and re-set so the tint does not leak to
             // other views sharing the drawable; newer versions use SetTint.
-            if ((int)Build.VERSION.SdkInt <= 21)
+            if (Build.VERSION.SdkInt <= BuildVersionCodes.Lollipop)
             {
                 var background = secionHolder.CircleBG.Background.Mutate();
                 background.SetColorFilter(colorSDK.getColorWithAlpha(item.ImageHexColor), PorterDuff.Mode.SrcIn);

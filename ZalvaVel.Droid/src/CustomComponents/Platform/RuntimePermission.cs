@@ -37,7 +37,7 @@ namespace ZalvaVel.Droid.CustomComponents.Platform
         {
             // Below API 23, permissions are granted at install time, so both success callbacks run
             // right away.
-            if ((int)Build.VERSION.SdkInt < 23)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.M)
             {
                 OnRequestedPermissionSuccess?.Invoke(permissions);
                 OnRequestedPermissionOptionalSuccess?.Invoke(permissions);

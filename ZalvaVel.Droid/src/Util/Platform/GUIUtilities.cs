@@ -55,7 +55,7 @@ namespace ZalvaVel.Droid.Util.Platform
         public static void SetStatusBarColor(Window window)
         {
             ////Lollipop And Above Manipulations
-            if ((int)Build.VERSION.SdkInt > 21)
+            if (Build.VERSION.SdkInt > BuildVersionCodes.Lollipop)
             {
                 // Lets the content draw under the transparent status bar set on the next line.
                 window.AddFlags(WindowManagerFlags.LayoutNoLimits);
@@ -80,7 +80,7 @@ namespace ZalvaVel.Droid.Util.Platform
         public static void SetStatusBarColor(Context context, Window window)
         {
             ////Lollipop And Above Manipulations
-            if ((int)Build.VERSION.SdkInt >= 21)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
             {
                 // The translucent flag has to be cleared, or the solid primary colour set below
                 // will not show behind the status bar.
@@ -102,7 +102,7 @@ namespace ZalvaVel.Droid.Util.Platform
             // On API 17 and above the real screen size is compared with the usable size. Any extra
             // height or width is taken up by a software navigation bar. Example: a real height of
             // 1920 against a usable 1794 gives true.
-            if ((int)Build.VERSION.SdkInt >= 17)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.JellyBeanMr1)
             {
                 Display display = context.WindowManager.DefaultDisplay;
                 DisplayMetrics realDisplayMetrics = new DisplayMetrics();

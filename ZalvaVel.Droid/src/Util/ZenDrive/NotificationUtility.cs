@@ -30,7 +30,7 @@ namespace ZalvaVel.Droid.Util.Zendrive
         private void CreateNotificationChannels()
         {
             // Create channel on Android 8.0 or above
-            if ((int)Build.VERSION.SdkInt >= 26)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
             {
                 NotificationManager notificationManager = (NotificationManager)context.GetSystemService(Context.NotificationService);
 
