@@ -161,8 +161,8 @@ namespace ZalvaVel.Droid.Activities.DriveBetter
 
             ExpedientData data = response.Data;
             // The plate whose number matches the expedient's plate is picked. If none matches, no
-            // timeline is built and an empty state replaces the progress. If several match, InitTimeLine runs
-            // once for each match and the last one stays in resultLocationPlate.
+            // timeline is built and an empty state replaces the progress. If several match,
+            // InitTimeLine runs once for each match and the last one stays in resultLocationPlate.
             bool plateFound = false;
             foreach (LocationPlate plate in plates)
             {

@@ -136,8 +136,8 @@ namespace ZalvaVel.Droid.Activities.Specialized
         }
 
         /// <summary>
-        /// Fires on the notification path. The sync only starts once the update check has also completed,
-        /// whichever of the two callbacks arrives last.
+        /// Fires on the notification path. The sync only starts once the update check has also
+        /// completed, whichever of the two callbacks arrives last.
         /// </summary>
         private void NotificationScreenCallback_NoNotificationFound()
         {

@@ -59,10 +59,10 @@ namespace ZalvaVel.Droid.Adapters.Refunds
             fileCaptureHelper = new FileCaptureHelper();
             itemView.Clickable = true;
             itemView.Click += (sender, e) => clickListener(LayoutPosition);
-            imageViewClearFileRequirement.Click += (sender, e) => ImageViewClearFileRequirement_Click(sender, e, listItems, LayoutPosition);
+            imageViewClearFileRequirement.Click += ImageViewClearFileRequirement_Click;
         }
 
-        void ImageViewClearFileRequirement_Click(object sender, EventArgs e, IEnumerable<RefundRequirement> listItems, int position)
+        void ImageViewClearFileRequirement_Click(object sender, EventArgs e)
         {
             // Uses the requirement last bound to this holder, so it matches the row currently
             // shown.

@@ -120,9 +120,9 @@ namespace ZalvaVel.Droid.Fragments.GTR
         public override void OnActivityResult(int requestCode, int resultCode, Intent data)
         {
             // Runs only when the request code matches accountActivityResult, the picker returned OK
-            // and data came back. The
-            // chosen account name is handed to the host, then the check runs again: if an account
-            // can now be retrieved, the connection starts; otherwise the picker opens again.
+            // and data came back. The chosen account name is handed to the host, then the check runs
+            // again: if an account can now be retrieved, the connection starts; otherwise the picker
+            // opens again.
             if (requestCode == accountActivityResult && resultCode == (int)Result.Ok && data != null)
             {
                 string accountName = data.GetStringExtra("authAccount");
