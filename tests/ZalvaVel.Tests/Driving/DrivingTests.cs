@@ -159,5 +159,11 @@ namespace ZalvaVel.Tests.Driving
 
             Assert.True(screen.IsFinishing);
         }
+
+        [Fact]
+        public void TripDuration_OverADay_KeepsItsWholeDaysInTheHours()
+        {
+            Assert.Equal("25 hr 5 min", new DriverInfoManager().DateDifference(new DateTime(2026, 3, 1, 8, 0, 0), new DateTime(2026, 3, 2, 9, 5, 0)));
+        }
     }
 }

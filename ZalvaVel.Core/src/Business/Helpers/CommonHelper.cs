@@ -40,11 +40,11 @@ namespace ZalvaVel.Core.Business.Helpers
 
             double minutesDifference = difference.TotalMinutes;
             var formatResult = minutesDifference.ToString( "N0" ) + " min";
-            // Over an hour only Hours and Minutes are shown, so whole days are dropped: 25 h 5 min
-            // shows as "1 hr 5 min".
+            // Over an hour the whole hours, days included, and the minutes are shown: 25 h 5 min
+            // shows as "25 hr 5 min".
             if ( Math.Abs( minutesDifference ) > 60 )
             {
-                formatResult = string.Format( "{0} hr {1} min", Math.Abs( difference.Hours ), Math.Abs( difference.Minutes ) );
+                formatResult = string.Format( "{0} hr {1} min", Math.Abs( (int)difference.TotalHours ), Math.Abs( difference.Minutes ) );
             }
             return formatResult;
         }
