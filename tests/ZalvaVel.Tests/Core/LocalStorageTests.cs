@@ -73,5 +73,15 @@ namespace ZalvaVel.Tests.Core
 
             Assert.True(manager.IsPlateStored(new LocationPlate { Plate = "QWE123" }));
         }
+
+        [Fact]
+        public void CityProfessional_LeavesTheSavedHealthProfessional()
+        {
+            var manager = new PreferenceManager();
+            manager.SaveHealthProfessional("70111222");
+            manager.SaveCityProfessional("05001");
+
+            Assert.Equal("70111222", manager.RetrieveHealthProfessional());
+        }
     }
 }

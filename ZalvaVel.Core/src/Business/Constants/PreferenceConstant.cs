@@ -29,6 +29,8 @@ namespace ZalvaVel.Core.Business.Constants
 
         public static string HealthProfessional => "HealthProfessionalId";
 
+        public static string CityProfessional => "CityProfessional";
+
         public static string SyncPeriod => "SyncPeriod";
 
         public static string DocumentType => "DocumentType";

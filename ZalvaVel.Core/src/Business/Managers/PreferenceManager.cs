@@ -96,13 +96,8 @@ namespace ZalvaVel.Core.Business.Managers
             preferenceRepository.SavePreference( value, PreferenceConstant.HealthProfessional );
         }
 
-        /// <summary>
-        /// This writes to the HealthProfessional key, the same key SaveHealthProfessional uses, so
-        /// it overwrites that value and RetrieveHealthProfessional returns whichever was saved
-        /// last.
-        /// </summary>
         public void SaveCityProfessional( string value ) {
-            preferenceRepository.SavePreference( value, PreferenceConstant.HealthProfessional );
+            preferenceRepository.SavePreference( value, PreferenceConstant.CityProfessional );
         }
 
         public string RetrieveHealthProfessional( ) {
