@@ -106,12 +106,13 @@ namespace Backend
             });
             customer.Get<SalesforceDto>("usuario/informacion", c =>
                 new SalesforceDto { TotalSize = 1, Done = true, Records = new[] { c.User["perfil"].ToObject<AccountResponse>() } });
-            customer.Get<PersonalData>("persona/15139", c =>
-                c.Mine("personalData").FirstOrDefault() ?? throw Call.Fail(404, "No se encontraron datos personales"));
-            customer.Put<bool>("persona/15139", c =>
+            // A person's record by its id (document code and number joined): the signed-in user's own or a family member's.
+            customer.Get<PersonalData>("persona/{id}", c =>
+                c.Of(c.Member(c.Arg("id")), "personalData").FirstOrDefault() ?? throw Call.Fail(404, "No se encontraron datos personales"));
+            customer.Put<bool>("persona/{id}", c =>
             {
                 var user = c.User;
-                if ((string)c.Need("numeroIdentificacion") != (string)user["documento"])
+                if (Call.Id(c.Arg("id")) != (string)user["id"] || (string)c.Need("numeroIdentificacion") != (string)user["documento"])
                 {
                     throw Call.Fail(400, "Los datos no corresponden al usuario de la sesión");
                 }

@@ -56,5 +56,13 @@ namespace ZalvaVel.Tests.Backend
             Assert.Equal("3157654321", fetched.CellPhone);
             Assert.Equal("Calle 10 Sur # 50-28", fetched.Address.Single().Address);
         }
+
+        [Fact]
+        public void FetchPersonalData_AsksForTheSignedInUsersOwnRecord()
+        {
+            Screen.SignIn(BackendFixture.Andres, BackendFixture.AndresPassword);
+
+            Assert.Equal("No se encontraron datos personales", new UpdatePersonalDataManager().FetchPersonalData().Exception.Message);
+        }
     }
 }
