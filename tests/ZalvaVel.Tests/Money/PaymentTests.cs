@@ -2,6 +2,7 @@ using System.Linq;
 using Android.App;
 using Android.OS;
 using Android.Views;
+using Android.Support.V7.Widget;
 using Android.Widget;
 using Xunit;
 using ZalvaVel.Core.Business.Dtos.Pocket.Payment;
@@ -10,6 +11,7 @@ using ZalvaVel.Core.Business.Models.Payments;
 using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid.Activities.Payment;
 using ZalvaVel.Droid.Activities.Pocket.Payment;
+using ZalvaVel.Droid.Fragments.Pocket;
 using ZalvaVel.Tests.Backend;
 
 namespace ZalvaVel.Tests.Money
@@ -121,6 +123,19 @@ namespace ZalvaVel.Tests.Money
             extras.PutString(SharedKeys.PaymentReference, paymentReference);
             extras.PutString(SharedKeys.DocumentNumberBundle, documentNumber);
             return extras;
+        }
+
+        [Fact]
+        public void MovementsList_ChangedToACardsMovements_ShowsThemAndItsSpacer()
+        {
+            Screen.Open(typeof(PaymentMethodsActivity));
+            var list = Screen.View<RecyclerView>("paymentsCards");
+            var movements = new MethodMovementsAdapter();
+            list.SetAdapter(movements);
+            movements.ChangeMovements(new[] { "PAGO SOAT", "PAGO HOGAR" }.Select(x => new PaymentMovement { Description = x, CompanyName = "SEGUROS", Date = "2026-03-01" }).ToList());
+
+            Assert.Equal(3, list.ChildCount);
+            Assert.Contains("Pago Hogar", Screen.Shown);
         }
     }
 }

@@ -150,19 +150,17 @@ namespace ZalvaVel.Droid.Fragments.Pocket
 
         public void ChangeMovements(IList<PaymentMovement> movements)
         {
-            var callback = new MovementsChangeAnimation(movements, items);
-
-            // The diff compares the new movements without their spacer against the old list with
-            // its spacer, and updates are dispatched before items is swapped, so the spacer row is
-            // treated as changed.
-            var result = DiffUtil.CalculateDiff(callback);
-            result.DispatchUpdatesTo(this);
-
             var emptyMovement = new PaymentMovement();
             // Mutates the caller's list; callers must pass a list they own and that accepts Add.
             movements.Add(emptyMovement);
 
+            var callback = new MovementsChangeAnimation(movements, items);
+
+            // The diff compares both lists with their spacer, and items is swapped before the
+            // updates are dispatched, so the list is laid out from the new movements.
+            var result = DiffUtil.CalculateDiff(callback);
             items = movements;
+            result.DispatchUpdatesTo(this);
         }
     }
 
