@@ -27,7 +27,7 @@ namespace ZalvaVel.Droid.Services.Task
 
         private void InitMap()
         {
-            // Fragment transactions belong on the UI thread, but this runs from DoInBackground.
+            // Fragment transactions belong on the UI thread, where OnPostExecute runs this.
             using (var ft = ((FragmentActivity)owner.Target).SupportFragmentManager.BeginTransaction())
             {
                 owner.MapFragment = SupportMapFragment.NewInstance(mapOptions);
@@ -42,14 +42,13 @@ namespace ZalvaVel.Droid.Services.Task
 
         protected override Java.Lang.Object DoInBackground(params Java.Lang.Object[] @params)
         {
-            // Runs on the background thread; OnPostExecute adds nothing.
-            InitMap();
             return null;
         }
 
         protected override void OnPostExecute(Java.Lang.Object result)
         {
             base.OnPostExecute(result);
+            InitMap();
         }
     }
 }
