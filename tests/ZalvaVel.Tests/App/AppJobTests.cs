@@ -167,5 +167,22 @@ namespace ZalvaVel.Tests.App
             ServiceLocator.Get<IAuthenticationStore>().RemoveStoredProfile();
             AppHost.Launch();
         }
+
+        [Fact]
+        public void Profile_CachedWithNoFullName_ShowsTheScreenWithAnEmptyName()
+        {
+            Screen.SignIn();
+            var profile = Screen.Profile;
+            var name = profile.FullName;
+            profile.FullName = null;
+            new AccountManager().UpdateStoredProfile(profile);
+            Screen.OpenTheMainMenu();
+            Screen.Click("action_profile");
+            profile.FullName = name;
+            new AccountManager().UpdateStoredProfile(profile);
+
+            Assert.Equal(string.Empty, Screen.View<TextView>("usernameText").Text);
+            Assert.Equal(profile.Email, Screen.View<TextView>("userMailText").Text);
+        }
     }
 }

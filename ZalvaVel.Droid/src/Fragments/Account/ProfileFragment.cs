@@ -178,10 +178,9 @@ namespace ZalvaVel.Droid.Fragments.Account
                 HiddenLayoutIfValueIsNull(emailLinearLayout, userData.Email);
                 HiddenLayoutIfValueIsNull(phoneLinearLayout, userData.Phone);
 
-                // FullName is not null-checked here; a profile with no name throws. Lower-casing
-                // first makes ToTitleCase rewrite all-caps names, e.g. "ANA PEREZ" becomes "Ana
-                // Perez".
-                usernameText.Text = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(userData.FullName.ToLower());
+                // A profile with no name shows an empty one. Lower-casing first makes ToTitleCase
+                // rewrite all-caps names, e.g. "ANA PEREZ" becomes "Ana Perez".
+                usernameText.Text = CultureInfo.CurrentCulture.TextInfo.ToTitleCase(userData.FullName?.ToLower() ?? string.Empty);
                 userMailText.Text = userData.Email;
                 userPhoneText.Text = userData.Phone;
             }
