@@ -1,5 +1,6 @@
 using System.Linq;
 using Android.App;
+using Android.Content;
 using Android.OS;
 using Xunit;
 using ZalvaVel.Core.Business.Managers;
@@ -135,5 +136,14 @@ namespace ZalvaVel.Tests.Driving
         /// Taps the notification that shows this text.
         /// </summary>
         private static void Tap(string text) => Screen.Act("tap " + AppHost.Notifications.Single(x => x.Value.Text == text).Key);
+
+        [Fact]
+        public void InstallationAction_OpensTheInstallationOfItsExpedient()
+        {
+            screen.StartActivity(new Intent("InstallationNotification").PutExtra(NotificationStrings.ExpedientId, "4401"));
+            Screen.Settle();
+
+            Assert.IsType<InstallationStatusNotificationActivity>(AppHost.CurrentActivity);
+        }
     }
 }

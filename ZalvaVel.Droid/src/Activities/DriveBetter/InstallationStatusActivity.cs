@@ -15,7 +15,6 @@ namespace ZalvaVel.Droid.Activities.DriveBetter
     /// </summary>
     /// <seealso cref="ZalvaVel.Droid.Activities.DriveBetter.BaseInstallationStatusActivity" />
     [Activity(ScreenOrientation = ScreenOrientation.Portrait, LaunchMode = LaunchMode.SingleTask)]
-    [IntentFilter(new[] { "InstallationNotification" }, Categories = new[] { Intent.CategoryDefault })]
     public class InstallationStatusActivity : BaseInstallationStatusActivity
     {
         /// <summary>
