@@ -442,5 +442,18 @@ namespace ZalvaVel.Tests.Health
 
             Assert.True(done(), AppHost.Dump());
         }
+
+        [Fact]
+        public void CovidResult_WhosePdfFails_ShowsItsCardsAgain()
+        {
+            Screen.Open(typeof(ResultFamilyGroupListActivity));
+            Screen.Click("Laura Gómez Restrepo");
+            var url = Environment.GetEnvironmentVariable("ZALVAVEL_API_URL");
+            Environment.SetEnvironmentVariable("ZALVAVEL_API_URL", "http://127.0.0.1:1");
+            try { Screen.Click("buttonSeePDF"); }
+            finally { Environment.SetEnvironmentVariable("ZALVAVEL_API_URL", url); }
+
+            Assert.True(Screen.View<View>("recycler_view").IsShown);
+        }
     }
 }

@@ -89,8 +89,7 @@ namespace ZalvaVel.Droid.Fragments.MedicalTest
                 stateLayout.ShowProgress();
                 medicalTestPdf.SetRequest(item);
                 // The request is set before the observer starts, so the download uses the tapped
-                // item; the progress shown here is expected to be cleared by the PDF helper or
-                // state layout.
+                // item; the progress shown here is cleared by the PDF helper or the error handler.
                 medicalTestPdf.InitObserver();
             }
             else
@@ -130,6 +129,7 @@ namespace ZalvaVel.Droid.Fragments.MedicalTest
         void ResultCovidPdfError(System.Exception exception)
         {
             Toast.MakeText(Activity, exception.Message, ToastLength.Short).Show();
+            stateLayout.ShowContent();
         }
     }
 }
