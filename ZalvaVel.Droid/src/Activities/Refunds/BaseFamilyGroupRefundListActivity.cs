@@ -31,6 +31,7 @@ namespace ZalvaVel.Droid.Activities.Refunds
 		List<HealthMember> members;
 		List<RegisteredAccountResponse> registerAccountResponse;
 		const string withoutEndorsement = "N";
+		const string withEndorsement = "S";
 		const string messageRefundsOtherHealthMember = "{0}\n{1}";
 		RefundsHelper refundsHelper;
 
@@ -129,8 +130,7 @@ namespace ZalvaVel.Droid.Activities.Refunds
 			var memberGroup = JsonConvert.SerializeObject(familyMember);
 			var extras = new Bundle();
 			extras.PutString(SharedKeys.MemberGroupBundle, memberGroup);
-			// IsEndorsement is set to "N" on both paths, before the helper decides which branch
-			// applies.
+			// IsEndorsement starts as "N" on both paths; the endorsement path sets it to "S".
 			createRefund.Refund.PaidReceiver.IsEndorsement = withoutEndorsement;
 			// When the helper accepts the document number, the account picker opens; any other
 			// member needs an endorsement, and after a warning dialog the account picker is
@@ -154,6 +154,7 @@ namespace ZalvaVel.Droid.Activities.Refunds
 
 		void PaymentWithEndorsement(Bundle extras)
 		{
+			createRefund.Refund.PaidReceiver.IsEndorsement = withEndorsement;
 			extras.PutString(SharedKeys.CreateRefund, JsonConvert.SerializeObject(createRefund));
 			var messageWarning = string.Format(messageRefundsOtherHealthMember,
 				RefundStrings.MessageRefundsOtherHealthMemberSelected,
