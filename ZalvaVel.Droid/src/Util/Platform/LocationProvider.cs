@@ -16,13 +16,15 @@ namespace ZalvaVel.Droid.Util.Platform
     /// <summary>
     /// Fused-location wrapper on a GoogleApiClient. Calling LoadLocation builds and connects the
     /// client, checks the location settings and then starts updates. Every fix is reported through
-    /// OnCustomLocationReady, and failures go through OnCustomLocationError.
+    /// OnCustomLocationReady, and failures go through OnCustomLocationError. When the activity it was
+    /// made for is destroyed, updates are removed and the client is disconnected.
     /// </summary>
     public class LocationProvider : Java.Lang.Object, ILocationProvider,
         GoogleApiClient.IConnectionCallbacks,
         GoogleApiClient.IOnConnectionFailedListener,
         IResultCallback,
-        ILocationListener
+        ILocationListener,
+        Application.IActivityLifecycleCallbacks
     {
         /// <summary>
         /// Values are in milliseconds and metres. Updates are asked for every 30 s, are never
@@ -191,13 +193,14 @@ namespace ZalvaVel.Droid.Util.Platform
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         protected void BuildGoogleApiClient()
         {
-            // The application context is used so the client does not hold a reference to the
-            // activity.
+            // The application context is used for the client, but the client holds this provider
+            // and its activity until OnActivityDestroyed lets them go.
             googleApiClient = new GoogleApiClient.Builder(Android.App.Application.Context)
                 .AddConnectionCallbacks(this)
                 .AddOnConnectionFailedListener(this)
                 .AddApi(LocationServices.API)
                 .Build();
+            (context as Activity)?.Application.RegisterActivityLifecycleCallbacks(this);
         }
 
         protected void CreateLocationRequest()
@@ -269,5 +272,27 @@ namespace ZalvaVel.Droid.Util.Platform
 
             DeliveryLocation();
         }
+
+        public void OnActivityDestroyed(Activity activity)
+        {
+            if (activity != context)
+                return;
+            activity.Application.UnregisterActivityLifecycleCallbacks(this);
+            if (googleApiClient.IsConnected)
+                LocationServices.FusedLocationApi.RemoveLocationUpdates(googleApiClient, this);
+            googleApiClient.Disconnect();
+        }
+
+        public void OnActivityCreated(Activity activity, Bundle savedInstanceState) { }
+
+        public void OnActivityStarted(Activity activity) { }
+
+        public void OnActivityResumed(Activity activity) { }
+
+        public void OnActivityPaused(Activity activity) { }
+
+        public void OnActivityStopped(Activity activity) { }
+
+        public void OnActivitySaveInstanceState(Activity activity, Bundle outState) { }
     }
 }

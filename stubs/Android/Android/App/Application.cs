@@ -31,6 +31,10 @@ namespace Android.App
         {
         }
 
+        public void RegisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback) => callbacks.Add(callback);
+
+        public void UnregisterActivityLifecycleCallbacks(IActivityLifecycleCallbacks callback) => callbacks.Remove(callback);
+
         internal void Dispatch(Action<IActivityLifecycleCallbacks> call)
         {
             foreach (var c in callbacks.ToArray())
