@@ -27,6 +27,13 @@ namespace ZalvaVel.Droid.Activities.Assistance
             base.RequestService();
         }
 
+        // A sheet restored after recreation is attached here, so OnDateConfirmation can dismiss it.
+        public override void OnAttachFragment(Android.Support.V4.App.Fragment fragment)
+        {
+            base.OnAttachFragment(fragment);
+            dateBottomSheet = fragment as DateConfirmationBottomSheetFragment ?? dateBottomSheet;
+        }
+
         public void OnDateConfirmation(DateTime selectedDate)
         {
             dateBottomSheet.Dismiss();

@@ -82,8 +82,8 @@ namespace ZalvaVel.Droid.Fragments.BottomSheet
         #endregion
 
         /// <summary>
-        /// The city goes into the arguments; the target is only held in memory and is not restored
-        /// after recreation.
+        /// The city goes into the arguments; the target is held in memory, and after recreation
+        /// OnCreate takes the hosting activity again.
         /// </summary>
         public static DateConfirmationBottomSheetFragment NewInstance(string city, IOnDateConfirmation target)
         {
@@ -107,6 +107,7 @@ namespace ZalvaVel.Droid.Fragments.BottomSheet
             // The hosting activity must be a BaseActivity, or this cast throws.
             viewModelManager = ((ZalvaVel.Droid.Activities.BaseActivity)Activity).ViewModelManager;
             city = Arguments.GetString(SharedKeys.City);
+            Target = Target ?? (IOnDateConfirmation)Activity;
             minimumHoursDriveViewModel = Android.Arch.Lifecycle.ViewModelProviders.Of(this).Get(Java.Lang.Class.FromType(typeof(MinimumHoursDriveViewModel))) as MinimumHoursDriveViewModel;
 
             // Callbacks are registered in OnCreate, and the request is sent in OnStart.
