@@ -16,6 +16,7 @@ using ZalvaVel.Core.Resources;
 using ZalvaVel.Droid;
 using ZalvaVel.Droid.Activities;
 using ZalvaVel.Droid.Activities.DriveBetter;
+using ZalvaVel.Droid.Activities.Navigation;
 using ZalvaVel.Droid.Activities.ZenDrive;
 using ZalvaVel.Tests.Backend;
 
@@ -158,6 +159,29 @@ namespace ZalvaVel.Tests.Driving
             Screen.Click("Aceptar");
 
             Assert.True(screen.IsFinishing);
+        }
+
+        [Fact]
+        public void MainMenu_ConsentThatCannotBeSent_IsAskedAgain()
+        {
+            new ZendrivePermissionManager().PermissionZenDrive(false);
+            new ZendrivePermissionManager().SetGPSPermissionAsked(false);
+            new PreferenceManager().SaveBoolPreferences(true, "termsAcepted");
+            new PreferenceManager().SaveBoolPreferences(true, "IsOpenUpdateDataForm");
+            Screen.Open(typeof(MainMenuActivity));
+            var url = System.Environment.GetEnvironmentVariable("ZALVAVEL_API_URL");
+            System.Environment.SetEnvironmentVariable("ZALVAVEL_API_URL", "http://127.0.0.1:9");
+            try
+            {
+                Screen.Click("button_accept");
+            }
+            finally
+            {
+                System.Environment.SetEnvironmentVariable("ZALVAVEL_API_URL", url);
+            }
+
+            Screen.Open(typeof(MainMenuActivity));
+            Assert.IsType<AskForGPSPermissionActivity>(AppHost.CurrentActivity);
         }
     }
 }

@@ -270,8 +270,9 @@ namespace ZalvaVel.Droid.Activities.Navigation
         #endregion
 
         #region Private Methods
-        // This flag guards against a second disclosure screen while one is open. It is never
-        // reset, so the screen opens at most once for each activity instance.
+        // This flag guards against a second disclosure screen while one is open. Only a choice
+        // that fails to reach the server resets it, so otherwise the screen opens at most once for
+        // each activity instance.
         private void ShowAskPermissionActivity()
         {
             if (!this.openDisclousurePopUp)
@@ -393,9 +394,12 @@ namespace ZalvaVel.Droid.Activities.Navigation
             Accept(visitor);
         }
 
+        // The choice did not reach the server, so the disclosure is asked again next time.
         private void ZenDrivePermissionError(Exception exception)
         {
-
+            this.openDisclousurePopUp = false;
+            this.zendrivePermissionManager.SetGPSPermissionAsked(false);
+            ShowToast(exception.Message);
         }
 
         private void ZenDrivePermissionSuccess(PermissionZenDriveResponse response)
@@ -417,7 +421,8 @@ namespace ZalvaVel.Droid.Activities.Navigation
         }
 
         // The server flag decides the flow. Consent means location setup follows. No consent means
-        // the disclosure is shown once; after that, the code goes straight to pre-home.
+        // the disclosure is shown until a choice reaches the server; after that, the code goes
+        // straight to pre-home.
         private void ZenDrivePermissionStatusSuccess(StatusPermissionZenDriveResponse response)
         {
             userAllowedZendrive = response.ZendrivePermissions;
