@@ -113,6 +113,17 @@ namespace ZalvaVel.Tests
         }
 
         /// <summary>
+        /// Clicks as Click does while the app's services can't be reached, as with the network down.
+        /// </summary>
+        public static void ClickOffline(string idOrText)
+        {
+            var url = System.Environment.GetEnvironmentVariable("ZALVAVEL_API_URL");
+            System.Environment.SetEnvironmentVariable("ZALVAVEL_API_URL", "http://127.0.0.1:9");
+            try { Click(idOrText); }
+            finally { System.Environment.SetEnvironmentVariable("ZALVAVEL_API_URL", url); }
+        }
+
+        /// <summary>
         /// Clicks this view, as the host's user does.
         /// </summary>
         public static void Click(View view)

@@ -175,16 +175,7 @@ namespace ZalvaVel.Tests.Driving
             new PreferenceManager().SaveBoolPreferences(true, "termsAcepted");
             new PreferenceManager().SaveBoolPreferences(true, "IsOpenUpdateDataForm");
             Screen.Open(typeof(MainMenuActivity));
-            var url = System.Environment.GetEnvironmentVariable("ZALVAVEL_API_URL");
-            System.Environment.SetEnvironmentVariable("ZALVAVEL_API_URL", "http://127.0.0.1:9");
-            try
-            {
-                Screen.Click("button_accept");
-            }
-            finally
-            {
-                System.Environment.SetEnvironmentVariable("ZALVAVEL_API_URL", url);
-            }
+            Screen.ClickOffline("button_accept");
 
             Screen.Open(typeof(MainMenuActivity));
             Assert.IsType<AskForGPSPermissionActivity>(AppHost.CurrentActivity);

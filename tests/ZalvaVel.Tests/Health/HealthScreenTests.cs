@@ -448,10 +448,7 @@ namespace ZalvaVel.Tests.Health
         {
             Screen.Open(typeof(ResultFamilyGroupListActivity));
             Screen.Click("Laura Gómez Restrepo");
-            var url = Environment.GetEnvironmentVariable("ZALVAVEL_API_URL");
-            Environment.SetEnvironmentVariable("ZALVAVEL_API_URL", "http://127.0.0.1:1");
-            try { Screen.Click("buttonSeePDF"); }
-            finally { Environment.SetEnvironmentVariable("ZALVAVEL_API_URL", url); }
+            Screen.ClickOffline("buttonSeePDF");
 
             Assert.True(Screen.View<View>("recycler_view").IsShown);
         }
